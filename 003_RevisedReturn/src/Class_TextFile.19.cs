@@ -1,0 +1,1133 @@
+using RevisedReturn.BLL;
+using System;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+
+namespace RevisedReturn
+{
+    public partial class Class_TextFile
+    {
+        /// <summary>
+        /// Builds the deposit-detail records for the return, one "B" record per party deposit
+        /// number, each followed by its per-payee lines. AY is the assessment year as text; it is
+        /// parsed to a number and compared against year thresholds to pick the field layout. Every
+        /// field ends with Separator, so each branch must append the same number of fields or the
+        /// columns shift.
+        /// </summary>
+        private string Return27EQTxtfile(string AY)
+        {
+            // Declared outside the loops, so a value set for one record stays for the next unless
+            // a branch assigns it again.
+            string Password = "";
+            // Sum of rate, surcharge and cess for the current deposit. It is compared with the
+            // revised deducted total to decide whether the record is marked "A".
+            double totaldeducttaxthischallan;
+            double RevisedTotalDeducted = 0;
+            StringBuilder str = new StringBuilder();
+
+            // Holds the last party deposit number written. Records are skipped while it matches,
+            // so each deposit number produces at most one record per pass.
+            int lineno = 0;
+            // Parties are taken in ascending deposit-number order and those with RemOver equal to
+            // 1 are left out. The order matters because lineno only suppresses repeats that are
+            // next to each other.
+            foreach (var itemparty in returnData.GetParty().OrderBy(x => x.taxdepno).Where(x => x.RemOver != 1))
+            {
+                // Deferred query over all deposits not flagged 9. It is run again by Count() and
+                // by each foreach, so it reflects the data at the time of each enumeration.
+                var allChallans = returnData.GetChalanDetails().OrderBy(y => y.SerialNo).Where(x => x.IsCorrect != 9);
+                // Only the deposits whose sno matches the party's deposit number are used, in
+                // SerialNo order, again excluding IsCorrect 9.
+                foreach (var itemgrid in returnData.GetChalanDetails().OrderBy(y => y.SerialNo).Where(x => x.IsCorrect != 9 && x.sno == itemparty.taxdepno))
+                {
+                    // With at least one deposit, the record is built inside a loop over all
+                    // deposits. Without any, the else branch builds the same layout directly.
+                    if (allChallans.Count() > 0)
+                    {
+                        foreach (var itemchallan in allChallans)
+                        {
+                            // A deposit whose SerialNo equals the party's deposit number is passed
+                            // over in this inner loop.
+                            if (itemchallan.SerialNo == itemparty.taxdepno)
+                            {
+                                continue;
+                            }
+                            // After the first record for this party, lineno equals taxdepno, so
+                            // the remaining inner iterations are skipped. This keeps the output to
+                            // one record per party deposit number.
+                            if (itemparty.taxdepno == lineno)
+                            {
+                                continue;
+                            }
+                            lineno = itemparty.taxdepno;
+                            // The revised deducted total is read once per record and reused in the
+                            // "A" comparison below.
+                            RevisedTotalDeducted = getRevisedDeducted(lineno);
+                            // Example: rate 1000, surcharge 50 and cess 30 give 1080.
+                            totaldeducttaxthischallan = Convert.ToDouble(itemgrid.RateAmount) + Convert.ToDouble(itemgrid.SurchargeAmount) + Convert.ToDouble(itemgrid.CessAmount);
+                            // The running record number is shared with other record types in the
+                            // file, so it is incremented before it is written and never reset
+                            // here.
+                            DetailsRecordNum++;
+                            str.Append(DetailsRecordNum.ToString() + Separator);
+                            str.Append("B" + Separator);
+                            str.Append(BatchNo + Separator);
+                            str.Append(itemgrid.SerialNo + Separator);
+                            // Number of payee lines attached to this deposit. It should agree with
+                            // the lines that Get27EQdeducteewiseReport writes after this record.
+                            str.Append(GetDeducteeCount(itemparty.taxdepno) + Separator);
+                            string fieldValue;
+                            // "Y" when the deposit carries any tax, "N" for zero or negative
+                            // totals.
+                            if (itemgrid.TotalTaxAmt > 0)
+                            {
+                                fieldValue = "Y";
+                            }
+                            else
+                            {
+                                fieldValue = "N";
+                            }
+                            str.Append(fieldValue + Separator);
+
+                            int updateIndicator = 0;
+                            // In this loop a revision needs interest, other amounts and the
+                            // revised deducted total all above zero. The else branch below accepts
+                            // interest or other amounts instead.
+                            bool hasRevision = Class_Util.ConvertDouble(itemgrid.InterestAmt.ToString()) > 0
+                                && Class_Util.ConvertDouble(itemgrid.Others.ToString()) > 0
+                                && Class_Util.ConvertDouble(getRevisedDeducted(itemgrid.SerialNo).ToString()) > 0;
+                            if (hasRevision)
+                            {
+                                if (IsChallanUpdated(itemgrid.SerialNo))
+                                {
+                                    // Marked "A" only when the revised deduction exceeds the
+                                    // deposited tax. Equal amounts fall through to the stored
+                                    // IsUpdate value.
+                                    if (RevisedTotalDeducted > totaldeducttaxthischallan)
+                                    {
+                                        str.Append("A" + Separator);
+                                        // updateIndicator 1 is what later fields test to decide
+                                        // whether to write the amount, section, cheque and
+                                        // late-fee values or leave them blank.
+                                        updateIndicator = 1;
+                                    }
+                                    else
+                                    {
+                                        str.Append(itemgrid.IsUpdate + Separator);
+                                        updateIndicator = itemgrid.IsUpdate;
+                                    }
+                                }
+                                else
+                                {
+                                    str.Append(itemgrid.IsUpdate + Separator);
+                                    updateIndicator = itemgrid.IsUpdate;
+                                }
+                            }
+                            else if (Class_Util.ConvertDouble(AY) < 2013)
+                            {
+                                if (IsChallanUpdated(itemgrid.SerialNo))
+                                {
+                                    str.Append("A" + Separator);
+                                    updateIndicator = 1;
+                                }
+                                else
+                                {
+                                    str.Append(itemgrid.IsUpdate + Separator);
+                                    updateIndicator = itemgrid.IsUpdate;
+                                }
+                            }
+                            else
+                            {
+                                str.Append(itemgrid.IsUpdate + Separator);
+                                updateIndicator = itemgrid.IsUpdate;
+                            }
+                            // The next three fields are always written empty. Both arms of the
+                            // consolidated-flag test append the same empty field, so the field
+                            // count does not depend on that flag.
+                            str.Append("" + Separator);
+                            if (returnHeader.Getfileheader()[0].FlagConsolidated)
+                            {
+                                str.Append("" + Separator);
+                            }
+                            else
+                            {
+                                str.Append("" + Separator);
+                            }
+                            str.Append("" + Separator);
+
+                            // A blank BookEntry is treated the same as "Y" here. The branch-side
+                            // voucher is written only when a branch challan number exists.
+                            if (itemgrid.BookEntry == "Y" || itemgrid.BookEntry == "")
+                            {
+                                if (itemgrid.BranchChallanNo.Trim().Length > 0)
+                                {
+                                    fieldValue = itemgrid.LastVoucherNo;
+                                }
+                                else
+                                {
+                                    fieldValue = "";
+                                }
+                                str.Append(fieldValue + Separator);
+                                str.Append(itemgrid.BranchChallanNo + Separator);
+                            }
+                            else
+                            {
+                                // For the two deductor types read from the string table, both
+                                // branch fields are left empty when BookEntry is not Y or blank.
+                                if (returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4161) || returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4164))
+                                {
+                                    str.Append("" + Separator);
+                                    str.Append("" + Separator);
+                                }
+                                else
+                                {
+                                    // When the branch challan number is blank, fieldValue still
+                                    // holds the value assigned for an earlier field and is
+                                    // appended as it stands.
+                                    if (itemgrid.BranchChallanNo.Trim().Length > 0)
+                                    {
+                                        fieldValue = itemgrid.LastVoucherNo;
+                                    }
+                                    str.Append(fieldValue + Separator);
+                                    str.Append(itemgrid.BranchChallanNo + Separator);
+                                }
+                            }
+
+                            // valcheque is the numeric form of the voucher field. A value above
+                            // zero later lets a non-"N" book entry write VoucherNo.
+                            int valcheque = 0;
+                            if (itemgrid.BookEntry == "Y")
+                            {
+                                fieldValue = "";
+                                valcheque = 0;
+                            }
+                            else
+                            {
+                                // Voucher width depends on the year: before 2010 the non-listed
+                                // deductor types use 9, from 2010 on they use 5. The two listed
+                                // deductor types use 9 in both periods.
+                                if (Class_Util.ConvertDouble(AY) < 2010)
+                                {
+                                    if (returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4161) || returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4164))
+                                    {
+                                        // A blank voucher is written as empty text. ConvertInt
+                                        // then yields the value it gives for empty input.
+                                        if (itemgrid.LastVoucherNo.Trim() == "")
+                                        {
+                                            fieldValue = itemgrid.LastVoucherNo.Trim();
+                                            valcheque = Class_Util.ConvertInt(fieldValue);
+                                        }
+                                        else
+                                        {
+                                            // In this pre-2010 path for the listed deductor types,
+                                            // valcheque is not set, so it stays 0 for the later
+                                            // test.
+                                            fieldValue = PadNumber(itemgrid.LastVoucherNo, 9);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        if (itemgrid.VoucherNo.Trim().Length > 0)
+                                        {
+                                            fieldValue = PadNumber(itemgrid.LastVoucherNo, 9);
+                                            valcheque = Class_Util.ConvertInt(fieldValue);
+                                        }
+                                        else
+                                        {
+                                            fieldValue = "";
+                                        }
+                                        // Assigned again after the if/else, so for this deductor
+                                        // branch valcheque always reflects the final fieldValue.
+                                        valcheque = Class_Util.ConvertInt(fieldValue);
+                                    }
+                                }
+                                else
+                                {
+                                    if (returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4161) || returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4164))
+                                    {
+                                        if (itemgrid.LastVoucherNo.Trim() == "")
+                                        {
+                                            fieldValue = itemgrid.LastVoucherNo.Trim();
+                                            valcheque = Class_Util.ConvertInt(fieldValue);
+                                        }
+                                        else
+                                        {
+                                            fieldValue = PadNumber(itemgrid.LastVoucherNo.Trim(), 9);
+                                            valcheque = Class_Util.ConvertInt(fieldValue);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        if (itemgrid.VoucherNo.Trim().Length > 0)
+                                        {
+                                            fieldValue = PadNumber(itemgrid.LastVoucherNo, 5);
+                                            valcheque = Class_Util.ConvertInt(fieldValue);
+                                        }
+                                        else
+                                        {
+                                            fieldValue = "";
+                                        }
+                                        valcheque = Class_Util.ConvertInt(fieldValue);
+                                    }
+                                }
+                            }
+                            str.Append(fieldValue + Separator);
+
+                            // For BookEntry "N", the width follows the deductor type and year: 9
+                            // for the listed types, 5 from 2010 on, and before 2010 9 only when
+                            // the record is marked "A".
+                            if (itemgrid.BookEntry == "N")
+                            {
+                                // With no voucher number, the branch challan number is padded
+                                // instead, or an empty field is written when that is blank too.
+                                if (itemgrid.VoucherNo == "")
+                                {
+                                    if (itemgrid.BranchChallanNo == "")
+                                    {
+                                        fieldValue = "";
+                                    }
+                                    else
+                                    {
+                                        fieldValue = PadNumber(itemgrid.BranchChallanNo, 9);
+                                    }
+                                }
+                                else
+                                {
+                                    if (returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4161) || returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4164))
+                                    {
+                                        fieldValue = PadNumber(itemgrid.BranchChallanNo, 9);
+                                    }
+                                    else if (Class_Util.ConvertDouble(AY) > 2009)
+                                    {
+                                        fieldValue = PadNumber(itemgrid.VoucherNo, 5);
+                                    }
+                                    else if (updateIndicator == 1)
+                                    {
+                                        fieldValue = PadNumber(itemgrid.VoucherNo, 9);
+                                    }
+                                    else
+                                    {
+                                        fieldValue = PadNumber(itemgrid.VoucherNo, 5);
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                // Other book-entry values write the raw VoucherNo only when the
+                                // voucher field parsed to a positive number.
+                                if (valcheque > 0)
+                                {
+                                    fieldValue = itemgrid.VoucherNo;
+                                }
+                                else
+                                {
+                                    fieldValue = "";
+                                }
+                            }
+                            str.Append(fieldValue + Separator);
+
+                            // For this exact form type two branch-code fields are written. The
+                            // remaining form types go to the else branch.
+                            if (returnHeader.FormType == "27EQ")
+                            {
+                                if (itemgrid.BookEntry == "N")
+                                {
+                                    // From 2010 the padded branch code fills both fields. Before
+                                    // 2010 the first field is empty and only the second carries
+                                    // the code.
+                                    if (Class_Util.ConvertDouble(AY) > 2009)
+                                    {
+                                        // If the branch code is blank, fieldValue and Password
+                                        // keep their earlier values.
+                                        if (itemgrid.BranchCode.Trim().Length > 0)
+                                        {
+                                            fieldValue = PadNumber(itemgrid.BranchCode, 7);
+                                            Password = PadNumber(itemgrid.BranchCode, 7);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        if (itemgrid.BranchCode.Trim().Length > 0)
+                                        {
+                                            Password = PadNumber(itemgrid.BranchCode, 7);
+                                        }
+                                        fieldValue = "";
+                                    }
+                                    str.Append(fieldValue + Separator);
+                                    str.Append(Password + Separator);
+                                }
+                                else
+                                {
+                                    // A book-entry deposit with a branch challan number writes the
+                                    // branch code twice. Without one, both fields are empty and
+                                    // Password is cleared.
+                                    if (itemgrid.BranchChallanNo.Trim().Length > 0)
+                                    {
+                                        fieldValue = PadNumber(itemgrid.BranchCode, 7);
+                                        Password = PadNumber(itemgrid.BranchCode, 7);
+                                        str.Append(fieldValue + Separator);
+                                        str.Append(Password + Separator);
+                                    }
+                                    else
+                                    {
+                                        fieldValue = "";
+                                        Password = "";
+                                        str.Append(fieldValue + Separator);
+                                        str.Append(Password + Separator);
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                // When a branch challan number exists, the same value is written
+                                // twice. If the branch code is blank, the earlier fieldValue is
+                                // written.
+                                if (itemgrid.BranchChallanNo.Trim().Length > 0)
+                                {
+                                    if (itemgrid.BranchCode.Trim().Length > 0)
+                                    {
+                                        fieldValue = PadNumber(itemgrid.BranchCode, 7);
+                                    }
+                                    str.Append(fieldValue + Separator);
+                                    str.Append(fieldValue + Separator);
+                                }
+                                else
+                                {
+                                    if (itemgrid.BookEntry == "N" && Class_Util.ConvertDouble(AY) > 2009 && itemgrid.BranchCode.Trim().Length > 0)
+                                    {
+                                        fieldValue = PadNumber(itemgrid.BranchCode, 7);
+                                    }
+                                    else
+                                    {
+                                        fieldValue = "";
+                                    }
+                                }
+                                // This check compares the trimmed, upper-cased form type, so a
+                                // value that differs from "27EQ" only in case or spaces reaches
+                                // here.
+                                if (returnHeader.FormType.Trim().ToUpper() == "27EQ")
+                                {
+                                    str.Append(fieldValue + Separator);
+                                    if (itemgrid.BookEntry == "N")
+                                    {
+                                        if (itemgrid.BranchCode.Trim().Length > 0)
+                                        {
+                                            fieldValue = PadNumber(itemgrid.BranchCode, 7);
+                                        }
+                                        str.Append(fieldValue + Separator);
+                                    }
+                                    else
+                                    {
+                                        fieldValue = "";
+                                        str.Append(fieldValue + Separator);
+                                    }
+                                }
+                            }
+
+                            // The payment date is written twice in day-month-year order. Example:
+                            // 5 March 2011 becomes "05032011" before the replacement.
+                            str.Append(itemgrid.dateOfPayment.ToString("ddMMyyyy").Replace(StringTable.Get(34778), "") + Separator);
+                            str.Append(itemgrid.dateOfPayment.ToString("ddMMyyyy").Replace(StringTable.Get(34778), "") + Separator);
+                            // Two fields that are always empty.
+                            str.Append("" + Separator);
+                            str.Append("" + Separator);
+
+                            // Section field: empty from 2013. From 2010 to 2012 it is always
+                            // filled. Before 2010 it is filled only for records marked "A".
+                            if (Class_Util.ConvertDouble(AY) > 2012)
+                            {
+                                fieldValue = "";
+                            }
+                            else if (Class_Util.ConvertDouble(AY) > 2009)
+                            {
+                                if (returnHeader.FormType == "27EQ")
+                                {
+                                    string deductorType = returnHeader.GetDeductordetails()[0].DeductorType;
+                                    // These deductor types, including the literal "Y", share one
+                                    // section value. Any other deductor type gets the second
+                                    // value.
+                                    if (deductorType == StringTable.Get(4161) || deductorType == StringTable.Get(4164) || deductorType == StringTable.Get(4167) || deductorType == StringTable.Get(4173) || deductorType == "Y" || deductorType == StringTable.Get(4179) || deductorType == StringTable.Get(4170) || deductorType == StringTable.Get(4176))
+                                    {
+                                        fieldValue = StringTable.Get(51830);
+                                    }
+                                    else
+                                    {
+                                        fieldValue = StringTable.Get(51950);
+                                    }
+                                }
+                                else if (returnHeader.FormType == StringTable.Get(34650))
+                                {
+                                    fieldValue = Class_Util.GetSectionText(itemgrid.TaxSectionGrid.Trim());
+                                }
+                                else if (returnHeader.FormType == StringTable.Get(34657))
+                                {
+                                    fieldValue = Class_Util.GetSectionText27(itemgrid.TaxSectionGrid.Trim());
+                                }
+                                else if (returnHeader.FormType == StringTable.Get(34664))
+                                {
+                                    // These section lookups read from the deposit in the inner
+                                    // loop, not from the deposit being written.
+                                    fieldValue = Class_Util.GetSectionText27EQ(itemchallan.TaxSectionText27EQ.Trim());
+                                }
+                            }
+                            else
+                            {
+                                if (updateIndicator == 1)
+                                {
+                                    if (returnHeader.FormType == "27EQ")
+                                    {
+                                        string deductorType = returnHeader.GetDeductordetails()[0].DeductorType;
+                                        if (deductorType == StringTable.Get(4161) || deductorType == StringTable.Get(4164) || deductorType == StringTable.Get(4167) || deductorType == StringTable.Get(4173) || deductorType == "Y" || deductorType == StringTable.Get(4179) || deductorType == StringTable.Get(4170) || deductorType == StringTable.Get(4176))
+                                        {
+                                            fieldValue = StringTable.Get(51830);
+                                        }
+                                        else
+                                        {
+                                            fieldValue = StringTable.Get(51950);
+                                        }
+                                    }
+                                    else if (returnHeader.FormType == StringTable.Get(34650))
+                                    {
+                                        fieldValue = Class_Util.GetSectionText(itemgrid.TaxSectionGrid.Trim());
+                                    }
+                                    else if (returnHeader.FormType == StringTable.Get(34657))
+                                    {
+                                        fieldValue = Class_Util.GetSectionText27(itemgrid.TaxSectionGrid.Trim());
+                                    }
+                                    else if (returnHeader.FormType == StringTable.Get(34664))
+                                    {
+                                        fieldValue = Class_Util.GetSectionGrid27EQ(itemchallan.TaxSectionGrid27EQ.Trim());
+                                    }
+                                }
+                                else
+                                {
+                                    fieldValue = "";
+                                }
+                            }
+                            str.Append(fieldValue + Separator);
+
+                            // The five component amounts are written only for records marked "A".
+                            // Otherwise five empty fields keep the column count.
+                            if (updateIndicator == 1)
+                            {
+                                // The custom format has no zero before the point. For example
+                                // 1234.5 gives "1234.50" and 0 gives ".00".
+                                str.Append(itemgrid.RateAmount.ToString("####################.00") + Separator);
+                                str.Append(itemgrid.SurchargeAmount.ToString("####################.00") + Separator);
+                                str.Append(itemgrid.CessAmount.ToString("####################.00") + Separator);
+                                str.Append(itemgrid.InterestAmt.ToString("####################.00") + Separator);
+                                str.Append(itemgrid.OtherAmtthisChallan.ToString("####################.00") + Separator);
+                            }
+                            else
+                            {
+                                str.Append("" + Separator);
+                                str.Append("" + Separator);
+                                str.Append("" + Separator);
+                                str.Append("" + Separator);
+                                str.Append("" + Separator);
+                            }
+                            // The total tax is written twice. The following fields are per-deposit
+                            // sums over the payee lines, looked up by SerialNo.
+                            str.Append(itemgrid.TotalTaxAmt.ToString("####################.00") + Separator);
+                            str.Append(itemgrid.TotalTaxAmt.ToString("####################.00") + Separator);
+                            str.Append(GetDeducteeDeposited(itemgrid.SerialNo).ToString("####################.00") + Separator);
+                            str.Append(GetDeducteeIncomeTax(itemgrid.SerialNo).ToString("####################.00") + Separator);
+                            str.Append(GetDeducteeSurcharge(itemgrid.SerialNo).ToString("####################.00") + Separator);
+                            str.Append(GetDeducteeCess(itemgrid.SerialNo).ToString("####################.00") + Separator);
+                            str.Append(getRevisedDeducted(itemgrid.SerialNo).ToString("####################.00") + Separator);
+                            str.Append(itemgrid.IntrestAmountofDeductee.ToString("####################.00") + Separator);
+                            str.Append(itemgrid.OtherAmountofDeductee.ToString("####################.00") + Separator);
+
+                            // Cheque field: empty from 2013, and empty for this form type's "N"
+                            // book entries from 2010. Otherwise it is filled only for "A" records
+                            // with a branch challan number.
+                            if (Class_Util.ConvertDouble(AY) > 2012)
+                            {
+                                fieldValue = "";
+                            }
+                            else if (returnHeader.FormType == "27EQ" && Class_Util.ConvertDouble(AY) > 2009 && itemgrid.BookEntry == "N")
+                            {
+                                fieldValue = "";
+                            }
+                            else if (updateIndicator == 1 && itemgrid.BranchChallanNo.Length > 0)
+                            {
+                                if (itemgrid.OthChqno.Trim() == "")
+                                {
+                                    // When no other cheque number is given, "999999" is written in
+                                    // its place.
+                                    fieldValue = "999999";
+                                }
+                                else
+                                {
+                                    fieldValue = itemgrid.OthChqno;
+                                }
+                            }
+                            else
+                            {
+                                fieldValue = "";
+                            }
+                            str.Append(fieldValue + Separator);
+
+                            // The book-entry flag is written as stored. It is followed by one
+                            // empty field.
+                            str.Append(itemgrid.BookEntry + Separator);
+                            str.Append("" + Separator);
+
+                            // Late fee: formatted for "A" records from 2012, "0" for other records
+                            // from 2012, and empty before 2012.
+                            if (Class_Util.ConvertDouble(AY) > 2011)
+                            {
+                                if (updateIndicator == 1)
+                                {
+                                    fieldValue = itemgrid.Latefee.ToString("####################.00");
+                                }
+                                else
+                                {
+                                    fieldValue = "0";
+                                }
+                            }
+                            else
+                            {
+                                fieldValue = "";
+                            }
+                            str.Append(fieldValue + Separator);
+
+                            // Minor head appears only from 2013, only for "A" records, and never
+                            // for "N" book entries.
+                            if (Class_Util.ConvertDouble(AY) > 2012)
+                            {
+                                if (itemgrid.BookEntry == "N")
+                                {
+                                    fieldValue = "";
+                                }
+                                else if (updateIndicator == 1)
+                                {
+                                    fieldValue = itemgrid.MinorHead.ToString();
+                                }
+                                else
+                                {
+                                    fieldValue = "";
+                                }
+                            }
+                            else
+                            {
+                                fieldValue = "";
+                            }
+                            // The record ends with a separator after its last field, then a
+                            // newline.
+                            str.Append(fieldValue + Separator + Environment.NewLine);
+
+                            // The payee lines follow directly after their deposit record, so the
+                            // file keeps each deposit grouped with its payees.
+                            str.Append(Get27EQdeducteewiseReport(itemgrid.SerialNo, AY));
+                        }
+                    }
+                    else
+                    {
+                        // Same one-record-per-deposit-number guard as the inner loop. Here it
+                        // skips further deposits with the same party number.
+                        if (itemparty.taxdepno == lineno)
+                        {
+                            continue;
+                        }
+                        lineno = itemparty.taxdepno;
+                        RevisedTotalDeducted = getRevisedDeducted(lineno);
+                        totaldeducttaxthischallan = Convert.ToDouble(itemgrid.RateAmount) + Convert.ToDouble(itemgrid.SurchargeAmount) + Convert.ToDouble(itemgrid.CessAmount);
+                        DetailsRecordNum++;
+                        str.Append(DetailsRecordNum.ToString() + Separator);
+                        str.Append("B" + Separator);
+                        str.Append(BatchNo + Separator);
+                        str.Append(itemgrid.SerialNo + Separator);
+                        str.Append(GetDeducteeCount(itemparty.taxdepno) + Separator);
+                        string fieldValue;
+                        if (itemgrid.TotalTaxAmt > 0)
+                        {
+                            fieldValue = "Y";
+                        }
+                        else
+                        {
+                            fieldValue = "N";
+                        }
+                        str.Append(fieldValue + Separator);
+
+                        int updateIndicator = 0;
+                        // In this branch interest or other amounts above zero qualify, together
+                        // with a positive revised deducted total.
+                        bool hasRevision = (Class_Util.ConvertDouble(itemgrid.InterestAmt.ToString()) > 0
+                            || Class_Util.ConvertDouble(itemgrid.Others.ToString()) > 0)
+                            && Class_Util.ConvertDouble(getRevisedDeducted(itemgrid.SerialNo).ToString()) > 0;
+                        if (hasRevision)
+                        {
+                            if (IsChallanUpdated(itemgrid.SerialNo))
+                            {
+                                if (RevisedTotalDeducted > totaldeducttaxthischallan)
+                                {
+                                    str.Append("A" + Separator);
+                                    updateIndicator = 1;
+                                }
+                                else
+                                {
+                                    str.Append(itemgrid.IsUpdate + Separator);
+                                    updateIndicator = itemgrid.IsUpdate;
+                                }
+                            }
+                            else
+                            {
+                                str.Append(itemgrid.IsUpdate + Separator);
+                                updateIndicator = itemgrid.IsUpdate;
+                            }
+                        }
+                        else if (Class_Util.ConvertDouble(AY) < 2013)
+                        {
+                            if (IsChallanUpdated(itemgrid.SerialNo))
+                            {
+                                str.Append("A" + Separator);
+                                updateIndicator = 1;
+                            }
+                            else
+                            {
+                                str.Append(itemgrid.IsUpdate + Separator);
+                                updateIndicator = itemgrid.IsUpdate;
+                            }
+                        }
+                        else
+                        {
+                            str.Append(itemgrid.IsUpdate + Separator);
+                            updateIndicator = itemgrid.IsUpdate;
+                        }
+                        str.Append("" + Separator);
+                        if (returnHeader.Getfileheader()[0].FlagConsolidated)
+                        {
+                            str.Append("" + Separator);
+                        }
+                        else
+                        {
+                            str.Append("" + Separator);
+                        }
+                        str.Append("" + Separator);
+
+                        if (itemgrid.BookEntry == "Y" || itemgrid.BookEntry == "")
+                        {
+                            if (itemgrid.BranchChallanNo.Trim().Length > 0)
+                            {
+                                fieldValue = itemgrid.LastVoucherNo;
+                            }
+                            else
+                            {
+                                fieldValue = "";
+                            }
+                            str.Append(fieldValue + Separator);
+                            str.Append(itemgrid.BranchChallanNo + Separator);
+                        }
+                        else
+                        {
+                            if (returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4161) || returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4164))
+                            {
+                                str.Append("" + Separator);
+                                str.Append("" + Separator);
+                            }
+                            else
+                            {
+                                if (itemgrid.BranchChallanNo.Trim().Length > 0)
+                                {
+                                    fieldValue = itemgrid.LastVoucherNo;
+                                }
+                                str.Append(fieldValue + Separator);
+                                str.Append(itemgrid.BranchChallanNo + Separator);
+                            }
+                        }
+
+                        int valcheque = 0;
+                        if (itemgrid.BookEntry == "Y")
+                        {
+                            fieldValue = "";
+                            valcheque = 0;
+                        }
+                        else
+                        {
+                            if (Class_Util.ConvertDouble(AY) < 2010)
+                            {
+                                if (returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4161) || returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4164))
+                                {
+                                    if (itemgrid.LastVoucherNo.Trim() == "")
+                                    {
+                                        fieldValue = itemgrid.LastVoucherNo.Trim();
+                                        valcheque = Class_Util.ConvertInt(fieldValue);
+                                    }
+                                    else
+                                    {
+                                        fieldValue = PadNumber(itemgrid.LastVoucherNo, 9);
+                                    }
+                                }
+                                else
+                                {
+                                    if (itemgrid.VoucherNo.Trim().Length > 0)
+                                    {
+                                        fieldValue = PadNumber(itemgrid.LastVoucherNo, 9);
+                                        valcheque = Class_Util.ConvertInt(fieldValue);
+                                    }
+                                    else
+                                    {
+                                        fieldValue = "";
+                                    }
+                                    valcheque = Class_Util.ConvertInt(fieldValue);
+                                }
+                            }
+                            else
+                            {
+                                if (returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4161) || returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4164))
+                                {
+                                    if (itemgrid.LastVoucherNo.Trim() == "")
+                                    {
+                                        fieldValue = itemgrid.LastVoucherNo.Trim();
+                                        valcheque = Class_Util.ConvertInt(fieldValue);
+                                    }
+                                    else
+                                    {
+                                        fieldValue = PadNumber(itemgrid.LastVoucherNo.Trim(), 9);
+                                        valcheque = Class_Util.ConvertInt(fieldValue);
+                                    }
+                                }
+                                else
+                                {
+                                    if (itemgrid.VoucherNo.Trim().Length > 0)
+                                    {
+                                        fieldValue = PadNumber(itemgrid.LastVoucherNo, 5);
+                                        valcheque = Class_Util.ConvertInt(fieldValue);
+                                    }
+                                    else
+                                    {
+                                        fieldValue = "";
+                                    }
+                                    valcheque = Class_Util.ConvertInt(fieldValue);
+                                }
+                            }
+                        }
+                        str.Append(fieldValue + Separator);
+
+                        if (itemgrid.BookEntry == "N")
+                        {
+                            if (itemgrid.VoucherNo == "")
+                            {
+                                if (itemgrid.BranchChallanNo == "")
+                                {
+                                    fieldValue = "";
+                                }
+                                else
+                                {
+                                    fieldValue = PadNumber(itemgrid.BranchChallanNo, 9);
+                                }
+                            }
+                            else
+                            {
+                                if (returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4161) || returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4164))
+                                {
+                                    fieldValue = PadNumber(itemgrid.BranchChallanNo, 9);
+                                }
+                                else if (Class_Util.ConvertDouble(AY) > 2009)
+                                {
+                                    fieldValue = PadNumber(itemgrid.VoucherNo, 5);
+                                }
+                                else if (updateIndicator == 1)
+                                {
+                                    fieldValue = PadNumber(itemgrid.VoucherNo, 9);
+                                }
+                                else
+                                {
+                                    fieldValue = PadNumber(itemgrid.VoucherNo, 5);
+                                }
+                            }
+                        }
+                        else
+                        {
+                            if (valcheque > 0)
+                            {
+                                fieldValue = itemgrid.VoucherNo;
+                            }
+                            else
+                            {
+                                fieldValue = "";
+                            }
+                        }
+                        str.Append(fieldValue + Separator);
+
+                        if (returnHeader.FormType == "27EQ")
+                        {
+                            if (itemgrid.BookEntry == "N")
+                            {
+                                if (Class_Util.ConvertDouble(AY) > 2009)
+                                {
+                                    if (itemgrid.BranchCode.Trim().Length > 0)
+                                    {
+                                        fieldValue = PadNumber(itemgrid.BranchCode, 7);
+                                        Password = PadNumber(itemgrid.BranchCode, 7);
+                                    }
+                                }
+                                else
+                                {
+                                    if (itemgrid.BranchCode.Trim().Length > 0)
+                                    {
+                                        Password = PadNumber(itemgrid.BranchCode, 7);
+                                    }
+                                    fieldValue = "";
+                                }
+                                str.Append(fieldValue + Separator);
+                                str.Append(Password + Separator);
+                            }
+                            else
+                            {
+                                if (itemgrid.BranchChallanNo.Trim().Length > 0)
+                                {
+                                    fieldValue = PadNumber(itemgrid.BranchCode, 7);
+                                    Password = PadNumber(itemgrid.BranchCode, 7);
+                                    str.Append(fieldValue + Separator);
+                                    str.Append(Password + Separator);
+                                }
+                                else
+                                {
+                                    fieldValue = "";
+                                    Password = "";
+                                    str.Append(fieldValue + Separator);
+                                    str.Append(Password + Separator);
+                                }
+                            }
+                        }
+                        else
+                        {
+                            if (itemgrid.BranchChallanNo.Trim().Length > 0)
+                            {
+                                if (itemgrid.BranchCode.Trim().Length > 0)
+                                {
+                                    fieldValue = PadNumber(itemgrid.BranchCode, 7);
+                                }
+                                str.Append(fieldValue + Separator);
+                                str.Append(fieldValue + Separator);
+                            }
+                            else
+                            {
+                                if (itemgrid.BookEntry == "N" && Class_Util.ConvertDouble(AY) > 2009 && itemgrid.BranchCode.Trim().Length > 0)
+                                {
+                                    fieldValue = PadNumber(itemgrid.BranchCode, 7);
+                                }
+                                else
+                                {
+                                    fieldValue = "";
+                                }
+                            }
+                            // This branch also appends fields for form types other than "27EQ"
+                            // that have no branch challan number, unlike the matching code in the
+                            // inner loop.
+                            if (returnHeader.FormType.Trim().ToUpper() == "27EQ")
+                            {
+                                str.Append(fieldValue + Separator);
+                                if (itemgrid.BookEntry == "N")
+                                {
+                                    if (itemgrid.BranchCode.Trim().Length > 0)
+                                    {
+                                        // The branch code is written without padding here, unlike
+                                        // the padded value used elsewhere.
+                                        fieldValue = itemgrid.BranchCode;
+                                    }
+                                    str.Append(fieldValue + Separator);
+                                }
+                                else
+                                {
+                                    fieldValue = "";
+                                    str.Append(fieldValue + Separator);
+                                }
+                            }
+                            else if (!(itemgrid.BranchChallanNo.Trim().Length > 0))
+                            {
+                                str.Append(fieldValue + Separator);
+                                if (itemgrid.BookEntry == "N")
+                                {
+                                    if (itemgrid.BranchCode.Trim().Length > 0)
+                                    {
+                                        fieldValue = PadNumber(itemgrid.BranchCode, 7);
+                                    }
+                                    str.Append(fieldValue + Separator);
+                                }
+                                else
+                                {
+                                    fieldValue = "";
+                                    str.Append(fieldValue + Separator);
+                                }
+                            }
+                        }
+
+                        str.Append(itemgrid.dateOfPayment.ToString("ddMMyyyy").Replace(StringTable.Get(34778), "") + Separator);
+                        str.Append(itemgrid.dateOfPayment.ToString("ddMMyyyy").Replace(StringTable.Get(34778), "") + Separator);
+                        str.Append("" + Separator);
+                        str.Append("" + Separator);
+
+                        if (Class_Util.ConvertDouble(AY) > 2012)
+                        {
+                            fieldValue = "";
+                        }
+                        else if (Class_Util.ConvertDouble(AY) > 2009)
+                        {
+                            if (returnHeader.FormType == "27EQ")
+                            {
+                                string deductorType = returnHeader.GetDeductordetails()[0].DeductorType;
+                                if (deductorType == StringTable.Get(4161) || deductorType == StringTable.Get(4164) || deductorType == StringTable.Get(4167) || deductorType == StringTable.Get(4173) || deductorType == "Y" || deductorType == StringTable.Get(4179) || deductorType == StringTable.Get(4170) || deductorType == StringTable.Get(4176))
+                                {
+                                    fieldValue = StringTable.Get(51830);
+                                }
+                                else
+                                {
+                                    fieldValue = StringTable.Get(51950);
+                                }
+                            }
+                            else if (returnHeader.FormType == StringTable.Get(34650))
+                            {
+                                fieldValue = Class_Util.GetSectionText(itemgrid.TaxSectionGrid.Trim());
+                            }
+                            else if (returnHeader.FormType == StringTable.Get(34657))
+                            {
+                                fieldValue = Class_Util.GetSectionText27(itemgrid.TaxSectionGrid.Trim());
+                            }
+                            else if (returnHeader.FormType == StringTable.Get(34664))
+                            {
+                                // Here the section is read from the deposit being written.
+                                fieldValue = Class_Util.GetSectionGrid27EQ(itemgrid.TaxSectionGrid27EQ.Trim());
+                            }
+                        }
+                        else
+                        {
+                            if (updateIndicator == 1)
+                            {
+                                if (returnHeader.FormType == "27EQ")
+                                {
+                                    string deductorType = returnHeader.GetDeductordetails()[0].DeductorType;
+                                    if (deductorType == StringTable.Get(4161) || deductorType == StringTable.Get(4164) || deductorType == StringTable.Get(4167) || deductorType == StringTable.Get(4173) || deductorType == "Y" || deductorType == StringTable.Get(4179) || deductorType == StringTable.Get(4170) || deductorType == StringTable.Get(4176))
+                                    {
+                                        fieldValue = StringTable.Get(51830);
+                                    }
+                                    else
+                                    {
+                                        fieldValue = StringTable.Get(51950);
+                                    }
+                                }
+                                else if (returnHeader.FormType == StringTable.Get(34650))
+                                {
+                                    fieldValue = Class_Util.GetSectionText(itemgrid.TaxSectionGrid.Trim());
+                                }
+                                else if (returnHeader.FormType == StringTable.Get(34657))
+                                {
+                                    fieldValue = Class_Util.GetSectionText27(itemgrid.TaxSectionGrid.Trim());
+                                }
+                                else if (returnHeader.FormType == StringTable.Get(34664))
+                                {
+                                    fieldValue = Class_Util.GetSectionGrid27EQ(itemgrid.TaxSectionGrid27EQ.Trim());
+                                }
+                            }
+                            else
+                            {
+                                fieldValue = "";
+                            }
+                        }
+                        str.Append(fieldValue + Separator);
+
+                        if (updateIndicator == 1)
+                        {
+                            str.Append(itemgrid.RateAmount.ToString("####################.00") + Separator);
+                            str.Append(itemgrid.SurchargeAmount.ToString("####################.00") + Separator);
+                            str.Append(itemgrid.CessAmount.ToString("####################.00") + Separator);
+                            str.Append(itemgrid.InterestAmt.ToString("####################.00") + Separator);
+                            str.Append(itemgrid.OtherAmtthisChallan.ToString("####################.00") + Separator);
+                        }
+                        else
+                        {
+                            str.Append("" + Separator);
+                            str.Append("" + Separator);
+                            str.Append("" + Separator);
+                            str.Append("" + Separator);
+                            str.Append("" + Separator);
+                        }
+                        str.Append(itemgrid.TotalTaxAmt.ToString("####################.00") + Separator);
+                        str.Append(itemgrid.TotalTaxAmt.ToString("####################.00") + Separator);
+                        str.Append(GetDeducteeDeposited(itemgrid.SerialNo).ToString("####################.00") + Separator);
+                        str.Append(GetDeducteeIncomeTax(itemgrid.SerialNo).ToString("####################.00") + Separator);
+                        str.Append(GetDeducteeSurcharge(itemgrid.SerialNo).ToString("####################.00") + Separator);
+                        str.Append(GetDeducteeCess(itemgrid.SerialNo).ToString("####################.00") + Separator);
+                        str.Append(getRevisedDeducted(itemgrid.SerialNo).ToString("####################.00") + Separator);
+                        str.Append(itemgrid.IntrestAmountofDeductee.ToString("####################.00") + Separator);
+                        // Other payee amounts are written as a fixed "0" in this branch.
+                        str.Append("0" + Separator);
+
+                        if (Class_Util.ConvertDouble(AY) > 2012)
+                        {
+                            fieldValue = "";
+                        }
+                        else if (returnHeader.FormType == "27EQ" && Class_Util.ConvertDouble(AY) > 2009 && itemgrid.BookEntry == "N")
+                        {
+                            fieldValue = "";
+                        }
+                        else if (updateIndicator == 1 && itemgrid.BranchChallanNo.Length > 0)
+                        {
+                            if (itemgrid.OthChqno.Trim() == "")
+                            {
+                                fieldValue = "999999";
+                            }
+                            else
+                            {
+                                fieldValue = itemgrid.OthChqno;
+                            }
+                        }
+                        else
+                        {
+                            fieldValue = "";
+                        }
+                        str.Append(fieldValue + Separator);
+
+                        str.Append(itemgrid.BookEntry + Separator);
+                        str.Append("" + Separator);
+
+                        if (Class_Util.ConvertDouble(AY) > 2011)
+                        {
+                            if (updateIndicator == 1)
+                            {
+                                fieldValue = itemgrid.Latefee.ToString("####################.00");
+                            }
+                            else
+                            {
+                                fieldValue = "0";
+                            }
+                        }
+                        else
+                        {
+                            fieldValue = "";
+                        }
+                        str.Append(fieldValue + Separator);
+
+                        if (Class_Util.ConvertDouble(AY) > 2012)
+                        {
+                            if (itemgrid.BookEntry == "N")
+                            {
+                                fieldValue = "";
+                            }
+                            else if (updateIndicator == 1)
+                            {
+                                fieldValue = itemgrid.MinorHead.ToString();
+                            }
+                            else
+                            {
+                                fieldValue = "";
+                            }
+                        }
+                        else
+                        {
+                            fieldValue = "";
+                        }
+                        str.Append(fieldValue + Separator + Environment.NewLine);
+
+                        str.Append(Get27EQdeducteewiseReport(itemgrid.SerialNo, AY));
+                    }
+                }
+            }
+            // Returns only the deposit and payee lines. The caller places them in the file.
+            return str.ToString();
+        }
+    }
+}

@@ -1,0 +1,1272 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using RevisedReturn.BLL;
+using RevisedReturn.DAL;
+
+using Tac_Revised_Dll5;
+using System.Data.Common;
+using System.Linq.Expressions;
+using System.Windows.Forms;
+using Excel = Microsoft.Office.Interop.Excel;
+using Microsoft.VisualBasic;
+using System.Text;
+
+namespace RevisedReturn
+{
+    public partial class Class_TextFile
+    {
+
+        /// <summary>
+        /// Builds the challan section as one string: for each non-consolidated party, one delimited
+        /// challan line followed by that challan's deductee lines. fY is read as a number, and each
+        /// year threshold below (2009, 2010, 2011, 2012, 2013) decides which fields are filled and
+        /// which stay empty. If no party qualifies, it returns an empty string.
+        /// </summary>
+        string funDeducteechalan2(string fY)
+        {
+            // Branch code is declared outside the loops, so its value carries from one challan
+            // line to the next. Where a branch does not assign it, the previous challan's code is
+            // written.
+            string branchcode = "";
+            StringBuilder myData = new StringBuilder();
+            // Holds the taxdepno of the last party written. A party whose taxdepno equals it is
+            // skipped, so at most one challan line goes out per distinct consecutive taxdepno. For
+            // example, parties with taxdepno 5, 5, 7 produce lines for 5 and 7 only. Because it
+            // starts at 0, a party whose taxdepno is 0 never produces a line.
+            int deductId = 0;
+
+            // Parties are visited in Partyid order, so record numbers and the order of lines in
+            // the file follow Partyid. Consolidated parties (IsConsole true) are left out of this
+            // section.
+            foreach (mstParty p in Bc.GetParty().OrderBy(x => x.Partyid).Where(x => x.IsConsole == false))
+            {
+                foreach (taxDeduction td in Bc.GetChalanDetails().Where(k => k.SerialNo == p.SerialNo))
+                {
+                    string lstVNO;
+                    // This recount repeats the filter of the enclosing loop. The else branch at
+                    // the bottom builds the same line layout and differs only in a few source
+                    // fields.
+                    if (Bc.GetChalanDetails().Where(k => k.SerialNo ==p.SerialNo).Count() > 0)
+                    {
+                        foreach (taxDeduction ck in Bc.GetChalanDetails().Where(x => x.SerialNo == p.SerialNo))
+                        {
+                            // A challan whose SerialNo equals the party's taxdepno writes nothing
+                            // in this branch.
+                            if (ck.SerialNo != p.taxdepno)
+                            {
+                                // This guard is what stops the nested loops from repeating the
+                                // line. Once deductId is set, later passes for the same party skip
+                                // everything below.
+                                if (p.taxdepno != deductId)
+                                {
+                                    deductId = p.taxdepno;
+                                    // cnt is a class-level counter and is not reset here. Record
+                                    // numbers therefore continue from whatever sections were
+                                    // written before this one.
+                                    cnt = cnt + 1;
+
+                 
+                                    myData.Append(cnt.ToString() + SepChar);
+                                    lstVNO = Constant.DeductorChlanType;
+                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(BatchNo + SepChar);
+                                    myData.Append(td.SerialNo + SepChar);
+                                    // The deductee count is taken by the party's taxdepno, not by
+                                    // the challan SerialNo written just before it.
+                                    int lstVNO2 = getDeducteeCount(p.taxdepno);
+                                   
+                                    myData.Append(lstVNO2 + SepChar);
+                                    // A positive total tax marks the line with BookEntryNo; a zero
+                                    // or negative total marks it with BookEntry. This field comes
+                                    // from the amount and may differ from td.BookEntry, which
+                                    // later branches test.
+                                    if (td.TotalTaxAmt > 0)
+                                        lstVNO = Constant.BookEntryNo;
+                                    else
+                                        lstVNO = Constant.BookEntry;
+                                    myData.Append(lstVNO + SepChar);
+                                    // blnIsUpdate2 is 1 when the line is written as a revised or
+                                    // updated challan. It later decides whether the section, the
+                                    // five amount fields, the cheque field, the late fee and the
+                                    // minor head are filled or left empty.
+                                    int blnIsUpdate2 = 0;
+                                    // Every value must be positive for this branch: interest,
+                                    // others and the revised deducted total. If any one is zero,
+                                    // the year test below decides instead.
+                                    if ((Class_Util.ConvertDouble((td.InterestAmt).ToString()) > 0 && Class_Util.ConvertDouble((td.Others).ToString()) > 0) && (Class_Util.ConvertDouble(getRevisedDeducted(td.SerialNo).ToString()) > 0))
+                                    {
+                                        if (IsRevChalan(td.SerialNo))
+                                        {
+                                            myData.Append(Constant.RevObjection + SepChar);
+                                            blnIsUpdate2 = 1;
+                                        }
+                                        else
+                                        {
+                                            myData.Append(td.IsUpdate + SepChar);
+                                            blnIsUpdate2 = td.IsUpdate;
+                                        }
+                                    }
+                                    else
+                                    {
+                                        // Years before 2013 still check for a revised challan.
+                                        // From 2013 on, the stored IsUpdate value is always used.
+                                        // For example, fY "2012" gives 2012 < 2013, so IsRevChalan
+                                        // is consulted.
+                                        if (Class_Util.ConvertDouble(fY) < 2013)
+                                        {
+                                            if (IsRevChalan(td.SerialNo))
+                                            {
+                                                myData.Append(Constant.RevObjection + SepChar);
+                                                blnIsUpdate2 = 1;
+                                            }
+                                            else
+                                            {
+                                                myData.Append(td.IsUpdate + SepChar);
+                                                blnIsUpdate2 = td.IsUpdate;
+                                            }
+                                        }
+                                        else
+                                        {
+                                            myData.Append(td.IsUpdate + SepChar);
+                                            blnIsUpdate2 = td.IsUpdate;
+                                        }
+                                    }
+                                    // Placeholder fields: one empty field here, one more after the
+                                    // consolidated check, and one after that. Both arms of the
+                                    // consolidated check append the same single separator, so the
+                                    // field count does not depend on the flag.
+                                    myData.Append(SepChar ?? "");
+                                    // Getfileheader()[0] needs at least one header entry; an empty
+                                    // result fails before anything more is appended.
+                                    if (Dravorio.Getfileheader()[0].FlagConsolidated)
+                                    {
+                                        myData.Append(SepChar ?? "");
+                                    }
+                                    else myData.Append(SepChar ?? "");
+                                    myData.Append(SepChar ?? "");
+                                    // A blank BookEntry is handled like BookEntryNo here. The two
+                                    // fields written are the last voucher number (empty when there
+                                    // is no branch challan number) and the branch challan number
+                                    // itself.
+                                    if (td.BookEntry == Constant.BookEntryNo || td.BookEntry == "")
+                                    {
+                                        if (td.BranchChallanNo.Trim().Length > 0)
+                                        {
+                                            lstVNO = td.LastVoucherNo;
+
+                                        }
+                                        else
+                                        {
+                                            lstVNO = "";
+                                        }
+                                        myData.Append(lstVNO + SepChar);
+                                        myData.Append(td.BranchChallanNo + SepChar);
+                                    }
+                                    else
+                                    {
+                                        // Company and Government deductors get two empty fields
+                                        // here. Any other deductor type gets the voucher and
+                                        // branch challan fields.
+                                        if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government)
+                                        {
+                                            myData.Append(SepChar ?? "");
+                                            myData.Append(SepChar ?? "");
+                                        }
+                                        else
+                                        {
+                                            // When BranchChallanNo is blank, lstVNO is not
+                                            // reassigned. The value written is the book-entry flag
+                                            // set above.
+                                            if (td.BranchChallanNo.Trim().Length > 0)
+                                            {
+                                                lstVNO = td.LastVoucherNo;
+
+                                            }
+                                            myData.Append(lstVNO + SepChar);
+                                            myData.Append(td.BranchChallanNo + SepChar);
+                                        }
+                                    }
+                                    // iCT2 holds the voucher number read as an integer. A value
+                                    // above zero is the only way a non-book-entry line gets its
+                                    // VoucherNo written further down.
+                                    int iCT2 = 0;
+                                    if (td.BookEntry == Constant.BookEntryNo)
+                                    {
+                                        lstVNO = "";
+                                        iCT2 = 0;
+                                    }
+                                    else
+                                    {
+                                        // Before 2010, Company and Government deductors take up to
+                                        // nine trailing characters, and other deductors do too.
+                                        // From 2010 on, other deductors are cut to five.
+                                        if (Class_Util.ConvertDouble(fY) < 2010)
+                                        {
+                                            if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government)
+                                            {
+                                                // This branch runs only when LastVoucherNo is blank,
+                                                // so iCT2 is whatever ConvertInt returns for an
+                                                // empty string. When the number is not blank, iCT2
+                                                // stays 0 in this pre-2010 path.
+                                                if (td.LastVoucherNo.Trim() =="")
+                                                {
+                                                    lstVNO = td.LastVoucherNo.Trim();
+                                                    iCT2 = Class_Util.ConvertInt(lstVNO);
+
+                                                }
+                                                else lstVNO = Right(td.LastVoucherNo, 9);
+                                            }
+                                            else
+                                            {
+                                                if (td.VoucherNo.Trim().Length > 0)
+                                                {
+                                                    lstVNO = Right(td.LastVoucherNo, 9);
+                                                    iCT2 = Class_Util.ConvertInt(lstVNO); 
+                                                    
+                                                }
+                                                else lstVNO = "";
+                                                // This runs after the if/else, so iCT2 is always
+                                                // recomputed from lstVNO, including the empty
+                                                // string.
+                                                iCT2 = Class_Util.ConvertInt(lstVNO);
+                                            }
+                                        }
+                                        else
+                                        {
+                                            if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government)
+                                            {
+                                                if (td.LastVoucherNo.Trim() =="")
+                                                {
+                                                    lstVNO = td.LastVoucherNo.Trim();
+                                                    iCT2 = Class_Util.ConvertInt(lstVNO);
+                                                }
+                                                else
+                                                {
+                                                    lstVNO = Right(td.LastVoucherNo.Trim(), 9);
+                                                    iCT2 = Class_Util.ConvertInt(lstVNO);
+                                                }
+
+                                            }
+                                            else
+                                            {
+                                                if (td.VoucherNo.Trim().Length > 0)
+                                                {
+                                                    lstVNO = Right(td.LastVoucherNo, 5);
+                                                    iCT2 = Class_Util.ConvertInt(lstVNO);
+
+                                                }
+                                                else lstVNO = "";
+                                                iCT2 = Class_Util.ConvertInt(lstVNO);
+                                            }
+                                        }
+                                    }
+
+
+                                    // First voucher field. It is empty for BookEntryNo challans.
+                                    myData.Append(lstVNO + SepChar);
+                                    // For book-entry challans the second voucher field comes from
+                                    // BranchChallanNo or VoucherNo, depending on deductor type and
+                                    // year. For other challans it is the full VoucherNo, but only
+                                    // when the earlier parsed number was positive.
+                                    if (td.BookEntry ==Constant.BookEntry)
+                                    {
+
+                                        if (td.VoucherNo == "")
+                                        {
+                                            if (td.BranchChallanNo == "")
+                                            {
+                                                lstVNO = "";
+                                            }
+                                            else
+                                            {
+                                                lstVNO = Right(td.BranchChallanNo, 9);
+                                            }
+                                        }
+                                        else
+                                        {
+                                            if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government)
+                                            {
+                                                lstVNO = Right(td.BranchChallanNo, 9);
+                                            }
+                                            else
+                                            {
+                                                // From 2010, non-Company/Government deductors always
+                                                // get the five-character form. Before 2010, the
+                                                // nine-character form is used only for updated
+                                                // lines.
+                                                if (Class_Util.ConvertDouble(fY) > 2009)
+                                                {
+                                                    lstVNO = Right(td.VoucherNo, 5);
+                                                }
+                                                else
+                                                {
+                                                    if (blnIsUpdate2 == 1)
+                                                    {
+                                                        lstVNO = Right(td.VoucherNo, 9);
+                                                    }
+                                                    else
+                                                    {
+                                                        lstVNO = Right(td.VoucherNo, 5);
+                                                    }
+                                                 } 
+                                            }
+                                        }
+                                    }
+                                    else
+                                    {
+                                        if (iCT2 > 0)
+                                        {
+                                            lstVNO = td.VoucherNo;
+                                        }
+                                        else lstVNO = "";
+                                    }
+                                    myData.Append(lstVNO + SepChar);
+
+                                    // This comparison is exact. The one at 325 trims and
+                                    // upper-cases FormType first, so values with different case or
+                                    // padding take different paths.
+                                    if (Dravorio.FormType ==  Constant.Form140)
+                                    {
+                                        if (td.BookEntry ==Constant.BookEntry)
+                                        {
+                                            if (Class_Util.ConvertDouble(fY) > 2009)
+                                            {
+                                                // From 2010, a blank BranchCode leaves lstVNO
+                                                // unchanged, and the value from the previous field
+                                                // is written again. Before 2010, the first field is
+                                                // always empty and only the branch code field
+                                                // carries the code.
+                                                if (td.BranchCode.Trim().Length > 0)
+                                                {
+                                                    lstVNO = Right(td.BranchCode, 7);
+                                                    branchcode = Right(td.BranchCode, 7);
+
+                                                }
+                                            }
+                                            else
+                                            {
+                                                if (td.BranchCode.Trim().Length > 0) branchcode = Right(td.BranchCode, 7);
+                                                lstVNO = "";
+                                            }
+                                            myData.Append(lstVNO + SepChar);
+                                            myData.Append(branchcode + SepChar);
+                                        }
+                                        else
+                                        {
+                                            if (td.BranchChallanNo.Trim().Length > 0)
+                                            {
+                                                lstVNO = Right(td.BranchCode, 7);
+                                                branchcode = Right(td.BranchCode, 7);
+                                                myData.Append(lstVNO + SepChar);
+                                                myData.Append(branchcode + SepChar);
+                                            }
+                                            else
+                                            {
+                                                lstVNO = "";
+                                                branchcode = "";
+                                                myData.Append(lstVNO + SepChar);
+                                                myData.Append(branchcode + SepChar);
+                                            }
+                                        }
+                                    }
+                                    else
+                                    {
+                                        // With a branch challan number, the same value is written
+                                        // into both branch fields. If BranchCode is blank, that
+                                        // value is the voucher field carried from above.
+                                        if (td.BranchChallanNo.Trim().Length > 0)
+                                        {
+                                            if (td.BranchCode.Trim().Length > 0)
+                                            {
+                                                lstVNO = Right(td.BranchCode, 7);
+                                            }
+                                            myData.Append(lstVNO + SepChar);
+                                            myData.Append(lstVNO + SepChar);
+                                        }
+                                        else
+                                        {
+                                            if (td.BookEntry ==Constant.BookEntry)
+                                            {
+                                                if (Class_Util.ConvertDouble(fY) > 2009)
+                                                {
+                                                    if (td.BranchCode.Trim().Length > 0)
+                                                    {
+                                                        lstVNO = Right(td.BranchCode, 7);
+                                                    }
+                                                    else
+                                                    {
+                                                        lstVNO = "";
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    lstVNO = "";
+                                                }
+                                            }
+                                            else
+                                            {
+                                                lstVNO = "";
+                                            }
+                                        }
+                                        // This trimmed, upper-cased check can match here even
+                                        // though the exact check at 250 failed. In that case two
+                                        // branch fields are added after the ones chosen above.
+                                        if (Dravorio.FormType.Trim().ToUpper() == Constant.Form140)
+                                        {
+                                            myData.Append(lstVNO + SepChar);
+                                            if (td.BookEntry ==Constant.BookEntry)
+                                            {
+                                                if (td.BranchCode.Trim().Length > 0)
+                                                {
+                                                    lstVNO = Right(td.BranchCode, 7);
+                                                }
+                                                myData.Append(lstVNO + SepChar);
+                                            }
+                                            else
+                                            {
+                                                lstVNO = "";
+                                                myData.Append(lstVNO + SepChar);
+                                            }
+                                        }
+                                        else
+                                        {
+                                            // When a branch challan number is present, nothing
+                                            // more is appended in this arm. The two fields were
+                                            // already written at 297 and 298.
+                                            if (td.BranchChallanNo.Trim().Length <= 0)
+                                            {
+                                                myData.Append(lstVNO + SepChar);
+                                                if (td.BookEntry ==Constant.BookEntry)
+                                                {
+                                                    if (td.BranchCode.Trim().Length > 0)
+                                                    {
+                                                        lstVNO = Right(td.BranchCode, 7);
+                                                    }
+                                                    myData.Append(lstVNO + SepChar);
+                                                }
+                                                else
+                                                {
+                                                    lstVNO = "";
+                                                    myData.Append(lstVNO + SepChar);
+                                                }
+                                            }
+                                        }
+                                    }
+                                    // The payment date is written twice, in the configured
+                                    // DateFormat, with the configured DateSplChar removed. For
+                                    // example, a format of dd/MM/yyyy with "/" stripped gives
+                                    // 31032013. Both settings must exist in the app config.
+                                    lstVNO = td.dateOfPayment.ToString(ConfigurationManager.AppSettings["DateFormat"]).Replace(ConfigurationManager.AppSettings["DateSplChar"], "");
+                                    myData.Append(lstVNO + SepChar);
+                                    lstVNO = td.dateOfPayment.ToString(ConfigurationManager.AppSettings["DateFormat"]).Replace(ConfigurationManager.AppSettings["DateSplChar"], "");
+                                    myData.Append(lstVNO + SepChar);
+                                    // Two fields that are always empty.
+                                    lstVNO = "";
+                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(lstVNO + SepChar);
+                                    // From 2013 the section field is empty. For 2010 to 2012 it is
+                                    // always filled from the form type. Before 2010 it is filled
+                                    // only for updated lines.
+                                    if (Class_Util.ConvertDouble(fY) > 2012)
+                                    {
+                                        lstVNO = "";
+                                    }
+                                    else
+                                    {
+                                        if (Class_Util.ConvertDouble(fY) > 2009)
+                                        {
+
+                                            if (Dravorio.FormType ==Constant.Form140)
+                                            {
+                                                // Form140 writes Co for the listed deductor types
+                                                // and Ind for any other type. New deductor types
+                                                // fall to Ind unless they are added to this list.
+                                                if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.HUF || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.firm || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Person || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.LocalAuthority || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Trust || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.AOP)
+                                                {
+                                                    lstVNO = Constant.Co;
+                                                }
+                                                else
+                                                {
+                                                    lstVNO = Constant.Ind;
+                                                }
+                                            }
+                                            else if (Dravorio.FormType ==Constant.Form143)
+                                            {
+                                                // If FormType matches none of the four forms, lstVNO
+                                                // keeps the empty value set at 367.
+                                                lstVNO = Class_Util.GetSectionText(td.TaxSectionGrid.Trim());
+                                            }
+                                            else if (Dravorio.FormType ==Constant.Form143Q2)
+                                            {
+                                                lstVNO = Class_Util.GetSectionText27(td.TaxSectionGrid.Trim());
+                                            }
+                                            else if (Dravorio.FormType ==Constant.Form143EQ)
+                                            {
+                                                // This reads the section from ck, the inner-loop
+                                                // challan, while every other field on this line
+                                                // comes from td.
+                                                lstVNO = Class_Util.GetSectionText27EQ(ck.TaxSectionText27EQ.Trim());
+                                            }
+                                        }
+                                        else
+                                        {
+                                            if (blnIsUpdate2 == 1)
+                                            {
+                                                if (Dravorio.FormType ==Constant.Form140)
+                                                {
+                                                    if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.HUF || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.firm || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Person || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.LocalAuthority || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Trust || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.AOP)
+                                                    {
+                                                        lstVNO = Constant.Co;
+                                                    }
+                                                    else
+                                                    {
+                                                        lstVNO = Constant.Ind;
+                                                    }
+                                                }
+                                                else if (Dravorio.FormType ==Constant.Form143)
+                                                {
+                                                    lstVNO = Class_Util.GetSectionText(td.TaxSectionGrid.Trim());
+                                                }
+                                                else if (Dravorio.FormType == Constant.Form143Q2)
+                                                {
+                                                    lstVNO = Class_Util.GetSectionText27(td.TaxSectionGrid.Trim());
+                                                }
+                                                else if (Dravorio.FormType == Constant.Form143EQ)
+                                                {
+                                                    lstVNO = Class_Util.GetSectionGrid27EQ(ck.TaxSectionGrid27EQ.Trim());
+                                                }
+                                            }
+                                            else lstVNO = "";
+                                        }
+
+                                    }
+                                    myData.Append(lstVNO + SepChar);
+                                    // The five component amounts (rate, surcharge, cess, interest,
+                                    // others) appear only on updated lines. Otherwise, five empty
+                                    // fields keep the column positions fixed.
+                                    if (blnIsUpdate2 == 1)
+                                    {
+                                        lstVNO = td.RateAmount.ToString(Constant.AmtFormat);
+                                        myData.Append(lstVNO + SepChar);
+                                        lstVNO = td.SurchargeAmount.ToString(Constant.AmtFormat);
+                                        myData.Append(lstVNO + SepChar);
+                                        lstVNO = td.CessAmount.ToString(Constant.AmtFormat);
+                                        myData.Append(lstVNO + SepChar);
+                                        lstVNO = td.InterestAmt.ToString(Constant.AmtFormat);
+                                        myData.Append(lstVNO + SepChar);
+                                        lstVNO = td.Others.ToString(Constant.AmtFormat);
+                                        myData.Append(lstVNO + SepChar);
+                                    }
+                                    else
+                                    {
+                                        lstVNO = "";
+                                        myData.Append(lstVNO + SepChar);
+                                        myData.Append(lstVNO + SepChar);
+                                        myData.Append(lstVNO + SepChar);
+                                        myData.Append(lstVNO + SepChar);
+                                        myData.Append(lstVNO + SepChar);
+                                    }
+
+                                    // Total tax is written twice in a row. Both fields are
+                                    // formatted with Constant.AmtFormat, as every amount on this
+                                    // line is.
+                                    lstVNO = td.TotalTaxAmt.ToString(Constant.AmtFormat);
+                                    myData.Append(lstVNO + SepChar);
+                                    lstVNO = td.TotalTaxAmt.ToString(Constant.AmtFormat);
+                                    myData.Append(lstVNO + SepChar);
+                                    // These four totals are looked up by challan SerialNo for each
+                                    // line, so they reflect stored deductee data, not values
+                                    // carried on td.
+                                    lstVNO = getChallanDeducted(td.SerialNo).ToString(Constant.AmtFormat);
+                                    myData.Append(lstVNO + SepChar);
+                                    lstVNO = getChallanInstPaid(td.SerialNo).ToString(Constant.AmtFormat);
+                                    myData.Append(lstVNO + SepChar);
+                                    lstVNO = getChallanOthersPaid(td.SerialNo).ToString(Constant.AmtFormat);
+                                    myData.Append(lstVNO + SepChar);
+                                    lstVNO = getChallanTaxPaid(td.SerialNo).ToString(Constant.AmtFormat);
+                                    myData.Append(lstVNO + SepChar);
+                                    lstVNO = getRevisedDeducted(td.SerialNo).ToString(Constant.AmtFormat);
+                                    myData.Append(lstVNO + SepChar);
+                                    lstVNO = td.IntrestAmountofDeductee.ToString(Constant.AmtFormat);
+                                    myData.Append(lstVNO + SepChar);
+                                    // Both arms write the same value, so this field does not
+                                    // depend on the form type.
+                                    if (Dravorio.FormType ==Constant.Form143EQ)
+                                    {
+                                        lstVNO = td.OtherAmountofDeductee.ToString(Constant.AmtFormat);
+                                    }
+                                    else
+                                    {
+                                        lstVNO = td.OtherAmountofDeductee.ToString(Constant.AmtFormat);
+                                    }
+                                    myData.Append(lstVNO + SepChar);
+                                    // Cheque field: empty from 2013 and for Form140 book-entry
+                                    // challans from 2010. Otherwise it is filled only on updated
+                                    // lines that have a branch challan number. A blank cheque
+                                    // number becomes the configured BlnkNULL setting.
+                                    if (Class_Util.ConvertDouble(fY) > 2012)
+                                    {
+                                        lstVNO = "";
+                                    }
+                                    else
+                                    {
+                                        if (Dravorio.FormType ==  Constant.Form140)
+                                        {
+                                            if (Class_Util.ConvertDouble(fY) > 2009)
+                                            {
+                                                if (td.BookEntry == Constant.BookEntry)
+                                                {
+                                                    lstVNO = "";
+                                                }
+                                                else
+                                                {
+                                                    if (blnIsUpdate2 == 1 && td.BranchChallanNo.Length > 0)
+                                                    {
+                                                        if (td.OthChqno.Trim() == "")
+                                                        {
+                                                            lstVNO =ConfigurationManager.AppSettings["BlnkNULL"];
+                                                        }
+                                                        else lstVNO = td.OthChqno;
+                                                    }
+                                                    else lstVNO = "";
+                                                }
+                                            }
+                                            else
+                                            {
+                                            if (blnIsUpdate2 == 1 && td.BranchChallanNo.Length > 0)
+                                            {
+                                                if (td.OthChqno.Trim() == "")
+                                                {
+                                                    lstVNO =ConfigurationManager.AppSettings["BlnkNULL"];
+                                                }
+                                                else lstVNO = td.OthChqno;
+                                            }
+                                            else lstVNO = "";
+                                            }
+                                        }
+                                        else
+                                        {
+                                        if (blnIsUpdate2 == 1 && td.BranchChallanNo.Length > 0)
+                                        {
+                                            if (td.OthChqno.Trim() == "")
+                                            {
+                                                lstVNO =ConfigurationManager.AppSettings["BlnkNULL"];
+                                            }
+                                            else lstVNO = td.OthChqno;
+                                        }
+                                        else lstVNO = "";
+                                        }
+                                    }
+
+                                    myData.Append(lstVNO + SepChar);
+                                    // The stored BookEntry is written here as text, next to the
+                                    // flag derived from TotalTaxAmt near the start of the line.
+                                    myData.Append(td.BookEntry + SepChar);
+                                    lstVNO = "";
+                                    myData.Append(lstVNO + SepChar);
+                                    // Late fee appears only for years after 2011. On lines that
+                                    // are not updated, the format string Constant.AmtFormat itself
+                                    // is written in place of an amount.
+                                    if (Class_Util.ConvertDouble(fY) > 2011)
+                                    {
+                                        if (blnIsUpdate2 == 1)
+                                        {
+                                            lstVNO = td.Latefee.ToString(Constant.AmtFormat);
+                                        }
+                                        else lstVNO = Constant.AmtFormat;
+                                    }
+                                    else lstVNO = "";
+                                    myData.Append(lstVNO + SepChar);
+                                    // Minor head appears only for years after 2012, only on
+                                    // non-book-entry, updated lines.
+                                    if (Class_Util.ConvertDouble(fY) > 2012)
+                                    {
+                                        if (td.BookEntry ==Constant.BookEntry)
+                                        {
+                                            lstVNO = "";
+                                        }
+                                        else
+                                        {
+                                            if (blnIsUpdate2 == 1)
+                                            {
+                                                lstVNO = td.MinorHead.ToString();
+                                            }
+                                            else lstVNO = "";
+                                        }
+                                    }
+                                    else lstVNO = "";
+                                    // Every line ends with a separator before the newline, so the
+                                    // last field is followed by SepChar.
+                                    myData.Append(lstVNO + SepChar + Environment.NewLine);
+                                    // Deductee lines for this challan follow directly after its
+                                    // challan line. The file order (challan, then its deductees)
+                                    // depends on this append coming after the newline.
+                                    myData.Append(Function_deductee(td.SerialNo, fY));
+
+                                }
+                            }
+                        }
+                    }
+                    else
+                    {
+                       
+                        // Same layout as the branch above, one line per distinct consecutive
+                        // taxdepno.
+                        if (p.taxdepno != deductId)
+                        {
+                            deductId = p.taxdepno;
+                            cnt = cnt + 1;
+                            myData.Append(cnt.ToString() + SepChar);
+                            lstVNO = Constant.DeductorChlanType;
+                            myData.Append( lstVNO + SepChar);
+                            myData.Append(BatchNo + SepChar);
+                            myData.Append(td.SerialNo + SepChar);
+                            int lstVNO2 = getDeducteeCount(p.taxdepno);
+                            myData.Append(lstVNO2 + SepChar);
+                            if (td.TotalTaxAmt > 0)
+                                lstVNO = Constant.BookEntryNo;
+                            else
+                                lstVNO = Constant.BookEntry;
+                            myData.Append(lstVNO + SepChar);
+                            int blnIsUpdate2 = 0;
+                            if ((Class_Util.ConvertDouble((td.InterestAmt).ToString()) > 0 && Class_Util.ConvertDouble((td.Others).ToString()) > 0) && (Class_Util.ConvertDouble(getRevisedDeducted(td.SerialNo).ToString()) > 0))
+                            {
+                                if (IsRevChalan(td.SerialNo))
+                                {
+                                    myData.Append(Constant.RevObjection + SepChar);
+                                    blnIsUpdate2 = 1;
+                                }
+                                else
+                                {
+                                    myData.Append(td.IsUpdate + SepChar);
+                                    blnIsUpdate2 = td.IsUpdate;
+                                }
+                            }
+                            else
+                            {
+                                if (Class_Util.ConvertDouble(fY) < 2013)
+                                {
+                                    if (IsRevChalan(td.SerialNo))
+                                    {
+                                        myData.Append(Constant.RevObjection + SepChar);
+                                        blnIsUpdate2 = 1;
+                                    }
+                                    else
+                                    {
+                                        myData.Append(td.IsUpdate + SepChar);
+                                        blnIsUpdate2 = td.IsUpdate;
+                                    }
+                                }
+                                else
+                                {
+                                    myData.Append(td.IsUpdate + SepChar);
+                                    blnIsUpdate2 = td.IsUpdate;
+                                }
+                            }
+                            myData.Append(SepChar ?? "");
+
+                            // Both arms append a single separator, so the consolidated flag does
+                            // not change the field count.
+                            if (Dravorio.Getfileheader()[0].FlagConsolidated) myData.Append(SepChar ?? "");
+                            else myData.Append(SepChar ?? "");
+                            myData.Append(SepChar ?? "");
+                            if (td.BookEntry == Constant.BookEntryNo || td.BookEntry == "")
+                            {
+                                if (td.BranchChallanNo.Trim().Length > 0)
+                                {
+                                    lstVNO = td.LastVoucherNo;
+
+                                }
+                                else
+                                {
+                                    lstVNO = "";
+                                }
+                                myData.Append(lstVNO + SepChar);
+                                myData.Append(td.BranchChallanNo + SepChar);
+                            }
+                            else
+                            {
+                                if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government)
+                                {
+                                    myData.Append(SepChar ?? "");
+                                    myData.Append(SepChar ?? "");
+                                }
+                                else
+                                {
+                                    // When BranchChallanNo is blank, lstVNO still holds the
+                                    // book-entry flag set above, and that is what gets written.
+                                    if (td.BranchChallanNo.Trim().Length > 0)
+                                    {
+                                        lstVNO = td.LastVoucherNo;
+
+                                    }
+                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(td.BranchChallanNo + SepChar);
+                                }
+                            }
+                            // iCT plays the role of iCT2: only a positive parsed voucher number
+                            // lets a non-book-entry line carry its VoucherNo.
+                            int iCT = 0;
+                            if (td.BookEntry == Constant.BookEntryNo)
+                            {
+                                lstVNO = "";
+                                iCT = 0;
+                            }
+                            else
+                            {
+                                if (Class_Util.ConvertDouble(fY) < 2010)
+                                {
+                                    if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government)
+                                    {
+                                        if (td.LastVoucherNo.Trim() == "")
+                                        {
+                                            lstVNO = td.LastVoucherNo.Trim();
+                                            iCT = Class_Util.ConvertInt(lstVNO);
+                                        }
+                                        else
+                                        {
+                                            lstVNO = Right(td.LastVoucherNo, 9);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        if (td.VoucherNo.Trim().Length > 0)
+                                        {
+                                            lstVNO = Right(td.LastVoucherNo, 9);
+                                            iCT = Class_Util.ConvertInt(lstVNO);
+                                        }
+                                        else lstVNO = "";
+                                     // Recomputed after the if/else for every
+                                     // non-Company/Government deductor, including an empty lstVNO.
+                                     iCT = Class_Util.ConvertInt(lstVNO);
+                                    }
+                                }
+                                else
+                                {
+
+                                    if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government)
+                                    {
+                                        if (td.LastVoucherNo.Trim() == "")
+                                        {
+                                            lstVNO = td.LastVoucherNo.Trim();
+                                            iCT = Class_Util.ConvertInt(lstVNO);
+                                        }
+                                        else
+                                        {
+                                            lstVNO = Right(td.LastVoucherNo.Trim(), 9);
+                                            iCT = Class_Util.ConvertInt(lstVNO);
+                                        }
+
+                                    }
+                                    else
+                                    {
+                                        if (td.VoucherNo.Trim().Length > 0)
+                                        {
+                                            lstVNO = Right(td.LastVoucherNo, 5);
+                                            iCT = Class_Util.ConvertInt(lstVNO);
+                                        }
+                                        else lstVNO = "";
+                                        // Recomputed after the if/else, so the value from the
+                                        // empty branch also lands in iCT.
+                                        iCT = Class_Util.ConvertInt(lstVNO);
+                                    }
+                                }
+                            }
+
+
+                            myData.Append(lstVNO + SepChar);
+                            if (td.BookEntry ==Constant.BookEntry)
+                            {
+
+                                if (td.VoucherNo == "")
+                                {
+                                    if (td.BranchChallanNo == "")
+                                    {
+                                        lstVNO = "";
+                                    }
+                                    else
+                                    {
+                                        lstVNO = Right(td.BranchChallanNo, 9);
+                                    }
+                                }
+                                else
+                                {
+                                    if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government)
+                                    {
+                                        lstVNO = Right(td.BranchChallanNo, 9);
+                                    }
+                                    else
+                                    {
+                                        if (Class_Util.ConvertDouble(fY) > 2009)
+                                        {
+                                            lstVNO = Right(td.VoucherNo, 5);
+                                        }
+                                        else
+                                        {
+                                            if (blnIsUpdate2 == 1)
+                                            {
+                                                lstVNO = Right(td.VoucherNo, 9);
+                                            }
+                                            else
+                                            {
+                                                lstVNO = Right(td.VoucherNo, 5);
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                if (iCT > 0)
+                                {
+                                    lstVNO = td.VoucherNo;
+                                }
+                                else lstVNO = "";
+                            }
+                            myData.Append(lstVNO + SepChar);
+
+                            if (Dravorio.FormType ==Constant.Form140)
+                            {
+                                if (td.BookEntry ==Constant.BookEntry)
+                                {
+                                    if (Class_Util.ConvertDouble(fY) > 2009)
+                                    {
+                                        if (td.BranchCode.Trim().Length > 0)
+                                        {
+                                            lstVNO = Right(td.BranchCode, 7);
+                                            branchcode = Right(td.BranchCode, 7);
+
+                                        }
+                                    }
+                                    else
+                                    {
+                                        if (td.BranchCode.Trim().Length > 0) branchcode = Right(td.BranchCode, 7);
+                                        lstVNO = "";
+                                    }
+                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(branchcode + SepChar);
+                                }
+                                else
+                                {
+                                    if (td.BranchChallanNo.Trim().Length > 0)
+                                    {
+                                        lstVNO = Right(td.BranchCode, 7);
+                                        branchcode = Right(td.BranchCode, 7);
+                                        myData.Append(lstVNO + SepChar);
+                                        myData.Append(branchcode + SepChar);
+                                    }
+                                    else
+                                    {
+                                        lstVNO = "";
+                                        branchcode = "";
+                                        myData.Append(lstVNO + SepChar);
+                                        myData.Append(branchcode + SepChar);
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                if (td.BranchChallanNo.Trim().Length > 0)
+                                {
+                                    if (td.BranchCode.Trim().Length > 0)
+                                    {
+                                        lstVNO = Right(td.BranchCode, 7);
+                                    }
+                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(lstVNO + SepChar);
+                                }
+                                else
+                                {
+                                    if (td.BookEntry ==Constant.BookEntry)
+                                    {
+                                        if (Class_Util.ConvertDouble(fY) > 2009)
+                                        {
+                                            if (td.BranchCode.Trim().Length > 0)
+                                            {
+                                                lstVNO = Right(td.BranchCode, 7);
+                                            }
+                                            else
+                                            {
+                                                lstVNO = "";
+                                            }
+                                        }
+                                        else
+                                        {
+                                            lstVNO = "";
+                                        }
+                                    }
+                                    else
+                                    {
+                                        lstVNO = "";
+                                    }
+                                }
+                                // Unlike line 332, this branch writes the whole BranchCode rather
+                                // than the trailing seven-character form used elsewhere.
+                                if (Dravorio.FormType.Trim().ToUpper() == Constant.Form140)
+                                {
+                                    myData.Append(lstVNO + SepChar);
+                                    if (td.BookEntry ==Constant.BookEntry)
+                                    {
+                                        if (td.BranchCode.Trim().Length > 0)
+                                        {
+                                            lstVNO = td.BranchCode;
+                                        }
+                                        myData.Append(lstVNO + SepChar);
+                                    }
+                                    else
+                                    {
+                                        lstVNO = "";
+                                        myData.Append(lstVNO + SepChar);
+                                    }
+                                }
+                                else
+                                {
+                                    if (td.BranchChallanNo.Trim().Length <= 0)
+                                    {
+                                        myData.Append(lstVNO + SepChar);
+                                        if (td.BookEntry ==Constant.BookEntry)
+                                        {
+                                            if (td.BranchCode.Trim().Length > 0)
+                                            {
+                                                lstVNO = Right(td.BranchCode, 7);
+                                            }
+                                            myData.Append(lstVNO + SepChar);
+                                        }
+                                        else
+                                        {
+                                            lstVNO = "";
+                                            myData.Append(lstVNO + SepChar);
+                                        }
+                                    }
+                                }
+                            }
+                            lstVNO = td.dateOfPayment.ToString(ConfigurationManager.AppSettings["DateFormat"]).Replace(ConfigurationManager.AppSettings["DateSplChar"], "");
+                            myData.Append(lstVNO + SepChar);
+                            lstVNO = td.dateOfPayment.ToString(ConfigurationManager.AppSettings["DateFormat"]).Replace(ConfigurationManager.AppSettings["DateSplChar"], "");
+                            myData.Append(lstVNO + SepChar);
+                            lstVNO = "";
+                            myData.Append(lstVNO + SepChar);
+                            myData.Append(lstVNO + SepChar);
+                            if (Class_Util.ConvertDouble(fY) > 2012)
+                            {
+                                lstVNO = "";
+                            }
+                            else
+                            {
+                                if (Class_Util.ConvertDouble(fY) > 2009)
+                                {
+                               
+                                    if (Dravorio.FormType ==Constant.Form140)
+                                    {
+                                        if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.HUF || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.firm || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Person || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.LocalAuthority || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Trust || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.AOP)
+                                        {
+                                     
+                                            lstVNO = Constant.Co;
+                                        }
+                                        else
+                                        {
+                                            lstVNO = Constant.Ind;
+                                        }
+                                    }
+                                    else if (Dravorio.FormType ==Constant.Form143)
+                                    {
+                                        lstVNO = Class_Util.GetSectionText(td.TaxSectionGrid.Trim());
+                                    }
+                                    else if (Dravorio.FormType ==Constant.Form143Q2)
+                                    {
+                                        lstVNO = Class_Util.GetSectionText27(td.TaxSectionGrid.Trim());
+                                    }
+                                    else if (Dravorio.FormType ==Constant.Form143EQ)
+                                    {
+                                        // This branch reads the section from td.TaxSectionGrid27EQ
+                                        // through GetSectionGrid27EQ, while line 400 uses ck with
+                                        // GetSectionText27EQ.
+                                        lstVNO = Class_Util.GetSectionGrid27EQ(td.TaxSectionGrid27EQ.Trim());
+                                    }
+                                }
+                                else
+                                {
+                                    if (blnIsUpdate2 == 1)
+                                    {
+                                        if (Dravorio.FormType ==Constant.Form140)
+                                        {
+                                            if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.HUF || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.firm || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Person || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.LocalAuthority || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Trust || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.AOP)
+                                            {
+                                                lstVNO = Constant.Co;
+                                            }
+                                            else
+                                            {
+                                                lstVNO = Constant.Ind;
+                                            }
+                                        }
+                                        else if (Dravorio.FormType ==Constant.Form143)
+                                        {
+                                            lstVNO = Class_Util.GetSectionText(td.TaxSectionGrid.Trim());
+                                        }
+                                        else if (Dravorio.FormType ==Constant.Form143Q2)
+                                        {
+                                            lstVNO = Class_Util.GetSectionText27(td.TaxSectionGrid.Trim());
+                                        }
+                                        else if (Dravorio.FormType ==Constant.Form143EQ)
+                                        {
+                                            lstVNO = Class_Util.GetSectionGrid27EQ(td.TaxSectionGrid27EQ.Trim());
+                                        }
+                                    }
+                                    else lstVNO = "";
+                                }
+
+
+                            }
+                            // Section field. It is empty from 2013, and also before 2010 when the
+                            // line is not an update.
+                            myData.Append(lstVNO + SepChar);
+
+                            // Five amounts on updated lines, or five empty fields otherwise, so
+                            // the following columns stay aligned.
+                            if (blnIsUpdate2 == 1)
+                            {
+                                lstVNO = td.RateAmount.ToString(Constant.AmtFormat);
+                                myData.Append(lstVNO + SepChar);
+                                lstVNO = td.SurchargeAmount.ToString(Constant.AmtFormat);
+                                myData.Append(lstVNO + SepChar);
+                                lstVNO = td.CessAmount.ToString(Constant.AmtFormat);
+                                myData.Append(lstVNO + SepChar);
+                                lstVNO = td.InterestAmt.ToString(Constant.AmtFormat);
+                                myData.Append(lstVNO + SepChar);
+                                lstVNO = td.Others.ToString(Constant.AmtFormat);
+                                myData.Append(lstVNO + SepChar);
+                            }
+                            else
+                            {
+                                lstVNO = "";
+                                myData.Append(lstVNO + SepChar);
+                                myData.Append(lstVNO + SepChar);
+                                myData.Append(lstVNO + SepChar);
+                                myData.Append(lstVNO + SepChar);
+                                myData.Append(lstVNO + SepChar);
+                            }
+                            lstVNO = td.TotalTaxAmt.ToString(Constant.AmtFormat);
+                            myData.Append(lstVNO + SepChar);
+                            lstVNO = td.TotalTaxAmt.ToString(Constant.AmtFormat);
+                            myData.Append(lstVNO + SepChar);
+                            lstVNO = getChallanDeducted(td.SerialNo).ToString(Constant.AmtFormat);
+                            myData.Append(lstVNO + SepChar);
+                            lstVNO = getChallanInstPaid(td.SerialNo).ToString(Constant.AmtFormat);
+                            myData.Append(lstVNO + SepChar);
+                            lstVNO = getChallanOthersPaid(td.SerialNo).ToString(Constant.AmtFormat);
+                            myData.Append(lstVNO + SepChar);
+                            lstVNO = getChallanTaxPaid(td.SerialNo).ToString(Constant.AmtFormat);
+                            myData.Append(lstVNO + SepChar);
+                            lstVNO = getRevisedDeducted(td.SerialNo).ToString(Constant.AmtFormat);
+                            myData.Append(lstVNO + SepChar);
+                            lstVNO = td.IntrestAmountofDeductee.ToString(Constant.AmtFormat);
+                            myData.Append(lstVNO + SepChar);
+                            lstVNO = td.OtherAmountofDeductee.ToString(Constant.AmtFormat);
+                            myData.Append(lstVNO + SepChar);
+                            // Same cheque-field rules as line 484. The configured BlnkNULL value
+                            // stands in for a blank cheque number on updated lines with a branch
+                            // challan number.
+                            if (Class_Util.ConvertDouble(fY) > 2012)
+                            {
+                                lstVNO = "";
+                            }
+                            else
+                            {
+                                if (Dravorio.FormType ==Constant.Form140)
+                                {
+                                    if (Class_Util.ConvertDouble(fY) > 2009)
+                                    {
+                                        if (td.BookEntry == Constant.BookEntry)
+                                        {
+                                            lstVNO = "";
+                                        }
+                                        else
+                                        {
+                                            if (blnIsUpdate2 == 1 && td.BranchChallanNo.Length > 0)
+                                            {
+                                                if (td.OthChqno.Trim() == "")
+                                                {
+                                                    lstVNO =ConfigurationManager.AppSettings["BlnkNULL"];
+                                                }
+                                                else lstVNO = td.OthChqno;
+                                            }
+                                            else lstVNO = "";
+                                        }
+                                    }
+                                    else
+                                    {
+                                    if (blnIsUpdate2 == 1 && td.BranchChallanNo.Length > 0)
+                                    {
+                                        if (td.OthChqno.Trim() == "")
+                                        {
+                                            lstVNO =ConfigurationManager.AppSettings["BlnkNULL"];
+                                        }
+                                        else lstVNO = td.OthChqno;
+                                    }
+                                    else lstVNO = "";
+                                    }
+                                }
+                                else
+                                {
+                                    if (blnIsUpdate2 == 1 && td.BranchChallanNo.Length > 0)
+                                    {
+                                        if (td.OthChqno.Trim() == "")
+                                        {
+                                            lstVNO =ConfigurationManager.AppSettings["BlnkNULL"];
+                                        }
+                                        else lstVNO = td.OthChqno;
+                                    }
+                                    else lstVNO = "";
+                                }
+                            }
+                            myData.Append(lstVNO + SepChar);
+                            myData.Append(td.BookEntry + SepChar);
+                            lstVNO = "";
+                            myData.Append(lstVNO + SepChar);
+                            // Late fee appears only after 2011. Lines that are not updated get the
+                            // text of Constant.AmtFormat.
+                            if (Class_Util.ConvertDouble(fY) > 2011)
+                            {
+                                if (blnIsUpdate2 == 1)
+                                {
+                                    lstVNO = td.Latefee.ToString(Constant.AmtFormat);
+                                }
+                                else lstVNO = Constant.AmtFormat;
+                            }
+                            else lstVNO = "";
+                            myData.Append(lstVNO + SepChar);
+                            if (Class_Util.ConvertDouble(fY) > 2012)
+                            {
+                                if (td.BookEntry ==Constant.BookEntry)
+                                {
+                                    lstVNO = "";
+                                }
+                                else
+                                {
+                                    if (blnIsUpdate2 == 1)
+                                    {
+                                        lstVNO = td.MinorHead.ToString();
+                                    }
+                                    else lstVNO = "";
+                                }
+                            }
+                            else lstVNO = "";
+                            // The line terminator and the deductee lines must follow the last
+                            // field, in this order, to match the layout of the first branch.
+                            myData.Append(lstVNO + SepChar + Environment.NewLine);
+                            myData.Append(Function_deductee(td.SerialNo, fY));
+
+                        }
+                    }
+                }
+            }
+            // The caller receives the whole section as one string, with every line ending in
+            // Environment.NewLine.
+            return (myData.ToString());
+        }
+
+    }
+}

@@ -1,0 +1,415 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using ConsoleApplication1;
+using DALC;
+using Ionic.Zip;
+using MySql.Data.MySqlClient;
+using RevisedReturn.BLL;
+using WebControl;
+namespace RevisedReturn
+{
+    public partial class Class_TextFile
+    {
+        #region CreateFVU(CSV)
+        /// <summary>
+        /// Writes one challan row per deposit of every reconciled party, in ascending
+        /// deposit-number order, each row followed by its deductee rows from RTlt_CustomError_CSV.
+        /// Returns an empty string when no reconciled party exists.
+        /// </summary>
+        private String GetPartyforchln(string FinYear)
+        {
+            string breaktag = "";
+            int taxno1 = 0;
+            StringBuilder sbpar = new StringBuilder();
+            // Only parties with Reconcile true are taken here. The unreconciled ones go through
+            // GetPartyforchlnSV, so each party lands in exactly one of the two methods.
+            var Pdetails = _Class_Data.GetParty().OrderBy(i => i.taxdepno).Where(i => i.Reconcile == true);
+            foreach (var x in Pdetails)
+            {
+                var chalan = _Class_Data.GetChalanDetails().Where(i => i.TaxDepositeNo == x.taxdepno);
+                foreach (taxDeduction cln in chalan)// Challaandetails
+                {
+                    // A challan is skipped when its SerialNo equals the deposit number of the
+                    // party whose row was written last. taxno1 starts at 0, so a SerialNo of 0 is
+                    // skipped even on the first pass.
+                    if (cln.SerialNo == taxno1)
+                        continue;
+                    taxno1 = x.taxdepno;
+                    // AnnexureSlNo is a shared field, not reset here, so record numbers keep
+                    // counting on from whatever rows were written before this call.
+                    AnnexureSlNo++;
+                    sbpar.Append(AnnexureSlNo + FileDelimiter);
+                    breaktag = "C10";
+                    sbpar.Append("C10" + FileDelimiter);
+                    breaktag = FileNoSlNo.ToString();
+                    sbpar.Append(breaktag + FileDelimiter);
+                    breaktag = cln.SerialNo.ToString();
+                    sbpar.Append(breaktag + FileDelimiter);
+                    breaktag = GetDeducteeCount(cln.SerialNo).ToString();
+                    sbpar.Append(breaktag + FileDelimiter);
+                    // Any amount above zero marks the challan "C". Zero or a negative amount marks
+                    // it "D", which is the nil-challan case.
+                    if (cln.TotalTaxAmt > 0)
+                        breaktag = "C";
+                    else
+                        breaktag = "D";
+                    sbpar.Append(breaktag + FileDelimiter);
+                    breaktag = "";
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    // For 26Q, when the amount is nonzero and BranchChallanNo is empty, none of
+                    // the branches match and breaktag keeps the empty value set before the four
+                    // blank columns.
+                    if (class_Data.FormType == "26Q")
+                    {
+                        if (cln.TotalTaxAmt == 0)
+                            breaktag = "";
+                        else if (cln.BranchChallanNo.Length > 0 && cln.BranchCode.Trim() == "")
+                            breaktag = "";
+                        else if (cln.BranchChallanNo.Length > 0 && cln.BranchCode.Trim().Length > 0)
+                            breaktag = cln.BranchChallanNo;
+
+                    }
+                    else
+                        {
+                        // Indexing [0] needs at least one deductor row, or this throws. Only
+                        // "Company" and "Govt" take the branch-challan path.
+                        if (class_Data.GetDeductordetails()[0].DeductorType == "Company" || class_Data.GetDeductordetails()[0].DeductorType == "Govt")
+                        {
+                            if (cln.BranchChallanNo.Length > 0 && cln.BranchCode.Trim() == "")
+                                breaktag = "";
+                            else if (cln.BranchChallanNo.Length > 0 && cln.BranchCode.Trim().Length > 0)
+                                breaktag = cln.BranchChallanNo;
+                        }
+                        else
+                        {
+                            // For other deductor types, a non-empty BranchChallanNo makes this
+                            // column carry LastVoucherNo, not the branch challan number.
+                            if (cln.BranchChallanNo.Length > 0)
+                                breaktag = cln.LastVoucherNo;
+                            else
+                                breaktag = "";
+
+                        }
+
+                        }
+                        sbpar.Append(breaktag + FileDelimiter);//CHalaanNo
+                    breaktag = "";
+                    sbpar.Append(breaktag + FileDelimiter);//amt-matching
+                    // BookEntry "D" clears the value. Any other entry sets the FinalFlag field to
+                    // 1 and leaves breaktag at the empty value from the line before.
+                    if (cln.BookEntry == "D")
+                        breaktag = "";
+                    else
+                        FinalFlag = 1;
+                    if (class_Data.FormType == "26Q")
+                    {
+                        // For 26Q, only BookEntry "C" or "D" can fill this column. Any other entry
+                        // leaves it empty.
+                        if (cln.BookEntry == "C" || cln.BookEntry == "D")
+                        {
+                            if (cln.BranchChallanNo.Trim().Length > 0)
+                                breaktag = "";
+                            else if (cln.BranchCode.Trim().Length > 0)
+                                breaktag = cln.LastVoucherNo;
+                            else if (cln.LastVoucherNo.Trim() == "" && cln.BranchCode.Trim() == "")
+                                breaktag = "";
+                            else
+                                breaktag = "";
+                        }
+                    }
+                    else
+                    {
+                        if (class_Data.GetDeductordetails()[0].DeductorType == "Company" || class_Data.GetDeductordetails()[0].DeductorType == "Govt")
+                        {
+                            if (cln.BranchChallanNo.Trim().Length > 0)
+                                breaktag = "";
+                            else if (cln.BranchCode.Trim().Length > 0)
+                                breaktag = cln.LastVoucherNo;
+                            else if (cln.LastVoucherNo.Trim() == "" && cln.BranchCode.Trim() == "")
+                                breaktag = "";
+                            else
+                                breaktag = "";
+                        }
+                        else
+                        {
+                            // VoucherNo decides whether the column is filled, but the value
+                            // written is LastVoucherNo.
+                            if (cln.VoucherNo.Trim().Length > 0)
+                                breaktag = cln.LastVoucherNo;
+                            else
+                                breaktag = "";
+
+                        }
+                        }
+                        sbpar.Append(breaktag + FileDelimiter);//BookEntry
+                    breaktag = "";
+                    sbpar.Append(breaktag + FileDelimiter);
+                    if (class_Data.FormType == "26Q")
+                    {
+                        // For 26Q the branch code is written whenever it is present. Other forms
+                        // also need a non-empty LastVoucherNo.
+                        if (cln.BranchCode.Trim().Length > 0)
+                            breaktag = GetCompareSumGrr(cln.BranchCode, 7);
+                        else
+                            breaktag = "";
+                    }
+                    else
+                    {
+                        if (cln.LastVoucherNo.Trim().Length > 0)
+                        {
+                            if (cln.BranchCode.Trim().Length > 0)
+                                breaktag = GetCompareSumGrr(cln.BranchCode, 7);
+                            else
+                                breaktag = "";
+                        }
+                        else
+                            breaktag = "";
+                    }
+                    sbpar.Append(breaktag + FileDelimiter);//Branchcode
+                    breaktag = "";
+                    sbpar.Append(breaktag + FileDelimiter);//BankAccNo
+                // In a custom format, "/" stands for the culture's date separator. On a culture
+                // whose separator is "-", 5 April 2010 first becomes 05-04-2010 and then 05042010
+                // once the Replace runs. On a "/" culture it stays 05/04/2010.
+                breaktag = cln.dateOfPayment.ToString("dd/MM/yyyy").Replace("-", "");
+                sbpar.Append(breaktag + FileDelimiter);//DateofChallanDep
+                breaktag = "";
+                sbpar.Append(breaktag + FileDelimiter);
+                sbpar.Append(breaktag + FileDelimiter);
+                sbpar.Append(breaktag + FileDelimiter);
+                sbpar.Append(breaktag + FileDelimiter);
+                sbpar.Append(breaktag + FileDelimiter);
+                sbpar.Append(breaktag + FileDelimiter);
+                sbpar.Append(breaktag + FileDelimiter);
+                sbpar.Append(breaktag + FileDelimiter);
+                sbpar.Append(breaktag + FileDelimiter);
+                sbpar.Append(breaktag + FileDelimiter);
+                // "N2" gives two decimals with culture group separators. For example, 12345.5
+                // becomes 12,345.50 under en-US or en-IN.
+                breaktag = cln.TotalTaxAmt.ToString("N2");//Amount
+                sbpar.Append(breaktag + FileDelimiter);
+                    breaktag = "";
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+
+                    // FinYear is read as a number. "2010" or later writes BookEntry into this
+                    // column, while "2009" or earlier leaves it empty.
+                    if (Class_Util.ConvertDouble(FinYear) > 2009)
+                        breaktag = cln.BookEntry;
+                    else
+                        breaktag = "";
+                    sbpar.Append(breaktag + FileDelimiter);
+                    breaktag = "";
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    // The extra delimiter before the line break means every row ends with two
+                    // delimiters in a row.
+                    sbpar.Append(FileDelimiter + Environment.NewLine);
+                    // Deductee rows for this challan are written straight after it, so each
+                    // challan and its deductees stay together in the file.
+                    sbpar.Append(RTlt_CustomError_CSV(cln.SerialNo, cln.SerialNo, FinYear));
+                }
+            }
+            return sbpar.ToString();
+        }
+        /// <summary>
+        /// Unreconciled counterpart of GetPartyforchln, with the same column layout and rules.
+        /// Deductee rows come from RTlt_CustomError_CSVSV instead.
+        /// </summary>
+        private String GetPartyforchlnSV(string FinYear)
+        {
+            string breaktag = "";
+            int taxno1 = 0;
+            StringBuilder sbpar = new StringBuilder();
+            // Only parties with Reconcile false are taken, which complements the reconciled set.
+            var Pdetails = _Class_Data.GetParty().OrderBy(i => i.taxdepno).Where(i => i.Reconcile == false);
+            foreach (var x in Pdetails)
+            {
+                var chalan = _Class_Data.GetChalanDetails().Where(i => i.TaxDepositeNo == x.taxdepno);
+                foreach (taxDeduction cln in chalan)//ChalanDetails
+                {
+                    // Same skip rule as the reconciled method, comparing SerialNo with the last
+                    // written party's deposit number.
+                    if (cln.SerialNo == taxno1)
+                        continue;
+                    taxno1 = x.taxdepno;
+                    // Continues the shared AnnexureSlNo sequence, so rows written after the
+                    // reconciled ones get the following numbers.
+                    AnnexureSlNo++;
+                    sbpar.Append(AnnexureSlNo + FileDelimiter);
+                    breaktag = "C10";
+                    sbpar.Append("C10" + FileDelimiter);
+                    breaktag = FileNoSlNo.ToString();
+                    sbpar.Append(breaktag + FileDelimiter);
+                    breaktag = cln.SerialNo.ToString();
+                    sbpar.Append(breaktag + FileDelimiter);
+                    breaktag = GetDeducteeCount(cln.SerialNo).ToString();
+                    sbpar.Append(breaktag + FileDelimiter);
+                    if (cln.TotalTaxAmt > 0)
+                        breaktag = "C";
+                    else
+                        breaktag = "D";
+                    sbpar.Append(breaktag + FileDelimiter);
+                    breaktag = "";
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    if (class_Data.FormType == "26Q")
+                    {
+                        if (cln.TotalTaxAmt == 0)
+                            breaktag = "";
+                        else if (cln.BranchChallanNo.Length > 0 && cln.BranchCode.Trim() == "")
+                            breaktag = "";
+                        else if (cln.BranchChallanNo.Length > 0 && cln.BranchCode.Trim().Length > 0)
+                            breaktag = cln.BranchChallanNo;
+
+                    }
+                    else
+                    {
+                        // Needs at least one deductor row, as in the reconciled method.
+                        if (class_Data.GetDeductordetails()[0].DeductorType == "Company" || class_Data.GetDeductordetails()[0].DeductorType == "Govt")
+                        {
+                            if (cln.BranchChallanNo.Length > 0 && cln.BranchCode.Trim() == "")
+                                breaktag = "";
+                            else if (cln.BranchChallanNo.Length > 0 && cln.BranchCode.Trim().Length > 0)
+                                breaktag = cln.BranchChallanNo;
+                        }
+                        else
+                        {
+                            if (cln.BranchChallanNo.Length > 0)
+                                breaktag = cln.LastVoucherNo;
+                            else
+                                breaktag = "";
+
+                        }
+
+                    }
+                    sbpar.Append(breaktag + FileDelimiter);//CHalaanNo
+                breaktag = "";
+                    sbpar.Append(breaktag + FileDelimiter);//amt-matching
+                // Any BookEntry other than "D" sets FinalFlag to 1 here as well.
+                if (cln.BookEntry == "D")
+                        breaktag = "";
+                    else
+                        FinalFlag = 1;
+                    if (class_Data.FormType == "26Q")
+                    {
+                        if (cln.BookEntry == "C" || cln.BookEntry == "D")
+                        {
+                            if (cln.BranchChallanNo.Trim().Length > 0)
+                                breaktag = "";
+                            else if (cln.BranchCode.Trim().Length > 0)
+                                breaktag = cln.LastVoucherNo;
+                            else if (cln.LastVoucherNo.Trim() == "" && cln.BranchCode.Trim() == "")
+                                breaktag = "";
+                            else
+                                breaktag = "";
+                        }
+                    }
+                    else
+                    {
+                        if (class_Data.GetDeductordetails()[0].DeductorType == "Company" || class_Data.GetDeductordetails()[0].DeductorType == "Govt")
+                        {
+                            if (cln.BranchChallanNo.Trim().Length > 0)
+                                breaktag = "";
+                            else if (cln.BranchCode.Trim().Length > 0)
+                                breaktag = cln.LastVoucherNo;
+                            else if (cln.LastVoucherNo.Trim() == "" && cln.BranchCode.Trim() == "")
+                                breaktag = "";
+                            else
+                                breaktag = "";
+                        }
+                        else
+                        {
+                            // VoucherNo is tested, but LastVoucherNo is what gets written.
+                            if (cln.VoucherNo.Trim().Length > 0)
+                                breaktag = cln.LastVoucherNo;
+                            else
+                                breaktag = "";
+
+                        }
+
+                    }
+                    sbpar.Append(breaktag + FileDelimiter);//BookEntry
+                breaktag = "";
+                    sbpar.Append(breaktag + FileDelimiter);
+                    if (class_Data.FormType == "26Q")
+                    {
+                        if (cln.BranchCode.Trim().Length > 0)
+                            breaktag = GetCompareSumGrr(cln.BranchCode, 7);
+                        else
+                            breaktag = "";
+                    }
+                    else
+                    {
+                        if (cln.LastVoucherNo.Trim().Length > 0)
+                        {
+                            if (cln.BranchCode.Trim().Length > 0)
+                                breaktag = GetCompareSumGrr(cln.BranchCode, 7);
+                            else
+                                breaktag = "";
+                        }
+                        else
+                            breaktag = "";
+                    }
+                    sbpar.Append(breaktag + FileDelimiter);//Branchcode
+                breaktag = "";
+                    sbpar.Append(breaktag + FileDelimiter);//BankAccNo
+                // The same separator handling as the reconciled method applies, so the date is
+                // written as ddMMyyyy on a culture that uses "-".
+                breaktag = cln.dateOfPayment.ToString("dd/MM/yyyy").Replace("-", "");
+                    sbpar.Append(breaktag + FileDelimiter);//DateofChallanDep
+                breaktag = "";
+                    sbpar.Append(breaktag + FileDelimiter);
+                sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    breaktag = cln.TotalTaxAmt.ToString("N2");//Amount
+                sbpar.Append(breaktag + FileDelimiter);
+                    breaktag = "";
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+
+                    // The BookEntry column is filled only when FinYear is later than 2009.
+                    if (Class_Util.ConvertDouble(FinYear) > 2009)
+                        breaktag = cln.BookEntry;
+                    else
+                        breaktag = "";
+                    sbpar.Append(breaktag + FileDelimiter);
+                    breaktag = "";
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(breaktag + FileDelimiter);
+                    sbpar.Append(FileDelimiter + Environment.NewLine);
+                    // This uses the unreconciled deductee writer, not RTlt_CustomError_CSV.
+                    sbpar.Append(RTlt_CustomError_CSVSV(cln.SerialNo, cln.SerialNo, FinYear));
+                }
+            }
+            return sbpar.ToString();
+        }
+        #endregion CreateFVU(CSV)
+    }
+}

@@ -1,0 +1,480 @@
+using System;
+using System.IO;
+using System.Linq.Expressions;
+using System.Net.Sockets;
+using System.Windows.Forms;
+
+namespace RevisedReturn
+{
+    /// <summary>
+    /// Shared helpers for mapping section codes, checking whether a section is valid for a return
+    /// type, checking amounts and writing the error log.
+    /// </summary>
+    public static class Class_Util
+    {
+
+        #region Private Data
+
+        static StreamWriter objError;
+
+        #endregion
+
+        /// <summary>
+        /// Maps an internal "URA" code to its statutory section number, such as "URA3" giving
+        /// "194C". Matching ignores surrounding spaces and letter case, so " ura3 " also gives
+        /// "194C".
+        /// </summary>
+        public static string GetSectionText(string TaxSection)
+        {
+            // A null code maps to an empty string rather than throwing, so callers can pass unread
+            // cells straight in.
+            if (TaxSection == null)
+            {
+                return "";
+            }
+
+            else if (TaxSection.Trim().ToUpper() == "URA1")
+            {
+                return "192A";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA2")
+            {
+                return "194A";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA3")
+            {
+                return "194C";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA4")
+            {
+                return "194D";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA5")
+            {
+                return "194DA";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA6")
+            {
+                return "194EE";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA7")
+            {
+                return "194G";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA8")
+            {
+                return "194H";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA9")
+            {
+                return "194I";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA10")
+            {
+                return "194IA";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA11")
+            {
+                return "194J";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA12")
+            {
+                return "194LA";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA13")
+            {
+                return "26QB";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA14")
+            {
+                return "95R";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA15")
+            {
+                return "206C";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA16")
+            {
+                return "194DB";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA17")
+            {
+                return "194K";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA18")
+            {
+                return "194LC";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA19")
+            {
+                return "194LBA";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA20")
+            {
+                return "194LD";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA21")
+            {
+                return "194LBB";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA22")
+            {
+                return "194LBC";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA23")
+            {
+                return "192";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA24")
+            {
+                return "194N";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA25")
+            {
+                return "194O";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA26")
+            {
+                return "194Q";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA27")
+            {
+                return "194M";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA28")
+            {
+                return "80G";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA29")
+            {
+                return "94A";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA30")
+            {
+                return "194P";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA31")
+            {
+                return "194R";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA32")
+            {
+                return "195";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA33")
+            {
+                return "195A";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA34")
+            {
+                return "195IA";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA35")
+            {
+                return "94E";
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA36")
+            {
+                return "PWR";
+            }
+            // Any code with no mapping, including a value that is already a section number, comes
+            // back exactly as passed in, with its original spacing and case.
+            return TaxSection;
+
+
+        }
+
+        /// <summary>
+        /// Returns true when the code, either as an internal "URA" code or as a section number, is
+        /// accepted for the general return. TaxSection must not be null, because Trim is called on
+        /// it directly.
+        /// </summary>
+        public static bool CheckSection(string TaxSection)
+        {
+            bool tmpCheckTaxSection = false;
+            string x = "";
+            x = TaxSection.Trim().ToUpper();
+            // Each branch accepts a pair of spellings. Some pairs here do not match the mapping in
+            // GetSectionText: "URA13" is paired with "194E" here but maps to "26QB" there.
+            if (TaxSection.Trim().ToUpper() == "URA1" || TaxSection.Trim().ToUpper() == "192A")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA2" || TaxSection.Trim().ToUpper() == "194A")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "194IB" || TaxSection.Trim().ToUpper() == "194IB")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "194B" || TaxSection.Trim().ToUpper() == "194B")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA12" || TaxSection.Trim().ToUpper() == "194IC")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA13" || TaxSection.Trim().ToUpper() == "194E")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA14" || TaxSection.Trim().ToUpper() == "95R")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA17" || TaxSection.Trim().ToUpper() == "194K")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA18" || TaxSection.Trim().ToUpper() == "196D")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA19" || TaxSection.Trim().ToUpper() == "194LBA")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA20" || TaxSection.Trim().ToUpper() == "194LD")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA21" || TaxSection.Trim().ToUpper() == "194LBB")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA22" || TaxSection.Trim().ToUpper() == "194LBC")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA23" || TaxSection.Trim().ToUpper() == "192")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA24" || TaxSection.Trim().ToUpper() == "OTH")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA25" || TaxSection.Trim().ToUpper() == "194O")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA26" || TaxSection.Trim().ToUpper() == "194Q")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA27" || TaxSection.Trim().ToUpper() == "194M")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA28" || TaxSection.Trim().ToUpper() == "80G")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA29" || TaxSection.Trim().ToUpper() == "94A")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA30" || TaxSection.Trim().ToUpper() == "194P")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA12" || TaxSection.Trim().ToUpper() == "194LA")
+            {
+                return true;
+            }
+            else if (TaxSection.Trim().ToUpper() == "URA35" || TaxSection.Trim().ToUpper() == "94E")
+            {
+                return true;
+            }
+            else
+                return tmpCheckTaxSection;
+        }
+        /// <summary>
+        /// Returns true when the code is accepted for the form-specific return. This list is
+        /// separate from CheckSection's, so a code can pass one check and fail the other. For
+        /// example, "194W" passes only this one and "192" passes only CheckSection. TaxSection27
+        /// must not be null.
+        /// </summary>
+        public static bool CheckSection27(string TaxSection27)
+        {
+            bool tmpCheckTaxSection27 = false;
+            string x = "";
+            x = TaxSection27.Trim().ToUpper();
+
+            if (TaxSection27.Trim().ToUpper() == "194IB" || TaxSection27.Trim().ToUpper() == "194IB")
+            {
+                return true;
+            }
+            else if (TaxSection27.Trim().ToUpper() == "194W" || TaxSection27.Trim().ToUpper() == "194W")
+            {
+                return true;
+            }
+            else if (TaxSection27.Trim().ToUpper() == "URA26" || TaxSection27.Trim().ToUpper() == "194Q")
+            {
+                return true;
+            }
+            else if (TaxSection27.Trim().ToUpper() == "URA27" || TaxSection27.Trim().ToUpper() == "194M")
+            {
+                return true;
+            }
+            else if (TaxSection27.Trim().ToUpper() == "URA28" || TaxSection27.Trim().ToUpper() == "80G")
+            {
+                return true;
+            }
+            else if (TaxSection27.Trim().ToUpper() == "URA29" || TaxSection27.Trim().ToUpper() == "94A")
+            {
+                return true;
+            }
+            else if (TaxSection27.Trim().ToUpper() == "URA38" || TaxSection27.Trim().ToUpper() == "204")
+            {
+                return true;
+            }
+            else if (TaxSection27.Trim().ToUpper() == "URA19" || TaxSection27.Trim().ToUpper() == "194LBA")
+            {
+                return true;
+            }
+            else if (TaxSection27.Trim().ToUpper() == "URA29" || TaxSection27.Trim().ToUpper() == "94A")
+            {
+                return true;
+            }
+            else if (TaxSection27.Trim().ToUpper() == "URA25" || TaxSection27.Trim().ToUpper() == "194O")
+            {
+                return true;
+            }
+            else if (TaxSection27.Trim().ToUpper() == "URA39" || TaxSection27.Trim().ToUpper() == "205")
+            {
+                return true;
+            }
+            else if (TaxSection27.Trim().ToUpper() == "URA46" || TaxSection27.Trim().ToUpper() == "194S")
+            {
+                return true;
+            }
+            else if (TaxSection27.Trim().ToUpper() == "URA47" || TaxSection27.Trim().ToUpper() == "196A")
+            {
+                return true;
+            }
+            else if (TaxSection27.Trim().ToUpper() == "URA35" || TaxSection27.Trim().ToUpper() == "94E")
+            {
+                return true;
+            }
+            else
+                return tmpCheckTaxSection27;
+        }
+
+        /// <summary>
+        /// Returns true for the combined codes listed here, which have a digit suffix and are
+        /// accepted for the EQ return. It uses the same trim and upper-case matching as the other
+        /// checks. TaxSection27EQ must not be null.
+        /// </summary>
+        public static bool CheckSection27EQ(string TaxSection27EQ)
+        {
+            bool tmpCheckTaxSection27EQ = false;
+            string x = "";
+            x = TaxSection27EQ.Trim().ToUpper();
+            
+            // Only exact matches count; "194192" is accepted but "194" alone is not.
+            if (TaxSection27EQ.Trim().ToUpper() == "194192" || TaxSection27EQ.Trim().ToUpper() == "194D1"
+                || TaxSection27EQ.Trim().ToUpper() == "194DA92" || TaxSection27EQ.Trim().ToUpper() == "194D2"
+                || TaxSection27EQ.Trim().ToUpper() == "194G92" || TaxSection27EQ.Trim().ToUpper() == "194E1"
+                || TaxSection27EQ.Trim().ToUpper() == "194H92" || TaxSection27EQ.Trim().ToUpper() == "194DA1"
+                || TaxSection27EQ.Trim().ToUpper() == "194I92" || TaxSection27EQ.Trim().ToUpper() == "192A1"
+                || TaxSection27EQ.Trim().ToUpper() == "194IA92" || TaxSection27EQ.Trim().ToUpper() == "172"
+                || TaxSection27EQ.Trim().ToUpper() == "194J92")
+            {
+                return true;
+            }
+            else if (TaxSection27EQ.Trim().ToUpper() == "194B92" || TaxSection27EQ.Trim().ToUpper() == "194BA2")
+            {
+                return true;
+            }
+            else if (TaxSection27EQ.Trim().ToUpper() == "202192" || TaxSection27EQ.Trim().ToUpper() == "94K2")
+            {
+                return true;
+            }
+            return tmpCheckTaxSection27EQ;
+        }
+        /// <summary>
+        /// Despite its name, this returns true when the amount has a non-zero fractional part. For
+        /// example, 125.50 gives true, while 125 and 125.00 give false.
+        /// </summary>
+        public static bool CheckIntgerAmount(decimal amt)
+        {
+            bool flagRet = false;
+            decimal tmpAmount = amt;
+            // The amount is split on '.' as text, so the check depends on how decimal.ToString
+            // writes the number under the current culture.
+            string[] arrAmount = tmpAmount.ToString().Split('.');
+            // A whole number written without any separator gives a single part and so counts as
+            // having no fraction.
+            if (arrAmount.Length > 1)
+            {
+                // The digits after the point are read as an Int32. Trailing zeros therefore count
+                // as zero, so "00" gives 0, and any non-zero digit makes the value positive.
+                if (System.Convert.ToInt32(arrAmount[1]) > 0)
+                {
+                    flagRet = true;
+                }
+            }
+            return flagRet;
+        }
+        #region Exception Handling Code
+        /// <summary>
+        /// Appends one tab-like line to Log.txt in the program folder. The line holds the time,
+        /// form, function and exception message. The exception is passed by reference but is only
+        /// read here.
+        /// </summary>
+        public static void CreateLog(ref Exception Ex1, string formName, string FunctionName)
+        {
+            try
+            {
+                // The second argument, true, opens the file in append mode, so earlier entries are
+                // kept and the file is created if it is missing. The file is opened and closed
+                // again on every call, so no handle stays open between entries.
+                objError = new StreamWriter(System.Windows.Forms.Application.StartupPath + @"\Log.txt", true);
+                objError.WriteLine(DateTime.Now.ToString() + @"    " + formName + "    " + FunctionName + "    " + Ex1.Message.ToString() + "    ");
+                objError.Close();
+
+            }
+            catch (Exception ex1)
+            {
+                // The writer is held in a shared static field, so this may close a writer left
+                // over from an earlier call when opening the new one failed.
+                if (objError != null)
+                {
+                    objError.Close();
+                    objError.Dispose();
+                }
+
+            }
+
+        }
+        /// <summary>
+        /// This overload is the same as the one above but has no exception, for recording that a
+        /// form or function was reached. The line ends after the function name.
+        /// </summary>
+        public static void CreateLog(string formName, string FunctionName)
+        {
+            try
+            {
+                // Appends to the same Log.txt beside the program, so entries from both overloads
+                // are interleaved in call order.
+                objError = new StreamWriter(System.Windows.Forms.Application.StartupPath + @"\Log.txt", true);
+                objError.WriteLine(DateTime.Now.ToString() + @"    " + formName + "    " + FunctionName + "    ");
+                objError.Close();
+
+            }
+            catch (Exception ex1)
+            {
+                if (objError != null)
+                {
+                    objError.Close();
+                    objError.Dispose();
+                }
+            }
+
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,335 @@
+using System;
+using System.Windows.Forms;
+
+namespace RevisedReturn
+{
+    /// <summary>
+    /// Static helpers that turn stored section codes into grid labels; each mapper handles one
+    /// statement form, so the same code can map differently.
+    /// </summary>
+    public static class Class_Util
+    {
+        /// <summary>
+        /// Matching trims and upper-cases the input, so case and surrounding spaces never matter,
+        /// but an unmatched input is returned exactly as given, untrimmed.
+        /// </summary>
+        public static string GetSectionGrid(string TaxSection)
+        {
+            // Null yields an empty string so grid cells never receive null; every other unmatched
+            // value falls through unchanged.
+            if (TaxSection == null)
+            {
+                return "";
+            }
+
+            else if (TaxSection.Trim().ToUpper() == "IT ACT 1961")
+            {
+                return "IT ACT, 1961";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SF9190G7H3")
+            {
+                // Some codes map to themselves; removing such a branch gives the same result
+                // through the fall-through, apart from trimming.
+                return "SF9190G7H3";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SCHEDULEIS")
+            {
+                return "194-IA";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SCHDLIS")
+            {
+                return "194-IB";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SECTION194")
+            {
+                return "194";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SEC194A")
+            {
+                return "194A";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SEC194C")
+            {
+                return "194C";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SEC194I")
+            {
+                return "194I";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SEC194HA")
+            {
+                return "194-H";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SEC194M")
+            {
+                return "194M";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SF9195G1B1")
+            {
+                return "194N-1A";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SF9195G48B1")
+            {
+                return "194N-1B";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SF9195G49B1")
+            {
+                return "194N-1C";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SF9195G50B1")
+            {
+                return "194N-1D";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SF9195G17B1")
+            {
+                return "194N-1E";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SF9194LS26B1")
+            {
+                return "194C-1A";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SF9194LS27B1")
+            {
+                return "194C-1B";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SCHNVDA")
+            {
+                return "194N Annex II A";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SCHNVDB")
+            {
+                return "194N Annex II B";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SCHNVIIA1")
+            {
+                return "194N Annex II A1";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SCHNVIIB1")
+            {
+                return "194N Annex II B1";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SCHNRA")
+            {
+                return "194N Annex A";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SF9195G26B1")
+            {
+                return "194N-2A";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SF9195G51B1")
+            {
+                return "194N-2B";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SECTION192")
+            {
+                return "192";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SF9195G52B1")
+            {
+                return "194N-2C";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SF9195G53B1")
+            {
+                return "194N-2E";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SF9195G27B1")
+            {
+                return "194N-2F";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SF9195G28B1")
+            {
+                return "194N-2G";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SF9195G29B1")
+            {
+                return "194N-2H";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SF9195G30B1")
+            {
+                return "194N-2I";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SF9195G31B1")
+            {
+                return "194N-2J";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SF9195G18B1")
+            {
+                return "194N-2K";
+            }
+            else if (TaxSection.Trim().ToUpper() == "206CE")
+            {
+                return "194N-2K";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SF9195G45B1")
+            {
+                return "194N-2L";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SF9195G1B1")
+            {
+                return "194N-1A";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SF9195G1B1")
+            {
+                return "194N-1A";
+            }
+            else if (TaxSection.Trim().ToUpper() == "SCHDLIE")
+            {
+                return "Interest U/s 234?";
+            }
+            else if (TaxSection.Trim().ToUpper() == "IC20BS1891")
+            {
+                return "Interest U/s 220?";
+            }
+            else if (TaxSection.Trim().ToUpper() == "IC20BS5232")
+            {
+                return "25D";
+            }
+            else if (TaxSection.Trim().ToUpper() == "IC20XM2523")
+            {
+                return "BOOKS1";
+            }
+            else
+            {
+                return TaxSection;
+            }
+        }
+        /// <summary>
+        /// Mapping for the form-27 statement; it shares several codes with GetSectionGrid but adds
+        /// others, such as "IC20XM2863", that the general mapper returns unchanged.
+        /// </summary>
+        public static string GetSectionGrid27(string TaxSection27)
+        {
+            if (TaxSection27 == null)
+            {
+                return "";
+            }
+            else if (TaxSection27.Trim().ToUpper() == "SEC194")
+            {
+                return "SEC194";
+            }
+            else if (TaxSection27.Trim().ToUpper() == "IC20XM2533")
+            {
+                return "IC20XM2533";
+            }
+            else if (TaxSection27.Trim().ToUpper() == "SECTION192")
+            {
+                return "192";
+            }
+            else if (TaxSection27.Trim().ToUpper() == "SECTION194")
+            {
+                return "194";
+            }
+            else if (TaxSection27.Trim().ToUpper() == "SEC194A")
+            {
+                return "194A";
+            }
+            else if (TaxSection27.Trim().ToUpper() == "SEC194C")
+            {
+                return "194C";
+            }
+            else if (TaxSection27.Trim().ToUpper() == "SEC194I")
+            {
+                return "194I";
+            }
+            else if (TaxSection27.Trim().ToUpper() == "SEC194HA")
+            {
+                return "194-H";
+            }
+            else if (TaxSection27.Trim().ToUpper() == "SEC194M")
+            {
+                return "194M";
+            }
+            else if (TaxSection27.Trim().ToUpper() == "SF9195G52B1")
+            {
+                return "194N-2C";
+            }
+            else if (TaxSection27.Trim().ToUpper() == "SF9195G53B1")
+            {
+                return "194N-2E";
+            }
+            else if (TaxSection27.Trim().ToUpper() == "SF9195G27B1")
+            {
+                return "194N-2F";
+            }
+            else if (TaxSection27.Trim().ToUpper() == "SF9195G51B1")
+            {
+                return "194N-2B";
+            }
+            else if (TaxSection27.Trim().ToUpper() == "IC20XM2863")
+            {
+                return "18N Section";
+            }
+            else if (TaxSection27.Trim().ToUpper() == "SCHDLIE")
+            {
+                return "Interest U/s 234?";
+            }
+            else if (TaxSection27.Trim().ToUpper() == "IC20BS1891")
+            {
+                return "Interest U/s 220?";
+            }
+            else
+            {
+                return TaxSection27;
+            }
+        }
+        /// <summary>
+        /// Equalisation-style mapping: many input variants, including "-R", "-EQ" and "1" suffixed
+        /// forms, collapse to one label, so the result cannot be inverted.
+        /// </summary>
+        public static string GetSectionGrid27EQ(string TaxSection27EQ)
+        {
+            if (TaxSection27EQ == null)
+            {
+                return "";
+            }
+            else if (TaxSection27EQ.Trim().ToUpper() == "195IB1" || TaxSection27EQ.Trim().ToUpper() == "195IA1" || TaxSection27EQ.Trim().ToUpper() == "195IA1R" || TaxSection27EQ.Trim().ToUpper() == "195IA1-EQ" || TaxSection27EQ.Trim().ToUpper() == "195IA" || TaxSection27EQ.Trim().ToUpper() == "195IB-R" || TaxSection27EQ.Trim().ToUpper() == "195IB-EQ" || TaxSection27EQ.Trim().ToUpper() == "195IB1R" || TaxSection27EQ.Trim().ToUpper() == "195N1" || TaxSection27EQ.Trim().ToUpper() == "195-NRI-EQ" || TaxSection27EQ.Trim().ToUpper() == "194M-EQ" || TaxSection27EQ.Trim().ToUpper() == "195-NRI" || TaxSection27EQ.Trim().ToUpper() == "195-NRI-R" || TaxSection27EQ.Trim().ToUpper() == "195IA-R" || TaxSection27EQ.Trim().ToUpper() == "206CC2" || TaxSection27EQ.Trim().ToUpper() == "195N1R")
+            {
+                return "195";
+            }
+            else if (TaxSection27EQ.Trim().ToUpper() == "206CC1")
+            {
+                return "206AA";
+            }
+            else if (TaxSection27EQ.Trim().ToUpper() == "194B-EQ")
+            {
+                return "194B";
+            }
+            else
+            {
+                return TaxSection27EQ;
+            }
+        }
+        /// <summary>
+        /// Returns the given section unchanged unless it is the empty string; only then is a
+        /// default picked from the deductor's category.
+        /// </summary>
+        public static string GetSectionText24(string TaxSection24)
+        {
+            // Only the exact empty string triggers the default; null or whitespace is returned as
+            // is.
+            if (TaxSection24 != "")
+            {
+                return TaxSection24;
+            }
+            else
+            {
+                // The default reads the first deductor record, so the list must hold at least one
+                // entry whenever an empty section arrives, or indexing throws.
+                if (CMain.Instance.ObservDeductordetails[0].DeductorType == "CO" || CMain.Instance.ObservDeductordetails[0].DeductorType == "NCO" || CMain.Instance.ObservDeductordetails[0].DeductorType == "BR" || CMain.Instance.ObservDeductordetails[0].DeductorType == "HUF" || CMain.Instance.ObservDeductordetails[0].DeductorType == "AOP" || CMain.Instance.ObservDeductordetails[0].DeductorType == "BOI" || CMain.Instance.ObservDeductordetails[0].DeductorType == "AJP" || CMain.Instance.ObservDeductordetails[0].DeductorType == "FIRM")
+                {
+                    // Any of the listed categories gets "206CE"; note that GetSectionGrid shows
+                    // "206CE" as "194N-2K".
+                    return "206CE";
+                }
+                else
+                {
+                    // Every other category, including an unknown or null one, defaults to
+                    // "194-IA".
+                    return "194-IA";
+                }
+            }
+        }
+
+
+    }
+}

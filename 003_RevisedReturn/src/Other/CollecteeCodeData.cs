@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using DALC.net;
+using DALC.cs;
+
+using Excel = Microsoft.Office.Interop.Excel;
+
+namespace RevisedReturn.Other
+{
+    /// <summary>
+    /// Same shape as cls_BookEntry, but a separate type, so the two lists cannot be mixed up in a
+    /// typed binding.
+    /// </summary>
+    public class cls_PANCount
+    {
+        string _EntryCode = "";
+        string _EntryName = "";
+
+        public cls_PANCount(string strCode, string strName)
+        {
+            EntryCode = strCode;
+            EntryName = strName;
+        }
+
+        public string EntryCode
+        {
+            get { return _EntryCode; }
+            set { _EntryCode = value; }
+        }
+
+        public string EntryName
+        {
+            get { return _EntryName; }
+            set { _EntryName = value; }
+        }
+    }
+
+    public static class PANCount_Landlord
+    {
+        /// <summary>
+        /// Only the first row shows text that differs from its code; the other four show their own
+        /// code value.
+        /// </summary>
+        public static List<cls_PANCount> GetPANCount_Landlord()
+        {
+            List<cls_PANCount> EntryData = new List<cls_PANCount>();
+            EntryData.Add(new cls_PANCount(clsdatacng.ReturnSpaceValue(35732), clsdatacng.ReturnSpaceValue(126373)));                                               
+            EntryData.Add(new cls_PANCount(clsdatacng.ReturnSpaceValue(41409), clsdatacng.ReturnSpaceValue(41409)));                                         
+            EntryData.Add(new cls_PANCount(clsdatacng.ReturnSpaceValue(37601), clsdatacng.ReturnSpaceValue(37601)));                                   
+            EntryData.Add(new cls_PANCount(clsdatacng.ReturnSpaceValue(50448), clsdatacng.ReturnSpaceValue(50448)));                                    
+            EntryData.Add(new cls_PANCount(clsdatacng.ReturnSpaceValue(52060), clsdatacng.ReturnSpaceValue(52060)));                         
+            return EntryData;
+        }
+    }
+}
