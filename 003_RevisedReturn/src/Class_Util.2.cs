@@ -10,7 +10,7 @@ namespace RevisedReturn
     /// Shared helpers for mapping section codes, checking whether a section is valid for a return
     /// type, checking amounts and writing the error log.
     /// </summary>
-    public static class Class_Util
+    public static partial class Class_Util
     {
 
         #region Private Data

@@ -7,8 +7,65 @@ namespace RevisedReturn
     /// Static helpers that turn stored section codes into grid labels; each mapper handles one
     /// statement form, so the same code can map differently.
     /// </summary>
-    public static class Class_Util
+    public static partial class Class_Util
     {
+        #region Start-up settings
+        // Set by Program.Main from the launch arguments; DBMain/DBRevisedMain name the databases.
+        public static bool Glb_IsMyISAM;
+        public static int Global_CompID;
+        public static int Global_DBType;
+        public static string Global_FinYear = "";
+        public static string RegUptoYear = "";
+        public static string ServerName = "";
+        public static string Port = "";
+        public static string DBMain = "";
+        public static string DBRevisedMain = "";
+
+        public enum ProtoColTypes { Tcp, Http }
+        public static ProtoColTypes ProtoColType = ProtoColTypes.Tcp;
+
+        /// <summary>
+        /// Reads the remoting protocol of the DBType-2 server from RServer.inc beside the program
+        /// ("HTTP" or "TCP", TCP when the file is absent); the server and port come from the arguments.
+        /// </summary>
+        public static bool LoadRServerInfo()
+        {
+            string file = Application.StartupPath + "\\RServer.inc";
+            if (System.IO.File.Exists(file) && System.IO.File.ReadAllText(file).Trim().ToUpper() == "HTTP")
+                ProtoColType = ProtoColTypes.Http;
+            return ServerName != "" && Port != "";
+        }
+
+        public static bool RegisterChanal(ProtoColTypes protocol)
+        {
+            if (protocol == ProtoColTypes.Http)
+                System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel(new System.Runtime.Remoting.Channels.Http.HttpClientChannel(), false);
+            else
+                System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel(new System.Runtime.Remoting.Channels.Tcp.TcpClientChannel(), false);
+            return true;
+        }
+
+        /// <summary>Makes every new DALC.GetRemotClassObject a proxy of the object served on server:port.</summary>
+        public static bool ActivateServer(string server, int port, ProtoColTypes protocol)
+        {
+            string url = (protocol == ProtoColTypes.Http ? "http://" : "tcp://") + server + ":" + port + "/GetRemotClassObject";
+            System.Runtime.Remoting.RemotingConfiguration.RegisterWellKnownClientType(typeof(DALC.GetRemotClassObject), url);
+            return true;
+        }
+
+        public static int ConvertInt(object Value)
+        {
+            try { return Convert.ToInt32(Value); }
+            catch (Exception) { return 0; }
+        }
+
+        public static double ConvertDouble(object Value)
+        {
+            try { return Convert.ToDouble(Value); }
+            catch (Exception) { return 0; }
+        }
+        #endregion
+
         /// <summary>
         /// Matching trims and upper-cases the input, so case and surrounding spaces never matter,
         /// but an unmatched input is returned exactly as given, untrimmed.
@@ -315,7 +372,7 @@ namespace RevisedReturn
             {
                 // The default reads the first deductor record, so the list must hold at least one
                 // entry whenever an empty section arrives, or indexing throws.
-                if (CMain.Instance.ObservDeductordetails[0].DeductorType == "CO" || CMain.Instance.ObservDeductordetails[0].DeductorType == "NCO" || CMain.Instance.ObservDeductordetails[0].DeductorType == "BR" || CMain.Instance.ObservDeductordetails[0].DeductorType == "HUF" || CMain.Instance.ObservDeductordetails[0].DeductorType == "AOP" || CMain.Instance.ObservDeductordetails[0].DeductorType == "BOI" || CMain.Instance.ObservDeductordetails[0].DeductorType == "AJP" || CMain.Instance.ObservDeductordetails[0].DeductorType == "FIRM")
+                if (A.GlobalData.Data.ObservDeductordetails[0].DeductorType == "CO" || A.GlobalData.Data.ObservDeductordetails[0].DeductorType == "NCO" || A.GlobalData.Data.ObservDeductordetails[0].DeductorType == "BR" || A.GlobalData.Data.ObservDeductordetails[0].DeductorType == "HUF" || A.GlobalData.Data.ObservDeductordetails[0].DeductorType == "AOP" || A.GlobalData.Data.ObservDeductordetails[0].DeductorType == "BOI" || A.GlobalData.Data.ObservDeductordetails[0].DeductorType == "AJP" || A.GlobalData.Data.ObservDeductordetails[0].DeductorType == "FIRM")
                 {
                     // Any of the listed categories gets "206CE"; note that GetSectionGrid shows
                     // "206CE" as "194N-2K".

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization.Formatters.Binary;
 
 using System.Windows.Forms;
-using DALC;
 
 namespace RevisedReturn
 {

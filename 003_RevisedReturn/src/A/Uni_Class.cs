@@ -62,7 +62,7 @@ namespace A
                     maindb = "";
                     // The zero datetime options make MySQL zero dates read as DateTime.MinValue
                     // instead of throwing. Both timeouts are given in seconds.
-                    maindb = "Server=" + RevisedReturn.Class_Util.ServerName + ";port=" + RevisedReturn.Class_Util.Port + ";Database=" + DBname + ";User Id=root;Password=<DB_PASSWORD>;allow zero datetime = true;Convert Zero Datetime = true;Ignore Prepare=false;default command timeout=120;Connection Timeout=120";
+                    maindb = "Server=" + RevisedReturn.Class_Util.ServerName + ";port=" + RevisedReturn.Class_Util.Port + ";Database=" + DBname + ";User Id=root;Password=<DB_PASSWORD>;allow zero datetime = true;Convert Zero Datetime = true;default command timeout=120;Connection Timeout=120";
                 }
                 catch (Exception ex)
                 {
@@ -263,7 +263,7 @@ namespace A
                 mysqlcmd.Transaction = mysqltran;
                 mysqlcmd.CommandType = CommandType.Text;
                 mysqlcmd.CommandText = cmdtextstr;
-                mysqlcmd.Parameters.Add(@"{}", (object)cmdvalue);
+                mysqlcmd.Parameters.AddWithValue(@"{}", (object)cmdvalue);
                 cnt = mysqlcmd.ExecuteNonQuery();
             }
             else if (dbtype == 2)

@@ -2,10 +2,11 @@ using System;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
+using A;
 namespace RevisedReturn.BLL
 {
 	/// <summary>
-	/// Each method opens its own DBHelper connection on the database name it is given and closes it
+	/// Each method opens its own Uni_Class connection on the database name it is given and closes it
 	/// before returning.
 	/// </summary>
 	internal class Class_BLL
@@ -17,20 +18,20 @@ namespace RevisedReturn.BLL
 		public bool SaveData(string strQuery, string DBName)
 		{
 			bool result = false;
-			DBHelper dBHelper = new DBHelper();
+			Uni_Class dBHelper = new Uni_Class();
 			// OpenConnection sits outside the try, so a failure to connect reaches the caller as
 			// an exception.
-			dBHelper.OpenConnection(DBName);
+			dBHelper.FnBeginTran(DBName);
 			try
 			{
-				dBHelper.ExecuteNonQuery(strQuery);
-				dBHelper.CloseConnection(true);
+				dBHelper.fnExecuteNonQuery(strQuery);
+				dBHelper.FnEndTran(true);
 				result = true;
 				return result;
 			}
 			catch (Exception ex)
 			{
-				dBHelper.CloseConnection(false);
+				dBHelper.FnEndTran(false);
 				result = false;
 				Class_Util.CreateLog(ref ex, "Class_BLL", "SaveData");
 				return result;
@@ -43,18 +44,18 @@ namespace RevisedReturn.BLL
 		public int ExecuteNonQuery(string strQuery, string DBName)
 		{
 			int result = 0;
-			DBHelper dBHelper = new DBHelper();
-			dBHelper.OpenConnection(DBName);
+			Uni_Class dBHelper = new Uni_Class();
+			dBHelper.FnBeginTran(DBName);
 			try
 			{
-				dBHelper.ExecuteNonQuery(strQuery);
-				dBHelper.CloseConnection(true);
+				dBHelper.fnExecuteNonQuery(strQuery);
+				dBHelper.FnEndTran(true);
 				result = 1;
 				return result;
 			}
 			catch (Exception ex)
 			{
-				dBHelper.CloseConnection(false);
+				dBHelper.FnEndTran(false);
 				result = 0;
 				// The log entry names "SaveData", so failures from this method show under that
 				// name.
@@ -66,18 +67,18 @@ namespace RevisedReturn.BLL
 		public bool SaveData(string strQuery, string strCData, string DBName)
 		{
 			bool result = false;
-			DBHelper dBHelper = new DBHelper();
-			dBHelper.OpenConnection(DBName);
+			Uni_Class dBHelper = new Uni_Class();
+			dBHelper.FnBeginTran(DBName);
 			try
 			{
-				dBHelper.ExecuteNonQuery(strQuery, strCData);
-				dBHelper.CloseConnection(true);
+				dBHelper.fnExecuteNonQuery(strQuery, strCData);
+				dBHelper.FnEndTran(true);
 				result = true;
 				return result;
 			}
 			catch (Exception ex)
 			{
-				dBHelper.CloseConnection(false);
+				dBHelper.FnEndTran(false);
 				result = false;
 				Class_Util.CreateLog(ref ex, "Class_BLL", "SaveData");
 				return result;
@@ -92,11 +93,11 @@ namespace RevisedReturn.BLL
 		public bool CheckCompanyWithTANExist(string TAN, string FileData)
 		{
 			bool result = false;
-			DBHelper dBHelper = new DBHelper();
-			dBHelper.OpenConnection(Class_Util.DBMain);
+			Uni_Class dBHelper = new Uni_Class();
+			dBHelper.FnBeginTran(Class_Util.DBMain);
 			string strQuery = "SELECT * FROM mstCompany WHERE TANNO ='" + (TAN ?? "").Replace("'", "''") + "' and financialyear <> 0 AND IsCompDel = 0";
-			DataSet dataSet = dBHelper.GetDataSet(strQuery);
-			dBHelper.CloseConnection(true);
+			DataSet dataSet = dBHelper.fnGetDataSet(strQuery);
+			dBHelper.FnEndTran(true);
 			if (dataSet.Tables[0].Rows.Count > 0)
 			{
 				result = true;
@@ -111,11 +112,11 @@ namespace RevisedReturn.BLL
 		public string GetCDKey()
 		{
 			string text = "";
-			DBHelper dBHelper = new DBHelper();
-			dBHelper.OpenConnection(Class_Util.DBMain);
+			Uni_Class dBHelper = new Uni_Class();
+			dBHelper.FnBeginTran(Class_Util.DBMain);
 			string strQuery = "SELECT CDKey FROM UserData";
-			DataSet dataSet = dBHelper.GetDataSet(strQuery);
-			dBHelper.CloseConnection(true);
+			DataSet dataSet = dBHelper.fnGetDataSet(strQuery);
+			dBHelper.FnEndTran(true);
 			if (dataSet.Tables[0].Rows.Count > 0)
 			{
 				foreach (DataRow row in dataSet.Tables[0].Rows)
@@ -138,14 +139,14 @@ namespace RevisedReturn.BLL
 			string text = "";
 			try
 			{
-				DBHelper dBHelper = new DBHelper();
+				Uni_Class dBHelper = new Uni_Class();
 				Class_Util.CreateLog("Step Before OpenConnection", "MainPage_Load");
-				dBHelper.OpenConnection(DBName);
+				dBHelper.FnBeginTran(DBName);
 				Class_Util.CreateLog("Step a", "MainPage_Load");
 				string strQuery = "SELECT DISTINCT CompanyId FROM TDSRevisedReturnDetail WHERE IsDelete = 0 ORDER BY CompanyId";
-				DataSet dataSet = dBHelper.GetDataSet(strQuery);
+				DataSet dataSet = dBHelper.fnGetDataSet(strQuery);
 				Class_Util.CreateLog("Step b", "MainPage_Load");
-				dBHelper.CloseConnection(true);
+				dBHelper.FnEndTran(true);
 				if (dataSet.Tables[0].Rows.Count > 0)
 				{
 					foreach (DataRow row in dataSet.Tables[0].Rows)
@@ -175,32 +176,32 @@ namespace RevisedReturn.BLL
 		/// </summary>
 		public DataSet GetCompanyNamefromTAN(string strQuery, string DBName)
 		{
-			DBHelper dBHelper = new DBHelper();
-			dBHelper.OpenConnection(DBName);
+			Uni_Class dBHelper = new Uni_Class();
+			dBHelper.FnBeginTran(DBName);
 			string strQuery2 = strQuery;
 			DataSet dataSet = new DataSet();
-			DataSet dataSet2 = dBHelper.GetDataSet(strQuery2);
-			dBHelper.CloseConnection(true);
+			DataSet dataSet2 = dBHelper.fnGetDataSet(strQuery2);
+			dBHelper.FnEndTran(true);
 			DataSet dataSet3 = new DataSet();
 			dataSet3.Tables.Add(new DataTable());
 			dataSet3.Tables[0].Columns.Add("orgcode", typeof(int));
 			dataSet3.Tables[0].Columns.Add("Name", typeof(string));
 			dataSet3.Tables[0].Columns.Add("tanno", typeof(string));
 			dataSet3.Tables[0].AcceptChanges();
-			dBHelper.OpenConnection(DBName);
+			dBHelper.FnBeginTran(DBName);
 			foreach (DataRow row in dataSet2.Tables[0].Rows)
 			{
 				DataRow dataRow = dataSet3.Tables[0].NewRow();
 				// A space sits before the closing quote, so the literal compared is the TAN
 				// followed by a space. If no row comes back, Rows[0] throws, and nothing here
 				// catches it.
-				DataSet dataSet4 = dBHelper.GetDataSet("SELECT orgcode,displayname as Name,tanno FROM mstcompany where Tanno ='" + row[0].ToString().Replace("'", "''") + " ' limit 1");
+				DataSet dataSet4 = dBHelper.fnGetDataSet("SELECT orgcode,displayname as Name,tanno FROM mstcompany where Tanno ='" + row[0].ToString().Replace("'", "''") + " ' limit 1");
 				dataRow["orgcode"] = Convert.ToInt32(dataSet4.Tables[0].Rows[0]["orgcode"]);
 				dataRow["Name"] = Convert.ToString(dataSet4.Tables[0].Rows[0]["Name"]);
 				dataRow["tanno"] = Convert.ToString(dataSet4.Tables[0].Rows[0]["tanno"]);
 				dataSet3.Tables[0].Rows.Add(dataRow);
 			}
-			dBHelper.CloseConnection(true);
+			dBHelper.FnEndTran(true);
 			dataSet3.Tables[0].AcceptChanges();
 			dataSet.Tables.Add(dataSet3.Tables[0].Copy());
 			return dataSet;
@@ -208,11 +209,11 @@ namespace RevisedReturn.BLL
 
 		public DataSet GetData(string strQuery, string DBName)
 		{
-			DBHelper dBHelper = new DBHelper();
-			dBHelper.OpenConnection(DBName);
+			Uni_Class dBHelper = new Uni_Class();
+			dBHelper.FnBeginTran(DBName);
 			string strQuery2 = strQuery;
-			DataSet dataSet = dBHelper.GetDataSet(strQuery2);
-			dBHelper.CloseConnection(true);
+			DataSet dataSet = dBHelper.fnGetDataSet(strQuery2);
+			dBHelper.FnEndTran(true);
 			return dataSet;
 		}
 
@@ -232,12 +233,12 @@ namespace RevisedReturn.BLL
 				{
 					if (this.CheckIfDBRevisedMainExist())
 					{
-						DBHelper dBHelper = new DBHelper();
+						Uni_Class dBHelper = new Uni_Class();
 						text = "Select CompanyId from TDSRevisedReturnDetail";
 						DataSet dataSet = new DataSet();
-						dBHelper.OpenConnection(Class_Util.DBRevisedMain);
-						dataSet = dBHelper.GetDataSet(text);
-						dBHelper.CloseConnection(true);
+						dBHelper.FnBeginTran(Class_Util.DBRevisedMain);
+						dataSet = dBHelper.fnGetDataSet(text);
+						dBHelper.FnEndTran(true);
 						// The check for an absent table is that the select produced no result
 						// table.
 						if (dataSet.Tables.Count < 1)
@@ -299,7 +300,7 @@ namespace RevisedReturn.BLL
 			try
 			{
 				string strQuery = string.Empty;
-				DBHelper dBHelper = new DBHelper();
+				Uni_Class dBHelper = new Uni_Class();
 				if (Class_Util.Global_DBType == 0)
 				{
 					strQuery = "select top 1 " + ColumnName + " from " + tblName + " order by " + ColumnName + " DESC";
@@ -312,9 +313,9 @@ namespace RevisedReturn.BLL
 				{
 					strQuery = "select top 1 " + ColumnName + " from " + tblName + " order by " + ColumnName + " DESC";
 				}
-				dBHelper.OpenConnection(DBName);
-				DataSet dataSet = dBHelper.GetDataSet(strQuery);
-				dBHelper.CloseConnection(true);
+				dBHelper.FnBeginTran(DBName);
+				DataSet dataSet = dBHelper.fnGetDataSet(strQuery);
+				dBHelper.FnEndTran(true);
 				if (dataSet.Tables[0].Rows.Count > 0)
 				{
 					result = Class_Util.ConvertDouble(dataSet.Tables[0].Rows[0][0].ToString());
@@ -330,10 +331,10 @@ namespace RevisedReturn.BLL
 
 		public DataSet GetTablesName(string DBName)
 		{
-			DBHelper dBHelper = new DBHelper();
-			dBHelper.OpenConnection(DBName);
-			DataSet dBTables = dBHelper.GetDBTables();
-			dBHelper.CloseConnection(true);
+			Uni_Class dBHelper = new Uni_Class();
+			dBHelper.FnBeginTran(DBName);
+			DataSet dBTables = dBHelper.fnGetDataSet();
+			dBHelper.FnEndTran(true);
 			return dBTables;
 		}
 
@@ -350,12 +351,12 @@ namespace RevisedReturn.BLL
 			}
 			if (Class_Util.Global_DBType == 1)
 			{
-				DBHelper dBHelper = new DBHelper();
+				Uni_Class dBHelper = new Uni_Class();
 				try
 				{
-					dBHelper.OpenConnection(Class_Util.DBMain);
+					dBHelper.FnBeginTran(Class_Util.DBMain);
 					result = true;
-					dBHelper.CloseConnection(true);
+					dBHelper.FnEndTran(true);
 					return result;
 				}
 				catch (Exception ex)
@@ -369,12 +370,12 @@ namespace RevisedReturn.BLL
 			// existing.
 			if (Class_Util.Global_DBType == 2)
 			{
-				DBHelper dBHelper2 = new DBHelper();
+				Uni_Class dBHelper2 = new Uni_Class();
 				try
 				{
-					dBHelper2.OpenConnection(Class_Util.DBMain);
+					dBHelper2.FnBeginTran(Class_Util.DBMain);
 					result = true;
-					dBHelper2.CloseConnection(true);
+					dBHelper2.FnEndTran(true);
 					return result;
 				}
 				catch (Exception ex2)
@@ -400,12 +401,12 @@ namespace RevisedReturn.BLL
 			}
 			if (Class_Util.Global_DBType == 1)
 			{
-				DBHelper dBHelper = new DBHelper();
+				Uni_Class dBHelper = new Uni_Class();
 				try
 				{
-					dBHelper.OpenConnection(Class_Util.DBRevisedMain);
+					dBHelper.FnBeginTran(Class_Util.DBRevisedMain);
 					result = true;
-					dBHelper.CloseConnection(true);
+					dBHelper.FnEndTran(true);
 					return result;
 				}
 				catch (Exception ex)
