@@ -1,8 +1,5 @@
 using System.Collections.Generic;
-using DALC.net;
-using DALC.cs;
 
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace RevisedReturn.Other
 {
@@ -42,8 +39,8 @@ namespace RevisedReturn.Other
         public static List<cls_BookEntry> GetBookEntryData()
         {
             List<cls_BookEntry> EntryData = new List<cls_BookEntry>();
-            EntryData.Add(new cls_BookEntry(clsdatacng.ReturnSpaceValue(25167), clsdatacng.ReturnSpaceValue(25167)));                                                   
-            EntryData.Add(new cls_BookEntry(clsdatacng.ReturnSpaceValue(189), clsdatacng.ReturnSpaceValue(189)));                              
+            EntryData.Add(new cls_BookEntry(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167)));                                                   
+            EntryData.Add(new cls_BookEntry(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189)));                              
             return EntryData;
         }
     }
@@ -57,9 +54,9 @@ namespace RevisedReturn.Other
         public static List<cls_BookEntry> GetCollecteeNonResident()
         {
             List<cls_BookEntry> EntryData = new List<cls_BookEntry>();
-            EntryData.Add(new cls_BookEntry("", clsdatacng.ReturnSpaceValue(49609)));                                         
-            EntryData.Add(new cls_BookEntry(clsdatacng.ReturnSpaceValue(25167), clsdatacng.ReturnSpaceValue(25167)));                                                   
-            EntryData.Add(new cls_BookEntry(clsdatacng.ReturnSpaceValue(189), clsdatacng.ReturnSpaceValue(189)));                              
+            EntryData.Add(new cls_BookEntry("", A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49609)));                                         
+            EntryData.Add(new cls_BookEntry(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167)));                                                   
+            EntryData.Add(new cls_BookEntry(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189)));                              
             return EntryData;
         }
     }

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
-using DALC.net;
-using DALC.cs;
 
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace RevisedReturn.Other
 {
@@ -43,11 +40,11 @@ namespace RevisedReturn.Other
         public static List<cls_PANCount> GetPANCount_Landlord()
         {
             List<cls_PANCount> EntryData = new List<cls_PANCount>();
-            EntryData.Add(new cls_PANCount(clsdatacng.ReturnSpaceValue(35732), clsdatacng.ReturnSpaceValue(126373)));                                               
-            EntryData.Add(new cls_PANCount(clsdatacng.ReturnSpaceValue(41409), clsdatacng.ReturnSpaceValue(41409)));                                         
-            EntryData.Add(new cls_PANCount(clsdatacng.ReturnSpaceValue(37601), clsdatacng.ReturnSpaceValue(37601)));                                   
-            EntryData.Add(new cls_PANCount(clsdatacng.ReturnSpaceValue(50448), clsdatacng.ReturnSpaceValue(50448)));                                    
-            EntryData.Add(new cls_PANCount(clsdatacng.ReturnSpaceValue(52060), clsdatacng.ReturnSpaceValue(52060)));                         
+            EntryData.Add(new cls_PANCount(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35732), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(126373)));                                               
+            EntryData.Add(new cls_PANCount(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41409), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41409)));                                         
+            EntryData.Add(new cls_PANCount(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(37601), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(37601)));                                   
+            EntryData.Add(new cls_PANCount(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50448), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50448)));                                    
+            EntryData.Add(new cls_PANCount(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(52060), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(52060)));                         
             return EntryData;
         }
     }

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
-using DALC.net;
-using DALC.cs;
 
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace RevisedReturn.Other
 {
@@ -43,9 +40,9 @@ namespace RevisedReturn.Other
         {
             List<cls_DeducteeCode> codes = new List<cls_DeducteeCode>();
             // Code 41409 and code 37601 also appear in the landlord PAN count list.
-            codes.Add(new cls_DeducteeCode(clsdatacng.ReturnSpaceValue(35064), clsdatacng.ReturnSpaceValue(159818)));                                       
-            codes.Add(new cls_DeducteeCode(clsdatacng.ReturnSpaceValue(41409), clsdatacng.ReturnSpaceValue(159841)));                                       
-            codes.Add(new cls_DeducteeCode(clsdatacng.ReturnSpaceValue(37601), clsdatacng.ReturnSpaceValue(159864)));                                
+            codes.Add(new cls_DeducteeCode(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35064), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(159818)));                                       
+            codes.Add(new cls_DeducteeCode(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41409), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(159841)));                                       
+            codes.Add(new cls_DeducteeCode(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(37601), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(159864)));                                
             return codes;
         }
     }

@@ -1,4 +1,3 @@
-using RevisedReturn.DefaultData;
 using System;
 using System.Collections.Generic;
 namespace RevisedReturn.Other
@@ -38,7 +37,7 @@ namespace RevisedReturn.Other
             // Reads only the first deductor entry and throws if that list is empty or the year is
             // not an integer string; both branches reuse code "L", so only the label changes with
             // the year.
-            if(Convert.ToInt32(GlobalVariable.ObservDeductordetails[0].FFinYear) > 2012)
+            if(Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) > 2012)
             {
                 empCategory.Add(new cls_EmpCategory("L", "Local Authority"));
             }
@@ -98,22 +97,22 @@ namespace RevisedReturn.Other
             // Each check parses strFinYear again and throws on a non-numeric value; for 2021 all
             // four blocks apply, giving the "C" and "11" rows before "VRS", then "O", "16" and
             // "17".
-            if (Convert.ToDouble(GlobalVariable.strFinYear) >= 2020)
+            if (Convert.ToDouble(A.GlobalData.Data.strFinYear) >= 2020)
             {
                 reasonofDeduction.Add(new cls_ReasonofDeduction("C", "Termination On Expiry of Period of Contract"));
                 reasonofDeduction.Add(new cls_ReasonofDeduction("11", "Removing"));
             }
-            if (Convert.ToDouble(GlobalVariable.strFinYear) >= 2019)
+            if (Convert.ToDouble(A.GlobalData.Data.strFinYear) >= 2019)
             {
                 reasonofDeduction.Add(new cls_ReasonofDeduction("18", "VRS"));
             }
-            if (Convert.ToDouble(GlobalVariable.strFinYear) > 2012)
+            if (Convert.ToDouble(A.GlobalData.Data.strFinYear) > 2012)
             {
                 reasonofDeduction.Add(new cls_ReasonofDeduction("O", "Expiry of Deputation Period"));
                 reasonofDeduction.Add(new cls_ReasonofDeduction("16", "Transfer")); 
             }
 
-            if (Convert.ToDouble(GlobalVariable.strFinYear) >= 2021)
+            if (Convert.ToDouble(A.GlobalData.Data.strFinYear) >= 2021)
             {
                 reasonofDeduction.Add(new cls_ReasonofDeduction("17", "Others"));
             }
@@ -140,11 +139,11 @@ namespace RevisedReturn.Other
 
             // For 2020 the "VRS" row comes before the contract, dismissal and removing rows
             // because this check runs first.
-            if (Convert.ToDouble(GlobalVariable.strFinYear) >= 2019)
+            if (Convert.ToDouble(A.GlobalData.Data.strFinYear) >= 2019)
             {
                 reasonofDeduction27.Add(new cls_ReasonofDeduction("18", "VRS"));
             }
-            if (Convert.ToDouble(GlobalVariable.strFinYear) >= 2020)
+            if (Convert.ToDouble(A.GlobalData.Data.strFinYear) >= 2020)
             {
                 reasonofDeduction27.Add(new cls_ReasonofDeduction("L", "Termination On Expiry of Period of Contract"));
                 reasonofDeduction27.Add(new cls_ReasonofDeduction("C", "Termination By Dismissal"));
@@ -183,12 +182,12 @@ namespace RevisedReturn.Other
 
             // "Relieving From Deputation" appears only from 2017 on, unlike the other lists where
             // it is always present.
-            if (Convert.ToDouble(GlobalVariable.strFinYear) >= 2017)
+            if (Convert.ToDouble(A.GlobalData.Data.strFinYear) >= 2017)
             {
                 reasonofDeduction27EQ.Add(new cls_ReasonofDeduction("2", "Relieving From Deputation"));
             }
 
-            if (Convert.ToDouble(GlobalVariable.strFinYear) >= 2020)
+            if (Convert.ToDouble(A.GlobalData.Data.strFinYear) >= 2020)
             {
                 reasonofDeduction27EQ.Add(new cls_ReasonofDeduction("5", "Resigned"));
                 // Here "7" and "6" keep the labels they have in the general list only partly: "7"
@@ -199,7 +198,7 @@ namespace RevisedReturn.Other
                 reasonofDeduction27EQ.Add(new cls_ReasonofDeduction("18", "VRS"));
             }
 
-            if (Convert.ToDouble(GlobalVariable.strFinYear) >= 2021)
+            if (Convert.ToDouble(A.GlobalData.Data.strFinYear) >= 2021)
             {
                 // Uses "22" for "Others", while the general list uses "17".
                 reasonofDeduction27EQ.Add(new cls_ReasonofDeduction("22", "Others"));

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
-using DALC.net;
-using DALC.cs;
 
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace RevisedReturn.Other
 {
@@ -42,8 +39,8 @@ namespace RevisedReturn.Other
         public static List<cls_MinorHead> GetMinorHeadData()
         {
             List<cls_MinorHead> EntryData = new List<cls_MinorHead>();
-            EntryData.Add(new cls_MinorHead(clsdatacng.ReturnSpaceValue(60794), clsdatacng.ReturnSpaceValue(60794)));                                       
-            EntryData.Add(new cls_MinorHead(clsdatacng.ReturnSpaceValue(70985), clsdatacng.ReturnSpaceValue(70985)));                                       
+            EntryData.Add(new cls_MinorHead(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(60794), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(60794)));                                       
+            EntryData.Add(new cls_MinorHead(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(70985), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(70985)));                                       
             return EntryData;
         }
     }

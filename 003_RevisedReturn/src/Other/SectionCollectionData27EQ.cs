@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using RevisedReturn.DataGridForms;
 
 namespace RevisedReturn.Other
 {
@@ -14,7 +13,7 @@ namespace RevisedReturn.Other
 
 
 
-            if (Convert.ToDouble(ClsCommon.BL.strFinYear) >= 2016)
+            if (Convert.ToDouble(A.GlobalData.Data.strFinYear) >= 2016)
             {
                 // The entry at the top has an empty code with a description, so a grid bound to
                 // codes shows a blank code next to this text.
@@ -71,7 +70,7 @@ namespace RevisedReturn.Other
 
             // Uses the same year test as the method above; both must change together or the code
             // list and the description list will disagree for a year.
-            if (Convert.ToDouble(ClsCommon.BL.strFinYear) >= 2016)
+            if (Convert.ToDouble(A.GlobalData.Data.strFinYear) >= 2016)
             {
                 List.AddRange(new string[] {
                         "80GGA", "80GGB", "80GGC", "80GG", "80IA", "80JJAA", "80JJA", "80G",

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DALC.net;
-using DALC.cs;
 
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace RevisedReturn.Other
 {
@@ -20,50 +17,50 @@ namespace RevisedReturn.Other
             // Years from 2016 onward get three rows more than earlier years. The two branches
             // repeat the first twelve rows, so a change to one of those rows has to be made in
             // both.
-            if (Convert.ToDouble(RevisedReturn.value_holder.strFinYear) >= 2016)
+            if (Convert.ToDouble(A.GlobalData.Data.strFinYear) >= 2016)
             {
-                Section27EQData.Add(new cls_section("", clsdatacng.ReturnSpaceValue(103150)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4161), clsdatacng.ReturnSpaceValue(157869)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4197), clsdatacng.ReturnSpaceValue(157960)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(51209), clsdatacng.ReturnSpaceValue(158047)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4167), clsdatacng.ReturnSpaceValue(158170)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4170), clsdatacng.ReturnSpaceValue(158297)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4203), clsdatacng.ReturnSpaceValue(158322)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4173), clsdatacng.ReturnSpaceValue(158359)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4176), clsdatacng.ReturnSpaceValue(158394)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(51212), clsdatacng.ReturnSpaceValue(158449)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4194), clsdatacng.ReturnSpaceValue(158488)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4182), clsdatacng.ReturnSpaceValue(158573)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4179), clsdatacng.ReturnSpaceValue(158684)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4185), clsdatacng.ReturnSpaceValue(158894)));
+                Section27EQData.Add(new cls_section("", A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(103150)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(157869)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4197), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(157960)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51209), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(158047)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4167), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(158170)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4170), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(158297)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4203), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(158322)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4173), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(158359)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4176), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(158394)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51212), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(158449)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4194), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(158488)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4182), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(158573)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4179), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(158684)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4185), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(158894)));
                 // Code 189 is also used as the second book-entry code, so the same stored string
                 // serves in two lists.
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(189), clsdatacng.ReturnSpaceValue(159078)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(159078)));
                 // Nested inside the 2016 branch, so these four rows only ever come on top of the
                 // fifteen above, giving 19 rows for 2020 and later.
-                if (Convert.ToDouble(RevisedReturn.value_holder.strFinYear) >= 2020)
+                if (Convert.ToDouble(A.GlobalData.Data.strFinYear) >= 2020)
                 {
-                    Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(51215), clsdatacng.ReturnSpaceValue(159278)));
-                    Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4188), clsdatacng.ReturnSpaceValue(159359)));
-                    Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4200), clsdatacng.ReturnSpaceValue(159501)));
-                    Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(51218), clsdatacng.ReturnSpaceValue(159602)));
+                    Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51215), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(159278)));
+                    Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4188), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(159359)));
+                    Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4200), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(159501)));
+                    Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51218), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(159602)));
                 }
                 return Section27EQData;
             }
             else
             {
-                Section27EQData.Add(new cls_section("", clsdatacng.ReturnSpaceValue(103150)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4161), clsdatacng.ReturnSpaceValue(157869)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4197), clsdatacng.ReturnSpaceValue(157960)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(51209), clsdatacng.ReturnSpaceValue(158047)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4167), clsdatacng.ReturnSpaceValue(158170)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4170), clsdatacng.ReturnSpaceValue(158297)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4203), clsdatacng.ReturnSpaceValue(158322)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4173), clsdatacng.ReturnSpaceValue(158359)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4176), clsdatacng.ReturnSpaceValue(158394)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(51212), clsdatacng.ReturnSpaceValue(158449)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4194), clsdatacng.ReturnSpaceValue(158488)));
-                Section27EQData.Add(new cls_section(clsdatacng.ReturnSpaceValue(4182), clsdatacng.ReturnSpaceValue(158573)));
+                Section27EQData.Add(new cls_section("", A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(103150)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(157869)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4197), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(157960)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51209), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(158047)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4167), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(158170)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4170), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(158297)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4203), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(158322)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4173), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(158359)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4176), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(158394)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51212), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(158449)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4194), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(158488)));
+                Section27EQData.Add(new cls_section(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4182), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(158573)));
                 return Section27EQData;
             }
         }
@@ -74,9 +71,9 @@ namespace RevisedReturn.Other
         public static List<string> GetSectionDataList27EQ()
         {
             List<string> section27EQ = new List<string>();
-            section27EQ.Add(clsdatacng.ReturnSpaceValue(51919));
-            section27EQ.Add(clsdatacng.ReturnSpaceValue(51939));
-            section27EQ.Add(clsdatacng.ReturnSpaceValue(51928));
+            section27EQ.Add(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51919));
+            section27EQ.Add(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51939));
+            section27EQ.Add(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51928));
             return section27EQ;
         }
     }

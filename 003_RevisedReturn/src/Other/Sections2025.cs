@@ -90,7 +90,7 @@ namespace RevisedReturn.Other
 	public static class SectionData2025
 	{
 		/// <summary>
-		/// Builds the section list for the year in GlobalClass.ClassData.strFinYear. Index 0 is
+		/// Builds the section list for the year in A.GlobalData.Data.strFinYear. Index 0 is
 		/// always the placeholder with an empty code. Entries follow only when that year converts
 		/// to 2026 or later. For an earlier or unparsable year, the list holds just the
 		/// placeholder.
@@ -103,7 +103,7 @@ namespace RevisedReturn.Other
 			list.Add(new cls_section2025("", "Select Section"));
 			// The test goes through Class_Util.ConvertInt, so the year string must convert to a
 			// number such as "2026". With a value like 2025, only the placeholder is returned.
-			if (Class_Util.ConvertInt(GlobalClass.ClassData.strFinYear) >= 2026)
+			if (Class_Util.ConvertInt(A.GlobalData.Data.strFinYear) >= 2026)
 			{
 				list.Add(new cls_section2025("392(7)", "392(7)"));
 				list.Add(new cls_section2025("393(1) [Table Sl. No. 5 (i)]", "393(1) [Table Sl. No. 5 (i)]"));
@@ -160,7 +160,7 @@ namespace RevisedReturn.Other
 		{
 			List<cls_section2025> list = new List<cls_section2025>();
 			list.Add(new cls_section2025("", "Select Section"));
-			if (Class_Util.ConvertInt(GlobalClass.ClassData.strFinYear) >= 2026)
+			if (Class_Util.ConvertInt(A.GlobalData.Data.strFinYear) >= 2026)
 			{
 				list.Add(new cls_section2025("394(1) [Table: Sl. No. 1]", "394(1) [Table: Sl. No. 1]"));
 				list.Add(new cls_section2025("394(1) [Table: Sl. No. 2]", "394(1) [Table: Sl. No. 2]"));
@@ -189,7 +189,7 @@ namespace RevisedReturn.Other
 		{
 			List<cls_sectionCode2025> list = new List<cls_sectionCode2025>();
 			list.Add(new cls_sectionCode2025("", "Select Section Code"));
-			if (Class_Util.ConvertInt(GlobalClass.ClassData.strFinYear) >= 2026)
+			if (Class_Util.ConvertInt(A.GlobalData.Data.strFinYear) >= 2026)
 			{
 				list.Add(new cls_sectionCode2025("1004", "1004"));
 				list.Add(new cls_sectionCode2025("1019", "1019"));
@@ -243,7 +243,7 @@ namespace RevisedReturn.Other
 		{
 			List<cls_sectionCode2025> list = new List<cls_sectionCode2025>();
 			list.Add(new cls_sectionCode2025("", "Section Code"));
-			if (Class_Util.ConvertInt(GlobalClass.ClassData.strFinYear) >= 2026)
+			if (Class_Util.ConvertInt(A.GlobalData.Data.strFinYear) >= 2026)
 			{
 				list.Add(new cls_sectionCode2025("1068", "1068"));
 				list.Add(new cls_sectionCode2025("1069", "1069"));

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using RevisedReturn.DataGridForms;
 
 namespace RevisedReturn.Other
 {
