@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 using DALC;
 using Microsoft.Win32;
-using unvell.ReoGrid;
-using unvell.ReoGrid.CellTypes;
 
 using Ionic.Crc;
 using Ionic.Zip;
