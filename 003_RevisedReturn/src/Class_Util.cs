@@ -64,6 +64,27 @@ namespace RevisedReturn
             try { return Convert.ToDouble(Value); }
             catch (Exception) { return 0; }
         }
+
+        public static decimal ConvertDecimal(object Value)
+        {
+            try { return Convert.ToDecimal(Value); }
+            catch (Exception) { return 0; }
+        }
+
+        public static float ConvertFloat(object Value)
+        {
+            try { return Convert.ToSingle(Value); }
+            catch (Exception) { return 0; }
+        }
+
+        public static DateTime ConvertDate(object Value)
+        {
+            try { return Convert.ToDateTime(Value); }
+            catch (Exception) { return DateTime.MinValue; }
+        }
+
+        // Set when a list row holds a PAN that is not valid; MainPage's validation reads it.
+        public static bool IsInvalidPan;
         #endregion
 
         /// <summary>

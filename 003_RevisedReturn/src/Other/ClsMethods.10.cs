@@ -138,7 +138,7 @@ namespace RevisedReturn.Other
                         // The 27Q column layout matches 26Q index for index. The only difference
                         // is the section lookup used for column 1.
                         ccc72c95f1bba1d8094e36646767cbd32.ChalanDetails.SerialNo = Class_Util.ConvertInt(LV.Items[rCounter].SubItems[0].Text);
-                        ccc72c95f1bba1d8094e36646767cbd32.ChalanDetails.TaxSection = Class_Util.GetSectionText27(LV.Items[rCounter].SubItems[1].Text);
+                        ccc72c95f1bba1d8094e36646767cbd32.ChalanDetails.TaxSection = Class_Util.GetSectionGrid27(LV.Items[rCounter].SubItems[1].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.ChalanDetails.RateAmount = Class_Util.ConvertDecimal(LV.Items[rCounter].SubItems[2].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.ChalanDetails.SurchargeAmount = Class_Util.ConvertDecimal(LV.Items[rCounter].SubItems[3].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.ChalanDetails.CessAmount = Class_Util.ConvertDecimal(LV.Items[rCounter].SubItems[4].Text);
@@ -186,7 +186,7 @@ namespace RevisedReturn.Other
                     for (int rCounter = 0; rCounter < LV.Items.Count; rCounter++)
                     {
                         ccc72c95f1bba1d8094e36646767cbd32.ChalanDetails.SerialNo = Class_Util.ConvertInt(LV.Items[rCounter].SubItems[0].Text);
-                        ccc72c95f1bba1d8094e36646767cbd32.ChalanDetails.TaxSection = Class_Util.GetSectionText27EQ(LV.Items[rCounter].SubItems[1].Text);
+                        ccc72c95f1bba1d8094e36646767cbd32.ChalanDetails.TaxSection = Class_Util.GetSectionGrid27EQ(LV.Items[rCounter].SubItems[1].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.ChalanDetails.RateAmount = Class_Util.ConvertDecimal(LV.Items[rCounter].SubItems[2].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.ChalanDetails.SurchargeAmount = Class_Util.ConvertDecimal(LV.Items[rCounter].SubItems[3].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.ChalanDetails.CessAmount = Class_Util.ConvertDecimal(LV.Items[rCounter].SubItems[4].Text);

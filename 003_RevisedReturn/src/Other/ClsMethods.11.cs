@@ -158,7 +158,7 @@ namespace RevisedReturn.Other
                     for (x = 0; x < LV.Items.Count; x++)
                     {
                         //16 Section Code as per 27Q 
-                        ccc72c95f1bba1d8094e36646767cbd32.Party.SectionDetail = Class_Util.GetSectionText27(LV.Items[x].SubItems[0].Text);
+                        ccc72c95f1bba1d8094e36646767cbd32.Party.SectionDetail = Class_Util.GetSectionGrid27(LV.Items[x].SubItems[0].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.DeducteeCode = LV.Items[x].SubItems[1].Text;
                         ccc72c95f1bba1d8094e36646767cbd32.Party.PANNo = LV.Items[x].SubItems[2].Text;
                         ccc72c95f1bba1d8094e36646767cbd32.Party.PANREFNO = LV.Items[x].SubItems[3].Text;
@@ -225,7 +225,7 @@ namespace RevisedReturn.Other
                     // Like branch 27, it has no per-row catch.
                     for (x = 0; x < LV.Items.Count; x++)
                     {
-                        ccc72c95f1bba1d8094e36646767cbd32.Party.SectionDetail = Class_Util.GetSectionText27EQ(LV.Items[x].SubItems[0].Text);
+                        ccc72c95f1bba1d8094e36646767cbd32.Party.SectionDetail = Class_Util.GetSectionGrid27EQ(LV.Items[x].SubItems[0].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.DeducteeCode = LV.Items[x].SubItems[1].Text;
                         ccc72c95f1bba1d8094e36646767cbd32.Party.PANNo = LV.Items[x].SubItems[2].Text;
                         ccc72c95f1bba1d8094e36646767cbd32.Party.PANREFNO = LV.Items[x].SubItems[3].Text;

@@ -1,15 +1,9 @@
 using System;
 using System.Windows.Forms;
 using RevisedReturn.BLL;
-using RevisedReturn.Details;
-using Excel = Microsoft.Office.Interop.Excel;
 using MySql.Data.MySqlClient;
 using System.Xml.Serialization;
 
-using unvell.ReoGrid;
-using unvell.ReoGrid.Chart;
-using unvell.ReoGrid.Chart.Model;
-using unvell.ReoGrid.IO.OpenXML.Schema;
 using Microsoft.VisualBasic;
 namespace RevisedReturn.Other
 {
@@ -29,7 +23,7 @@ namespace RevisedReturn.Other
             // Class_Util.ConvertInt decides the branch. Any year that does not convert to above
             // 2012 falls into this first, oldest layout. That includes a blank or non-numeric year
             // if ConvertInt returns a small value for it.
-            if (Class_Util.ConvertInt(Constants.strFinYear) <= 2012)
+            if (Class_Util.ConvertInt(A.GlobalData.Data.strFinYear) <= 2012)
             {
                 // One try block covers the whole loop. The first row that fails, whether from a
                 // bad date or a missing sub-item, stops the loop. Rows before it have already been
@@ -84,7 +78,7 @@ namespace RevisedReturn.Other
                     Class_Util.CreateLog(ref Excp, "Exception", "SalaryDetailsToEntity");
                 }
             }
-            else if (Class_Util.ConvertInt(Constants.strFinYear) > 2017)
+            else if (Class_Util.ConvertInt(A.GlobalData.Data.strFinYear) > 2017)
             {
                 try
                 {
@@ -288,11 +282,11 @@ namespace RevisedReturn.Other
                         // Within the 2013 to 2017 layout, the landlord, lender and
                         // superannuation-fund columns are read only when the year in the first
                         // observed deductor record is above 2015. That year comes from
-                        // Constants.ObservDeductordetails, not from Constants.strFinYear.
+                        // A.GlobalData.Data.ObservDeductordetails, not from A.GlobalData.Data.strFinYear.
                         // Convert.ToInt32 throws on a non-numeric year, and indexing [0] throws on
                         // an empty array. Either failure is caught below, and then no further rows
                         // are saved. For the earlier years these fields are not assigned at all.
-                        if (Convert.ToInt32(Constants.ObservDeductordetails[0].FFinYear) > 2015)
+                        if (Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) > 2015)
                         {
                             ccc72c95f1bba1d8094e36646767cbd32.SalaryDetails.WhetherRentPaidExceeds1Lakh = LV.Items[iLoop].SubItems[31].Text;
                             ccc72c95f1bba1d8094e36646767cbd32.SalaryDetails.TotalNoofLandlordPAN = LV.Items[iLoop].SubItems[32].Text;

@@ -5,17 +5,13 @@ using System.Drawing;
 using RevisedReturn.BLL;
 using System.Resources;
 using Microsoft.Win32;
-using ReturnRPU.BLL;
-using ReturnRPU;
-using ReturnRPU.Other;
 using RevisedReturn;
 
-using RevisedReturn.UTILITY;
 namespace RevisedReturn.Other{
 	public partial class ClsMethods{
 		/// <summary>
-		/// Rebuilds the list from ReturnData.ObservParty, one row per record, with columns chosen
-		/// by BranchID (24, 26, 27, or any other value). Each layout marks the previous-value
+		/// Rebuilds the list from c9a0d90906e7174a75d9cf8cc00dea710.ObservParty, one row per record, with columns chosen
+		/// by ccd75f8dcd231574241445cfb78f05feb (24, 26, 27, or any other value). Each layout marks the previous-value
 		/// columns in pink, stripes the other columns, and colours the main columns by the record's
 		/// TypeofChange value. Any exception is logged and swallowed, so the list may be left with
 		/// only some rows filled.
@@ -30,67 +26,67 @@ namespace RevisedReturn.Other{
 			Int32 Counter1 = 0;
 			try{
 
-				if(BranchID == 24){
+				if(ccd75f8dcd231574241445cfb78f05feb == 24){
 
 				// Clearing first keeps LV.Items[Counter] aligned with ObservParty[Counter] for the
 				// colouring below.
 				LV.Items.Clear();
 
-				for(Counter = 0;Counter < ReturnData.ObservParty.Count;Counter++){
-					lstitem = LV.Items.Add(ReturnData.ObservParty[Counter].SerialNo.ToString());
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].SrNo.ToString());
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PANREFNO.ToString());
+				for(Counter = 0;Counter < c9a0d90906e7174a75d9cf8cc00dea710.ObservParty.Count;Counter++){
+					lstitem = LV.Items.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].SerialNo.ToString());
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].SrNo.ToString());
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PANREFNO.ToString());
 					// A Line30 value of "N" marks the tax ID as invalid. The global flag is only
 					// ever set here, never cleared, so one bad record keeps it true for the whole
 					// fill.
-					if(ReturnData.ObservParty[Counter].Line30.Trim() == "N")	{
+					if(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Line30.Trim() == "N")	{
 						Class_Util.IsInvalidPan = true;
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PANNo.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PANNo.ToString());
 					}else{
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PANNo.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PANNo.ToString());
 					}
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].pname.ToString());
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].DteAmountPaid.ToString("dd/MM/yyyy"));
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].AmtOfTax.ToString("########0.00"));
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].RateAmount.ToString("########0.00"));
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].SurchargeAmount.ToString("########0.00"));
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].CessAmount.ToString("########0.00"));
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].TotalAmountoftax.ToString("########0.00"));
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].taxdepno.ToString());
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].AmountPaid.ToString("########0.00"));
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].pname.ToString());
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].DteAmountPaid.ToString("dd/MM/yyyy"));
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].AmtOfTax.ToString("########0.00"));
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].RateAmount.ToString("########0.00"));
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].SurchargeAmount.ToString("########0.00"));
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].CessAmount.ToString("########0.00"));
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].TotalAmountoftax.ToString("########0.00"));
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].taxdepno.ToString());
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].AmountPaid.ToString("########0.00"));
 					// A deduction date of 01/01/1900 is treated as "no date" and shown blank. The
 					// test compares formatted text, so it ignores the time of day.
-					if(ReturnData.ObservParty[Counter].DteOfDeduction.ToString("dd/MM/yyyy") == "01/01/1900")
+					if(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].DteOfDeduction.ToString("dd/MM/yyyy") == "01/01/1900")
 						{lstitem.SubItems.Add("");}
 					else
-						{lstitem.SubItems.Add(ReturnData.ObservParty[Counter].DteOfDeduction.ToString("dd/MM/yyyy"));}
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].dteofdeposit.ToString("dd/MM/yyyy"));
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].Reason.ToString());
+						{lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].DteOfDeduction.ToString("dd/MM/yyyy"));}
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].dteofdeposit.ToString("dd/MM/yyyy"));
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Reason.ToString());
 
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].CertificateNumber.ToString());
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].TotalTDS.ToString());
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].DDSerialNum.ToString());
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].CertificateNumber.ToString());
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].TotalTDS.ToString());
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].DDSerialNum.ToString());
 					//modified PAN part
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastPANNo.ToString());
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastTotalAmountoftax.ToString());
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastAmountPaid.ToString());
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastPANNo.ToString());
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastTotalAmountoftax.ToString());
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastAmountPaid.ToString());
 					//End PAN modified part
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].TypeofChange.ToString());
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PANModifyAllowed.ToString());
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].TypeofChange.ToString());
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PANModifyAllowed.ToString());
 					// This blank placeholder keeps the later columns at fixed indices.
 					lstitem.SubItems.Add("");
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LstPartyEmpPANRefNo.ToString());
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].MovedIndexDD.ToString());
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].Line30.ToString());
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PANStatus.ToString());
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].BaseIndexDD.ToString());
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LstPartyEmpPANRefNo.ToString());
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].MovedIndexDD.ToString());
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Line30.ToString());
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PANStatus.ToString());
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].BaseIndexDD.ToString());
 
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastTDS.ToString());
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastSurcharge.ToString());
-					lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastCess.ToString());
-					if(ReturnData.ObservParty[Counter].LastPartyPANNo != null)
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastTDS.ToString());
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastSurcharge.ToString());
+					lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastCess.ToString());
+					if(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastPartyPANNo != null)
 					{
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastPartyPANNo.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastPartyPANNo.ToString());
 					}
 					else
 					{
@@ -140,7 +136,7 @@ namespace RevisedReturn.Other{
 
 					// The tax ID is at index 3 in this layout, unlike index 2 in the other
 					// layouts.
-					if(ReturnData.ObservParty[Counter].Line30.Trim() == "N")
+					if(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Line30.Trim() == "N")
 					{
 						LV.Items[Counter].SubItems[3].ForeColor = Color.Red;
 					}
@@ -173,73 +169,73 @@ namespace RevisedReturn.Other{
 
 				}
 
-				} else if (BranchID == 26){
+				} else if (ccd75f8dcd231574241445cfb78f05feb == 26){
 
 					LV.Items.Clear();
 
-					for(Counter = 0;Counter < ReturnData.ObservParty.Count;Counter++){
+					for(Counter = 0;Counter < c9a0d90906e7174a75d9cf8cc00dea710.ObservParty.Count;Counter++){
 						// Layout 26, sub-item positions: 2 PANNo, 21 TotalTDS, 22 SrNo, 23–25 the
 						// Last* values, 26 PANModifyAllowed, 27 TypeofChange, and 28 a blank
 						// placeholder.
-						lstitem = LV.Items.Add(ReturnData.ObservParty[Counter].TaxSectionGrid.ToString());
+						lstitem = LV.Items.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].TaxSectionGrid.ToString());
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].DeducteeCode.ToString());
-                        if (ReturnData.ObservParty[Counter].Line30.Trim() == "N")
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].DeducteeCode.ToString());
+                        if (c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Line30.Trim() == "N")
                         {
 							Class_Util.IsInvalidPan = true;
-							lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PANNo.ToString());
+							lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PANNo.ToString());
 						}else{
-							lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PANNo.ToString());
+							lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PANNo.ToString());
 						}
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PANREFNO.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].pname.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].AmtOfTax.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].DteAmountPaid.ToString("dd/MM/yyyy"));
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PANREFNO.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].pname.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].AmtOfTax.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].DteAmountPaid.ToString("dd/MM/yyyy"));
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PaidbyBookEntry.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].RateOfTax.ToString("########0.00"));
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PaidbyBookEntry.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].RateOfTax.ToString("########0.00"));
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].GrossUpIndicator.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].RateAmount.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].SurchargeAmount.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].CessAmount.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].TotalAmountoftax.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].GrossUpIndicator.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].RateAmount.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].SurchargeAmount.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].CessAmount.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].TotalAmountoftax.ToString());
 						// A deduction date of 01/01/1900 means "no date" and is shown blank.
-						if(ReturnData.ObservParty[Counter].DteOfDeduction.ToString("dd/MM/yyyy") == "01/01/1900")
+						if(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].DteOfDeduction.ToString("dd/MM/yyyy") == "01/01/1900")
 						{lstitem.SubItems.Add("");}
 						else
-						{lstitem.SubItems.Add(ReturnData.ObservParty[Counter].DteOfDeduction.ToString("dd/MM/yyyy"));}
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].AmountPaid.ToString());  
+						{lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].DteOfDeduction.ToString("dd/MM/yyyy"));}
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].AmountPaid.ToString());  
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].BankBrCode.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].ChallanNo.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].taxdepno.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].Reason.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].CertificateNumber.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].TotalTDS.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].SrNo.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].BankBrCode.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].ChallanNo.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].taxdepno.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Reason.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].CertificateNumber.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].TotalTDS.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].SrNo.ToString());
 						//modified PAN part
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastPANNo.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastTotalAmountoftax.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastAmountPaid.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PANModifyAllowed.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].TypeofChange.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastPANNo.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastTotalAmountoftax.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastAmountPaid.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PANModifyAllowed.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].TypeofChange.ToString());
 						// This blank placeholder keeps the later columns at fixed indices.
 						lstitem.SubItems.Add("");
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LstPartyEmpPANRefNo.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].MovedIndexDD.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].Line30.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PANStatus.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].BaseIndexDD.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LstPartyEmpPANRefNo.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].MovedIndexDD.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Line30.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PANStatus.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].BaseIndexDD.ToString());
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastTDS.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastSurcharge.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastCess.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastTDS.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastSurcharge.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastCess.ToString());
 					
-						if(ReturnData.ObservParty[Counter].LastPartyPANNo != null)
+						if(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastPartyPANNo != null)
 						{
-							lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastPartyPANNo.ToString());
+							lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastPartyPANNo.ToString());
 						}
 						else
 						{
@@ -249,9 +245,9 @@ namespace RevisedReturn.Other{
 
 						// These three section amounts come after LastPartyPANNo. They are the
 						// final columns of this layout.
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].Amountwithdrawalsec194N.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].Amountwithdrawalsec194NF_20Lac.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].Amountwithdrawalsec194NF_1Crore.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Amountwithdrawalsec194N.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Amountwithdrawalsec194NF_20Lac.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Amountwithdrawalsec194NF_1Crore.ToString());
 				
 
 						// Columns 0–20 are striped, and 21–25 are pink (TotalTDS, SrNo and the
@@ -289,7 +285,7 @@ namespace RevisedReturn.Other{
 					}
 
 
-					if(ReturnData.ObservParty[Counter].Line30.Trim() == "N")
+					if(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Line30.Trim() == "N")
 					{
 						LV.Items[Counter].SubItems[2].ForeColor = Color.Red;
 					}
@@ -318,92 +314,92 @@ namespace RevisedReturn.Other{
 					}
 				}
 
-				} else if (BranchID == 27){
+				} else if (ccd75f8dcd231574241445cfb78f05feb == 27){
 
 				
 					LV.Items.Clear();
 
-					for(Counter = 0;Counter < ReturnData.ObservParty.Count;Counter++){
+					for(Counter = 0;Counter < c9a0d90906e7174a75d9cf8cc00dea710.ObservParty.Count;Counter++){
 						// Layout 27 follows layout 26 up to index 26 (PANModifyAllowed). Then
 						// 27–34 hold the remittance, country and contact fields, 35–36 are blank,
 						// and 37 is TypeofChange.
-						lstitem = LV.Items.Add(ReturnData.ObservParty[Counter].TaxSectionGrid27.ToString());
+						lstitem = LV.Items.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].TaxSectionGrid27.ToString());
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].DeducteeCode.ToString());
-						if(ReturnData.ObservParty[Counter].Line30.Trim() == "N")
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].DeducteeCode.ToString());
+						if(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Line30.Trim() == "N")
 						{
 							Class_Util.IsInvalidPan = true;
-							lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PANNo.ToString());
+							lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PANNo.ToString());
 						}else{
-							lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PANNo.ToString());
+							lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PANNo.ToString());
 						}
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PANREFNO.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].pname.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].AmtOfTax.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].DteAmountPaid.ToString("dd/MM/yyyy"));
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PANREFNO.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].pname.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].AmtOfTax.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].DteAmountPaid.ToString("dd/MM/yyyy"));
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PaidbyBookEntry.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].RateOfTax.ToString("########0.00"));
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PaidbyBookEntry.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].RateOfTax.ToString("########0.00"));
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].Line27.ToString());  
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].RateAmount.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].SurchargeAmount.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].CessAmount.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].TotalAmountoftax.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Line27.ToString());  
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].RateAmount.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].SurchargeAmount.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].CessAmount.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].TotalAmountoftax.ToString());
 
 						// A deduction date of 01/01/1900 means "no date" and is shown blank.
-						if(ReturnData.ObservParty[Counter].DteOfDeduction.ToString("dd/MM/yyyy") == "01/01/1900")
+						if(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].DteOfDeduction.ToString("dd/MM/yyyy") == "01/01/1900")
 						{lstitem.SubItems.Add("");}
 						else
-						{lstitem.SubItems.Add(ReturnData.ObservParty[Counter].DteOfDeduction.ToString("dd/MM/yyyy"));}
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].AmountPaid.ToString());  
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].BankBrCode.ToString());
+						{lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].DteOfDeduction.ToString("dd/MM/yyyy"));}
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].AmountPaid.ToString());  
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].BankBrCode.ToString());
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].ChallanNo.ToString());  
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].taxdepno.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].ChallanNo.ToString());  
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].taxdepno.ToString());
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].Reason.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Reason.ToString());
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].CertificateNumber.ToString());  
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].TotalTDS.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].SrNo.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].CertificateNumber.ToString());  
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].TotalTDS.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].SrNo.ToString());
 
 						//modified PAN part
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastPANNo.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastTotalAmountoftax.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastAmountPaid.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PANModifyAllowed.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastPANNo.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastTotalAmountoftax.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastAmountPaid.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PANModifyAllowed.ToString());
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].TDSCODE.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].NatureRemittanceNameGrid.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].AckNoForm15CA.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].CountryNameGrid.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].TDSCODE.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].NatureRemittanceNameGrid.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].AckNoForm15CA.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].CountryNameGrid.ToString());
 						
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].AddressofDeductee.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].Emailid_Deductee.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].ContactNo_Deductee.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].TaxIdentificationNo_Deductee.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].AddressofDeductee.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Emailid_Deductee.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].ContactNo_Deductee.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].TaxIdentificationNo_Deductee.ToString());
 						// Both of these blanks still take a column, so TypeofChange lands at index
 						// 37.
 						lstitem.SubItems.Add(""); //added for country code tax identification_Country_code
 
 						lstitem.SubItems.Add(""); //added for currency code tax identificationNo_currency_code
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].TypeofChange.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].TypeofChange.ToString());
 						lstitem.SubItems.Add("");
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LstPartyEmpPANRefNo.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].MovedIndexDD.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].Line30.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PANStatus.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].BaseIndexDD.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LstPartyEmpPANRefNo.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].MovedIndexDD.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Line30.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PANStatus.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].BaseIndexDD.ToString());
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastTDS.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastSurcharge.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastCess.ToString());
-						if(ReturnData.ObservParty[Counter].LastPartyPANNo != null)
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastTDS.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastSurcharge.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastCess.ToString());
+						if(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastPartyPANNo != null)
 						{
-							lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastPartyPANNo.ToString());
+							lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastPartyPANNo.ToString());
 						}
 						else
 						{
@@ -413,9 +409,9 @@ namespace RevisedReturn.Other{
 						// This blank shifts the three section amounts to the last three positions.
 						lstitem.SubItems.Add("");
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].Amountwithdrawalsec194N.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].Amountwithdrawalsec194NF_20Lac.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].Amountwithdrawalsec194NF_1Crore.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Amountwithdrawalsec194N.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Amountwithdrawalsec194NF_20Lac.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Amountwithdrawalsec194NF_1Crore.ToString());
 				
 						// Columns 0–20 are striped and 21–25 are pink, as in layout 26.
 						for(int i = 0;i < 21;i++){
@@ -450,7 +446,7 @@ namespace RevisedReturn.Other{
 							Counter1 = 0;
 						}
 
-						if(ReturnData.ObservParty[Counter].Line30.Trim() == "N")
+						if(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Line30.Trim() == "N")
 						{
 							LV.Items[Counter].SubItems[2].ForeColor = Color.Red;
 						}
@@ -497,92 +493,92 @@ namespace RevisedReturn.Other{
 				} else {
 					LV.Items.Clear();
 
-					for(Counter = 0;Counter < ReturnData.ObservParty.Count;Counter++){
-						// This is the layout for every other BranchID. It has an extra
+					for(Counter = 0;Counter < c9a0d90906e7174a75d9cf8cc00dea710.ObservParty.Count;Counter++){
+						// This is the layout for every other ccd75f8dcd231574241445cfb78f05feb. It has an extra
 						// TotalValueofPurchases column at index 5, so fields after it sit one
 						// place later than in layout 26: 22 TotalTDS, 23 SrNo, 27
 						// PANModifyAllowed, 28 CollecteeNonResident, 29
 						// Permanent_Establishment_India, and 30 TypeofChange.
-						lstitem = LV.Items.Add(ReturnData.ObservParty[Counter].TaxSectionGrid27EQ.ToString());
+						lstitem = LV.Items.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].TaxSectionGrid27EQ.ToString());
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].DeducteeCode.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].DeducteeCode.ToString());
 
-						if(ReturnData.ObservParty[Counter].Line30.Trim() == "N")
+						if(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Line30.Trim() == "N")
 						{
 							Class_Util.IsInvalidPan = true;
-							lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PANNo.ToString());
+							lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PANNo.ToString());
 						}else{
-							lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PANNo.ToString());
+							lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PANNo.ToString());
 						}
 						
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PANREFNO.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].pname.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].TotalValueofPurchases.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].AmtOfTax.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].DteAmountPaid.ToString("dd/MM/yyyy"));
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PANREFNO.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].pname.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].TotalValueofPurchases.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].AmtOfTax.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].DteAmountPaid.ToString("dd/MM/yyyy"));
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PaidbyBookEntry.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].RateOfTax.ToString("########0.00"));
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PaidbyBookEntry.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].RateOfTax.ToString("########0.00"));
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].GrossUpIndicator.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].GrossUpIndicator.ToString());
 						
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].RateAmount.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].SurchargeAmount.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].CessAmount.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].TotalAmountoftax.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].RateAmount.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].SurchargeAmount.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].CessAmount.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].TotalAmountoftax.ToString());
 
 						// A deduction date of 01/01/1900 means "no date" and is shown blank.
-						if(ReturnData.ObservParty[Counter].DteOfDeduction.ToString("dd/MM/yyyy") == "01/01/1900")
+						if(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].DteOfDeduction.ToString("dd/MM/yyyy") == "01/01/1900")
 						{lstitem.SubItems.Add("");}
 						else
-						{lstitem.SubItems.Add(ReturnData.ObservParty[Counter].DteOfDeduction.ToString("dd/MM/yyyy"));}
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].AmountPaid.ToString());  
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].BankBrCode.ToString());
+						{lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].DteOfDeduction.ToString("dd/MM/yyyy"));}
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].AmountPaid.ToString());  
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].BankBrCode.ToString());
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].ChallanNo.ToString());  
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].taxdepno.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].ChallanNo.ToString());  
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].taxdepno.ToString());
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].Reason.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Reason.ToString());
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].CertificateNumber.ToString());  
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].TotalTDS.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].SrNo.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].CertificateNumber.ToString());  
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].TotalTDS.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].SrNo.ToString());
 
 						//modified PAN part
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastPANNo.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastTotalAmountoftax.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastAmountPaid.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastPANNo.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastTotalAmountoftax.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastAmountPaid.ToString());
 						//End PAN modified part
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PANModifyAllowed.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].CollecteeNonResident.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PANModifyAllowed.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].CollecteeNonResident.ToString());
 						
 						// Values that convert to zero or more are shown blank. Only values below
 						// zero are displayed as they are.
-						if(Class_Util.ConvertDouble(ReturnData.ObservParty[Counter].Permanent_Establishment_India) >= 0)
+						if(Class_Util.ConvertDouble(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Permanent_Establishment_India) >= 0)
 						{
 							lstitem.SubItems.Add("");
 						}
 						else
 						{
-							lstitem.SubItems.Add(ReturnData.ObservParty[Counter].Permanent_Establishment_India.ToString());
+							lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Permanent_Establishment_India.ToString());
 						}
 						
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].TypeofChange.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].SectionDetail);
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LstPartyEmpPANRefNo.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].MovedIndexDD.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].Line30.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].PANStatus.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].BaseIndexDD.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].TypeofChange.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].SectionDetail);
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LstPartyEmpPANRefNo.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].MovedIndexDD.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Line30.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].PANStatus.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].BaseIndexDD.ToString());
 
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastTDS.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastSurcharge.ToString());
-						lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastCess.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastTDS.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastSurcharge.ToString());
+						lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastCess.ToString());
 					
 
-						if(ReturnData.ObservParty[Counter].LastPartyPANNo != null)
+						if(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastPartyPANNo != null)
 						{
-							lstitem.SubItems.Add(ReturnData.ObservParty[Counter].LastPartyPANNo.ToString());
+							lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].LastPartyPANNo.ToString());
 						}
 						else
 						{
@@ -591,27 +587,27 @@ namespace RevisedReturn.Other{
 
 						// These three fields may be null. An empty cell is added instead, so each
 						// one still takes its column.
-						if(ReturnData.ObservParty[Counter].Whether_TDS_Deducted_FG != null)
+						if(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Whether_TDS_Deducted_FG != null)
 						{
-							lstitem.SubItems.Add(ReturnData.ObservParty[Counter].Whether_TDS_Deducted_FG.ToString());
+							lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Whether_TDS_Deducted_FG.ToString());
 						}
 						else
 						{
 							lstitem.SubItems.Add("");
 						}
 
-						if(ReturnData.ObservParty[Counter].ChallanNumber_FG != null)
+						if(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].ChallanNumber_FG != null)
 						{
-							lstitem.SubItems.Add(ReturnData.ObservParty[Counter].ChallanNumber_FG.ToString());
+							lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].ChallanNumber_FG.ToString());
 						}
 						else
 						{
 							lstitem.SubItems.Add("");
 						}
 
-						if(ReturnData.ObservParty[Counter].DatePayment_FG != null)
+						if(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].DatePayment_FG != null)
 						{
-							lstitem.SubItems.Add(ReturnData.ObservParty[Counter].DatePayment_FG.ToString());
+							lstitem.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].DatePayment_FG.ToString());
 						}
 						else
 						{
@@ -652,7 +648,7 @@ namespace RevisedReturn.Other{
 						}else{
 							Counter1 = 0;
 						}
-						if(ReturnData.ObservParty[Counter].Line30.Trim() == "N")
+						if(c9a0d90906e7174a75d9cf8cc00dea710.ObservParty[Counter].Line30.Trim() == "N")
 						{
 							LV.Items[Counter].SubItems[2].ForeColor = Color.Red;
 						}

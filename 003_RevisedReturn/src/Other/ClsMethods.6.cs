@@ -5,7 +5,6 @@ using System.Drawing;
 
 using RevisedReturn.BLL;
 using System.Data.OleDb;
-using WebtelDownload;
 
 namespace RevisedReturn.Other
 {

@@ -178,9 +178,9 @@ namespace RevisedReturn.Other
 
         private void showDDODetails(ref ucDeducteeDetail pobjucDeducteeDetail)
         {
-            // Only the first entry of clsGlobal.ObservDeductordetails is read, so that list must
+            // Only the first entry of A.GlobalData.Data.ObservDeductordetails is read, so that list must
             // hold at least one deductor before this runs, or the index throws.
-            string strType = clsGlobal.ObservDeductordetails[0].DeductorType.ToString();
+            string strType = A.GlobalData.Data.ObservDeductordetails[0].DeductorType.ToString();
             // The types listed here get the government-deductor fields shown. Every other type
             // gets them hidden.
             if (strType == "T" || strType == "C" || strType == "R" || strType == "L" || strType == "A" || strType == "Q" || strType == "Y")

@@ -107,7 +107,7 @@ namespace RevisedReturn.Other
                 // 194LBA/94LBA is accepted only while the current financial year, as converted by
                 // Class_Util.ConvertInt, is 2020 or earlier. For example, 2020 is accepted and
                 // 2021 is rejected, whatever the deduction date.
-                if (Class_Util.ConvertInt(ClsGlobal.ObjFinyear.strFinYear) <= 2020)
+                if (Class_Util.ConvertInt(A.GlobalData.Data.strFinYear) <= 2020)
                 {
                     return true;
                 }
@@ -192,7 +192,7 @@ namespace RevisedReturn.Other
             {
                 // 194J/194CA is rejected for financial years up to and including 2012 and accepted
                 // from 2013 on.
-                if (Class_Util.ConvertInt(ClsGlobal.ObjFinyear.strFinYear) <= 2012)
+                if (Class_Util.ConvertInt(A.GlobalData.Data.strFinYear) <= 2012)
                 {
                     return false;
                 }

@@ -2,16 +2,13 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using RevisedReturn.BLL;
-using RevisedReturn.Entity;
 using RevisedReturn.Controls;
-using RevisedReturn.Form24q;
 
 using System.Security.Cryptography;
 using System.Net.Mail;
 using Ionic.Zip;
 using System.Net.Security;
 using System.Collections.Concurrent;
-using RevisedReturn.Form24q.Dashboard;
 
 namespace RevisedReturn.Other
 {
@@ -146,7 +143,7 @@ namespace RevisedReturn.Other
                 ccc72c95f1bba1d8094e36646767cbd32.Deductordetails.ConsolidateFlage = c9a0d90906e7174a75d9cf8cc00dea710.Getfileheader(0).FlagConsolidated;
                 // This is read from the first observed deductor record. If the collection is
                 // empty, the indexer throws, the catch logs it, and the record is not added.
-                ccc72c95f1bba1d8094e36646767cbd32.Deductordetails.LastSalaryDetailsRecordNo = ToolStrip_24QEdition.Observe.ObservDeductordetails[0].LastSalaryDetailsRecordNo;
+                ccc72c95f1bba1d8094e36646767cbd32.Deductordetails.LastSalaryDetailsRecordNo = A.GlobalData.Data.ObservDeductordetails[0].LastSalaryDetailsRecordNo;
 
                 // This is reached only when every assignment above succeeded, so a record is added
                 // only once it is fully filled.

@@ -22,67 +22,67 @@ namespace RevisedReturn.Other
                 // Form 24 layout has 37 columns, indexes 0 to 36. Unlike the other forms, it has
                 // no section text in column 1; the section appears near the end instead, through
                 // GetSectionText24.
-                if (gblnFormatFlag == 24)
+                if (ccd75f8dcd231574241445cfb78f05feb == 24)
                 {
                     // The list is emptied first, so row index i in LV.Items matches index i in
                     // ObservChalanDetails. The shading below relies on that by using LV.Items[i].
                     LV.Items.Clear();
-                    for (i = 0; i < ObjChallanDetails.ObservChalanDetails.Count; i++)
+                    for (i = 0; i < c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails.Count; i++)
                     {
-                        li = LV.Items.Add(ObjChallanDetails.ObservChalanDetails[i].SerialNo.ToString());
+                        li = LV.Items.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].SerialNo.ToString());
                         // The format "##########.00" has no required integer digit, so 0 renders
                         // as ".00" and 1234.5 renders as "1234.50". Any negative sign is kept.
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].RateAmount.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].SurchargeAmount.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].CessAmount.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].InterestAmt.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].Others.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].Latefee.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].TotalTaxAmt.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].OthChqno.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].BranchCode.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].RateAmount.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].SurchargeAmount.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].CessAmount.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].InterestAmt.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].Others.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].Latefee.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TotalTaxAmt.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].OthChqno.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].BranchCode.ToString());
                         // In a custom date format, '/' is replaced by the current culture's date
                         // separator. The text is therefore not always slash-separated.
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].dateOfPayment.ToString("dd/MM/yyyy"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].BookEntry.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].BranchChallanNo.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].VoucherNo.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].Remarks.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].MinorHead.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].dateOfPayment.ToString("dd/MM/yyyy"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].BookEntry.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].BranchChallanNo.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].VoucherNo.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].Remarks.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].MinorHead.ToString());
 
                         // Columns 16 to 27 start here. Columns 24 to 27 (LastTotalTDSDeposit,
                         // LastBranchCode, LastDateOnWhichTaxDeposited, LastVoucherNo) are the ones
                         // painted pink below.
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].Line4.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].TotalTaxAmt.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].SurchargeAmount.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].CessAmount.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].InterestAmtthisChallan.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].OtherAmtthisChallan.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].Line4.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TotalTaxAmt.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].SurchargeAmount.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].CessAmount.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].InterestAmtthisChallan.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].OtherAmtthisChallan.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
                         // AmountDeducted is written into two adjacent columns, 22 and 23. Both
                         // count toward the indexes that follow.
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].LastTotalTDSDeposit.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].LastBranchCode.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].LastDateOnWhichTaxDeposited.ToString("dd/MM/yyyy"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].LastVoucherNo.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].LastTotalTDSDeposit.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].LastBranchCode.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].LastDateOnWhichTaxDeposited.ToString("dd/MM/yyyy"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].LastVoucherNo.ToString());
 
                         // Columns 28 to 36 start here: status, balance, change type, blank
                         // placeholders, exempt deductee serial number, section text and
                         // BaseIndexCD. The empty strings only hold column positions, so removing
                         // one shifts every later index, including BaseIndexCD in the last column.
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].ChallanStatus.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].ChallanStatus.ToString());
                         // Unlike the other forms, the balance here uses the default ToString, with
                         // no fixed two-decimal format.
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].BalanceChallanAmt.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].TypeofChange.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].BalanceChallanAmt.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TypeofChange.ToString());
                         li.SubItems.Add("");
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].ExptDeducteeSrNo.ToString());
-                        li.SubItems.Add(Class_Util.GetSectionText24(ObjChallanDetails.ObservChalanDetails[i].TaxSection.ToString()));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].ExptDeducteeSrNo.ToString());
+                        li.SubItems.Add(Class_Util.GetSectionText24(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TaxSection.ToString()));
                         li.SubItems.Add("");
                         li.SubItems.Add("");
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].BaseIndexCD.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].BaseIndexCD.ToString());
 
                         // Stripe colour for columns 0 to 23. It alternates per row through CtDesg,
                         // which starts at 0, so the first row gets the blue tint.
@@ -125,14 +125,14 @@ namespace RevisedReturn.Other
                         // Change-type colouring covers columns 0 to 23 and replaces the stripe.
                         // "U" is yellow and "C" is light green. The comparison is exact and
                         // case-sensitive, so any other value keeps the stripe.
-                        if (ObjChallanDetails.ObservChalanDetails[i].TypeofChange.ToString() == "U")
+                        if (c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TypeofChange.ToString() == "U")
                         {
                             for (int J = 0; J < 24; J++)
                             {
                                 LV.Items[i].SubItems[J].BackColor = Color.Yellow;
                             }
                         }
-                        else if (ObjChallanDetails.ObservChalanDetails[i].TypeofChange.ToString() == "C")
+                        else if (c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TypeofChange.ToString() == "C")
                         {
                             for (int J = 0; J < 24; J++)
                             {
@@ -144,7 +144,7 @@ namespace RevisedReturn.Other
                         // the change-type colour on the same columns. The three status checks are
                         // independent ifs. Since ChallanStatus is a single string, at most one of
                         // them matches.
-                        if (ObjChallanDetails.ObservChalanDetails[i].ChallanStatus.ToString() == "Alert")
+                        if (c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].ChallanStatus.ToString() == "Alert")
                         {
                             for (int J = 0; J < 24; J++)
                             {
@@ -152,14 +152,14 @@ namespace RevisedReturn.Other
                             }
                         }
 
-                        if (ObjChallanDetails.ObservChalanDetails[i].ChallanStatus.ToString() == "Valid")
+                        if (c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].ChallanStatus.ToString() == "Valid")
                         {
                             for (int J = 0; J < 24; J++)
                             {
                                 LV.Items[i].SubItems[J].BackColor = Color.FromArgb(194, 214, 154);
                             }
                         }
-                        if (ObjChallanDetails.ObservChalanDetails[i].ChallanStatus.ToString() == "Imported")
+                        if (c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].ChallanStatus.ToString() == "Imported")
                         {
                             for (int J = 0; J < 24; J++)
                             {
@@ -168,58 +168,58 @@ namespace RevisedReturn.Other
                         }
                     }
                 }
-                else if (gblnFormatFlag == 26)
+                else if (ccd75f8dcd231574241445cfb78f05feb == 26)
                 {
                     LV.Items.Clear();
-                    for (i = 0; i < ObjChallanDetails.ObservChalanDetails.Count; i++)
+                    for (i = 0; i < c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails.Count; i++)
                     {
-                        li = LV.Items.Add(ObjChallanDetails.ObservChalanDetails[i].SerialNo.ToString());
+                        li = LV.Items.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].SerialNo.ToString());
                         // TaxSectionGrid is added directly, with no ToString call.
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].TaxSectionGrid);
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TaxSectionGrid);
 
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].RateAmount.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].SurchargeAmount.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].CessAmount.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].InterestAmt.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].Others.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].Latefee.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].TotalTaxAmt.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].OthChqno.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].BranchCode.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].dateOfPayment.ToString("dd/MM/yyyy"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].BookEntry.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].BranchChallanNo.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].VoucherNo.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].Remarks.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].MinorHead.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].RateAmount.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].SurchargeAmount.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].CessAmount.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].InterestAmt.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].Others.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].Latefee.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TotalTaxAmt.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].OthChqno.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].BranchCode.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].dateOfPayment.ToString("dd/MM/yyyy"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].BookEntry.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].BranchChallanNo.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].VoucherNo.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].Remarks.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].MinorHead.ToString());
                         // Columns 17 to 28 start here. Columns 25 to 28 are the previous-deposit
                         // columns painted pink below.
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].Line4.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].SurchargeofDeductee.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].EducationCessofDeductee.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].InterestAmtthisChallan.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].OtherAmtthisChallan.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].Line4.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].SurchargeofDeductee.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].EducationCessofDeductee.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].InterestAmtthisChallan.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].OtherAmtthisChallan.ToString("##########.00"));
                         // AmountDeducted already appears in column 18 and is written again into
                         // columns 23 and 24. All three positions count toward later indexes.
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].LastTotalTDSDeposit.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].LastBranchCode.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].LastDateOnWhichTaxDeposited.ToString("dd/MM/yyyy"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].LastVoucherNo.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].LastTotalTDSDeposit.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].LastBranchCode.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].LastDateOnWhichTaxDeposited.ToString("dd/MM/yyyy"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].LastVoucherNo.ToString());
 
                         // Columns 29 to 37 start here. The three blank strings before BaseIndexCD
                         // keep it in the last column, at index 37.
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].ChallanStatus.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].BalanceChallanAmt.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].TypeofChange.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].ChallanStatus.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].BalanceChallanAmt.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TypeofChange.ToString());
                         li.SubItems.Add("");
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].ExptDeducteeSrNo.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].ExptDeducteeSrNo.ToString());
                         li.SubItems.Add("");
                         li.SubItems.Add("");
                         li.SubItems.Add("");
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].BaseIndexCD.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].BaseIndexCD.ToString());
 
 
                         // Stripe and override range is columns 0 to 24, one wider than form 24
@@ -255,7 +255,7 @@ namespace RevisedReturn.Other
 
                         // This form also recognises "M" (modified), shown in orange. The three
                         // change types are exclusive, so the first match decides the colour.
-                        if (ObjChallanDetails.ObservChalanDetails[i].TypeofChange.ToString() == "U")
+                        if (c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TypeofChange.ToString() == "U")
                         {
                             for (int J = 0; J < 25; J++)
                             {
@@ -264,7 +264,7 @@ namespace RevisedReturn.Other
                         }
                         else
                         {
-                            if (ObjChallanDetails.ObservChalanDetails[i].TypeofChange.ToString() == "C")
+                            if (c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TypeofChange.ToString() == "C")
                             {
                                 for (int J = 0; J < 25; J++)
                                 {
@@ -273,7 +273,7 @@ namespace RevisedReturn.Other
                             }
                             else
                             {
-                                if (ObjChallanDetails.ObservChalanDetails[i].TypeofChange.ToString() == "M")
+                                if (c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TypeofChange.ToString() == "M")
                                 {
                                     for (int J = 0; J < 25; J++)
                                     {
@@ -284,21 +284,21 @@ namespace RevisedReturn.Other
                         }
                         // As in the other forms, status colours are applied last and override the
                         // change-type colour on columns 0 to 24.
-                        if (ObjChallanDetails.ObservChalanDetails[i].ChallanStatus.ToString() == "Alert")
+                        if (c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].ChallanStatus.ToString() == "Alert")
                         {
                             for (int J = 0; J < 25; J++)
                             {
                                 LV.Items[i].SubItems[J].BackColor = Color.FromArgb(250, 157, 20);
                             }
                         }
-                        if (ObjChallanDetails.ObservChalanDetails[i].ChallanStatus.ToString() == "Valid")
+                        if (c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].ChallanStatus.ToString() == "Valid")
                         {
                             for (int J = 0; J < 25; J++)
                             {
                                 LV.Items[i].SubItems[J].BackColor = Color.FromArgb(194, 214, 154);
                             }
                         }
-                        if (ObjChallanDetails.ObservChalanDetails[i].ChallanStatus.ToString() == "Imported")
+                        if (c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].ChallanStatus.ToString() == "Imported")
                         {
                             for (int J = 0; J < 25; J++)
                             {
@@ -307,50 +307,50 @@ namespace RevisedReturn.Other
                         }
                     }
                 }
-                else if (gblnFormatFlag == 27)
+                else if (ccd75f8dcd231574241445cfb78f05feb == 27)
                 {
                     LV.Items.Clear();
-                    for (i = 0; i < ObjChallanDetails.ObservChalanDetails.Count; i++)
+                    for (i = 0; i < c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails.Count; i++)
                     {
-                        li = LV.Items.Add(ObjChallanDetails.ObservChalanDetails[i].SerialNo.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].TaxSectionGrid27);
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].RateAmount.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].SurchargeAmount.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].CessAmount.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].InterestAmt.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].Others.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].Latefee.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].TotalTaxAmt.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].OthChqno.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].BranchCode.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].dateOfPayment.ToString("dd/MM/yyyy"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].BookEntry.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].BranchChallanNo.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].VoucherNo.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].Remarks.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].MinorHead.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].Line4.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].SurchargeofDeductee.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].EducationCessofDeductee.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].InterestAmtthisChallan.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].OtherAmtthisChallan.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].LastTotalTDSDeposit.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].LastBranchCode.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].LastDateOnWhichTaxDeposited.ToString("dd/MM/yyyy"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].LastVoucherNo.ToString());
+                        li = LV.Items.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].SerialNo.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TaxSectionGrid27);
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].RateAmount.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].SurchargeAmount.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].CessAmount.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].InterestAmt.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].Others.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].Latefee.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TotalTaxAmt.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].OthChqno.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].BranchCode.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].dateOfPayment.ToString("dd/MM/yyyy"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].BookEntry.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].BranchChallanNo.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].VoucherNo.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].Remarks.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].MinorHead.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].Line4.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].SurchargeofDeductee.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].EducationCessofDeductee.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].InterestAmtthisChallan.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].OtherAmtthisChallan.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].LastTotalTDSDeposit.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].LastBranchCode.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].LastDateOnWhichTaxDeposited.ToString("dd/MM/yyyy"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].LastVoucherNo.ToString());
 
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].ChallanStatus.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].BalanceChallanAmt.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].TypeofChange.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].ChallanStatus.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].BalanceChallanAmt.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TypeofChange.ToString());
                         li.SubItems.Add("");
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].ExptDeducteeSrNo.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].ExptDeducteeSrNo.ToString());
                         li.SubItems.Add("");
                         li.SubItems.Add("");
                         li.SubItems.Add("");
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].BaseIndexCD.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].BaseIndexCD.ToString());
 
 
                         // Columns 0 to 24 are striped. The pink range 25 to 28 again covers the
@@ -384,7 +384,7 @@ namespace RevisedReturn.Other
 
                         // Change-type colours apply to columns 0 to 24 and are then overridden by
                         // any matching status.
-                        if (ObjChallanDetails.ObservChalanDetails[i].TypeofChange.ToString() == "U")
+                        if (c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TypeofChange.ToString() == "U")
                         {
                             for (int J = 0; J < 25; J++)
                             {
@@ -393,7 +393,7 @@ namespace RevisedReturn.Other
                         }
                         else
                         {
-                            if (ObjChallanDetails.ObservChalanDetails[i].TypeofChange.ToString() == "C")
+                            if (c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TypeofChange.ToString() == "C")
                             {
                                 for (int J = 0; J < 25; J++)
                                 {
@@ -401,21 +401,21 @@ namespace RevisedReturn.Other
                                 }
                             }
                         }
-                        if (ObjChallanDetails.ObservChalanDetails[i].ChallanStatus.ToString() == "Alert")
+                        if (c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].ChallanStatus.ToString() == "Alert")
                         {
                             for (int J = 0; J < 25; J++)
                             {
                                 LV.Items[i].SubItems[J].BackColor = Color.FromArgb(250, 157, 20);
                             }
                         }
-                        if (ObjChallanDetails.ObservChalanDetails[i].ChallanStatus.ToString() == "Valid")
+                        if (c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].ChallanStatus.ToString() == "Valid")
                         {
                             for (int J = 0; J < 25; J++)
                             {
                                 LV.Items[i].SubItems[J].BackColor = Color.FromArgb(194, 214, 154);
                             }
                         }
-                        if (ObjChallanDetails.ObservChalanDetails[i].ChallanStatus.ToString() == "Imported")
+                        if (c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].ChallanStatus.ToString() == "Imported")
                         {
                             for (int J = 0; J < 25; J++)
                             {
@@ -429,52 +429,52 @@ namespace RevisedReturn.Other
                     // Clearing first keeps LV.Items[i] aligned with ObservChalanDetails[i] for the
                     // shading below.
                     LV.Items.Clear();
-                    for (i = 0; i < ObjChallanDetails.ObservChalanDetails.Count; i++)
+                    for (i = 0; i < c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails.Count; i++)
                     {
-                        li = LV.Items.Add(ObjChallanDetails.ObservChalanDetails[i].SerialNo.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].TaxSectionGrid27EQ);
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].RateAmount.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].SurchargeAmount.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].CessAmount.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].InterestAmt.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].Others.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].Latefee.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].TotalTaxAmt.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].OthChqno.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].BranchCode.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].dateOfPayment.ToString("dd/MM/yyyy"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].BookEntry.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].BranchChallanNo.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].VoucherNo.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].Remarks.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].MinorHead.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].Line4.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].SurchargeofDeductee.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].EducationCessofDeductee.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].InterestAmtthisChallan.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].OtherAmtthisChallan.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
+                        li = LV.Items.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].SerialNo.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TaxSectionGrid27EQ);
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].RateAmount.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].SurchargeAmount.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].CessAmount.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].InterestAmt.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].Others.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].Latefee.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TotalTaxAmt.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].OthChqno.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].BranchCode.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].dateOfPayment.ToString("dd/MM/yyyy"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].BookEntry.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].BranchChallanNo.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].VoucherNo.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].Remarks.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].MinorHead.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].Line4.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].SurchargeofDeductee.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].EducationCessofDeductee.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].InterestAmtthisChallan.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].OtherAmtthisChallan.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].AmountDeducted.ToString("##########.00"));
                         // The raw TaxSection value is added here, at index 25. This is an extra
                         // column compared with forms 26 and 27, and it pushes the previous-deposit
                         // columns to 26 through 29.
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].TaxSection.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].LastTotalTDSDeposit.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].LastBranchCode.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].LastDateOnWhichTaxDeposited.ToString("dd/MM/yyyy"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].LastVoucherNo.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TaxSection.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].LastTotalTDSDeposit.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].LastBranchCode.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].LastDateOnWhichTaxDeposited.ToString("dd/MM/yyyy"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].LastVoucherNo.ToString());
 
                         // Columns 30 to 38 start here. BaseIndexCD ends up at index 38.
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].ChallanStatus.ToString());
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].BalanceChallanAmt.ToString("##########.00"));
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].TypeofChange.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].ChallanStatus.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].BalanceChallanAmt.ToString("##########.00"));
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TypeofChange.ToString());
                         li.SubItems.Add("");
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].ExptDeducteeSrNo.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].ExptDeducteeSrNo.ToString());
                         li.SubItems.Add("");
                         li.SubItems.Add("");
                         li.SubItems.Add("");
-                        li.SubItems.Add(ObjChallanDetails.ObservChalanDetails[i].BaseIndexCD.ToString());
+                        li.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].BaseIndexCD.ToString());
 
                         // Stripe and override range is columns 0 to 25, which includes the raw
                         // TaxSection column.
@@ -510,14 +510,14 @@ namespace RevisedReturn.Other
 
                         // Only "U" and "C" are coloured by change type here. A status match below
                         // overrides either colour.
-                        if (ObjChallanDetails.ObservChalanDetails[i].TypeofChange.ToString() == "U")
+                        if (c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TypeofChange.ToString() == "U")
                         {
                             for (int J = 0; J < 26; J++)
                             {
                                 LV.Items[i].SubItems[J].BackColor = Color.Yellow;
                             }
                         }
-                        else if (ObjChallanDetails.ObservChalanDetails[i].TypeofChange.ToString() == "C")
+                        else if (c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].TypeofChange.ToString() == "C")
                         {
                             for (int J = 0; J < 26; J++)
                             {
@@ -527,21 +527,21 @@ namespace RevisedReturn.Other
                         // Status colours are written last on columns 0 to 25. Alert is orange,
                         // Valid green and Imported blue, and the row's stripe counter is not
                         // affected.
-                        if (ObjChallanDetails.ObservChalanDetails[i].ChallanStatus.ToString() == "Alert")
+                        if (c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].ChallanStatus.ToString() == "Alert")
                         {
                             for (int J = 0; J < 26; J++)
                             {
                                 LV.Items[i].SubItems[J].BackColor = Color.FromArgb(250, 157, 20);
                             }
                         }
-                        if (ObjChallanDetails.ObservChalanDetails[i].ChallanStatus.ToString() == "Valid")
+                        if (c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].ChallanStatus.ToString() == "Valid")
                         {
                             for (int J = 0; J < 26; J++)
                             {
                                 LV.Items[i].SubItems[J].BackColor = Color.FromArgb(194, 214, 154);
                             }
                         }
-                        if (ObjChallanDetails.ObservChalanDetails[i].ChallanStatus.ToString() == "Imported")
+                        if (c9a0d90906e7174a75d9cf8cc00dea710.ObservChalanDetails[i].ChallanStatus.ToString() == "Imported")
                         {
                             for (int J = 0; J < 26; J++)
                             {

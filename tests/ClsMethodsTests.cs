@@ -1,0 +1,62 @@
+using System;
+using System.Windows.Forms;
+using RevisedReturn.BLL;
+using RevisedReturn.Other;
+using WebControlCS;
+using Xunit;
+
+namespace Tests
+{
+    public class ClsMethodsTests
+    {
+        static Class_Data Return24WithChallan()
+        {
+            var data = new Class_Data { FormType = "24Q", strFinYear = "2024" };
+            data.ChalanDetails.SerialNo = 1;
+            data.ChalanDetails.RateAmount = 1500.50m;
+            data.ChalanDetails.TotalTaxAmt = 1500.50m;
+            data.ChalanDetails.BranchCode = "0510002";
+            data.ChalanDetails.BranchChallanNo = "12345";
+            data.ChalanDetails.dateOfPayment = new DateTime(2024, 5, 7);
+            data.ChalanDetails.TypeofChange = "U";
+            data.ChalanDetails.TaxSection = "192";
+            data.AddChalanDetails();
+            return data;
+        }
+
+        [Fact]
+        public void ChallanListRoundTripsIntoTheRevisedReturn()
+        {
+            var methods = new ClsMethods(24, Return24WithChallan());
+            var lv = new ListView();
+            methods.FillChallanDetails(ref lv);
+            Assert.Single(lv.Items);
+
+            methods.ChallanDetailsToEntity(ref lv);
+            var saved = methods.GetFinalData();
+            var challan = Assert.Single(saved.GetChalanDetails());
+            Assert.Equal(1500.50m, challan.RateAmount);
+            Assert.Equal("0510002", challan.BranchCode);
+            Assert.Equal("12345", challan.BranchChallanNo);
+            Assert.Equal("U", challan.TypeofChange);
+            Assert.Equal("24Q", saved.FormType);
+        }
+
+        [Fact]
+        public void SavedReturnSurvivesTheBase64RoundTrip()
+        {
+            var data = Return24WithChallan();
+            data.Party.PANNo = "ABCPE1234F";
+            data.Party.taxdepno = 1;
+            data.AddParty();
+            data.Party.PANNo = "ABCPE1234G";
+            data.AddParty();
+
+            string text = Convert.ToBase64String(ConvertinByte.GetObjectByte(data));
+            var back = (Class_Data)ConvertinByte.GetByteObject(Convert.FromBase64String(text));
+
+            Assert.Equal("12345", Assert.Single(back.GetChalanDetails()).BranchChallanNo);
+            Assert.Equal(new[] { "ABCPE1234F", "ABCPE1234G" }, back.GetParty().ConvertAll(p => p.PANNo));
+        }
+    }
+}
