@@ -60,3 +60,25 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    public class FillComboTests
+    {
+        [Fact]
+        public void CodeTablesBindUnderTheirOwnPropertyNames()
+        {
+            A.GlobalData.Data = new Class_Data { strFinYear = "2020" };
+            var methods = new ClsMethods(27, A.GlobalData.Data);
+            using (var form = new Form())
+            {
+                var combo = new ComboBox();
+                form.Controls.Add(combo);
+                methods.FillCombo(ref combo, (int)Class_Variable.enumComboType.BookEntry);
+                Assert.Equal(BookEntryCodeData.GetBookEntryData()[0].EntryCode, combo.SelectedValue);
+                methods.FillCombo(ref combo, (int)Class_Variable.enumComboType.Section27);
+                Assert.Equal(20, combo.Items.Count);
+            }
+        }
+    }
+}

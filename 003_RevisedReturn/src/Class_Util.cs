@@ -83,6 +83,15 @@ namespace RevisedReturn
             catch (Exception) { return DateTime.MinValue; }
         }
 
+        /// <summary>The nature-of-remittance code of a grid text (its name or its code).</summary>
+        public static string GetRemittanceCode(string Text)
+        {
+            foreach (RevisedReturn.Other.NatureOfRemitance row in RevisedReturn.Other.NatureOfRemitanceData.GetNatureOfRemitanceData())
+                if (row.RName == Text || row.RCode == Text)
+                    return row.RCode;
+            return Text;
+        }
+
         // Set when a list row holds a PAN that is not valid; MainPage's validation reads it.
         public static bool IsInvalidPan;
         #endregion

@@ -45,7 +45,7 @@ namespace RevisedReturn.Other
     public static class NatureOfRemitanceData {
         public static List<NatureOfRemitance> GetNatureOfRemitanceData() {
             List<NatureOfRemitance> _dcSource = new List<NatureOfRemitance>();
-            if (Convert.ToDouble(EVLATEC.FormMDI.FormMain.Object.strFinYear) > 2012)
+            if (Convert.ToDouble(A.GlobalData.Data.strFinYear) > 2012)
             {
                 // The first row of either list pairs an empty code with resource _0001, so a bound
                 // control starts on an entry that carries no code. Callers that test the selected

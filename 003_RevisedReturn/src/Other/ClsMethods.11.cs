@@ -100,9 +100,7 @@ namespace RevisedReturn.Other
                             ccc72c95f1bba1d8094e36646767cbd32.Party.AmtOfTax = Class_Util.ConvertDecimal(LV.Items[x].SubItems[5].Text);
                             ccc72c95f1bba1d8094e36646767cbd32.Party.DteAmountPaid = Class_Util.ConvertDate(LV.Items[x].SubItems[6].Text);
                             ccc72c95f1bba1d8094e36646767cbd32.Party.PaidbyBookEntry = LV.Items[x].SubItems[7].Text;
-                            // The rate goes through ConvertDecimalval, while the other amounts use
-                            // ConvertDecimal. Keep this per-field choice when columns are moved.
-                            ccc72c95f1bba1d8094e36646767cbd32.Party.RateOfTax = Class_Util.ConvertDecimalval(LV.Items[x].SubItems[8].Text);
+                            ccc72c95f1bba1d8094e36646767cbd32.Party.RateOfTax = Class_Util.ConvertDecimal(LV.Items[x].SubItems[8].Text);
                             ccc72c95f1bba1d8094e36646767cbd32.Party.GrossUpIndicator = LV.Items[x].SubItems[9].Text;//newly added for text file
                             ccc72c95f1bba1d8094e36646767cbd32.Party.RateAmount = Class_Util.ConvertDecimal(LV.Items[x].SubItems[10].Text);
                             ccc72c95f1bba1d8094e36646767cbd32.Party.SurchargeAmount = Class_Util.ConvertDecimal(LV.Items[x].SubItems[11].Text);
@@ -166,7 +164,7 @@ namespace RevisedReturn.Other
                         ccc72c95f1bba1d8094e36646767cbd32.Party.AmtOfTax = Class_Util.ConvertDecimal(LV.Items[x].SubItems[5].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.DteAmountPaid = Class_Util.ConvertDate(LV.Items[x].SubItems[6].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.PaidbyBookEntry = LV.Items[x].SubItems[7].Text;
-                        ccc72c95f1bba1d8094e36646767cbd32.Party.RateOfTax = Class_Util.ConvertDecimalval(LV.Items[x].SubItems[8].Text);
+                        ccc72c95f1bba1d8094e36646767cbd32.Party.RateOfTax = Class_Util.ConvertDecimal(LV.Items[x].SubItems[8].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.Line27 = LV.Items[x].SubItems[9].Text;//newly added for text file
                         ccc72c95f1bba1d8094e36646767cbd32.Party.RateAmount = Class_Util.ConvertDecimal(LV.Items[x].SubItems[10].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.SurchargeAmount = Class_Util.ConvertDecimal(LV.Items[x].SubItems[11].Text);
@@ -237,7 +235,7 @@ namespace RevisedReturn.Other
                         ccc72c95f1bba1d8094e36646767cbd32.Party.AmtOfTax = Class_Util.ConvertDecimal(LV.Items[x].SubItems[6].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.DteAmountPaid = Class_Util.ConvertDate(LV.Items[x].SubItems[7].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.PaidbyBookEntry = LV.Items[x].SubItems[8].Text;
-                        ccc72c95f1bba1d8094e36646767cbd32.Party.RateOfTax = Class_Util.ConvertDecimalval(LV.Items[x].SubItems[9].Text);
+                        ccc72c95f1bba1d8094e36646767cbd32.Party.RateOfTax = Class_Util.ConvertDecimal(LV.Items[x].SubItems[9].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.GrossUpIndicator = LV.Items[x].SubItems[10].Text;//newly added for text file
                         ccc72c95f1bba1d8094e36646767cbd32.Party.RateAmount = Class_Util.ConvertDecimal(LV.Items[x].SubItems[11].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.SurchargeAmount = Class_Util.ConvertDecimal(LV.Items[x].SubItems[12].Text);

@@ -185,7 +185,7 @@ namespace RevisedReturn.Other
                 combobox.DataSource = LstSection;
                 // ValueMember and DisplayMember must name properties of the bound item type. A
                 // misspelt name fails only at run time.
-                combobox.ValueMember = "Section";
+                combobox.ValueMember = "SectionCode";
                 combobox.DisplayMember = "SectionName";
 
             }
@@ -193,7 +193,7 @@ namespace RevisedReturn.Other
             {
                 List<cls_section> LstSection = SectionData27.GetSectionData27();
                 combobox.DataSource = LstSection;
-                combobox.ValueMember = "Section";
+                combobox.ValueMember = "SectionCode";
                 combobox.DisplayMember = "SectionName";
             }
 
@@ -201,7 +201,7 @@ namespace RevisedReturn.Other
             {
                 List<cls_section> LstSection = SectionData27EQ.GetSectionData27EQ();
                 combobox.DataSource = LstSection;
-                combobox.ValueMember = "Section";
+                combobox.ValueMember = "SectionCode";
                 combobox.DisplayMember = "SectionName";
             }
 
@@ -209,89 +209,89 @@ namespace RevisedReturn.Other
             {
                 List<cls_DeducteeCode> LstDeductee = DeducteCodeData.GetDeducteeData();
                 combobox.DataSource = LstDeductee;
-                combobox.ValueMember = "SoftwareCode";
-                combobox.DisplayMember = "DeducteeCode";
+                combobox.ValueMember = "Code";
+                combobox.DisplayMember = "CodeName";
             }
             else if (enumComboType == (int)Class_Variable.enumComboType.BookEntry)
             {
                 List<cls_BookEntry> LstBookEntry = BookEntryCodeData.GetBookEntryData();
                 combobox.DataSource = LstBookEntry;
-                combobox.ValueMember = "SoftwareCode";
-                combobox.DisplayMember = "BookEntry";
+                combobox.ValueMember = "EntryCode";
+                combobox.DisplayMember = "EntryName";
             }
             else if (enumComboType == (int)Class_Variable.enumComboType.MinorHead)
             {
                 List<cls_MinorHead> LstMinorHead = MinorHeadCodeData.GetMinorHeadData();
                 combobox.DataSource = LstMinorHead;
-                combobox.ValueMember = "SoftwareCode";
+                combobox.ValueMember = "EntryCode";
                 // Minor heads and TDS codes are bound with the same member names as book entries,
                 // so their item types must expose SoftwareCode and BookEntry.
-                combobox.DisplayMember = "BookEntry";
+                combobox.DisplayMember = "EntryName";
             }
             else if (enumComboType == (int)Class_Variable.enumComboType.TDSCode)
             {
                 List<cls_TDSCode> LstTDS = TDSCodeData.GetTDSCodeData();
                 combobox.DataSource = LstTDS;
-                combobox.ValueMember = "SoftwareCode";
-                combobox.DisplayMember = "BookEntry";
+                combobox.ValueMember = "EntryCode";
+                combobox.DisplayMember = "EntryName";
             }
             else if (enumComboType == (int)Class_Variable.enumComboType.EmpCategory)
             {
                 List<cls_EmpCategory> LstEmpCategory = EmpCategoryData.GetEmpCategoryData();
                 combobox.DataSource = LstEmpCategory;
-                combobox.ValueMember = "EmpCode";
-                combobox.DisplayMember = "EmpCategory";
+                combobox.ValueMember = "CategoryCode";
+                combobox.DisplayMember = "CategoryName";
             }
 
             else if (enumComboType == (int)Class_Variable.enumComboType.ReasonofDeduction24)
             {
                 List<cls_ReasonofDeduction> LstReason = ReasonofDeductionCodeData24.GetReasonofDeductionData24();
                 combobox.DataSource = LstReason;
-                combobox.ValueMember = "Reason";
-                combobox.DisplayMember = "ReasonofDeduction";
+                combobox.ValueMember = "ReasonCode";
+                combobox.DisplayMember = "ReasonName";
             }
             else if (enumComboType == (int)Class_Variable.enumComboType.ReasonofDeduction26)
             {
                 List<cls_ReasonofDeduction> LstReason = ReasonofDeductionCodeData.GetReasonofDeductionData();
                 combobox.DataSource = LstReason;
-                combobox.ValueMember = "Reason";
-                combobox.DisplayMember = "ReasonofDeduction";
+                combobox.ValueMember = "ReasonCode";
+                combobox.DisplayMember = "ReasonName";
             }
             else if (enumComboType == (int)Class_Variable.enumComboType.ReasonofDeduction27)
             {
                 List<cls_ReasonofDeduction> LstReason = ReasonofDeductionCodeData27.GetReasonofDeductionData27();
                 combobox.DataSource = LstReason;
-                combobox.ValueMember = "Reason";
-                combobox.DisplayMember = "ReasonofDeduction";
+                combobox.ValueMember = "ReasonCode";
+                combobox.DisplayMember = "ReasonName";
             }
             else if (enumComboType == (int)Class_Variable.enumComboType.ReasonofDeduction27EQ)
             {
                 List<cls_ReasonofDeduction> LstReason = ReasonofDeductionCodeData27EQ.GetReasonofDeductionData27EQ();
                 combobox.DataSource = LstReason;
-                combobox.ValueMember = "Reason";
-                combobox.DisplayMember = "ReasonofDeduction";
+                combobox.ValueMember = "ReasonCode";
+                combobox.DisplayMember = "ReasonName";
             }
             else if (enumComboType == (int)Class_Variable.enumComboType.Country)
             {
                 List<Country> LstCountry = CountryData.GetCountryData();
                 combobox.DataSource = LstCountry;
-                combobox.ValueMember = "CountryCode";
-                combobox.DisplayMember = "CountryName";
+                combobox.ValueMember = "CCode";
+                combobox.DisplayMember = "CName";
             }
             else if (enumComboType == (int)Class_Variable.enumComboType.NatureReminitance)
             {
                 List<NatureOfRemitance> LstRemitance = NatureOfRemitanceData.GetNatureOfRemitanceData();
                 combobox.DataSource = LstRemitance;
-                combobox.ValueMember = "NatureCode";
-                combobox.DisplayMember = "NatureType";
+                combobox.ValueMember = "RCode";
+                combobox.DisplayMember = "RName";
             }
             else if (enumComboType == (int)Class_Variable.enumComboType.ChallanSerial)
             {
                 List<cls_serialno> LstChallan = ChallanSerialData.GetChallanSerialData();
                 combobox.DataSource = LstChallan;
-                combobox.ValueMember = "SrNo";
+                combobox.ValueMember = "Serial";
                 // The serial number is both the value and the text shown.
-                combobox.DisplayMember = "SrNo";
+                combobox.DisplayMember = "Serial";
 
             }
 
@@ -299,7 +299,7 @@ namespace RevisedReturn.Other
             {
                 List<cls_section> LstSection = SectionCollectionData27EQ.GetSectionCollectionData27EQ();
                 combobox.DataSource = LstSection;
-                combobox.ValueMember = "Section";
+                combobox.ValueMember = "SectionCode";
                 combobox.DisplayMember = "SectionName";
             }
 
@@ -309,16 +309,16 @@ namespace RevisedReturn.Other
                 // This uses the same list as BookEntry, so both combos offer the same entries.
                 List<cls_BookEntry> LstPayment = BookEntryCodeData.GetBookEntryData();
                 combobox.DataSource = LstPayment;
-                combobox.ValueMember = "SoftwareCode";
-                combobox.DisplayMember = "BookEntry";
+                combobox.ValueMember = "EntryCode";
+                combobox.DisplayMember = "EntryName";
             }
 
             else if (enumComboType == (int)Class_Variable.enumComboType.CollecteeNonRes20)
             {
                 List<cls_BookEntry> LstCollecteeNon20 = CollecteeNonResident.GetCollecteeNonResident();
                 combobox.DataSource = LstCollecteeNon20;
-                combobox.ValueMember = "SoftwareCode";
-                combobox.DisplayMember = "BookEntry";
+                combobox.ValueMember = "EntryCode";
+                combobox.DisplayMember = "EntryName";
             }
             else if (enumComboType == (int)Class_Variable.enumComboType.CollecteeNonRes27EQ)
             {
@@ -326,8 +326,8 @@ namespace RevisedReturn.Other
                 // identical entries.
                 List<cls_BookEntry> LstCollecteeNon20 = CollecteeNonResident.GetCollecteeNonResident();
                 combobox.DataSource = LstCollecteeNon20;
-                combobox.ValueMember = "SoftwareCode";
-                combobox.DisplayMember = "BookEntry";
+                combobox.ValueMember = "EntryCode";
+                combobox.DisplayMember = "EntryName";
             }
         } //--end FillCombo()--
 

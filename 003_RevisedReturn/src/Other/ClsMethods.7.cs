@@ -22,7 +22,7 @@ namespace RevisedReturn.Other
                 // member names resolve against the list that is already bound.
                 combobox.DataSource = SectionList;
                 combobox.ValueMember = "SectionCode";
-                combobox.DisplayMember = "Description";
+                combobox.DisplayMember = "SectionName";
 
             }
             else if (enumComboType == (int)ClsEnum.EnumComboType.Section27)
@@ -30,7 +30,7 @@ namespace RevisedReturn.Other
                 List<cls_section> SectionList = SectionData27.GetSectionData27();
                 combobox.DataSource = SectionList;
                 combobox.ValueMember = "SectionCode";
-                combobox.DisplayMember = "Description";
+                combobox.DisplayMember = "SectionName";
 
             }
             else if (enumComboType == (int)ClsEnum.EnumComboType.Section27EQ)
@@ -38,15 +38,15 @@ namespace RevisedReturn.Other
                 List<cls_section> SectionList = SectionData27EQ.GetSectionData27EQ();
                 combobox.DataSource = SectionList;
                 combobox.ValueMember = "SectionCode";
-                combobox.DisplayMember = "Description";
+                combobox.DisplayMember = "SectionName";
 
             }
             else if (enumComboType == (int)ClsEnum.EnumComboType.DeducteeCode)
             {
                 List<cls_DeducteeCode> DeducteeCodeList = DeducteCodeData.GetDeducteeData();
                 combobox.DataSource = DeducteeCodeList;
-                combobox.ValueMember = "DeducteeCodeCode";
-                combobox.DisplayMember = "Description";
+                combobox.ValueMember = "Code";
+                combobox.DisplayMember = "CodeName";
 
             }
             else if (enumComboType == (int)ClsEnum.EnumComboType.BookEntry)
@@ -54,8 +54,8 @@ namespace RevisedReturn.Other
 
                 List<cls_BookEntry> BookEntryList = BookEntryCodeData.GetBookEntryData();
                 combobox.DataSource = BookEntryList;
-                combobox.ValueMember = "BookEntryCode";
-                combobox.DisplayMember = "Description";
+                combobox.ValueMember = "EntryCode";
+                combobox.DisplayMember = "EntryName";
             }
             else if (enumComboType == (int)ClsEnum.EnumComboType.MinorHead)
             {
@@ -64,8 +64,8 @@ namespace RevisedReturn.Other
                 combobox.DataSource = MinorHeadList;
                 // This branch binds ValueMember to "BookEntryCode" on a cls_MinorHead list, so
                 // that property name must exist on cls_MinorHead.
-                combobox.ValueMember = "BookEntryCode";
-                combobox.DisplayMember = "Description";
+                combobox.ValueMember = "EntryCode";
+                combobox.DisplayMember = "EntryName";
             }
             else if (enumComboType == (int)ClsEnum.EnumComboType.TDSPaidByMode)
             {
@@ -74,16 +74,16 @@ namespace RevisedReturn.Other
                 combobox.DataSource = TDSCodeList;
                 // This branch binds ValueMember to "BookEntryCode" on a cls_TDSCode list, so that
                 // property name must exist on cls_TDSCode.
-                combobox.ValueMember = "BookEntryCode";
-                combobox.DisplayMember = "Description";
+                combobox.ValueMember = "EntryCode";
+                combobox.DisplayMember = "EntryName";
             }
             else if (enumComboType == (int)ClsEnum.EnumComboType.EmployeeCategory)
             {
 
                 List<cls_EmpCategory> EmpCategoryList = EmpCategoryData.GetEmpCategoryData();
                 combobox.DataSource = EmpCategoryList;
-                combobox.ValueMember = "EmpCategoryCode";
-                combobox.DisplayMember = "Description";
+                combobox.ValueMember = "CategoryCode";
+                combobox.DisplayMember = "CategoryName";
             }
             else if (enumComboType == (int)ClsEnum.EnumComboType.ReasonofDeduction24Q)
             {
@@ -93,48 +93,48 @@ namespace RevisedReturn.Other
                 // members.
                 List<cls_ReasonofDeduction> ReasonofDeductionList = ReasonofDeductionCodeData24.GetReasonofDeductionData24();
                 combobox.DataSource = ReasonofDeductionList;
-                combobox.ValueMember = "ReasonofDeductionCode";
-                combobox.DisplayMember = "ReasonofDeductionDesc";
+                combobox.ValueMember = "ReasonCode";
+                combobox.DisplayMember = "ReasonName";
             }
             else if (enumComboType == (int)ClsEnum.EnumComboType.ReasonofDeduction26Q)
             {
 
                 List<cls_ReasonofDeduction> ReasonofDeductionList = ReasonofDeductionCodeData.GetReasonofDeductionData();
                 combobox.DataSource = ReasonofDeductionList;
-                combobox.ValueMember = "ReasonofDeductionCode";
-                combobox.DisplayMember = "ReasonofDeductionDesc";
+                combobox.ValueMember = "ReasonCode";
+                combobox.DisplayMember = "ReasonName";
             }
             else if (enumComboType == (int)ClsEnum.EnumComboType.ReasonofDeduction27Q)
             {
 
                 List<cls_ReasonofDeduction> ReasonofDeductionList = ReasonofDeductionCodeData27.GetReasonofDeductionData27();
                 combobox.DataSource = ReasonofDeductionList;
-                combobox.ValueMember = "ReasonofDeductionCode";
-                combobox.DisplayMember = "ReasonofDeductionDesc";
+                combobox.ValueMember = "ReasonCode";
+                combobox.DisplayMember = "ReasonName";
             }
             else if (enumComboType == (int)ClsEnum.EnumComboType.ReasonofDeduction27EQ)
             {
 
                 List<cls_ReasonofDeduction> ReasonofDeductionList = ReasonofDeductionCodeData27EQ.GetReasonofDeductionData27EQ();
                 combobox.DataSource = ReasonofDeductionList;
-                combobox.ValueMember = "ReasonofDeductionCode";
-                combobox.DisplayMember = "ReasonofDeductionDesc";
+                combobox.ValueMember = "ReasonCode";
+                combobox.DisplayMember = "ReasonName";
             }
             else if (enumComboType == (int)ClsEnum.EnumComboType.Country)
             {
 
                 List<Country> CountryList = CountryData.GetCountryData();
                 combobox.DataSource = CountryList;
-                combobox.ValueMember = "CountryCode";
-                combobox.DisplayMember = "Description";
+                combobox.ValueMember = "CCode";
+                combobox.DisplayMember = "CName";
             }
             else if (enumComboType == (int)ClsEnum.EnumComboType.NatureofRemittance)
             {
 
                 List<NatureOfRemitance> NatureOfRemitanceList = NatureOfRemitanceData.GetNatureOfRemitanceData();
                 combobox.DataSource = NatureOfRemitanceList;
-                combobox.ValueMember = "NatureofRemitanceCode";
-                combobox.DisplayMember = "NatureofRemitanceDesc";
+                combobox.ValueMember = "RCode";
+                combobox.DisplayMember = "RName";
             }
             else if (enumComboType == (int)ClsEnum.EnumComboType.ChallanSerial)
             {
@@ -151,7 +151,7 @@ namespace RevisedReturn.Other
                 List<cls_section> SectionList = SectionCollectionData27EQ.GetSectionCollectionData27EQ();
                 combobox.DataSource = SectionList;
                 combobox.ValueMember = "SectionCode";
-                combobox.DisplayMember = "Description";
+                combobox.DisplayMember = "SectionName";
 
             }
             else if (enumComboType == (int)ClsEnum.EnumComboType.BookEntry94A)
@@ -161,8 +161,8 @@ namespace RevisedReturn.Other
                 // both combo types show identical entries.
                 List<cls_BookEntry> BookEntryList = BookEntryCodeData.GetBookEntryData();
                 combobox.DataSource = BookEntryList;
-                combobox.ValueMember = "BookEntryCode";
-                combobox.DisplayMember = "Description";
+                combobox.ValueMember = "EntryCode";
+                combobox.DisplayMember = "EntryName";
             }
             else if (enumComboType == (int)ClsEnum.EnumComboType.PAN_Count)
             {
@@ -171,8 +171,8 @@ namespace RevisedReturn.Other
                 combobox.DataSource = PANCount_LandList;
                 // This branch binds ValueMember to "BookEntryCode" on a cls_PANCount list, so that
                 // property name must exist on cls_PANCount.
-                combobox.ValueMember = "BookEntryCode";
-                combobox.DisplayMember = "Description";
+                combobox.ValueMember = "EntryCode";
+                combobox.DisplayMember = "EntryName";
             }
         }
 
