@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using RevisedReturn.BLL;
-using DALC4NET;
-using Utils;
 
 namespace RevisedReturn
 {

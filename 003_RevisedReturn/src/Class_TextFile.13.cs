@@ -26,7 +26,7 @@ namespace RevisedReturn
             {
                 // Serial numbers that DeducteeDuplicates reports are skipped, so a repeated
                 // SerialNo yields at most the records that check lets through.
-                if(!DeducteeDuplicates(empInfo.SerialNo))
+                if(!Check_ChallanMapping(empInfo.SerialNo))
                 {
                     // The line counter lives outside this method and is incremented before use, so
                     // numbering continues from whatever value earlier sections left, e.g. 3
@@ -36,8 +36,8 @@ namespace RevisedReturn
                     DeducteetaxDetailss.Append("CHALLAN" + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     // This result is overwritten before it is used. Only the call itself takes
                     // place; its value never reaches the record.
-                    string proposeDate = GetProposedDate().ToString();
-                    DeducteetaxDetailss.Append(c20af0a7598133280e48e9aedda2647eb + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    string proposeDate = GetAssessmentInt().ToString();
+                    DeducteetaxDetailss.Append(flRowBatch + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     proposeDate=(empInfo.SerialNo.ToString());
                     DeducteetaxDetailss.Append(proposeDate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     proposeDate = "";
@@ -74,7 +74,7 @@ namespace RevisedReturn
                                 proposeDate = "";
                             }
                             else
-                                proposeDate = getNumber(empInfo.BranchChallanNo, 5).ToString();
+                                proposeDate = Right(empInfo.BranchChallanNo, 5).ToString();
 
                             // This flag is set for type A or B deductors and read later by the
                             // non-26 branch. Its value carries over between records and between
@@ -83,7 +83,7 @@ namespace RevisedReturn
                         }
                         else
                         {
-                            proposeDate = getNumber(empInfo.BranchChallanNo, 5).ToString();
+                            proposeDate = Right(empInfo.BranchChallanNo, 5).ToString();
                         }
                     }
                     else
@@ -95,16 +95,16 @@ namespace RevisedReturn
                                 // A PLUS book entry gets a challan number only once the flag has
                                 // been set, whether by an earlier record or an earlier call.
                                 if (c0918a9d0e0aceac4fcbba4279ed433ca == 1)
-                                    proposeDate = getNumber(empInfo.BranchChallanNo, 5).ToString();
+                                    proposeDate = Right(empInfo.BranchChallanNo, 5).ToString();
                                 else
                                     proposeDate = "";
                             }
                             else
-                                proposeDate = getNumber(empInfo.BranchChallanNo, 5).ToString();
+                                proposeDate = Right(empInfo.BranchChallanNo, 5).ToString();
                             c0918a9d0e0aceac4fcbba4279ed433ca = 1;
                         }
                         else
-                            proposeDate = getNumber(empInfo.BranchChallanNo, 5).ToString();
+                            proposeDate = Right(empInfo.BranchChallanNo, 5).ToString();
                     }
                     //Challan Details End---
                     DeducteetaxDetailss.Append(proposeDate + cb9f6ffe0182e5d28bebc9f407f189a9e);
@@ -120,16 +120,16 @@ namespace RevisedReturn
                     // getNumber to width 7.
                     if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27" || c3874b8e0a785fea9c178c866d84267f3.FormType == "27.2")
                     {
-                        proposeDate = getNumber(empInfo.BranchCode, 7).ToString();
+                        proposeDate = Right(empInfo.BranchCode, 7).ToString();
                         DeducteetaxDetailss.Append(proposeDate + cb9f6ffe0182e5d28bebc9f407f189a9e);
-                        proposeDate = getNumber(empInfo.BranchCode, 7).ToString();
+                        proposeDate = Right(empInfo.BranchCode, 7).ToString();
                         DeducteetaxDetailss.Append(proposeDate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
                     else if (c3874b8e0a785fea9c178c866d84267f3.FormType == "26")
                     {
                         if (empInfo.BranchCode.Trim().Length > 0)
                         {
-                            proposeDate = getNumber(empInfo.BranchCode, 7).ToString();
+                            proposeDate = Right(empInfo.BranchCode, 7).ToString();
                             DeducteetaxDetailss.Append(proposeDate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             DeducteetaxDetailss.Append(proposeDate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         }
@@ -139,7 +139,7 @@ namespace RevisedReturn
                             // 2010. From 2010 on, both fields are left empty.
                             if (Class_Util.ConvertDouble(AccYear) < 2010d)
                             {
-                                proposeDate = getNumber(empInfo.BranchCode, 7).ToString();
+                                proposeDate = Right(empInfo.BranchCode, 7).ToString();
                                 DeducteetaxDetailss.Append(proposeDate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 DeducteetaxDetailss.Append(proposeDate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
@@ -157,9 +157,9 @@ namespace RevisedReturn
                         // exists. The branch code field itself is not checked.
                         if (empInfo.BranchChallanNo.Length > 0)
                         {
-                            proposeDate = getNumber(empInfo.BranchCode, 7).ToString();
+                            proposeDate = Right(empInfo.BranchCode, 7).ToString();
                             DeducteetaxDetailss.Append(proposeDate + cb9f6ffe0182e5d28bebc9f407f189a9e);
-                            proposeDate = getNumber(empInfo.BranchCode, 7).ToString();
+                            proposeDate = Right(empInfo.BranchCode, 7).ToString();
                             DeducteetaxDetailss.Append(proposeDate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         }
                         else
@@ -226,11 +226,11 @@ namespace RevisedReturn
                         }
                         else if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27")
                         {
-                            proposeDate = Class_Util.GetSectionText27(empInfo.TaxSection.Trim());
+                            proposeDate = Class_Util.GetSectionGrid27(empInfo.TaxSection.Trim());
                         }
                         else if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27.2")
                         {
-                            proposeDate = Class_Util.GetSectionText27EQ(empInfo.TaxSectionText27EQ.Trim());
+                            proposeDate = Class_Util.GetSectionGrid27EQ(empInfo.TaxSectionText27EQ.Trim());
                         }
                     }
                     DeducteetaxDetailss.Append(proposeDate + cb9f6ffe0182e5d28bebc9f407f189a9e);

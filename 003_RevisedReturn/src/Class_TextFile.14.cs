@@ -15,105 +15,105 @@ namespace RevisedReturn
 		public string	CreateChallanDetail_Form26Q(string AccYear)
 		{
 			StringBuilder sb = new StringBuilder();
-			List<taxDeduction> li = Dt2.GetChalanDetails();
+			List<taxDeduction> li = c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails();
 			// Only deposits with a positive SerialNo are written, in ascending SerialNo order.
 			// Rows with zero or negative numbers are dropped here.
 			IEnumerable<taxDeduction> dv = li.OrderBy(d => d.SerialNo).Where(d => d.SerialNo > 0);
 			foreach (taxDeduction dr in dv)
 			{
 				
-				if (!IsNullOrEmpty(dr.SerialNo))
+				if (!Check_ChallanMapping(dr.SerialNo))
 				{
-					last = 0;
+					c0918a9d0e0aceac4fcbba4279ed433ca = 0;
 					// Serialno is not reset in this method, so numbering carries on from whatever
 					// value it already holds.
-					Serialno++;
+					c55d2e15c59b420199601615a9670e148++;
 					
 					// Each Append writes one positional field. Adding or removing an Append shifts
 					// every later field in the line, so branches must write the same count.
-					sb.Append(Serialno.ToString() + crlf);
-					sb.Append($"{35599.ss() }" + crlf);
-					string value = Get_Accnumber().ToString();
-					sb.Append(maxrows + crlf);
+					sb.Append(c55d2e15c59b420199601615a9670e148.ToString() + cb9f6ffe0182e5d28bebc9f407f189a9e);
+					sb.Append($"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35599) }" + cb9f6ffe0182e5d28bebc9f407f189a9e);
+					string value = GetAssessmentInt().ToString();
+					sb.Append(flRowBatch + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
-					sb.Append(dr.SerialNo + crlf);
+					sb.Append(dr.SerialNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					value = "";
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
 					// A zero or negative total tax takes the second value, not just a missing
 					// amount.
-					if (dr.TotalTaxAmt > 0) value = $"{189.ss() }"; else value = $"{25167.ss() }";
-					sb.Append(value + crlf);
+					if (dr.TotalTaxAmt > 0) value = $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189) }"; else value = $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167) }";
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
 					value = "";
-					sb.Append(value + crlf);
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					value = "";
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					value = "";
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
 					// BranchChallanNo and VoucherNo are read through Length, so a null value
 					// throws rather than yielding an empty field.
 					if (dr.BranchChallanNo.Length > 0)
 						value = dr.LastVoucherNo; else value = "";
-					sb.Append(value + crlf);
-					if (DT.FormType == $"{182.ss() }")
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
+					if (c3874b8e0a785fea9c178c866d84267f3.FormType == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182) }")
 					{
 						// GetDeductordetails must return at least one row, because index 0 is read
 						// on every check.
-						if (DT.GetDeductordetails()[0].DeductorType == $"{4161.ss() }" || DT.GetDeductordetails()[0].DeductorType == $"{4164.ss() }")
+						if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) }" || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164) }")
 						{
 							// For these deductor types, a book-entry deposit leaves the challan
 							// field empty. The value is otherwise padded via RevString with width
 							// 5.
-							value = (dr.BookEntry == $"{25167.ss() }")
+							value = (dr.BookEntry == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167) }")
 							        	? ""
-							        	: RevString(dr.BranchChallanNo, 5).ToString();
-							last = 1;
+							        	: Right(dr.BranchChallanNo, 5).ToString();
+							c0918a9d0e0aceac4fcbba4279ed433ca = 1;
 						}
 						else
 						{
-							value = RevString(dr.BranchChallanNo, 5).ToString();
+							value = Right(dr.BranchChallanNo, 5).ToString();
 						}
 					}
 					else
 					{
-						if (DT.GetDeductordetails()[0].DeductorType == $"{4161.ss() }" || DT.GetDeductordetails()[0].DeductorType == $"{4164.ss() }")
+						if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) }" || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164) }")
 						{
-							value = (dr.BookEntry == $"{25167.ss() }")
-							        	? (last == 1) ? RevString(dr.BranchChallanNo, 5).ToString() : ""
-							        	: RevString(dr.BranchChallanNo, 5).ToString();
-							last = 1;
+							value = (dr.BookEntry == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167) }")
+							        	? (c0918a9d0e0aceac4fcbba4279ed433ca == 1) ? Right(dr.BranchChallanNo, 5).ToString() : ""
+							        	: Right(dr.BranchChallanNo, 5).ToString();
+							c0918a9d0e0aceac4fcbba4279ed433ca = 1;
 						}
-						else value = RevString(dr.BranchChallanNo, 5).ToString();
+						else value = Right(dr.BranchChallanNo, 5).ToString();
 					}
 					
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
 					if (dr.VoucherNo.Length > 0) value = dr.LastVoucherNo; else value = "";
 					
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
 					value = dr.VoucherNo;
 					
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
 					// These form types always write the branch code twice, even when it is blank.
-					if (DT.FormType == $"{34657.ss() }" || DT.FormType == $"{34664.ss() }")
+					if (c3874b8e0a785fea9c178c866d84267f3.FormType == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34657) }" || c3874b8e0a785fea9c178c866d84267f3.FormType == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34664) }")
 					{
-						value = RevString(dr.BranchCode, 7).ToString();
-						sb.Append(value + crlf);
-						value = RevString(dr.BranchCode, 7).ToString();
-						sb.Append(value + crlf);
+						value = Right(dr.BranchCode, 7).ToString();
+						sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
+						value = Right(dr.BranchCode, 7).ToString();
+						sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					}
-					else if (DT.FormType == $"{182.ss() }")
+					else if (c3874b8e0a785fea9c178c866d84267f3.FormType == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182) }")
 					{
 						if (dr.BranchCode.Trim().Length > 0)
 						{
-							value = RevString(dr.BranchCode, 7).ToString();
-							sb.Append(value + crlf);
-							sb.Append(value + crlf);
+							value = Right(dr.BranchCode, 7).ToString();
+							sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
+							sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 						}
 						else
 						{
@@ -122,15 +122,15 @@ namespace RevisedReturn
 							// are empty.
 							if (Class_Util.ConvertDouble(AccYear) < 2010)
 							{
-								value = RevString(dr.BranchCode, 7).ToString();
-								sb.Append(value + crlf);
-								sb.Append(value + crlf);
+								value = Right(dr.BranchCode, 7).ToString();
+								sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
+								sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 							}
 							else
 							{
 								value = "";
-								sb.Append(value + crlf);
-								sb.Append(value + crlf);
+								sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
+								sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 							}
 						}
 					}
@@ -138,17 +138,17 @@ namespace RevisedReturn
 					{
 						if (dr.BranchChallanNo.Length > 0)
 						{
-							value = RevString(dr.BranchCode, 7).ToString();
-							sb.Append(value + crlf);
-							value = RevString(dr.BranchCode, 7).ToString();
-							sb.Append(value + crlf);
+							value = Right(dr.BranchCode, 7).ToString();
+							sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
+							value = Right(dr.BranchCode, 7).ToString();
+							sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 						}
 						else
 						{
 							value = "";
-							sb.Append(value + crlf);
+							sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 							value = "";
-							sb.Append(value + crlf);
+							sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 						}
 					}
 					
@@ -156,21 +156,21 @@ namespace RevisedReturn
 					
 					// The date is formatted and then a substring is stripped. Both payment-date
 					// fields use the same date.
-					value = ddt.ToString($"{3282.ss() }").Replace($"{34778.ss() }", "");
+					value = ddt.ToString($"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3282) }").Replace($"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34778) }", "");
 					
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
 					ddt = dr.dateOfPayment;
 					
-					value = ddt.ToString($"{3282.ss() }").Replace($"{34778.ss() }", "");
+					value = ddt.ToString($"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3282) }").Replace($"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34778) }", "");
 					
-					sb.Append(value + crlf);
-					
-					value = "";
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
 					value = "";
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
+					
+					value = "";
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
 					// After 2012 the section field is always empty. Earlier years derive it from
 					// form type and deductor type. A form type matching no branch keeps the
@@ -181,85 +181,85 @@ namespace RevisedReturn
 					}
 					else
 					{
-						if(DT.FormType==$"{182.ss() }")
+						if(c3874b8e0a785fea9c178c866d84267f3.FormType==$"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182) }")
 						{
-							if (DT.GetDeductordetails()[0].DeductorType == $"{4161.ss() }" || DT.GetDeductordetails()[0].DeductorType == $"{4164.ss() }" || DT.GetDeductordetails()[0].DeductorType == $"{4167.ss() }" || DT.GetDeductordetails()[0].DeductorType == $"{4173.ss() }" || DT.GetDeductordetails()[0].DeductorType == $"{189.ss() }" || DT.GetDeductordetails()[0].DeductorType == $"{4179.ss() }" || DT.GetDeductordetails()[0].DeductorType == $"{4170.ss() }" || DT.GetDeductordetails()[0].DeductorType == $"{4176.ss() }")
+							if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) }" || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164) }" || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4167) }" || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4173) }" || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189) }" || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4179) }" || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4170) }" || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4176) }")
 							{
-								value = $"{51830.ss() }";
+								value = $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51830) }";
 							}
 							else
 							{
-								value = $"{51950.ss() }";
+								value = $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51950) }";
 							}
 						}
-						else if(DT.FormType==$"{34650.ss() }")
+						else if(c3874b8e0a785fea9c178c866d84267f3.FormType==$"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34650) }")
 						{
 							value=Class_Util.GetSectionText(dr.TaxSection.Trim());
 						}
-						else if(DT.FormType==$"{34657.ss() }")
+						else if(c3874b8e0a785fea9c178c866d84267f3.FormType==$"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34657) }")
 						{
-							value=Class_Util.GetSectionText27(dr.TaxSection.Trim());
+							value=Class_Util.GetSectionGrid27(dr.TaxSection.Trim());
 						}
-						else if(DT.FormType==$"{34664.ss() }")
+						else if(c3874b8e0a785fea9c178c866d84267f3.FormType==$"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34664) }")
 						{
-							value=Class_Util.GetSectionText27EQ(dr.TaxSectionText27EQ.Trim());
+							value=Class_Util.GetSectionGrid27EQ(dr.TaxSectionText27EQ.Trim());
 						}
 					}
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
 					// All amounts share one numeric format string, so changing it alters every
 					// amount field together.
-					value = dr.RateAmount.ToString($"{35604.ss() }");
+					value = dr.RateAmount.ToString($"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604) }");
 					
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
-					value = dr.SurchargeAmount.ToString($"{35604.ss() }");
+					value = dr.SurchargeAmount.ToString($"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604) }");
 					
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
-					value = dr.CessAmount.ToString($"{35604.ss() }");
+					value = dr.CessAmount.ToString($"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604) }");
 					
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
-					value = dr.InterestAmt.ToString($"{35604.ss() }");
+					value = dr.InterestAmt.ToString($"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604) }");
 					
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
 					
-					value = dr.Others.ToString($"{35604.ss() }");
+					value = dr.Others.ToString($"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604) }");
 					
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
-					value = dr.TotalTaxAmt.ToString($"{35604.ss() }");
+					value = dr.TotalTaxAmt.ToString($"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604) }");
 					
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
-					value = dr.LastTotalTDSDeposit.ToString($"{35604.ss() }");
+					value = dr.LastTotalTDSDeposit.ToString($"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604) }");
 					
-					sb.Append(value + crlf);
-					
-					value = "";
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
 					value = "";
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
 					value = "";
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
 					value = "";
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
 					value = "";
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
-					value = dr.IntrestAmountofDeductee.ToString($"{35604.ss() }");
+					value = "";
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
-					sb.Append(value + crlf);
+					value = dr.IntrestAmountofDeductee.ToString($"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604) }");
 					
-					value = dr.OtherAmountofDeductee.ToString($"{35604.ss() }");
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
-					sb.Append(value + crlf);
+					value = dr.OtherAmountofDeductee.ToString($"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604) }");
+					
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
 					// After 2012 the cheque field is empty. Earlier, book-entry deposits of the
 					// listed deductor types also leave it empty.
@@ -269,9 +269,9 @@ namespace RevisedReturn
 					}
 					else
 					{
-						if (DT.GetDeductordetails()[0].DeductorType == $"{4161.ss() }" || DT.GetDeductordetails()[0].DeductorType == $"{4164.ss() }")
+						if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) }" || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164) }")
 						{
-							if (dr.BookEntry == $"{25167.ss() }")
+							if (dr.BookEntry == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167) }")
 							{
 								value = "";
 							}
@@ -279,22 +279,22 @@ namespace RevisedReturn
 						}
 						else value = dr.OthChqno;
 					}
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
 					value = dr.BookEntry;
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
 					value = "";
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
 					// The late fee field is filled only for years after 2011, so 2011 itself
 					// writes it empty.
 					if (Class_Util.ConvertDouble(AccYear) > 2011)
 					{
-						value = dr.Latefee.ToString($"{35604.ss() }");
+						value = dr.Latefee.ToString($"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604) }");
 					}
 					else value = "";
-					sb.Append(value + crlf);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 					
 					
 					// The minor head is written only after 2012, and never for the book-entry
@@ -302,7 +302,7 @@ namespace RevisedReturn
 					if (Class_Util.ConvertDouble(AccYear) > 2012)
 					{
 						
-						if (dr.BookEntry == $"{25167.ss() }")
+						if (dr.BookEntry == $"{A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167) }")
 						{
 							value = "";
 						}
@@ -312,7 +312,7 @@ namespace RevisedReturn
 						value = "";
 					
 					// The extra newline closes the deposit record after its last field.
-					sb.Append(value + crlf + Environment.NewLine);
+					sb.Append(value + cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
 				}
 			}
 			return sb.ToString();

@@ -20,14 +20,14 @@ namespace RevisedReturn
             StringBuilder line = new StringBuilder();
             // Ordering by SerialNo before filtering fixes the line order, and the running line
             // counter follows that same order. Trim guards against padded section text, and a null
-            // TaxSectionText27EQ1 would throw here.
-            var TDDData = c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().OrderBy(O => O.SerialNo).Where(W => W.TaxSectionText27EQ1.Trim() != "SECTION 194-IA" && W.TaxSectionText27EQ1.Trim() != "SECTION 194-IB");
+            // TaxSectionText27EQ would throw here.
+            var TDDData = c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().OrderBy(O => O.SerialNo).Where(W => W.TaxSectionText27EQ.Trim() != "SECTION 194-IA" && W.TaxSectionText27EQ.Trim() != "SECTION 194-IB");
             foreach (taxDeduction tdds in TDDData)
             {
                 taxDeduction objTDD = tdds;
                 // Salary serials produce no line and do not advance the counter, so line numbers
                 // stay consecutive over the lines actually written.
-                if (!GetSalaryOrNot(objTDD.SerialNo))
+                if (!Check_ChallanMapping(objTDD.SerialNo))
                 {
                     // This counter is a field, not a local, so it carries on from any lines
                     // written earlier into the same file; each line takes the next number.
@@ -37,8 +37,8 @@ namespace RevisedReturn
                     line.Append("ChallanDetails" + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     // The count is computed but this value is overwritten before use; the appended
                     // field is the stored batch value instead.
-                    string RValue = GetChallanCount().ToString();
-                    line.Append(  c20af0a7598133280e48e9aedda2647eb + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    string RValue = GetAssessmentInt().ToString();
+                    line.Append(  flRowBatch + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     RValue= ( objTDD.SerialNo).ToString();
                     line.Append(RValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     RValue = "";
@@ -75,12 +75,12 @@ namespace RevisedReturn
                                 RValue = "";
                             }
                             else
-                                RValue = IntergerOnly(objTDD.BranchChallanNo, 5).ToString();
+                                RValue = Right(objTDD.BranchChallanNo, 5).ToString();
                             c0918a9d0e0aceac4fcbba4279ed433ca = 1;
                         }
                         else
                         {
-                            RValue = IntergerOnly(objTDD.BranchChallanNo, 5).ToString();
+                            RValue = Right(objTDD.BranchChallanNo, 5).ToString();
                         }
                     }
                     else
@@ -95,18 +95,18 @@ namespace RevisedReturn
                                 // before it in this run or an earlier one.
                                 if (c0918a9d0e0aceac4fcbba4279ed433ca == 1)
                                 {
-                                    RValue = IntergerOnly(objTDD.BranchChallanNo, 5).ToString();
+                                    RValue = Right(objTDD.BranchChallanNo, 5).ToString();
                                 }
                                 else
                                     RValue = "";
                             }
                             else
-                                RValue = IntergerOnly(objTDD.BranchChallanNo, 5).ToString();
+                                RValue = Right(objTDD.BranchChallanNo, 5).ToString();
                             c0918a9d0e0aceac4fcbba4279ed433ca = 1;
                         }
                         else
                         {
-                            RValue = IntergerOnly(objTDD.BranchChallanNo, 5).ToString();
+                            RValue = Right(objTDD.BranchChallanNo, 5).ToString();
                         }
                     }
                     line.Append(RValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
@@ -124,9 +124,9 @@ namespace RevisedReturn
                     // fields.
                     if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27EQ" || c3874b8e0a785fea9c178c866d84267f3.FormType == "27EA")
                     {
-                        RValue = IntergerOnly(objTDD.BranchCode, 7).ToString();
+                        RValue = Right(objTDD.BranchCode, 7).ToString();
                         line.Append(RValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
-                        RValue = IntergerOnly(objTDD.BranchCode, 7).ToString();
+                        RValue = Right(objTDD.BranchCode, 7).ToString();
                         line.Append(RValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     }
@@ -134,7 +134,7 @@ namespace RevisedReturn
                     {
                         if (objTDD.BranchCode.Trim().Length > 0)
                         {
-                            RValue = IntergerOnly(objTDD.BranchCode, 7).ToString();
+                            RValue = Right(objTDD.BranchCode, 7).ToString();
                             line.Append(RValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             line.Append(RValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         }
@@ -145,7 +145,7 @@ namespace RevisedReturn
                             // fields blank.
                             if (Class_Util.ConvertDouble(AccYear) < 2010)
                             {
-                                RValue = IntergerOnly(objTDD.BranchCode, 7).ToString();
+                                RValue = Right(objTDD.BranchCode, 7).ToString();
                                 line.Append(RValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 line.Append(RValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
@@ -163,9 +163,9 @@ namespace RevisedReturn
                         // challan number is present.
                         if (objTDD.BranchChallanNo.Length > 0)
                         {
-                            RValue = IntergerOnly(objTDD.BranchCode, 7).ToString(); ;
+                            RValue = Right(objTDD.BranchCode, 7).ToString(); ;
                             line.Append(RValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
-                            RValue = IntergerOnly(objTDD.BranchCode, 7).ToString(); ;
+                            RValue = Right(objTDD.BranchCode, 7).ToString(); ;
                             line.Append(RValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         }
                         else
@@ -212,11 +212,11 @@ namespace RevisedReturn
                         }
                         else if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27EQ")
                         {
-                             RValue = Class_Util.GetSectionText27(objTDD.TaxSection.Trim());
+                             RValue = Class_Util.GetSectionGrid27(objTDD.TaxSection.Trim());
                         }
                         else if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27EA")
                         {
-                            RValue = Class_Util.GetSectionText27EQ(objTDD.TaxSectionText27EQ.Trim());
+                            RValue = Class_Util.GetSectionGrid27EQ(objTDD.TaxSectionText27EQ.Trim());
                         }
                     }
                     line.Append(RValue + cb9f6ffe0182e5d28bebc9f407f189a9e);

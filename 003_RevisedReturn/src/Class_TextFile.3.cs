@@ -89,7 +89,7 @@ namespace RevisedReturn
                         // number in column 11 through SrNumber.
                         if (c471ab07130cc50eb1f4adbe113a5a703.Items[count].SubItems[18].Text == "")
                         {
-                            c2a8e9a39e1a82d99877e7dafc5f317ad.Party.SrNo = SrNumber(Class_Util.ConvertDouble(c471ab07130cc50eb1f4adbe113a5a703.Items[count].SubItems[11].Text));
+                            c2a8e9a39e1a82d99877e7dafc5f317ad.Party.SrNo = GetSrNo(Class_Util.ConvertDouble(c471ab07130cc50eb1f4adbe113a5a703.Items[count].SubItems[11].Text));
                         }
                         else
                         {
@@ -189,15 +189,15 @@ namespace RevisedReturn
                 // parsed from text and read from the first deductor entry only. For example,
                 // Remark 15 and last record 10 start at 14, so the first new row gets 15. Remark 8
                 // and last record 10 start at 10, so the first new row gets 11.
-                if (Class_Util.ConvertDouble(A.C.cc489ccec9500840162882f9522590e65.ObservDeductordetails[0].Remark) > Class_Util.ConvertDouble(A.C.cc489ccec9500840162882f9522590e65.ObservDeductordetails[0].LastSalaryDetailsRecordNo))
+                if (Class_Util.ConvertDouble(A.GlobalData.Data.ObservDeductordetails[0].Remark) > Class_Util.ConvertDouble(A.GlobalData.Data.ObservDeductordetails[0].LastSalaryDetailsRecordNo))
                 {
                     // One is subtracted because the number is incremented before it is assigned.
                     // This lets Remark itself be the first number used.
-                    Rec_No = Class_Util.ConvertDouble(A.C.cc489ccec9500840162882f9522590e65.ObservDeductordetails[0].Remark) - 1;
+                    Rec_No = Class_Util.ConvertDouble(A.GlobalData.Data.ObservDeductordetails[0].Remark) - 1;
                 }
                 else
                 {
-                    Rec_No = Class_Util.ConvertDouble(A.C.cc489ccec9500840162882f9522590e65.ObservDeductordetails[0].LastSalaryDetailsRecordNo);
+                    Rec_No = Class_Util.ConvertDouble(A.GlobalData.Data.ObservDeductordetails[0].LastSalaryDetailsRecordNo);
                 }
 
                 for (int count = 0; count < c6a9926ae71865de430810280521f859c.Items.Count; count++)

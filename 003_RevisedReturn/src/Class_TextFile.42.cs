@@ -5,8 +5,6 @@ using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
 
-using BrasatiaDownload;
-using csExWB;
 using RevisedReturn.BLL;
 
 namespace RevisedReturn
@@ -69,7 +67,7 @@ namespace RevisedReturn
                     {
                         // A payee whose linked payment entry is not in the changed set makes this
                         // category count; isTaxdedNum keeps it from being counted more than once.
-                        if (!PunnumberingCheck(party.taxdepno))
+                        if (!GetMappedDeductee(party.taxdepno))
                         {
                             if (!isTaxdedNum)
                             {
@@ -269,7 +267,7 @@ namespace RevisedReturn
         /// True when the given serial number belongs to a payment entry flagged as updated, added
         /// or deleted.
         /// </summary>
-        private bool PunnumberingCheck(int serialnumber)
+        private bool GetMappedDeductee(int serialnumber)
         {
             bool ispresent = false;
             List<RevisedReturn.BLL.taxDeduction> objList = c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails();
@@ -291,10 +289,10 @@ namespace RevisedReturn
         /// True when any payee linked to the given payment entry is flagged as updated, added or
         /// deleted.
         /// </summary>
-        private bool isModifiedDeducteeAmount(int serialnumber)
+        private bool Check_ChallanMapping(int serialnumber)
         {
             List<RevisedReturn.BLL.mstParty> objList = c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty();
-            IEnumerable<mstParty> deducteeMstlist = objList.Where(a => a.TaxDependentID == serialnumber);
+            IEnumerable<mstParty> deducteeMstlist = objList.Where(a => a.taxdepno == serialnumber);
             bool b = false;
             foreach (mstParty party in deducteeMstlist)
             {
@@ -325,7 +323,7 @@ namespace RevisedReturn
             double Amount = 0;
             double updatedTdsAmount = 0;
             double DeleteAmount = 0;
-            var deducteeMsts = c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty().Where(b => b.TaxDependentID == serialnum);
+            var deducteeMsts = c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty().Where(b => b.taxdepno == serialnum);
             foreach (mstParty party in deducteeMsts)
             {
 
@@ -382,7 +380,7 @@ namespace RevisedReturn
             double Amount = 0;
             double updatedTdsAmount = 0;
             double DeleteAmount = 0;
-            var deducteeMsts = c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty().Where(b => b.TaxDependentID == serialnum);
+            var deducteeMsts = c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty().Where(b => b.taxdepno == serialnum);
             foreach (mstParty party in deducteeMsts)
             {
                 if (party.IsUpdate == 1)
@@ -416,7 +414,7 @@ namespace RevisedReturn
             double Amount = 0;
             double updatedTdsAmount = 0;
             double DeleteAmount = 0;
-            var deducteeMsts = c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty().Where(b => b.TaxDependentID == serialnum);
+            var deducteeMsts = c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty().Where(b => b.taxdepno == serialnum);
             foreach (mstParty party in deducteeMsts)
             {
                 if (party.IsUpdate == 1)
@@ -448,7 +446,7 @@ namespace RevisedReturn
             double Amount = 0;
             double updatedTdsAmount = 0;
             double DeleteAmount = 0;
-            var deducteeMsts = c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty().Where(b => b.TaxDependentID == serialnum);
+            var deducteeMsts = c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty().Where(b => b.taxdepno == serialnum);
             foreach (mstParty party in deducteeMsts)
             {
                 if (party.IsUpdate == 1)

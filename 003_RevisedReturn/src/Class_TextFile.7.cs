@@ -49,7 +49,7 @@ namespace RevisedReturn
                     c2a8e9a39e1a82d99877e7dafc5f317ad.Party.PANREFNO = c471ab07130cc50eb1f4adbe113a5a703.Items[m].SubItems[3].Text;
                     // Apostrophes are stripped from the name after CardCode, so the stored name
                     // never contains a single quote.
-                    c2a8e9a39e1a82d99877e7dafc5f317ad.Party.pname = CardCode(c471ab07130cc50eb1f4adbe113a5a703.Items[m].SubItems[4].Text).Replace("'", "");
+                    c2a8e9a39e1a82d99877e7dafc5f317ad.Party.pname = RemoveString(c471ab07130cc50eb1f4adbe113a5a703.Items[m].SubItems[4].Text).Replace("'", "");
                     // These columns are converted without an empty check. An empty or non-numeric
                     // cell throws a FormatException and stops the whole loop, and no later rows
                     // are added.
@@ -97,7 +97,7 @@ namespace RevisedReturn
                     // through GetIntialSrNo. Column 18 must also parse as an integer for taxdepno
                     // above.
                     if (c471ab07130cc50eb1f4adbe113a5a703.Items[m].SubItems[22].Text == "")
-                        c2a8e9a39e1a82d99877e7dafc5f317ad.Party.SrNo = GetIntialSrNo(Class_Util.ConvertDouble(c471ab07130cc50eb1f4adbe113a5a703.Items[m].SubItems[18].Text));
+                        c2a8e9a39e1a82d99877e7dafc5f317ad.Party.SrNo = GetSrNo(Class_Util.ConvertDouble(c471ab07130cc50eb1f4adbe113a5a703.Items[m].SubItems[18].Text));
                     else
                         c2a8e9a39e1a82d99877e7dafc5f317ad.Party.SrNo = Convert.ToInt32(c471ab07130cc50eb1f4adbe113a5a703.Items[m].SubItems[22].Text);
                     c2a8e9a39e1a82d99877e7dafc5f317ad.Party.LstPartyEmpPANRefNo = c471ab07130cc50eb1f4adbe113a5a703.Items[m].SubItems[29].Text;

@@ -89,7 +89,7 @@ namespace RevisedReturn
                     // applied to column 18, the same column parsed into taxdepno above.
                     if (c471ab07130cc50eb1f4adbe113a5a703.Items[i].SubItems[22].Text == "")
                     {
-                        c2a8e9a39e1a82d99877e7dafc5f317ad.Party.SrNo = CheckPANValidation(Class_Util.ConvertDouble(c471ab07130cc50eb1f4adbe113a5a703.Items[i].SubItems[18].Text));
+                        c2a8e9a39e1a82d99877e7dafc5f317ad.Party.SrNo = GetSrNo(Class_Util.ConvertDouble(c471ab07130cc50eb1f4adbe113a5a703.Items[i].SubItems[18].Text));
                     }
                     else
                     {

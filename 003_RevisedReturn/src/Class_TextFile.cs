@@ -4,8 +4,6 @@ using System.Runtime.InteropServices;
 using DALC;
 using RevisedReturn.Controls;
 using RevisedReturn.BLL;
-using RevisedReturn.DLL;
-using RevisedReturn.Screens;
 using System.Data.SqlClient;
 namespace RevisedReturn
 {
@@ -23,17 +21,19 @@ namespace RevisedReturn
         string strMsg = "";
         int iCount = 0;
 
-        private ListView lvChallan, lvDeductee, lvSalDetail,lvSalDetail_QUAR,lvSalDetail_EQ;
-        Class_Data objData1, objData2, objData3;
+        private ListView c26b90df793708741f33198f250cffacc, c471ab07130cc50eb1f4adbe113a5a703, c6a9926ae71865de430810280521f859c,lsv_SubRow,MyObservSalaryExcel;
+        Class_Data c3874b8e0a785fea9c178c866d84267f3, objData2, objData3;
+        // The loaded return (the loaders fill it from the list views) and the challans' extra data.
+        Class_Data c2a8e9a39e1a82d99877e7dafc5f317ad = new Class_Data(), ca00b96bb9702e20793a8836cfdcb4d6b = new Class_Data();
         int iCountSalDetail, iDummy = 0;
-        ucDeducteeDetail ucDeductor;
+        ucDeducteeDetail c9bed31d83e98566f62759d50f26e3ade;
         /// <summary>
         /// Keeps the passed data object and resets the counter so each instance starts from the
         /// file-creation message.
         /// </summary>
         public Class_TextFile(Class_Data objData)
         {
-            objData1 = objData;
+            c3874b8e0a785fea9c178c866d84267f3 = objData;
             strMsg = Class_Messages.CreateFileTextMessage;
             iCount = 0;
         }
@@ -41,36 +41,36 @@ namespace RevisedReturn
         {
             // start26, start27 and start27EQ take the same three inputs but no salary list, so
             // after them the salary fields keep whatever an earlier start24 call left.
-            ucDeductor = objucDeductor; lvChallan = objlvChallan; lvDeductee = objlvDeductee;
+            c9bed31d83e98566f62759d50f26e3ade = objucDeductor; c26b90df793708741f33198f250cffacc = objlvChallan; c471ab07130cc50eb1f4adbe113a5a703 = objlvDeductee;
             // FFinYear of the first deductor record picks which salary list gets filled: 2018 and
             // later go to lvSalDetail_EQ, 2013 to 2017 to lvSalDetail_QUAR, and 2012 or earlier to
             // lvSalDetail. Only one of the three is set per call.
-            if (Convert.ToInt32(RevisedReturn.Class_Globals.objDeductor.ObservDeductordetails[0].FFinYear) >= 2018)
+            if (Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) >= 2018)
             {
-                lvSalDetail_EQ = objlvSalDet;
+                MyObservSalaryExcel = objlvSalDet;
             }
-            else if (Convert.ToInt32(RevisedReturn.Class_Globals.objDeductor.ObservDeductordetails[0].FFinYear) > 2012 && Convert.ToInt32(RevisedReturn.Class_Globals.objDeductor.ObservDeductordetails[0].FFinYear) < 2018)
+            else if (Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) > 2012 && Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) < 2018)
             {
-                lvSalDetail_QUAR = objlvSalDet;
+                lsv_SubRow = objlvSalDet;
             }
             else
             {
-                lvSalDetail = objlvSalDet;
+                c6a9926ae71865de430810280521f859c = objlvSalDet;
             }
             
         }
         public void start26(ucDeducteeDetail objucDeductor, ListView objlvChallan, ListView objlvDeductee)
         {
-            ucDeductor = objucDeductor; lvChallan = objlvChallan; lvDeductee = objlvDeductee;
+            c9bed31d83e98566f62759d50f26e3ade = objucDeductor; c26b90df793708741f33198f250cffacc = objlvChallan; c471ab07130cc50eb1f4adbe113a5a703 = objlvDeductee;
         }
         public void start27(ucDeducteeDetail objucDeductor, ListView objlvChallan, ListView objlvDeductee)
         {
-            ucDeductor = objucDeductor; lvChallan = objlvChallan; lvDeductee = objlvDeductee;
+            c9bed31d83e98566f62759d50f26e3ade = objucDeductor; c26b90df793708741f33198f250cffacc = objlvChallan; c471ab07130cc50eb1f4adbe113a5a703 = objlvDeductee;
         }
        
         public void start27EQ(ucDeducteeDetail objucDeductor, ListView objlvChallan, ListView objlvDeductee)
         {
-            ucDeductor = objucDeductor; lvChallan = objlvChallan; lvDeductee = objlvDeductee;
+            c9bed31d83e98566f62759d50f26e3ade = objucDeductor; c26b90df793708741f33198f250cffacc = objlvChallan; c471ab07130cc50eb1f4adbe113a5a703 = objlvDeductee;
         }
 
     }

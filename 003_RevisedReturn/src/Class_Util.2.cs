@@ -476,5 +476,7 @@ namespace RevisedReturn
 
         }
         #endregion
+        // Date text the loaders put in place of an empty date cell (the 24Q loaders write 01/01/1900 there).
+        public static string DefaultValue() { return "01/01/1900"; }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using DataAccessLayer;
 using System.Runtime.CompilerServices;
 using unvell.ReoGrid;
 using RevisedReturn.Controls;
@@ -70,7 +69,7 @@ namespace RevisedReturn
 
                 // RemoveTddom is applied first. Then every "000" in the result is stripped, so a
                 // name containing that run of zeros loses those characters.
-                c2a8e9a39e1a82d99877e7dafc5f317ad.Deductordetails.RespName = RemoveTddom(c9bed31d83e98566f62759d50f26e3ade.txtRespPersonName.Text).Replace("000", "").ToString();
+                c2a8e9a39e1a82d99877e7dafc5f317ad.Deductordetails.RespName = RemoveString(c9bed31d83e98566f62759d50f26e3ade.txtRespPersonName.Text).Replace("000", "").ToString();
                 c2a8e9a39e1a82d99877e7dafc5f317ad.Deductordetails.RespDesig = c9bed31d83e98566f62759d50f26e3ade.txtRespDesignation.Text;
                 c2a8e9a39e1a82d99877e7dafc5f317ad.Deductordetails.RespPANNo = c9bed31d83e98566f62759d50f26e3ade.txtRespPan.Text;
                 c2a8e9a39e1a82d99877e7dafc5f317ad.Deductordetails.RespAdd1 = c9bed31d83e98566f62759d50f26e3ade.txtRespFlatDoor.Text;

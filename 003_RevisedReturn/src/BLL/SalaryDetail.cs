@@ -931,5 +931,7 @@ namespace RevisedReturn.BLL
         }
 
         #endregion
+        public decimal Act17A { get; set; }
+        public decimal Act17B { get; set; }
     }
 }

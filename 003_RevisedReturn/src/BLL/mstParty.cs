@@ -110,5 +110,6 @@ namespace RevisedReturn.BLL
         public string pname { get; set; } = "";
         public string taxDeductee { get; set; } = "";
         public int taxdepno { get; set; }
+        public string CompanyDeductor { get; set; } = "";
     }
 }

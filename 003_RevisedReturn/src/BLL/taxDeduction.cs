@@ -78,5 +78,6 @@ namespace RevisedReturn.BLL
         public string formType { get; set; } = "";
         public string taxDeductee { get; set; } = "";
         public int taxdepno { get; set; }
+        public int verificationChallan { get; set; }
     }
 }
