@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using RevisedReturn.BLL;
 using System.Xml.Serialization;
-using BrasatiaDownload.Ext;
 
 namespace RevisedReturn
 {
@@ -17,24 +16,24 @@ namespace RevisedReturn
         /// RunningNumber, so this row must be written before any batch row to keep the sequence in
         /// order.
         /// </summary>
-        private string Header_Line1()
+        private string GetHeaderData26Q()
         {
             StringBuilder strBldr = new StringBuilder();
-            RunningNumber = RunningNumber + 1;
-            strBldr.Append(RunningNumber.ToString() + RowDelimiter);
-            strBldr.Append("FH" + RowDelimiter);
+            c55d2e15c59b420199601615a9670e148 = c55d2e15c59b420199601615a9670e148 + 1;
+            strBldr.Append(c55d2e15c59b420199601615a9670e148.ToString() + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append("FH" + cb9f6ffe0182e5d28bebc9f407f189a9e);
             string Consolidated = "";
             // Only element 0 of the file header and deductor lists is read. An empty list throws
             // here.
-            if (objData.Getfileheader()[0].FlagConsolidated)
+            if (c3874b8e0a785fea9c178c866d84267f3.Getfileheader()[0].FlagConsolidated)
             {
                 // When the consolidated flag is set, f3 supplies the value as it stands. Otherwise
                 // the value depends on the form type: "N" for 27Q and "Z" for any other.
-                Consolidated = Convert.ToString(objData.Getfileheader()[0].f3);
+                Consolidated = Convert.ToString(c3874b8e0a785fea9c178c866d84267f3.Getfileheader()[0].f3);
             }
             else
             {
-                if (objData.FormType == "27Q")
+                if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27Q")
                 {
                     Consolidated = "N";
                 }
@@ -43,43 +42,43 @@ namespace RevisedReturn
                     Consolidated = "Z";
                 }
             }
-            strBldr.Append(Consolidated + RowDelimiter);          
+            strBldr.Append(Consolidated + cb9f6ffe0182e5d28bebc9f407f189a9e);          
             Consolidated = "Y";
-            strBldr.Append(Consolidated + RowDelimiter);
+            strBldr.Append(Consolidated + cb9f6ffe0182e5d28bebc9f407f189a9e);
             // The timestamp is taken at build time, so two builds of the same data differ in this
             // field.
             Consolidated = DateTime.Now.ToString("yyyyMMddHHmmss");
-            strBldr.Append(Consolidated + RowDelimiter);
+            strBldr.Append(Consolidated + cb9f6ffe0182e5d28bebc9f407f189a9e);
             Consolidated = "NSDL-TIN";
-            strBldr.Append(Consolidated + RowDelimiter);
+            strBldr.Append(Consolidated + cb9f6ffe0182e5d28bebc9f407f189a9e);
             Consolidated = "IN";
-            strBldr.Append(Consolidated + RowDelimiter);
-            Consolidated = objData.GetDeductordetails()[0].TANNo;
-            strBldr.Append(Consolidated + RowDelimiter);          
+            strBldr.Append(Consolidated + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            Consolidated = c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].TANNo;
+            strBldr.Append(Consolidated + cb9f6ffe0182e5d28bebc9f407f189a9e);          
             // The batch count is computed when the header is built. Batch rows added later are not
             // reflected in it.
-            Consolidated = TotalBatchCount().ToString();
-            strBldr.Append(Consolidated + RowDelimiter);
+            Consolidated = getCriteria().ToString();
+            strBldr.Append(Consolidated + cb9f6ffe0182e5d28bebc9f407f189a9e);
             Consolidated = "Dummy";
-            strBldr.Append(Consolidated + RowDelimiter);
+            strBldr.Append(Consolidated + cb9f6ffe0182e5d28bebc9f407f189a9e);
             // Each field, empty or not, still gets its delimiter so that later fields keep their
             // positions.
             Consolidated = "";
-            strBldr.Append(Consolidated + RowDelimiter);
+            strBldr.Append(Consolidated + cb9f6ffe0182e5d28bebc9f407f189a9e);
             Consolidated = "";
-            strBldr.Append(Consolidated + RowDelimiter);
+            strBldr.Append(Consolidated + cb9f6ffe0182e5d28bebc9f407f189a9e);
             Consolidated = "";
-            strBldr.Append(Consolidated + RowDelimiter);
+            strBldr.Append(Consolidated + cb9f6ffe0182e5d28bebc9f407f189a9e);
             Consolidated = "";
-            strBldr.Append(Consolidated + RowDelimiter);
+            strBldr.Append(Consolidated + cb9f6ffe0182e5d28bebc9f407f189a9e);
             Consolidated = "";
-            strBldr.Append(Consolidated + RowDelimiter);
+            strBldr.Append(Consolidated + cb9f6ffe0182e5d28bebc9f407f189a9e);
             Consolidated = "";
-            strBldr.Append(Consolidated + RowDelimiter);
+            strBldr.Append(Consolidated + cb9f6ffe0182e5d28bebc9f407f189a9e);
             Consolidated = "";
-            strBldr.Append(Consolidated + RowDelimiter);
+            strBldr.Append(Consolidated + cb9f6ffe0182e5d28bebc9f407f189a9e);
             // The hash value ends the row with a newline and no delimiter after it.
-            strBldr.Append(objData.Getfileheader()[0].HashValueConsolidated + Environment.NewLine);
+            strBldr.Append(c3874b8e0a785fea9c178c866d84267f3.Getfileheader()[0].HashValueConsolidated + Environment.NewLine);
             return strBldr.ToString();
         }
         #endregion
@@ -93,83 +92,83 @@ namespace RevisedReturn
            
             string strline2 = "";
             StringBuilder strBldr = new StringBuilder();
-            RunningNumber = RunningNumber + 1;
-            strBldr.Append(RunningNumber.ToString() + RowDelimiter);
-            strBldr.Append("BH" + RowDelimiter);
+            c55d2e15c59b420199601615a9670e148 = c55d2e15c59b420199601615a9670e148 + 1;
+            strBldr.Append(c55d2e15c59b420199601615a9670e148.ToString() + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append("BH" + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "1";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "403";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = str;
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
-            strline2 = objData.GetDeductordetails()[0].ReceiptNoofOriginalReturn;
-            strBldr.Append(strline2 + RowDelimiter);
-            strline2 = objData.GetDeductordetails()[0].PreviousRRR;
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strline2 = c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].ReceiptNoofOriginalReturn;
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strline2 = c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].PreviousRRR;
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             // LastTANNO is written twice in a row, filling two adjacent fields with the same
             // value.
-            strline2 = objData.GetDeductordetails()[0].LastTANNO;
-            strBldr.Append(strline2 + RowDelimiter);
-            strline2 = objData.GetDeductordetails()[0].LastTANNO;
-            strBldr.Append(strline2 + RowDelimiter);
+            strline2 = c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].LastTANNO;
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strline2 = c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].LastTANNO;
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
             // strline2 is still empty here, so this second append adds one more blank field.
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strline2 = objData.GetDeductordetails()[0].Assessmentyear;
-            strBldr.Append(strline2 + RowDelimiter);
-            strline2 = objData.GetDeductordetails()[0].FinancialYear;
-            strBldr.Append(strline2 + RowDelimiter);
-            strline2 = objData.GetDeductordetails()[0].Period;
-            strBldr.Append(strline2 + RowDelimiter);
-            strline2 = objData.GetDeductordetails()[0].NameOFDeductor;
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strline2 = c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].Assessmentyear;
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strline2 = c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].FinancialYear;
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strline2 = c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].Period;
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strline2 = c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].NameOFDeductor;
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strline2 = objData.GetDeductordetails()[0].DeductorType;
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strline2 = c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType;
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "Y";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             // For the other forms, the first flag is "Y" only when ChangeType is exactly
             // "Regular". The comparison is case-sensitive.
             if (str == "15GH" || str == "15HH" || str == "15GD")
@@ -178,7 +177,7 @@ namespace RevisedReturn
             }
             else
             {
-                if (objData.GetDeductordetails()[0].ChangeType == "Regular")
+                if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].ChangeType == "Regular")
                 {
                     strline2 = "Y";
                 }
@@ -186,7 +185,7 @@ namespace RevisedReturn
                     strline2 = "";
 
             }
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (str == "15GH" || str == "15HH" || str == "15GD")
             {
                 strline2 = "R";
@@ -195,9 +194,9 @@ namespace RevisedReturn
             {
                 // The second flag also needs DeductorType C, S, H or Y. Any other type gives an
                 // empty field even for a Regular change.
-                if (objData.GetDeductordetails()[0].ChangeType == "Regular")
+                if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].ChangeType == "Regular")
                 {
-                    if (objData.GetDeductordetails()[0].DeductorType == "C" || objData.GetDeductordetails()[0].DeductorType == "S" || objData.GetDeductordetails()[0].DeductorType == "H" || objData.GetDeductordetails()[0].DeductorType == "Y")
+                    if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == "C" || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == "S" || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == "H" || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == "Y")
                     {
                         strline2 = "Y";
                     }
@@ -208,36 +207,36 @@ namespace RevisedReturn
                 else
                     strline2 = "";
             }
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
             // Unlike the file header rows, this row ends with a delimiter before the newline.
-            strBldr.Append(strline2 + RowDelimiter + System.Environment.NewLine);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e + System.Environment.NewLine);
 
             return strBldr.ToString();
         }
@@ -251,10 +250,10 @@ namespace RevisedReturn
         {
             decimal TaxAmt = 0;
             int oldno = 0;
-            foreach (var item in objData11.GetParty().Where(x => new int?[] { -1, 4 }.Contains(x.PartyType)).GroupBy(x => x.SerialNo).Select(c => new { taxdepno = c.Key, pa = c }))
+            foreach (var item in c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty().Where(x => new int?[] { -1, 4 }.Contains(x.PartyType)).GroupBy(x => x.SerialNo).Select(c => new { taxdepno = c.Key, pa = c }))
             {
                 // FirstOrDefault is never null here, because each group has at least one party.
-                foreach (taxDeduction dtrow in objData11.GetChalanDetails().Where(x => x.fileno == item.pa.FirstOrDefault().fileno))
+                foreach (taxDeduction dtrow in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().Where(x => x.fileno == item.pa.FirstOrDefault().fileno))
                 {
                     // This condition is true for every Identifier value, including null.
                     if (dtrow.Identifier == "A" || dtrow.Identifier != "A")
@@ -283,11 +282,11 @@ namespace RevisedReturn
         {
             decimal TaxAmtTotal = 0;
 
-            foreach (taxDeduction dtrow in objData11.GetChalanDetails().Where(x => x.Quatertype == "1" && x.Identifier != "A"))
+            foreach (taxDeduction dtrow in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().Where(x => x.Quatertype == "1" && x.Identifier != "A"))
             {
                 // Each serial appears once after grouping, so a challan is added at most once
                 // however many parties share its serial.
-                foreach (var items in objData11.GetParty().Where(x => new int?[] { -1, 4 }.Contains(x.PartyType)).GroupBy(x => x.SerialNo).Select(c => new { taxdepno = c.Key, pa = c }))
+                foreach (var items in c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty().Where(x => new int?[] { -1, 4 }.Contains(x.PartyType)).GroupBy(x => x.SerialNo).Select(c => new { taxdepno = c.Key, pa = c }))
                 {
                     if (items.taxdepno == dtrow.SerialNo)
                     {
@@ -296,7 +295,7 @@ namespace RevisedReturn
                 }
             }
             decimal Diff = 0;
-            foreach (taxDeduction dtrow in objData11.GetChalanDetails().Where(x => x.Quatertype == "1" && x.Identifier == "A"))
+            foreach (taxDeduction dtrow in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().Where(x => x.Quatertype == "1" && x.Identifier == "A"))
             {
                 Diff = Diff + dtrow.TotalTaxAmt;
             }
@@ -311,7 +310,7 @@ namespace RevisedReturn
         private decimal totalRegularChaller()
         {
             decimal TaxAmt = 0;
-            foreach (taxDeduction dtrow in objData11.GetChalanDetails().Where(x => x.Identifier == "A"))
+            foreach (taxDeduction dtrow in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().Where(x => x.Identifier == "A"))
             {
                 TaxAmt = TaxAmt + dtrow.TotalTaxAmt;
             }
@@ -324,44 +323,44 @@ namespace RevisedReturn
         /// Builds the file header row for the standalone variant. It always writes "Z" and a batch
         /// count of 1, and it uses LastTANNO rather than TANNo.
         /// </summary>
-        private string Header_Line1_NonConsolidated()
+        private string GetHeaderData()
         {
             StringBuilder strBldr = new StringBuilder();
-            RunningNumber = RunningNumber + 1;
-            strBldr.Append(RunningNumber.ToString() + RowDelimiter);
-            strBldr.Append("FH" + RowDelimiter);
-            strBldr.Append("Z" + RowDelimiter);
-            strBldr.Append("Y" + RowDelimiter);
+            c55d2e15c59b420199601615a9670e148 = c55d2e15c59b420199601615a9670e148 + 1;
+            strBldr.Append(c55d2e15c59b420199601615a9670e148.ToString() + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append("FH" + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append("Z" + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append("Y" + cb9f6ffe0182e5d28bebc9f407f189a9e);
             // DateTime.Now.ToString() follows the current culture's format, unlike the fixed
             // yyyyMMddHHmmss used in the consolidated header.
             string strline2 = DateTime.Now.ToString();
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "NSDL-TIN";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "IN";
-            strBldr.Append(strline2 + RowDelimiter);
-            strline2 = objData.GetDeductordetails()[0].LastTANNO;
-            strBldr.Append(strline2 + RowDelimiter);
-            strBldr.Append("1" + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strline2 = c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].LastTANNO;
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strBldr.Append("1" + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "Dummy";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "";
-            strBldr.Append(strline2 + RowDelimiter);
-            strline2 = objData.Getfileheader()[0].HashValueConsolidated;
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            strline2 = c3874b8e0a785fea9c178c866d84267f3.Getfileheader()[0].HashValueConsolidated;
             // Here the hash is followed by a delimiter before the newline.
-            strBldr.Append(strline2 + RowDelimiter + System.Environment.NewLine);
+            strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e + System.Environment.NewLine);
             return strBldr.ToString();
         }
         #endregion

@@ -69,7 +69,7 @@ namespace RevisedReturn.BLL
         public string PANREFNO { get; set; } = "";
         public int PANStatus { get; set; }
         public string PaidbyBookEntry { get; set; } = "";
-        public string PartyType { get; set; } = "";
+        public int? PartyType { get; set; }
         public string Permanent_Establishment_India { get; set; } = "";
         public string Quatertype { get; set; } = "";
         public decimal RateAmount { get; set; }
@@ -111,5 +111,6 @@ namespace RevisedReturn.BLL
         public string taxDeductee { get; set; } = "";
         public int taxdepno { get; set; }
         public string CompanyDeductor { get; set; } = "";
+        public int fileno { get; set; }
     }
 }

@@ -79,5 +79,6 @@ namespace RevisedReturn.BLL
         public string taxDeductee { get; set; } = "";
         public int taxdepno { get; set; }
         public int verificationChallan { get; set; }
+        public int fileno { get; set; }
     }
 }
