@@ -14,16 +14,16 @@ namespace RevisedReturn
         /// fixed by position, so every branch must append the same number of fields; changing the
         /// count in one branch shifts every later field in the line.
         /// </summary>
-        private string Text_File(string RCorFormType, string Fyear)
+        private string GetDedPayBatchHeader(string RCorFormType, string Fyear)
         {
             string e = "";
             string dd = "";
             StringBuilder sb = new StringBuilder();
             // Pre-increments the shared counter, so each call both consumes and emits the next
             // serial number; calling this method twice for one file advances the numbering twice.
-            sb.Append(++srlNo + delimChar);
-            sb.Append(formno + delimChar);
-            sb.Append(mastserNo + delimChar);
+            sb.Append(++c55d2e15c59b420199601615a9670e148 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            sb.Append(formno + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            sb.Append(flRowBatch + cb9f6ffe0182e5d28bebc9f407f189a9e);
             string numofbatches = "";
             // The first test for "24" wins, so the later "24" branch that counts chalans by
             // DeductionRate is never reached for this value.
@@ -31,7 +31,7 @@ namespace RevisedReturn
             {
                 // Counts chalans whose trimmed deductee code equals the trimmed TDDeducteeCode and
                 // passes that count through Get_NumberOfPayrollEmployees.
-                numofbatches = Get_NumberOfPayrollEmployees(cl.GetChalanDetails().Where(x => x.taxDeductee.Trim() == TDDeducteeCode.Trim()).Count()).ToString();
+                numofbatches = Get_NumberOfPayrollEmployees(c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().Where(x => x.taxDeductee.Trim() == TDDeducteeCode.Trim()).Count()).ToString();
             }
             else
                 if (RCorFormType == "26")
@@ -40,10 +40,10 @@ namespace RevisedReturn
                     // dno remembers the last counted group so repeated chalans for one group count
                     // once.
                     int cno = 0, dno = 0;
-                    var chalans = cl.GetChalanDetails().Where(x => x.taxDeductee.Trim() == "26Q");
+                    var chalans = c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().Where(x => x.taxDeductee.Trim() == "26Q");
                     // Parties are grouped by taxdepno, so each key is visited once. The dno check
                     // still matters because several chalans can share the same SerialNo.
-                    foreach (var x in cl.GetParty().Where(x => x.NameType == "D")
+                    foreach (var x in c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty().Where(x => x.NameType == "D")
                         .GroupBy(x => x.taxdepno).Select(g => new { taxdepno = g.Key, Parties = g }))
                     {
                         // For example, with groups 5 and 7 and chalans with SerialNo 5, 5 and 7,
@@ -72,9 +72,9 @@ namespace RevisedReturn
                         int cno = 0, dno = 0;
                         // Parties with taxdepno 0 are skipped, so a 0 held in cno never hides a
                         // real match.
-                        foreach (var x in cl.GetParty().Where(x => x.taxdepno != 0 && x.NameType == "D"))
+                        foreach (var x in c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty().Where(x => x.taxdepno != 0 && x.NameType == "D"))
                         {
-                            foreach (var y in cl.GetChalanDetails().Where(c => c.taxDeductee.Trim() == "27Q" && c.SerialNo == x.taxdepno))
+                            foreach (var y in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().Where(c => c.taxDeductee.Trim() == "27Q" && c.SerialNo == x.taxdepno))
                             {
                                 // Skips further chalans for the same taxdepno. A party that
                                 // appears again after a different one is counted again, so the
@@ -98,7 +98,7 @@ namespace RevisedReturn
                 else
                         if (RCorFormType == "24")
                         {
-                            numofbatches = (cl.GetChalanDetails().Where(x => x.DeductionRate == 2).Count()).ToString();
+                            numofbatches = (c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().Where(x => x.DeductionRate == 2).Count()).ToString();
                             
                         }
                         else
@@ -107,32 +107,32 @@ namespace RevisedReturn
                             // delimiter is still written to keep later fields aligned.
                             numofbatches = "";
                         }
-            sb.Append(numofbatches + delimChar);
+            sb.Append(numofbatches + cb9f6ffe0182e5d28bebc9f407f189a9e);
             // When cc.FormType matches none of these values, no field and no delimiter are written
             // here, so every later field moves left by one position.
-            if (cc.FormType == "26")
+            if (c3874b8e0a785fea9c178c866d84267f3.FormType == "26")
             {
-                sb.Append("26" + delimChar);
+                sb.Append("26" + cb9f6ffe0182e5d28bebc9f407f189a9e);
             }
             else
-                if (cc.FormType == "27")
+                if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27")
                 {
-                    StringBuilder dd2 = sb.Append("27" + delimChar);
+                    StringBuilder dd2 = sb.Append("27" + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 }
                 else
-                    if (cc.FormType == "24")
+                    if (c3874b8e0a785fea9c178c866d84267f3.FormType == "24")
                     {
-                        sb.Append("24" + delimChar);
+                        sb.Append("24" + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
                     else
-                        if (cc.FormType == "28")
+                        if (c3874b8e0a785fea9c178c866d84267f3.FormType == "28")
                         {
-                            sb.Append("28" + delimChar);
+                            sb.Append("28" + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         }
             
             // The form-type argument is written as its own field, after the form code taken from
             // cc.FormType.
-            sb.Append(RCorFormType + delimChar);
+            sb.Append(RCorFormType + cb9f6ffe0182e5d28bebc9f407f189a9e);
             // The four known form types leave this field blank. Any other value writes "F" or "O"
             // depending on ChangeType, and e keeps that letter for the AINo field further down.
             if (RCorFormType == "24" || RCorFormType == "26" || RCorFormType == "27" || RCorFormType == "28")
@@ -143,38 +143,38 @@ namespace RevisedReturn
             {
                 // This reads only element 0 of the deductor details, so the list must not be
                 // empty; an empty list throws here.
-                if (cl.GetDeductordetails()[0].ChangeType == "N")
+                if (c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].ChangeType == "N")
                 { dd = "F"; e = "F"; }
                 else
                 { dd = "O"; e = "O"; }               
             }
-            sb.Append(dd + delimChar);
+            sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             // The original-return receipt number and the previous RRR come from
             // ObservDeductordetails, a different source from GetDeductordetails.
-            dd = cl.ObservDeductordetails[0].ReceiptNoofOriginalReturn;
-            StringBuilder ss2 = sb.Append(dd + delimChar);
-            dd = cl.ObservDeductordetails[0].PreviousRRR;
-            sb.Append(dd + delimChar);
+            dd = c2a8e9a39e1a82d99877e7dafc5f317ad.ObservDeductordetails[0].ReceiptNoofOriginalReturn;
+            StringBuilder ss2 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            dd = c2a8e9a39e1a82d99877e7dafc5f317ad.ObservDeductordetails[0].PreviousRRR;
+            sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             // These two fields are always blank, but their delimiters keep the positions of the
             // later fields.
             dd = "";
-            StringBuilder ss3 =sb.Append(dd + delimChar);
+            StringBuilder ss3 =sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             dd = "";
-            sb.Append(dd + delimChar);
+            sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             // The TAN is written twice. The second copy is blanked only for "27".
-            dd = cl.ObservDeductordetails[0].TANNo;
-            StringBuilder ss4 = sb.Append(dd + delimChar);
+            dd = c2a8e9a39e1a82d99877e7dafc5f317ad.ObservDeductordetails[0].TANNo;
+            StringBuilder ss4 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (RCorFormType == "27")
             {
                 dd = "";
             }
             else
             {
-                dd = cl.ObservDeductordetails[0].TANNo;
+                dd = c2a8e9a39e1a82d99877e7dafc5f317ad.ObservDeductordetails[0].TANNo;
             }
-            StringBuilder ss5 = sb.Append(dd + delimChar);
+            StringBuilder ss5 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             dd = "";
-            StringBuilder ss6 = sb.Append(dd + delimChar);
+            StringBuilder ss6 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             // The deductor PAN is written only for a type outside the listed three and only when
             // ChangeType is "N".
             if (RCorFormType == "24" || RCorFormType == "27" || RCorFormType == "28")
@@ -183,28 +183,28 @@ namespace RevisedReturn
             }
             else
             {
-                if (cl.GetDeductordetails()[0].ChangeType == "N")
+                if (c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].ChangeType == "N")
                 {
-                    dd = cl.GetDeductordetails()[0].PANNo;
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].PANNo;
                 }
                 else
                 { dd = ""; }
             }
-            StringBuilder ss7 = sb.Append(dd + delimChar);
-            dd = cl.GetDeductordetails()[0].Assessmentyear;
-            StringBuilder ss8 = sb.Append(dd + delimChar);
-            dd = cl.GetDeductordetails()[0].FinancialYear;
-            sb.Append(dd + delimChar);
-            dd = cl.GetDeductordetails()[0].Period;
-            StringBuilder ss9 = sb.Append(dd + delimChar);
+            StringBuilder ss7 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].Assessmentyear;
+            StringBuilder ss8 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].FinancialYear;
+            sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+            dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].Period;
+            StringBuilder ss9 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             // Removes every "M/S" substring from the deductor name, after RemoveString has been
             // applied.
-            dd = RemoveString(cl.GetDeductordetails()[0].NameOFDeductor).Replace("M/S", "");
-            sb.Append(dd + delimChar);
+            dd = RemoveString(c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].NameOFDeductor).Replace("M/S", "");
+            sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             // flag is 1 exactly when ChangeType is "N". Many of the fields below are written only
             // in that case.
             int flag = 0;
-            if (cl.GetDeductordetails()[0].ChangeType == "N")
+            if (c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].ChangeType == "N")
             {
                 flag = 1;
             }
@@ -219,30 +219,30 @@ namespace RevisedReturn
             {
                 if (RCorFormType == "26")
                 {
-                    dd = cl.ObservDeductordetails[0].DeductorBranch;
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.ObservDeductordetails[0].DeductorBranch;
                 }
                 else
                     if (flag == 1)
                     {
-                        dd = cl.ObservDeductordetails[0].DeductorBranch;
+                        dd = c2a8e9a39e1a82d99877e7dafc5f317ad.ObservDeductordetails[0].DeductorBranch;
                     }
                     else dd = "";
             }
-            sb.Append(dd + delimChar);
+            sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
             {
                 dd = "";
             }
             else
             {
-                if (cl.GetDeductordetails()[0].ChangeType == "N")
+                if (c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].ChangeType == "N")
                 {
-                    dd = cl.GetDeductordetails()[0].DeductorAdd1;
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorAdd1;
                 }
                 else
                 { dd = ""; }
             }
-            StringBuilder ss10 = sb.Append(dd + delimChar);
+            StringBuilder ss10 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
             {
                 dd = "";
@@ -251,17 +251,17 @@ namespace RevisedReturn
             {
                 if (RCorFormType == "26")
                 {
-                    dd = cl.GetDeductordetails()[0].DeductorAdd2;
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorAdd2;
                 }
                 else
                     if (flag == 1)
                     {
-                        dd = cl.GetDeductordetails()[0].DeductorAdd2;
+                        dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorAdd2;
                     }
                     else
                         dd = "";
             }
-            sb.Append(dd + delimChar);
+            sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
             {
                 dd = "";
@@ -270,17 +270,17 @@ namespace RevisedReturn
             {
                 if (RCorFormType == "26")
                 {
-                    dd = cl.GetDeductordetails()[0].DeductorAdd3;
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorAdd3;
                 }
                 else
                     if (flag == 1)
                     {
-                        dd = cl.GetDeductordetails()[0].DeductorAdd3;
+                        dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorAdd3;
                     }
                     else
                         dd = "";
             }
-            StringBuilder ss11 = sb.Append(dd + delimChar);
+            StringBuilder ss11 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
             {
                 dd = "";
@@ -289,17 +289,17 @@ namespace RevisedReturn
             {
                 if (RCorFormType == "26")
                 {
-                    dd = cl.GetDeductordetails()[0].DeductorAdd4;
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorAdd4;
                 }
                 else
                     if (flag == 1)
                     {
-                        dd = cl.GetDeductordetails()[0].DeductorAdd4;
+                        dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorAdd4;
                     }
                     else
                         dd = "";
             }
-            StringBuilder ss12 = sb.Append(dd + delimChar);
+            StringBuilder ss12 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
             {
                 dd = "";
@@ -307,30 +307,30 @@ namespace RevisedReturn
             else
                 if (flag == 1)
                 {
-                    dd = cl.GetDeductordetails()[0].DeductorAdd5;
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorAdd5;
                 }
                 else
                     dd = "";
-            sb.Append(dd + delimChar);
+            sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             dd = "";
             // The state code field is always filled, for every form type, through Statecodes with
             // argument 2.
-            dd = Statecodes(cl.GetDeductordetails()[0].DeductorState, 2);
-            sb.Append(dd + delimChar);
+            dd = Statecodes(c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorState, 2);
+            sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
             {
                 dd = "";
             }
             else
             {
-                if (cl.GetDeductordetails()[0].ChangeType == "N")
+                if (c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].ChangeType == "N")
                 {
-                    dd = cl.GetDeductordetails()[0].DeductorPinCode;
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorPinCode;
                 }
                 else
                     dd = "";
             }
-            StringBuilder ss13 = sb.Append(dd + delimChar);
+            StringBuilder ss13 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
             {
                 dd = "";
@@ -339,17 +339,17 @@ namespace RevisedReturn
             {
                 if (RCorFormType == "26")
                 {
-                    dd = cl.GetDeductordetails()[0].DeductorEmailID;
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorEmailID;
                 }
                 else
                     if (flag == 1)
                     {
-                        dd = cl.GetDeductordetails()[0].DeductorEmailID;
+                        dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorEmailID;
                     }
                     else
                         dd = "";
             }
-            sb.Append(dd + delimChar);
+            sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
             {
                 dd = "";
@@ -358,17 +358,17 @@ namespace RevisedReturn
             {
                 if (RCorFormType == "26")
                 {
-                    dd = cl.GetDeductordetails()[0].DeductorSTD;
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorSTD;
                 }
                 else
                     if (flag == 1)
                     {
-                        dd = cl.GetDeductordetails()[0].DeductorSTD;
+                        dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorSTD;
                     }
                     else
                         dd = "";
             }
-            StringBuilder ss14 = sb.Append(dd + delimChar);
+            StringBuilder ss14 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
             {
                 dd = "";
@@ -377,12 +377,12 @@ namespace RevisedReturn
             {
                 if (flag == 1)
                 {
-                    dd = cl.GetDeductordetails()[0].DeductorTelePhone;
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorTelePhone;
                 }
                 else
                     dd = "";
             }
-            StringBuilder ss15 = sb.Append(dd + delimChar);
+            StringBuilder ss15 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
             {
                 dd = "";
@@ -391,73 +391,73 @@ namespace RevisedReturn
             {
                 if (flag == 1)
                 {
-                    dd = cl.GetDeductordetails()[0].DeductorChAddress;
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorChAddress;
                 }
                 else
                     dd = "";
             }
-            StringBuilder ss16 = sb.Append(dd + delimChar);
+            StringBuilder ss16 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             // The deductor type is written here for every form type and again further down, where
             // it depends on ChangeType.
-            dd = cl.GetDeductordetails()[0].DeductorType;
-            StringBuilder ss17 = sb.Append(dd + delimChar);
+            dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorType;
+            StringBuilder ss17 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             // These ten responsible-person fields, name through e-mail, are written in full or all
             // left blank. The blank branches must keep exactly ten appends so later fields stay in
             // position.
             if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
             {
                 dd = "";
-                StringBuilder ss18 = sb.Append(dd + delimChar);
-                 StringBuilder ss19 = sb.Append(dd + delimChar);
-                 StringBuilder ss20 = sb.Append(dd + delimChar);
-                 StringBuilder ss21 = sb.Append(dd + delimChar);
-                 StringBuilder ss22 = sb.Append(dd + delimChar);
-                 StringBuilder ss23 = sb.Append(dd + delimChar);
-                 StringBuilder ss24 = sb.Append(dd + delimChar);
-                 StringBuilder ss25 = sb.Append(dd + delimChar);
-                 StringBuilder ss26 = sb.Append(dd + delimChar);
-                 StringBuilder ss27 = sb.Append(dd + delimChar);
+                StringBuilder ss18 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                 StringBuilder ss19 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                 StringBuilder ss20 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                 StringBuilder ss21 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                 StringBuilder ss22 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                 StringBuilder ss23 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                 StringBuilder ss24 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                 StringBuilder ss25 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                 StringBuilder ss26 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                 StringBuilder ss27 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             }
             else
             {
                 if (flag == 1)
                 {
-                    dd = cl.GetDeductordetails()[0].RespName;
-                    StringBuilder ss18 = sb.Append(dd + delimChar);
-                    dd = cl.GetDeductordetails()[0].RespDesig;
-                    StringBuilder ss19 = sb.Append(dd + delimChar);
-                    dd = cl.GetDeductordetails()[0].RespAdd1;
-                    StringBuilder ss20 = sb.Append(dd + delimChar);
-                    dd = cl.GetDeductordetails()[0].RespAdd2;
-                    StringBuilder ss21 = sb.Append(dd + delimChar);
-                    dd = cl.GetDeductordetails()[0].RespAdd3;
-                    StringBuilder ss22 = sb.Append(dd + delimChar);
-                    dd = cl.GetDeductordetails()[0].RespAdd4;
-                    StringBuilder ss23 = sb.Append(dd + delimChar);
-                    dd = cl.GetDeductordetails()[0].RespAdd5;
-                    StringBuilder ss24 = sb.Append(dd + delimChar);
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].RespName;
+                    StringBuilder ss18 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].RespDesig;
+                    StringBuilder ss19 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].RespAdd1;
+                    StringBuilder ss20 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].RespAdd2;
+                    StringBuilder ss21 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].RespAdd3;
+                    StringBuilder ss22 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].RespAdd4;
+                    StringBuilder ss23 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].RespAdd5;
+                    StringBuilder ss24 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     // The responsible person's state is trimmed; none of the other
                     // responsible-person fields are.
-                    dd = cl.GetDeductordetails()[0].RespState.Trim();
-                    StringBuilder ss25 = sb.Append(dd + delimChar);
-                    dd = cl.GetDeductordetails()[0].RespPIN;
-                    StringBuilder ss26 = sb.Append(dd + delimChar);
-                    dd = cl.GetDeductordetails()[0].RespEmail;
-                    StringBuilder ss27 = sb.Append(dd + delimChar);
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].RespState.Trim();
+                    StringBuilder ss25 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].RespPIN;
+                    StringBuilder ss26 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].RespEmail;
+                    StringBuilder ss27 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 }
                 else
                 {
                     dd = "";
-                    StringBuilder ss18 = sb.Append(dd + delimChar);
-                    StringBuilder ss19 = sb.Append(dd + delimChar);
-                    StringBuilder ss20 = sb.Append(dd + delimChar);
-                    StringBuilder ss21 = sb.Append(dd + delimChar);
-                    StringBuilder ss22 = sb.Append(dd + delimChar);
-                    StringBuilder ss23 = sb.Append(dd + delimChar);
-                    StringBuilder ss24 = sb.Append(dd + delimChar);
-                    StringBuilder ss25 = sb.Append(dd + delimChar);
-                    StringBuilder ss26 = sb.Append(dd + delimChar);
-                    StringBuilder ss27 = sb.Append(dd + delimChar);
+                    StringBuilder ss18 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    StringBuilder ss19 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    StringBuilder ss20 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    StringBuilder ss21 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    StringBuilder ss22 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    StringBuilder ss23 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    StringBuilder ss24 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    StringBuilder ss25 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    StringBuilder ss26 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    StringBuilder ss27 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 }
             }
             if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
@@ -476,18 +476,18 @@ namespace RevisedReturn
                     {
                         if (flag == 1)
                         {
-                            dd = cl.GetDeductordetails()[0].RespTelephone;
+                            dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].RespTelephone;
                         }
                         else
                             dd = "";
                     }
                     else
-                        dd = cl.GetDeductordetails()[0].RespTelephone;
+                        dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].RespTelephone;
                 }
                 else
                     dd = "";
             }
-            StringBuilder ss28 = sb.Append(dd + delimChar);
+            StringBuilder ss28 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
             {
                 dd = "";
@@ -500,7 +500,7 @@ namespace RevisedReturn
                 {
                     if (flag == 1)
                     {
-                        dd = cl.GetDeductordetails()[0].RespSTD;
+                        dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].RespSTD;
                     }
                     else
                         dd = "";
@@ -510,7 +510,7 @@ namespace RevisedReturn
                     dd = "";
                 }
             }
-            StringBuilder ss29 = sb.Append(dd + delimChar);
+            StringBuilder ss29 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
             {
                 dd = "";
@@ -522,32 +522,32 @@ namespace RevisedReturn
                 if (RCorFormType != "27" || RCorFormType != "28" || RCorFormType != "24")
                 {
                     if (flag == 1)
-                        dd = cl.GetDeductordetails()[0].RespTelephone;
+                        dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].RespTelephone;
                     else
                         dd = "";
                 }
                 else
                     dd = "";
             }
-            StringBuilder ss30 = sb.Append(dd + delimChar);
+            StringBuilder ss30 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
             {
                 dd = "";
             }
             else
             {
-                if (cl.GetDeductordetails()[0].ChangeType == "N")
+                if (c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].ChangeType == "N")
                 {
                     // The first test reads from cl and the lowercase test reads from cc. When the
                     // flag is "Y", the flag itself is written; otherwise the deductor's alternate
                     // address is written.
-                    if (cl.GetDeductordetails()[0].ChngAddResp == "Y" || cc.GetDeductordetails()[0].ChngAddResp == "y")
+                    if (c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].ChngAddResp == "Y" || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].ChngAddResp == "y")
                     {
-                        dd = cl.GetDeductordetails()[0].ChngAddResp;
+                        dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].ChngAddResp;
                     }
                     else
                     {
-                        dd = cl.GetDeductordetails()[0].DeductorChAddress;
+                        dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorChAddress;
                     }
                 }
                 else
@@ -555,7 +555,7 @@ namespace RevisedReturn
                     dd = "";
                 }
             }
-            StringBuilder ss31 = sb.Append(dd + delimChar);
+            StringBuilder ss31 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             dd = "";
             // Tax totals are written with two decimals, for example 1234.5 becomes "1234.50". The
             // second "27" test below is never reached, and any unlisted type gets a blank field.
@@ -583,13 +583,13 @@ namespace RevisedReturn
                 {
                     dd = "";
                 }
-            StringBuilder ss32 = sb.Append(dd + delimChar);
+            StringBuilder ss32 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             dd = "";
-            sb.Append(dd + delimChar);
+            sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             // The type test here uses cc.FormType, but the branch uses RCorFormType. These values
             // use the default ToString with no fixed decimals, and for "26" the field is left
             // blank.
-            if (cc.FormType == "26")
+            if (c3874b8e0a785fea9c178c866d84267f3.FormType == "26")
             {
                 if (RCorFormType == "24")
                 {
@@ -604,7 +604,7 @@ namespace RevisedReturn
             {
                 dd = "";
             }          
-            StringBuilder ss33 = sb.Append(dd + delimChar);
+            StringBuilder ss33 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (RCorFormType == "27")
             {
                 // This total is a double, unlike the decimal totals above, but it is formatted the
@@ -616,43 +616,43 @@ namespace RevisedReturn
             {
                 dd = "";
             }
-            StringBuilder ss34 = sb.Append(dd + delimChar);
+            StringBuilder ss34 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             // Writes delimChar twice, which leaves an empty field between them. Any change here
             // shifts every later field.
-            dd = delimChar;
-            StringBuilder ss35 = sb.Append(dd + delimChar);
+            dd = cb9f6ffe0182e5d28bebc9f407f189a9e;
+            StringBuilder ss35 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             dd = "";
-            StringBuilder ss36 = sb.Append(dd + delimChar);
+            StringBuilder ss36 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
             {
                 dd = "";
             }
             else
             {
-                if (cl.GetDeductordetails()[0].ChangeType == "N")
+                if (c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].ChangeType == "N")
                 {
-                    dd = cl.GetDeductordetails()[0].DeductorType;
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorType;
                 }
                 else
                 {
                     dd = "";
                 }
             }
-            sb.Append(dd + delimChar);
+            sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
             {
                 dd = "";
             }
             else
             {
-                if (cl.GetDeductordetails()[0].ChangeType == "N")
+                if (c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].ChangeType == "N")
                 {
                     // The first comparison reads from cl and the rest read from cc. When any of
                     // them matches, the raw DeductorState value is written, not the code from
                     // Statecodes.
-                    if (cl.GetDeductordetails()[0].DeductorType == "C" || cc.GetDeductordetails()[0].DeductorType == "P" || cc.GetDeductordetails()[0].DeductorType == "S" || cc.GetDeductordetails()[0].DeductorType == "y")
+                    if (c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorType == "C" || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == "P" || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == "S" || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == "y")
                     {
-                        dd = cl.GetDeductordetails()[0].DeductorState;
+                        dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorState;
                     }
                     else
                     {
@@ -662,27 +662,27 @@ namespace RevisedReturn
                 else
                     dd = "";
             }
-            StringBuilder ss37 = sb.Append(dd + delimChar);
+            StringBuilder ss37 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
             {
                 dd = "";
             }
             else
             {
-                if (cl.GetDeductordetails()[0].ChangeType == "N")
+                if (c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].ChangeType == "N")
                 {
-                    if (cl.GetDeductordetails()[0].DeductorType == "B")
+                    if (c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].DeductorType == "B")
                     {
                         // When the PAO code is blank for type "B", the fixed default code is
                         // written instead; the DDO code below follows the same rule with its own
                         // default.
-                        if (cl.ObservDeductordetails[0].PAOCode.Trim() == "")
+                        if (c2a8e9a39e1a82d99877e7dafc5f317ad.ObservDeductordetails[0].PAOCode.Trim() == "")
                         {
                             dd = "BB1010";
                         }
                         else
                         {
-                            dd = cl.ObservDeductordetails[0].PAOCode;
+                            dd = c2a8e9a39e1a82d99877e7dafc5f317ad.ObservDeductordetails[0].PAOCode;
                         }
                     }
                     else
@@ -691,26 +691,26 @@ namespace RevisedReturn
                 else
                     dd = "";
             }
-            StringBuilder ss38 = sb.Append(dd + delimChar);
+            StringBuilder ss38 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
             {
                 dd = "";
             }
             else
             {
-                if (cl.GetDeductordetails()[0].ChangeType == "N")
+                if (c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].ChangeType == "N")
                 {
                     // This type test reads from ObservDeductordetails, while the PAO test above
                     // reads from GetDeductordetails.
-                    if (cl.ObservDeductordetails[0].DeductorType == "B")
+                    if (c2a8e9a39e1a82d99877e7dafc5f317ad.ObservDeductordetails[0].DeductorType == "B")
                     { 
-                        if (cl.ObservDeductordetails[0].DDOCode.Trim() == "")
+                        if (c2a8e9a39e1a82d99877e7dafc5f317ad.ObservDeductordetails[0].DDOCode.Trim() == "")
                         {
                             dd = "BB101010";
                         }
                         else
                         {
-                            dd = cl.ObservDeductordetails[0].DDOCode;
+                            dd = c2a8e9a39e1a82d99877e7dafc5f317ad.ObservDeductordetails[0].DDOCode;
                         }
                       }
                     else
@@ -719,66 +719,66 @@ namespace RevisedReturn
                 else
                     dd = "";
             }
-            StringBuilder ss39 = sb.Append(dd + delimChar);
+            StringBuilder ss39 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
             {
                 dd = "";
-                StringBuilder ss40 = sb.Append(dd + delimChar);
+                StringBuilder ss40 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 dd = "";
-                StringBuilder ss41 = sb.Append(dd + delimChar);
+                StringBuilder ss41 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             }
             else
             {
-                if (cl.GetDeductordetails()[0].ChangeType == "N")
+                if (c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].ChangeType == "N")
                 {
-                    if (cl.ObservDeductordetails[0].DeductorType == "B" || cc.ObservDeductordetails[0].DeductorType == "C" || cc.ObservDeductordetails[0].DeductorType == "S")
+                    if (c2a8e9a39e1a82d99877e7dafc5f317ad.ObservDeductordetails[0].DeductorType == "B" || c3874b8e0a785fea9c178c866d84267f3.ObservDeductordetails[0].DeductorType == "C" || c3874b8e0a785fea9c178c866d84267f3.ObservDeductordetails[0].DeductorType == "S")
                     {
-                        dd = cl.ObservDeductordetails[0].Ministry;
-                        StringBuilder ss40 = sb.Append(dd + delimChar);
-                        dd = cl.ObservDeductordetails[0].OtherMinistry;
-                        StringBuilder ss41 = sb.Append(dd + delimChar);
+                        dd = c2a8e9a39e1a82d99877e7dafc5f317ad.ObservDeductordetails[0].Ministry;
+                        StringBuilder ss40 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        dd = c2a8e9a39e1a82d99877e7dafc5f317ad.ObservDeductordetails[0].OtherMinistry;
+                        StringBuilder ss41 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
                     else
                     {
                         dd = "";
-                        StringBuilder ss40 = sb.Append(dd + delimChar);
+                        StringBuilder ss40 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         dd = "";
-                        StringBuilder ss41 = sb.Append(dd + delimChar);
+                        StringBuilder ss41 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
                 }
                 else
                 {
                     dd = "";
-                    StringBuilder ss40 = sb.Append(dd + delimChar);
+                    StringBuilder ss40 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     dd = "";
-                    StringBuilder ss41 = sb.Append(dd + delimChar);
+                    StringBuilder ss41 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 }
             }
             // The responsible person's PAN is written for every form type and ChangeType.
-            dd = cl.ObservDeductordetails[0].RespPANNo;
-            StringBuilder ss42 = sb.Append(dd + delimChar);
+            dd = c2a8e9a39e1a82d99877e7dafc5f317ad.ObservDeductordetails[0].RespPANNo;
+            StringBuilder ss42 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
             {
                 dd = "";
-                StringBuilder ss43 = sb.Append(dd + delimChar);
+                StringBuilder ss43 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 dd = "";
-                StringBuilder ss44 = sb.Append(dd + delimChar);
+                StringBuilder ss44 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
             }
             else
             {
-                if (cl.GetDeductordetails()[0].ChangeType == "N")
+                if (c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].ChangeType == "N")
                 {
-                    dd = cl.ObservDeductordetails[0].PAORegNo;
-                    StringBuilder ss43 = sb.Append(dd + delimChar);
-                    dd = cl.ObservDeductordetails[0].DDORegNo;
-                    StringBuilder ss44 = sb.Append(dd + delimChar);
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.ObservDeductordetails[0].PAORegNo;
+                    StringBuilder ss43 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    dd = c2a8e9a39e1a82d99877e7dafc5f317ad.ObservDeductordetails[0].DDORegNo;
+                    StringBuilder ss44 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 }
                 else
                 {
                     dd = "";
-                    StringBuilder ss43 = sb.Append(dd + delimChar);
+                    StringBuilder ss43 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     dd = "";
-                    StringBuilder ss44 = sb.Append(dd + delimChar);
+                    StringBuilder ss44 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 }
             }
             // Both year blocks run only when the year is not 2012 or 2013 at the same time: years
@@ -787,43 +787,43 @@ namespace RevisedReturn
             if (Convert.ToInt32(Fyear) < 2013)
             {
                 dd = "";
-                StringBuilder ss45 = sb.Append(dd + delimChar);
+                StringBuilder ss45 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 dd = "";
-                StringBuilder ss46 = sb.Append(dd + delimChar);
+                StringBuilder ss46 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 dd = "";
-                StringBuilder ss47 = sb.Append(dd + delimChar);
+                StringBuilder ss47 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 dd = "";
-                StringBuilder ss48 = sb.Append(dd + delimChar);
+                StringBuilder ss48 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 dd = "";
-                StringBuilder ss49 = sb.Append(dd + delimChar);
+                StringBuilder ss49 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 dd = "";
-                StringBuilder ss50 = sb.Append(dd + delimChar);
+                StringBuilder ss50 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 dd = "";
-                StringBuilder ss51 = sb.Append(dd + delimChar);
+                StringBuilder ss51 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 dd = "";
                 // In this layout, GSTNNo falls after seven blank fields, and there is no AINo
                 // field.
-                dd = cl.GetDeductordetails()[0].GSTNNo;
-                StringBuilder ss52 = sb.Append(dd + delimChar);
+                dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].GSTNNo;
+                StringBuilder ss52 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 dd = "";
-                StringBuilder ss53 = sb.Append(dd + delimChar);
+                StringBuilder ss53 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 dd = "";
-                sb.Append(dd + delimChar + Environment.NewLine);
+                sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
             }
             if (Convert.ToInt32(Fyear) > 2012)
             {
                 dd = "";
-                StringBuilder ss54 = sb.Append(dd + delimChar);
+                StringBuilder ss54 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 dd = "";
-                StringBuilder ss55 = sb.Append(dd + delimChar);
+                StringBuilder ss55 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 dd = "";
-                StringBuilder ss56 = sb.Append(dd + delimChar);
+                StringBuilder ss56 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 dd = "";
-                StringBuilder ss57 = sb.Append(dd + delimChar);
+                StringBuilder ss57 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 dd = "";
-                StringBuilder ss58 = sb.Append(dd + delimChar);
+                StringBuilder ss58 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 dd = "";
-                StringBuilder ss59 = sb.Append(dd + delimChar);
+                StringBuilder ss59 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 if (RCorFormType == "27" || RCorFormType == "28" || RCorFormType == "24")
                 {
                     dd = "";
@@ -836,23 +836,23 @@ namespace RevisedReturn
                     {
                         // Removes every "No" substring from the value, after RemoveString, for
                         // example a "No" prefix before the number.
-                        dd = RemoveString(cl.GetDeductordetails()[0].AINo).Replace("No", "");
+                        dd = RemoveString(c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].AINo).Replace("No", "");
                     }
                     else
                     {
                         dd = "";
                     }
                 }
-                sb.Append(dd + delimChar);
+                sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 dd = "";
-                dd = cl.GetDeductordetails()[0].GSTNNo;
-                StringBuilder ss60 = sb.Append(dd + delimChar);
+                dd = c2a8e9a39e1a82d99877e7dafc5f317ad.GetDeductordetails()[0].GSTNNo;
+                StringBuilder ss60 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 dd = "";
-                sb.Append(dd + delimChar);
+                sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 dd = "";
                 // The final field is followed by its delimiter and then the newline, so the line
                 // ends with a trailing delimiter.
-                StringBuilder ss61 = sb.Append(dd + delimChar + Environment.NewLine);
+                StringBuilder ss61 = sb.Append(dd + cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
             }
             return sb.ToString();
     }

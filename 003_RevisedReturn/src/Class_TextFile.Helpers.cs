@@ -47,5 +47,55 @@ namespace RevisedReturn
         {
             return c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().Any(c => c.SerialNo == serialNo && c.dateOfPayment != DateTime.MinValue);
         }
+
+        // Batch header (Class_TextFile.11): field 2 is the record type, "BH" as the other batch
+        // header writer (DeductorHeader_Line2 in .12) writes it; 24Q challans carry the deductee
+        // code "24Q" as the 26Q and 27Q branches compare with "26Q" and "27Q".
+        string formno = "BH";
+        string TDDeducteeCode = "24Q";
+
+        /// <summary>The batch header's challan count for 24Q: the number of challans counted.</summary>
+        private int Get_NumberOfPayrollEmployees(int challanCount)
+        {
+            return challanCount;
+        }
+
+        /// <summary>A state code as written into the file: left-padded with zeros ("9" with 2 gives "09").</summary>
+        private string Statecodes(string state, int width)
+        {
+            return (state ?? "").Trim().PadLeft(width, '0');
+        }
+
+        /// <summary>Total deposited by the loaded challans.</summary>
+        private decimal Get_TotalTaxDepositedInBook()
+        {
+            return c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().Sum(c => c.TotalTaxAmt);
+        }
+
+        private double Get_TotalTaxDepositedInBook_H()
+        {
+            return (double)Get_TotalTaxDepositedInBook();
+        }
+
+        private decimal Get_NatureOfDefaultsForForm27Q()
+        {
+            return Get_TotalTaxDepositedInBook();
+        }
+
+        /// <summary>Total tax deducted from the loaded deductees.</summary>
+        private decimal Get_TDSPayable()
+        {
+            return c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty().Sum(p => p.TotalAmountOfTaxDeducted);
+        }
+
+        private decimal Get_TDSPayable_H()
+        {
+            return Get_TDSPayable();
+        }
+
+        private decimal Get_TotalTaxDeducted_H()
+        {
+            return Get_TDSPayable();
+        }
     }
 }

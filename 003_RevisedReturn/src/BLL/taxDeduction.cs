@@ -80,5 +80,6 @@ namespace RevisedReturn.BLL
         public int taxdepno { get; set; }
         public int verificationChallan { get; set; }
         public int fileno { get; set; }
+        public int DeductionRate { get; set; }
     }
 }
