@@ -4,7 +4,6 @@ using System.Text;
 using System.Data;
 using System.Windows.Forms;
 using RevisedReturn.BLL;
-using DALObj;
 
 namespace RevisedReturn
 {
@@ -31,7 +30,7 @@ namespace RevisedReturn
                     sbTextFile.Append(c55d2e15c59b420199601615a9670e148 + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     cMsg = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35613);
                     sbTextFile.Append(cMsg + cb9f6ffe0182e5d28bebc9f407f189a9e);
-                    cMsg = this.c20af0a7598133280e48e9aedda2647eb.ToString();
+                    cMsg = this.flRowBatch.ToString();
                     sbTextFile.Append(cMsg + cb9f6ffe0182e5d28bebc9f407f189a9e );
                     // Amount of Tax deducted at source
                     sbTextFile.Append(mtaxamt + cb9f6ffe0182e5d28bebc9f407f189a9e);
