@@ -15,7 +15,7 @@ namespace RevisedReturn
         /// same challan follow it directly. Every field is appended with ConstVal1_Str after it, so
         /// each branch below must append the same number of fields, or every later column shifts.
         /// </summary>
-        private string GenrIndFact26_4_16_Pipe4(string revfilePeriodstr)
+        private string CreateMissedDeductee(string revfilePeriodstr)
         {
             {
                 // branchcode is declared outside the loops, so it keeps its value from one record
@@ -31,7 +31,7 @@ namespace RevisedReturn
                 // without assigning it first, so the field then repeats whatever was last stored
                 // in it. Keep that in mind before reordering any step.
                 string sectionCode = "";
-                List<mstParty> partyLst = partyDal.GetParty();
+                List<mstParty> partyLst = c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty();
                 // Parties with an empty TAN are skipped. A null TAN does not equal "", so such a
                 // party is still processed.
                 foreach (mstParty partyDtl in partyLst.OrderBy(S => S.SerialNo).Where(P => P.TAN != ""))
@@ -39,8 +39,8 @@ namespace RevisedReturn
                     // PartyTax and NOPartyTax are the same deferred LINQ filter. Count() and each
                     // foreach enumerate the source again, so the filter is re-run on every outer
                     // pass.
-                    var PartyTax = partyDal.GetChalanDetails().Where(PR => PR.PartySerialNo == partyDtl.SerialNo);
-                    var NOPartyTax = partyDal.GetChalanDetails().Where(PR => PR.PartySerialNo == partyDtl.SerialNo);
+                    var PartyTax = c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().Where(PR => PR.PartySerialNo == partyDtl.SerialNo);
+                    var NOPartyTax = c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().Where(PR => PR.PartySerialNo == partyDtl.SerialNo);
                     foreach (taxDeduction taxdepDtl in NOPartyTax)
                     {
                         // This path runs when the party has challans. The else branch further down
@@ -70,31 +70,31 @@ namespace RevisedReturn
                                         // This counter is a class field and is never reset in this
                                         // method. Record numbers carry on from whatever value it
                                         // held before the call.
-                                        IND_DETAIL_SrlNoToWriteCoverDeductor++;
-                                        stringBuilder.Append(IND_DETAIL_SrlNoToWriteCoverDeductor.ToString() + ConstVal1_Str);
-                                        sectionCode = StringTable.Instance.Get(35599);
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                        stringBuilder.Append(IND_DETAIL_panNumberToWriteText + ConstVal1_Str);
+                                        c55d2e15c59b420199601615a9670e148++;
+                                        stringBuilder.Append(c55d2e15c59b420199601615a9670e148.ToString() + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        sectionCode = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35599);
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        stringBuilder.Append(flRowBatch + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         // Writes the challan's own SerialNo. The field after it is
                                         // the position FindIndexTaxdep returns for the party's
                                         // taxdepno.
-                                        stringBuilder.Append("" + taxdepDtl.SerialNo + ConstVal1_Str);
+                                        stringBuilder.Append("" + taxdepDtl.SerialNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
 
-                                        int Index_taxDuct = FindIndexTaxdep(partyDtl.taxdepno);
-                                        stringBuilder.Append(Index_taxDuct + ConstVal1_Str);
+                                        int Index_taxDuct = f_No_of_Deductees(partyDtl.taxdepno);
+                                        stringBuilder.Append(Index_taxDuct + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                         // A zero or negative TotalTaxAmt selects the second value.
                                         if (taxdepDtl.TotalTaxAmt > 0)
                                         {
-                                            sectionCode = StringTable.Instance.Get(189);
+                                            sectionCode = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
                                         }
                                         else
                                         {
-                                            sectionCode = StringTable.Instance.Get(25167);
+                                            sectionCode = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167);
                                         }
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         // Intamt is 1 when the declaration check passes, and
                                         // otherwise takes IsUpdate. Every later field that tests
                                         // Intamt == 1 (tax breakdown, section, cheque number, late
@@ -108,15 +108,15 @@ namespace RevisedReturn
                                         // ToString and ConvertDouble before they are compared.
                                         if (((Class_Util.ConvertDouble(taxdepDtl.InterestAmt.ToString()) > 0) || (Class_Util.ConvertDouble(taxdepDtl.Others.ToString()) > 0)) && (Class_Util.ConvertDouble((getRevisedDeducted(taxdepDtl.SerialNo)).ToString()) > 0))
                                         {
-                                            if (Index_DeclarationWrtingStrtCheck(taxdepDtl.SerialNo))
+                                            if (GetMappedDeductee(taxdepDtl.SerialNo))
                                             {
-                                                stringBuilder.Append(StringTable.Instance.Get(41409) + ConstVal1_Str);
+                                                stringBuilder.Append(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41409) + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                 Intamt = 1;
                                             }
                                             else
                                             {
 
-                                                stringBuilder.Append(taxdepDtl.IsUpdate + ConstVal1_Str);
+                                                stringBuilder.Append(taxdepDtl.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                 Intamt = taxdepDtl.IsUpdate;
                                             }
                                         }
@@ -127,21 +127,21 @@ namespace RevisedReturn
                                             // IsUpdate is written without any check.
                                             if (Class_Util.ConvertDouble(revfilePeriodstr) < 2013)
                                             {
-                                                if (Index_DeclarationWrtingStrtCheck(taxdepDtl.SerialNo))
+                                                if (GetMappedDeductee(taxdepDtl.SerialNo))
                                                 {
-                                                    stringBuilder.Append(StringTable.Instance.Get(41409) + ConstVal1_Str);
+                                                    stringBuilder.Append(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41409) + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                     Intamt = 1;
 
                                                 }
                                                 else
                                                 {
-                                                    stringBuilder.Append(taxdepDtl.IsUpdate + ConstVal1_Str);
+                                                    stringBuilder.Append(taxdepDtl.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                     Intamt = taxdepDtl.IsUpdate;
                                                 }
                                             }
                                             else
                                             {
-                                                stringBuilder.Append(taxdepDtl.IsUpdate + ConstVal1_Str);
+                                                stringBuilder.Append(taxdepDtl.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                 Intamt = taxdepDtl.IsUpdate;
                                             }
                                         }
@@ -149,19 +149,19 @@ namespace RevisedReturn
                                         // each is an empty field whether FlagConsolidated is true
                                         // or false. Getfileheader() must return at least one row,
                                         // or the [0] index throws.
-                                        stringBuilder.Append(ConstVal1_Str??"");
-                                        if (deductorDal.Getfileheader()[0].FlagConsolidated)
+                                        stringBuilder.Append(cb9f6ffe0182e5d28bebc9f407f189a9e??"");
+                                        if (c3874b8e0a785fea9c178c866d84267f3.Getfileheader()[0].FlagConsolidated)
                                         {
-                                            stringBuilder.Append(ConstVal1_Str??"");
+                                            stringBuilder.Append(cb9f6ffe0182e5d28bebc9f407f189a9e??"");
                                         }
                                         else
                                         {
-                                            stringBuilder.Append(ConstVal1_Str??"");
+                                            stringBuilder.Append(cb9f6ffe0182e5d28bebc9f407f189a9e??"");
                                         }
-                                        stringBuilder.Append(ConstVal1_Str??"");
+                                        stringBuilder.Append(cb9f6ffe0182e5d28bebc9f407f189a9e??"");
                                         // A blank BookEntry is handled the same as the value at
                                         // 189.
-                                        if ((taxdepDtl.BookEntry == StringTable.Instance.Get(189)) || (taxdepDtl.BookEntry == ""))
+                                        if ((taxdepDtl.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189)) || (taxdepDtl.BookEntry == ""))
                                         {
                                             // LastVoucherNo is written only when BranchChallanNo
                                             // holds non-blank text. Trim throws if BranchChallanNo
@@ -174,8 +174,8 @@ namespace RevisedReturn
                                             {
                                                 sectionCode = "";
                                             }
-                                            stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                            stringBuilder.Append(taxdepDtl.BranchChallanNo + ConstVal1_Str);
+                                            stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                            stringBuilder.Append(taxdepDtl.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         }
                                         else
                                         {
@@ -184,10 +184,10 @@ namespace RevisedReturn
                                             // per record. For these two deductor types, two empty
                                             // fields keep the column count the same as the other
                                             // branches.
-                                            if ((deductorDal.GetDeductordetails()[0].DeductorType == StringTable.Instance.Get(4161)) || (deductorDal.GetDeductordetails()[0].DeductorType == StringTable.Instance.Get(4164)))
+                                            if ((c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161)) || (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164)))
                                             {
-                                                stringBuilder.Append(ConstVal1_Str??"");
-                                                stringBuilder.Append(ConstVal1_Str??"");
+                                                stringBuilder.Append(cb9f6ffe0182e5d28bebc9f407f189a9e??"");
+                                                stringBuilder.Append(cb9f6ffe0182e5d28bebc9f407f189a9e??"");
                                             }
                                             else
                                             {
@@ -198,8 +198,8 @@ namespace RevisedReturn
                                                 {
                                                     sectionCode = taxdepDtl.LastVoucherNo;
                                                 }
-                                                stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                                stringBuilder.Append(taxdepDtl.BranchChallanNo + ConstVal1_Str);
+                                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                                stringBuilder.Append(taxdepDtl.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             }
                                         }
 
@@ -212,7 +212,7 @@ namespace RevisedReturn
                                         // Book entry at value 189 writes an empty voucher field
                                         // and leaves InttaxvocNo at 0. This means VoucherNo is
                                         // never written at 257 for such entries.
-                                        if (taxdepDtl.BookEntry == StringTable.Instance.Get(189))
+                                        if (taxdepDtl.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189))
                                         {
                                             sectionCode = "";
                                             InttaxvocNo = 0;
@@ -224,7 +224,7 @@ namespace RevisedReturn
                                             // deductor types use 5 instead (see 199).
                                             if (Class_Util.ConvertDouble(revfilePeriodstr) < 2010)
                                             {
-                                                if ((deductorDal.GetDeductordetails()[0].DeductorType == StringTable.Instance.Get(4161)) || (deductorDal.GetDeductordetails()[0].DeductorType == StringTable.Instance.Get(4164)))
+                                                if ((c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161)) || (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164)))
                                                 {
                                                     // LastVoucherNo is converted only when it is blank
                                                     // after trimming, which gives ConvertInt an empty
@@ -239,7 +239,7 @@ namespace RevisedReturn
                                                     else
                                                     {
 
-                                                        sectionCode = LeftSubstr(taxdepDtl.LastVoucherNo, 9);
+                                                        sectionCode = Right(taxdepDtl.LastVoucherNo, 9);
                                                     }
                                                 }
                                                 else
@@ -248,7 +248,7 @@ namespace RevisedReturn
                                                     // is LastVoucherNo.
                                                     if (taxdepDtl.VoucherNo.Trim().Length > 0)
                                                     {
-                                                        sectionCode = LeftSubstr(taxdepDtl.LastVoucherNo, 9);
+                                                        sectionCode = Right(taxdepDtl.LastVoucherNo, 9);
                                                         InttaxvocNo = Class_Util.ConvertInt(sectionCode);
                                                     }
                                                     else
@@ -261,7 +261,7 @@ namespace RevisedReturn
                                             }
                                             else
                                             {
-                                                if ((deductorDal.GetDeductordetails()[0].DeductorType == StringTable.Instance.Get(4161)) || (deductorDal.GetDeductordetails()[0].DeductorType == StringTable.Instance.Get(4164)))
+                                                if ((c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161)) || (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164)))
                                                 {
                                                     // Unlike the pre-2010 branch, from 2010 the
                                                     // non-blank case also sets InttaxvocNo.
@@ -272,7 +272,7 @@ namespace RevisedReturn
                                                     }
                                                     else
                                                     {
-                                                        sectionCode = LeftSubstr(taxdepDtl.LastVoucherNo.Trim(), 9);
+                                                        sectionCode = Right(taxdepDtl.LastVoucherNo.Trim(), 9);
                                                         InttaxvocNo = Class_Util.ConvertInt(sectionCode);
                                                     }
 
@@ -283,7 +283,7 @@ namespace RevisedReturn
                                                     {
                                                         // From 2010, other deductor types keep a LeftSubstr
                                                         // of length 5 of LastVoucherNo, instead of 9.
-                                                        sectionCode = LeftSubstr(taxdepDtl.LastVoucherNo, 5);
+                                                        sectionCode = Right(taxdepDtl.LastVoucherNo, 5);
                                                         InttaxvocNo = Class_Util.ConvertInt(sectionCode);
                                                     }
                                                     else
@@ -296,12 +296,12 @@ namespace RevisedReturn
                                         }
                                         // This voucher field is written on every path. It is empty
                                         // for book entries of type 189 and for blank voucher data.
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                         // For book entries of type 25167, this field comes from
                                         // BranchChallanNo or VoucherNo. For all other entries, it
                                         // is VoucherNo, written only if InttaxvocNo is above zero.
-                                        if (taxdepDtl.BookEntry == StringTable.Instance.Get(25167))
+                                        if (taxdepDtl.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167))
                                         {
                                             // Compares with "" directly, without Trim, so a
                                             // VoucherNo made only of spaces takes the else branch.
@@ -314,15 +314,15 @@ namespace RevisedReturn
                                                 }
                                                 else
                                                 {
-                                                    sectionCode = LeftSubstr(taxdepDtl.BranchChallanNo, 9);
+                                                    sectionCode = Right(taxdepDtl.BranchChallanNo, 9);
                                                 }
 
                                             }
                                             else
                                             {
-                                                if ((deductorDal.GetDeductordetails()[0].DeductorType == StringTable.Instance.Get(4161)) || (deductorDal.GetDeductordetails()[0].DeductorType == StringTable.Instance.Get(4164)))
+                                                if ((c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161)) || (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164)))
                                                 {
-                                                    sectionCode = LeftSubstr(taxdepDtl.BranchChallanNo, 9);
+                                                    sectionCode = Right(taxdepDtl.BranchChallanNo, 9);
                                                 }
                                                 else
                                                 {
@@ -331,17 +331,17 @@ namespace RevisedReturn
                                                     // when Intamt is 1 and 5 otherwise.
                                                     if (Class_Util.ConvertDouble(revfilePeriodstr) > 2009)
                                                     {
-                                                        sectionCode = LeftSubstr(taxdepDtl.VoucherNo, 5);
+                                                        sectionCode = Right(taxdepDtl.VoucherNo, 5);
                                                     }
                                                     else
                                                     {
                                                         if (Intamt == 1)
                                                         {
-                                                            sectionCode = LeftSubstr(taxdepDtl.VoucherNo, 9);
+                                                            sectionCode = Right(taxdepDtl.VoucherNo, 9);
                                                         }
                                                         else
                                                         {
-                                                            sectionCode = LeftSubstr(taxdepDtl.VoucherNo, 5);
+                                                            sectionCode = Right(taxdepDtl.VoucherNo, 5);
                                                         }
                                                     }
                                                 }
@@ -362,12 +362,12 @@ namespace RevisedReturn
                                                 sectionCode = "";
                                         }
 
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         // This decides the two branch-code fields. With the form
                                         // type at 182, both are always written.
-                                        if (deductorDal.FormType == StringTable.Instance.Get(182))
+                                        if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182))
                                         {
-                                            if (taxdepDtl.BookEntry == StringTable.Instance.Get(25167))
+                                            if (taxdepDtl.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167))
                                             {
                                                 // From 2010, both fields hold a LeftSubstr of length
                                                 // 7 of BranchCode. If BranchCode is blank,
@@ -377,8 +377,8 @@ namespace RevisedReturn
                                                 {
                                                     if (taxdepDtl.BranchCode.Trim().Length > 0)
                                                     {
-                                                        sectionCode = LeftSubstr(taxdepDtl.BranchCode, 7);
-                                                        branchcode = LeftSubstr(taxdepDtl.BranchCode, 7);
+                                                        sectionCode = Right(taxdepDtl.BranchCode, 7);
+                                                        branchcode = Right(taxdepDtl.BranchCode, 7);
                                                     }
                                                 }
                                                 else
@@ -387,13 +387,13 @@ namespace RevisedReturn
                                                     // second carries the branch code.
                                                     if (taxdepDtl.BranchCode.Trim().Length > 0)
                                                     {
-                                                        branchcode = LeftSubstr(taxdepDtl.BranchCode, 7);
+                                                        branchcode = Right(taxdepDtl.BranchCode, 7);
 
                                                     }
                                                     sectionCode = "";
                                                 }
-                                                stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                                stringBuilder.Append(branchcode + ConstVal1_Str);
+                                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                                stringBuilder.Append(branchcode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             }
                                             else
                                             {
@@ -402,19 +402,19 @@ namespace RevisedReturn
                                                 // absent, both fields are empty.
                                                 if (taxdepDtl.BranchChallanNo.Trim().Length > 0)
                                                 {
-                                                    sectionCode = LeftSubstr(taxdepDtl.BranchCode, 7);
-                                                    branchcode = LeftSubstr(taxdepDtl.BranchCode, 7);
+                                                    sectionCode = Right(taxdepDtl.BranchCode, 7);
+                                                    branchcode = Right(taxdepDtl.BranchCode, 7);
 
-                                                    stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                                    stringBuilder.Append(branchcode + ConstVal1_Str);
+                                                    stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                                    stringBuilder.Append(branchcode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                 }
                                                 else
                                                 {
                                                     sectionCode = "";
                                                     branchcode = "";
 
-                                                    stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                                    stringBuilder.Append(branchcode + ConstVal1_Str);
+                                                    stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                                    stringBuilder.Append(branchcode + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                                 }
                                             }
@@ -428,22 +428,22 @@ namespace RevisedReturn
                                             {
                                                 if (taxdepDtl.BranchCode.Trim().Length > 0)
                                                 {
-                                                    sectionCode = LeftSubstr(taxdepDtl.BranchCode, 7);
+                                                    sectionCode = Right(taxdepDtl.BranchCode, 7);
                                                 }
-                                                stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                                stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             }
                                             else
                                             {
                                                 // The else path appends nothing here. Its value is
                                                 // written only through the block at 340.
-                                                if ((taxdepDtl.BookEntry == StringTable.Instance.Get(25167)))
+                                                if ((taxdepDtl.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167)))
                                                 {
                                                     if ((Class_Util.ConvertDouble(revfilePeriodstr) > 2009))
                                                     {
                                                         if ((taxdepDtl.BranchCode.Trim().Length > 0))
                                                         {
-                                                            sectionCode = LeftSubstr(taxdepDtl.BranchCode, 7);
+                                                            sectionCode = Right(taxdepDtl.BranchCode, 7);
                                                         }
                                                         else
                                                             sectionCode = "";
@@ -459,23 +459,23 @@ namespace RevisedReturn
                                             // Trim and ToUpper. Otherwise, when BranchChallanNo is
                                             // blank, no branch-code fields are written at all and
                                             // the record has fewer columns.
-                                            if (deductorDal.FormType.Trim().ToUpper() == StringTable.Instance.Get(182))
+                                            if (c3874b8e0a785fea9c178c866d84267f3.FormType.Trim().ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182))
                                             {
-                                                stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                                if ((taxdepDtl.BookEntry == StringTable.Instance.Get(25167)))
+                                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                                if ((taxdepDtl.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167)))
                                                 {
                                                     if ((taxdepDtl.BranchCode.Trim().Length > 0))
                                                     {
                                                         // If BranchCode is blank, the value from 329 (or
                                                         // earlier) is written again.
-                                                        sectionCode = LeftSubstr(taxdepDtl.BranchCode, 7);
+                                                        sectionCode = Right(taxdepDtl.BranchCode, 7);
                                                     }
-                                                    stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                                    stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                 }
                                                 else
                                                 {
                                                     sectionCode = "";
-                                                    stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                                    stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                 }
 
                                             }
@@ -485,19 +485,19 @@ namespace RevisedReturn
                                         // 34778 removed.
                                         DateTime dateOfPayment = taxdepDtl.dateOfPayment;
 
-                                        sectionCode = dateOfPayment.ToString(StringTable.Instance.Get(3282)).Replace(StringTable.Instance.Get(34778), "");
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                        sectionCode = dateOfPayment.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3282)).Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34778), "");
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         dateOfPayment = taxdepDtl.dateOfPayment;
 
-                                        sectionCode = dateOfPayment.ToString(StringTable.Instance.Get(3282)).Replace(StringTable.Instance.Get(34778), "");
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                        sectionCode = dateOfPayment.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3282)).Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34778), "");
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                         // Two empty fields follow, because sectionCode is set to
                                         // empty once and appended twice.
                                         sectionCode = "";
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                         // The section field is empty from 2013. For 2010 through
                                         // 2012 it is TaxSection, for the form type at 34664 only.
@@ -512,7 +512,7 @@ namespace RevisedReturn
                                         {
                                             if (Class_Util.ConvertDouble(revfilePeriodstr) > 2009)
                                             {
-                                                if (deductorDal.FormType == StringTable.Instance.Get(34664))
+                                                if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34664))
                                                 {
                                                     sectionCode = taxdepDtl.TaxSection.Trim();
                                                 }
@@ -521,7 +521,7 @@ namespace RevisedReturn
                                             {
                                                 if (Intamt == 1)
                                                 {
-                                                    if (deductorDal.FormType == StringTable.Instance.Get(34664))
+                                                    if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34664))
                                                     {
                                                         sectionCode = taxdepDtl.TaxSection.Trim();
                                                     }
@@ -531,77 +531,77 @@ namespace RevisedReturn
                                             }
                                         }
 
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         // The five tax-breakdown fields (rate, surcharge, cess,
                                         // interest, others) are filled only when Intamt is 1.
                                         // Otherwise five empty fields keep the column count.
                                         if (Intamt == 1)
                                         {
-                                            sectionCode = taxdepDtl.RateAmount.ToString(StringTable.Instance.Get(35604));
+                                            sectionCode = taxdepDtl.RateAmount.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                            stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                            sectionCode = taxdepDtl.SurchargeAmount.ToString(StringTable.Instance.Get(35604));
+                                            stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                            sectionCode = taxdepDtl.SurchargeAmount.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                            stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                            sectionCode = taxdepDtl.CessAmount.ToString(StringTable.Instance.Get(35604));
+                                            stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                            sectionCode = taxdepDtl.CessAmount.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                            stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                            sectionCode = taxdepDtl.InterestAmt.ToString(StringTable.Instance.Get(35604));
+                                            stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                            sectionCode = taxdepDtl.InterestAmt.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                            stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                            sectionCode = taxdepDtl.Others.ToString(StringTable.Instance.Get(35604));
+                                            stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                            sectionCode = taxdepDtl.Others.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                            stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                            stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         }
                                         else
                                         {
                                             sectionCode = "";
-                                            stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                            stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                            stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                            stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                            stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                            stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                            stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                            stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                            stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                            stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         }
 
                                         // TotalTaxAmt is written twice, as two separate columns.
-                                        sectionCode = taxdepDtl.TotalTaxAmt.ToString(StringTable.Instance.Get(35604));
+                                        sectionCode = taxdepDtl.TotalTaxAmt.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                        sectionCode = taxdepDtl.TotalTaxAmt.ToString(StringTable.Instance.Get(35604));
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        sectionCode = taxdepDtl.TotalTaxAmt.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         // The next five fields are per-challan totals from the
                                         // deductee helpers. Each is looked up by the challan
                                         // SerialNo and formatted with the number format at 35604.
-                                        sectionCode = (Getamountreceiptdeductee(taxdepDtl.SerialNo)).ToString(StringTable.Instance.Get(35604));
+                                        sectionCode = (gTotalAmountOfTax(taxdepDtl.SerialNo)).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                        sectionCode = (getrecieptother(taxdepDtl.SerialNo)).ToString(StringTable.Instance.Get(35604));
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        sectionCode = (gCalculateInt(taxdepDtl.SerialNo)).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                        sectionCode = (getIncometaxreceiptcess(taxdepDtl.SerialNo)).ToString(StringTable.Instance.Get(35604));
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        sectionCode = (fnGetSURCHARGE(taxdepDtl.SerialNo)).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                        sectionCode = (getTotalDeductedReceipt(taxdepDtl.SerialNo)).ToString(StringTable.Instance.Get(35604));
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        sectionCode = (fnGetlCESS(taxdepDtl.SerialNo)).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                        sectionCode = (getRevisedDeducted(taxdepDtl.SerialNo)).ToString(StringTable.Instance.Get(35604));
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        sectionCode = (getRevisedDeducted(taxdepDtl.SerialNo)).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                        sectionCode = taxdepDtl.IntrestAmountofDeductee.ToString(StringTable.Instance.Get(35604));
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        sectionCode = taxdepDtl.IntrestAmountofDeductee.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         // Only the form type at 34664 writes
                                         // OtherAmountofDeductee. Every other form type writes the
                                         // format string at 35604 itself as the field value.
-                                        if (deductorDal.FormType == StringTable.Instance.Get(34664))
+                                        if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34664))
                                         {
-                                            sectionCode = taxdepDtl.OtherAmountofDeductee.ToString(StringTable.Instance.Get(35604));
+                                            sectionCode = taxdepDtl.OtherAmountofDeductee.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                                         }
                                         else
-                                            sectionCode = StringTable.Instance.Get(35604);
+                                            sectionCode = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604);
 
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         // The cheque-number field is empty from 2013. Earlier, it
                                         // is filled only when Intamt is 1 and BranchChallanNo is
                                         // non-empty; the default value is used when OthChqno is
@@ -615,11 +615,11 @@ namespace RevisedReturn
                                         }
                                         else
                                         {
-                                            if (deductorDal.FormType == StringTable.Instance.Get(182))
+                                            if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182))
                                             {
                                                 if (Class_Util.ConvertDouble(revfilePeriodstr) > 2009)
                                                 {
-                                                    if (taxdepDtl.BookEntry == StringTable.Instance.Get(25167))
+                                                    if (taxdepDtl.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167))
                                                     {
                                                         sectionCode = "";
                                                     }
@@ -629,7 +629,7 @@ namespace RevisedReturn
                                                         {
                                                             if (taxdepDtl.OthChqno.Trim() == "")
                                                             {
-                                                                sectionCode = StringTable.Instance.Get(35064);
+                                                                sectionCode = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35064);
                                                             }
                                                             else
                                                                 sectionCode = taxdepDtl.OthChqno;
@@ -644,7 +644,7 @@ namespace RevisedReturn
                                                     {
                                                         if (taxdepDtl.OthChqno.Trim() == "")
                                                         {
-                                                            sectionCode = StringTable.Instance.Get(35064);
+                                                            sectionCode = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35064);
                                                         }
                                                         else
                                                             sectionCode = taxdepDtl.OthChqno;
@@ -659,7 +659,7 @@ namespace RevisedReturn
                                                 {
                                                     if (taxdepDtl.OthChqno.Trim() == "")
                                                     {
-                                                        sectionCode = StringTable.Instance.Get(35064);
+                                                        sectionCode = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35064);
                                                     }
                                                     else
                                                         sectionCode = taxdepDtl.OthChqno;
@@ -668,12 +668,12 @@ namespace RevisedReturn
                                                     sectionCode = "";
                                             }
                                         }
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         // BookEntry is written as stored, followed by one empty
                                         // field.
-                                        stringBuilder.Append(taxdepDtl.BookEntry + ConstVal1_Str);
+                                        stringBuilder.Append(taxdepDtl.BookEntry + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         sectionCode = "";
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         // The late fee field exists from 2012. When Intamt is not
                                         // 1, it holds the format string at 35604. Before 2012, it
                                         // is empty.
@@ -681,19 +681,19 @@ namespace RevisedReturn
                                         {
                                             if (Intamt == 1)
                                             {
-                                                sectionCode = taxdepDtl.Latefee.ToString(StringTable.Instance.Get(35604));
+                                                sectionCode = taxdepDtl.Latefee.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                                             }
                                             else
-                                                sectionCode = StringTable.Instance.Get(35604);
+                                                sectionCode = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604);
                                         }
                                         else
                                             sectionCode = "";
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         // MinorHead is written only from 2013, only when Intamt is
                                         // 1, and never for book entries of type 25167.
                                         if (Class_Util.ConvertDouble(revfilePeriodstr) > 2012)
                                         {
-                                            if (taxdepDtl.BookEntry == StringTable.Instance.Get(25167))
+                                            if (taxdepDtl.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167))
                                             {
                                                 sectionCode = "";
                                             }
@@ -713,8 +713,8 @@ namespace RevisedReturn
                                         // The deductee lines for this challan are appended
                                         // immediately after it, so the challan and its deductees
                                         // stay together.
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str + Environment.NewLine);
-                                        stringBuilder.Append(GenerateDeducteeDetail(taxdepDtl.SerialNo, revfilePeriodstr));
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
+                                        stringBuilder.Append(GenerateDetailRecord(taxdepDtl.SerialNo, revfilePeriodstr));
                                     }
                                 }
                             }
@@ -729,36 +729,36 @@ namespace RevisedReturn
                                 serialnoCover = partyDtl.taxdepno;
                                 // This shares the same running counter as 42, so numbering
                                 // continues across both paths.
-                                IND_DETAIL_SrlNoToWriteCoverDeductor++;
-                                stringBuilder.Append(IND_DETAIL_SrlNoToWriteCoverDeductor.ToString() + ConstVal1_Str);
-                                sectionCode = StringTable.Instance.Get(35599);
-                                stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                stringBuilder.Append(IND_DETAIL_panNumberToWriteText + ConstVal1_Str);
-                                stringBuilder.Append("" + taxdepDtl.SerialNo + ConstVal1_Str);
-                                int Index_taxDuct = FindIndexTaxdep(partyDtl.taxdepno);
-                                stringBuilder.Append(Index_taxDuct + ConstVal1_Str);
+                                c55d2e15c59b420199601615a9670e148++;
+                                stringBuilder.Append(c55d2e15c59b420199601615a9670e148.ToString() + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sectionCode = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35599);
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                stringBuilder.Append(flRowBatch + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                stringBuilder.Append("" + taxdepDtl.SerialNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                int Index_taxDuct = f_No_of_Deductees(partyDtl.taxdepno);
+                                stringBuilder.Append(Index_taxDuct + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 if (taxdepDtl.TotalTaxAmt > 0)
                                 {
-                                    sectionCode = StringTable.Instance.Get(189);
+                                    sectionCode = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
                                 }
                                 else
                                 {
-                                    sectionCode = StringTable.Instance.Get(25167);
+                                    sectionCode = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167);
                                 }
-                                stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 int Intamt = 0;
                                 // Same Intamt rule as at 65, with the same fields depending on it.
                                 if (((Class_Util.ConvertDouble(taxdepDtl.InterestAmt.ToString()) > 0) || (Class_Util.ConvertDouble(taxdepDtl.Others.ToString()) > 0)) && (Class_Util.ConvertDouble((getRevisedDeducted(taxdepDtl.SerialNo)).ToString()) > 0))
                                 {
-                                    if (Index_DeclarationWrtingStrtCheck(taxdepDtl.SerialNo))
+                                    if (GetMappedDeductee(taxdepDtl.SerialNo))
                                     {
-                                        stringBuilder.Append(StringTable.Instance.Get(41409) + ConstVal1_Str);
+                                        stringBuilder.Append(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41409) + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         Intamt = 1;
                                     }
                                     else
                                     {
 
-                                        stringBuilder.Append(taxdepDtl.IsUpdate + ConstVal1_Str);
+                                        stringBuilder.Append(taxdepDtl.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         Intamt = taxdepDtl.IsUpdate;
                                     }
                                 }
@@ -766,35 +766,35 @@ namespace RevisedReturn
                                 {
                                     if (Class_Util.ConvertDouble(revfilePeriodstr) < 2013)
                                     {
-                                        if (Index_DeclarationWrtingStrtCheck(taxdepDtl.SerialNo))
+                                        if (GetMappedDeductee(taxdepDtl.SerialNo))
                                         {
-                                            stringBuilder.Append(StringTable.Instance.Get(41409) + ConstVal1_Str);
+                                            stringBuilder.Append(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41409) + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             Intamt = 1;
 
                                         }
                                         else
                                         {
-                                            stringBuilder.Append(taxdepDtl.IsUpdate + ConstVal1_Str);
+                                            stringBuilder.Append(taxdepDtl.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             Intamt = taxdepDtl.IsUpdate;
                                         }
                                     }
                                     else
                                     {
-                                        stringBuilder.Append(taxdepDtl.IsUpdate + ConstVal1_Str);
+                                        stringBuilder.Append(taxdepDtl.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         Intamt = taxdepDtl.IsUpdate;
                                     }
                                 }
-                                stringBuilder.Append(ConstVal1_Str??"");
-                                if (deductorDal.Getfileheader()[0].FlagConsolidated)
+                                stringBuilder.Append(cb9f6ffe0182e5d28bebc9f407f189a9e??"");
+                                if (c3874b8e0a785fea9c178c866d84267f3.Getfileheader()[0].FlagConsolidated)
                                 {
-                                    stringBuilder.Append(ConstVal1_Str??"");
+                                    stringBuilder.Append(cb9f6ffe0182e5d28bebc9f407f189a9e??"");
                                 }
                                 else
                                 {
-                                    stringBuilder.Append(ConstVal1_Str??"");
+                                    stringBuilder.Append(cb9f6ffe0182e5d28bebc9f407f189a9e??"");
                                 }
-                                stringBuilder.Append(ConstVal1_Str??"");
-                                if ((taxdepDtl.BookEntry == StringTable.Instance.Get(189)) || (taxdepDtl.BookEntry == ""))
+                                stringBuilder.Append(cb9f6ffe0182e5d28bebc9f407f189a9e??"");
+                                if ((taxdepDtl.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189)) || (taxdepDtl.BookEntry == ""))
                                 {
                                     if (taxdepDtl.BranchChallanNo.Trim().Length > 0)
                                     {
@@ -804,15 +804,15 @@ namespace RevisedReturn
                                     {
                                         sectionCode = "";
                                     }
-                                    stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                    stringBuilder.Append(taxdepDtl.BranchChallanNo + ConstVal1_Str);
+                                    stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    stringBuilder.Append(taxdepDtl.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
                                 else
                                 {
-                                    if ((deductorDal.GetDeductordetails()[0].DeductorType == StringTable.Instance.Get(4161)) || (deductorDal.GetDeductordetails()[0].DeductorType == StringTable.Instance.Get(4164)))
+                                    if ((c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161)) || (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164)))
                                     {
-                                        stringBuilder.Append(ConstVal1_Str??"");
-                                        stringBuilder.Append(ConstVal1_Str??"");
+                                        stringBuilder.Append(cb9f6ffe0182e5d28bebc9f407f189a9e??"");
+                                        stringBuilder.Append(cb9f6ffe0182e5d28bebc9f407f189a9e??"");
                                     }
                                     else
                                     {
@@ -822,14 +822,14 @@ namespace RevisedReturn
                                         {
                                             sectionCode = taxdepDtl.LastVoucherNo;
                                         }
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                        stringBuilder.Append(taxdepDtl.BranchChallanNo + ConstVal1_Str);
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        stringBuilder.Append(taxdepDtl.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
                                 }
 
                                 int InttaxvocNo = 0;
 
-                                if (taxdepDtl.BookEntry == StringTable.Instance.Get(189))
+                                if (taxdepDtl.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189))
                                 {
                                     sectionCode = "";
                                     InttaxvocNo = 0;
@@ -838,7 +838,7 @@ namespace RevisedReturn
                                 {
                                     if (Class_Util.ConvertDouble(revfilePeriodstr) < 2010)
                                     {
-                                        if ((deductorDal.GetDeductordetails()[0].DeductorType == StringTable.Instance.Get(4161)) || (deductorDal.GetDeductordetails()[0].DeductorType == StringTable.Instance.Get(4164)))
+                                        if ((c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161)) || (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164)))
                                         {
                                             if (taxdepDtl.LastVoucherNo.Trim() == "")
                                             {
@@ -847,14 +847,14 @@ namespace RevisedReturn
                                             }
                                             else
                                             {
-                                                sectionCode = LeftSubstr(taxdepDtl.LastVoucherNo, 9);
+                                                sectionCode = Right(taxdepDtl.LastVoucherNo, 9);
                                             }
                                         }
                                         else
                                         {
                                             if (taxdepDtl.VoucherNo.Trim().Length > 0)
                                             {
-                                                sectionCode = LeftSubstr(taxdepDtl.LastVoucherNo, 9);
+                                                sectionCode = Right(taxdepDtl.LastVoucherNo, 9);
                                                 InttaxvocNo = Class_Util.ConvertInt(sectionCode);
                                             }
                                             else
@@ -865,7 +865,7 @@ namespace RevisedReturn
                                     }
                                     else
                                     {
-                                        if ((deductorDal.GetDeductordetails()[0].DeductorType == StringTable.Instance.Get(4161)) || (deductorDal.GetDeductordetails()[0].DeductorType == StringTable.Instance.Get(4164)))
+                                        if ((c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161)) || (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164)))
                                         {
                                             if (taxdepDtl.LastVoucherNo.Trim() == "")
                                             {
@@ -874,7 +874,7 @@ namespace RevisedReturn
                                             }
                                             else
                                             {
-                                                sectionCode = LeftSubstr(taxdepDtl.LastVoucherNo.Trim(), 9);
+                                                sectionCode = Right(taxdepDtl.LastVoucherNo.Trim(), 9);
                                                 InttaxvocNo = Class_Util.ConvertInt(sectionCode);
                                             }
                                         }
@@ -882,7 +882,7 @@ namespace RevisedReturn
                                         {
                                             if (taxdepDtl.VoucherNo.Trim().Length > 0)
                                             {
-                                                sectionCode = LeftSubstr(taxdepDtl.LastVoucherNo, 5);
+                                                sectionCode = Right(taxdepDtl.LastVoucherNo, 5);
                                                 InttaxvocNo = Class_Util.ConvertInt(sectionCode);
                                             }
                                             else
@@ -892,9 +892,9 @@ namespace RevisedReturn
                                         }
                                     }
                                 }
-                                stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                                if (taxdepDtl.BookEntry == StringTable.Instance.Get(25167))
+                                if (taxdepDtl.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167))
                                 {
                                     if (taxdepDtl.VoucherNo == "")
                                     {
@@ -904,30 +904,30 @@ namespace RevisedReturn
                                         }
                                         else
                                         {
-                                            sectionCode = LeftSubstr(taxdepDtl.BranchChallanNo, 9);
+                                            sectionCode = Right(taxdepDtl.BranchChallanNo, 9);
                                         }
                                     }
                                     else
                                     {
-                                        if ((deductorDal.GetDeductordetails()[0].DeductorType == StringTable.Instance.Get(4161)) || (deductorDal.GetDeductordetails()[0].DeductorType == StringTable.Instance.Get(4164)))
+                                        if ((c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161)) || (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164)))
                                         {
-                                            sectionCode = LeftSubstr(taxdepDtl.BranchChallanNo, 9);
+                                            sectionCode = Right(taxdepDtl.BranchChallanNo, 9);
                                         }
                                         else
                                         {
                                             if (Class_Util.ConvertDouble(revfilePeriodstr) > 2009)
                                             {
-                                                sectionCode = LeftSubstr(taxdepDtl.VoucherNo, 5);
+                                                sectionCode = Right(taxdepDtl.VoucherNo, 5);
                                             }
                                             else
                                             {
                                                 if (Intamt == 1)
                                                 {
-                                                    sectionCode = LeftSubstr(taxdepDtl.VoucherNo, 9);
+                                                    sectionCode = Right(taxdepDtl.VoucherNo, 9);
                                                 }
                                                 else
                                                 {
-                                                    sectionCode = LeftSubstr(taxdepDtl.VoucherNo, 5);
+                                                    sectionCode = Right(taxdepDtl.VoucherNo, 5);
                                                 }
                                             }
                                         }
@@ -944,47 +944,47 @@ namespace RevisedReturn
                                     else
                                         sectionCode = "";
                                 }
-                                stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                if (deductorDal.FormType == StringTable.Instance.Get(182))
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182))
                                 {
-                                    if (taxdepDtl.BookEntry == StringTable.Instance.Get(25167))
+                                    if (taxdepDtl.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167))
                                     {
                                         if (Class_Util.ConvertDouble(revfilePeriodstr) > 2009)
                                         {
                                             if (taxdepDtl.BranchCode.Trim().Length > 0)
                                             {
-                                                sectionCode = LeftSubstr(taxdepDtl.BranchCode, 7);
-                                                branchcode = LeftSubstr(taxdepDtl.BranchCode, 7);
+                                                sectionCode = Right(taxdepDtl.BranchCode, 7);
+                                                branchcode = Right(taxdepDtl.BranchCode, 7);
                                             }
                                         }
                                         else
                                         {
                                             if (taxdepDtl.BranchCode.Trim().Length > 0)
                                             {
-                                                branchcode = LeftSubstr(taxdepDtl.BranchCode, 7);
+                                                branchcode = Right(taxdepDtl.BranchCode, 7);
                                             }
                                             sectionCode = "";
                                         }
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                        stringBuilder.Append(branchcode + ConstVal1_Str);
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        stringBuilder.Append(branchcode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
                                     else
                                     {
                                         if (taxdepDtl.BranchChallanNo.Trim().Length > 0)
                                         {
-                                            sectionCode = LeftSubstr(taxdepDtl.BranchCode, 7);
-                                            branchcode = LeftSubstr(taxdepDtl.BranchCode, 7);
+                                            sectionCode = Right(taxdepDtl.BranchCode, 7);
+                                            branchcode = Right(taxdepDtl.BranchCode, 7);
 
-                                            stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                            stringBuilder.Append(branchcode + ConstVal1_Str);
+                                            stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                            stringBuilder.Append(branchcode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         }
                                         else
                                         {
                                             sectionCode = "";
                                             branchcode = "";
 
-                                            stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                            stringBuilder.Append(branchcode + ConstVal1_Str);
+                                            stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                            stringBuilder.Append(branchcode + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                         }
                                     }
@@ -995,11 +995,11 @@ namespace RevisedReturn
                                     {
                                         if (taxdepDtl.BranchCode.Trim().Length > 0)
                                         {
-                                            sectionCode = LeftSubstr(taxdepDtl.BranchCode, 7);
+                                            sectionCode = Right(taxdepDtl.BranchCode, 7);
 
                                         }
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                     }
                                     else
@@ -1008,13 +1008,13 @@ namespace RevisedReturn
                                         // nothing here. The non-25167 case appends two fields at
                                         // once, and the second of them is the branchcode carried
                                         // over from earlier records.
-                                        if ((taxdepDtl.BookEntry == StringTable.Instance.Get(25167)))
+                                        if ((taxdepDtl.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167)))
                                         {
                                             if ((Class_Util.ConvertDouble(revfilePeriodstr) > 2009))
                                             {
                                                 if ((taxdepDtl.BranchCode.Trim().Length > 0))
                                                 {
-                                                    sectionCode = LeftSubstr(taxdepDtl.BranchCode, 7);
+                                                    sectionCode = Right(taxdepDtl.BranchCode, 7);
                                                 }
                                                 else
                                                     sectionCode = "";
@@ -1026,17 +1026,17 @@ namespace RevisedReturn
                                         else
                                         {
                                             sectionCode = "";
-                                            stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                            stringBuilder.Append(branchcode + ConstVal1_Str);
+                                            stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                            stringBuilder.Append(branchcode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         }
                                     }
                                     // As at 340, this is reached only when FormType matches the
                                     // value at 182 after Trim and ToUpper but not exactly.
-                                    if (deductorDal.FormType.Trim().ToUpper() == StringTable.Instance.Get(182))
+                                    if (c3874b8e0a785fea9c178c866d84267f3.FormType.Trim().ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182))
                                     {
-                                        stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                        stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                                        if ((taxdepDtl.BookEntry == StringTable.Instance.Get(25167)))
+                                        if ((taxdepDtl.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167)))
                                         {
                                             if ((taxdepDtl.BranchCode.Trim().Length > 0))
                                             {
@@ -1045,12 +1045,12 @@ namespace RevisedReturn
                                                 // length 7.
                                                 sectionCode = taxdepDtl.BranchCode;
                                             }
-                                            stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                            stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         }
                                         else
                                         {
                                             sectionCode = "";
-                                            stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                            stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         }
 
                                     }
@@ -1058,17 +1058,17 @@ namespace RevisedReturn
                                 // As at 359, the same payment date fills two fields.
                                 DateTime dateOfPayment = taxdepDtl.dateOfPayment;
 
-                                sectionCode = dateOfPayment.ToString(StringTable.Instance.Get(3282)).Replace(StringTable.Instance.Get(34778), "");
-                                stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                sectionCode = dateOfPayment.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3282)).Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34778), "");
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 dateOfPayment = taxdepDtl.dateOfPayment;
 
-                                sectionCode = dateOfPayment.ToString(StringTable.Instance.Get(3282)).Replace(StringTable.Instance.Get(34778), "");
-                                stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                sectionCode = dateOfPayment.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3282)).Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34778), "");
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                 sectionCode = "";
-                                stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                                stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                 // Same section-field rule as at 373.
                                 if (Class_Util.ConvertDouble(revfilePeriodstr) > 2012)
@@ -1079,7 +1079,7 @@ namespace RevisedReturn
                                 {
                                     if (Class_Util.ConvertDouble(revfilePeriodstr) > 2009)
                                     {
-                                        if (deductorDal.FormType == StringTable.Instance.Get(34664))
+                                        if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34664))
                                         {
                                             sectionCode = taxdepDtl.TaxSection.Trim();
                                         }
@@ -1088,7 +1088,7 @@ namespace RevisedReturn
                                     {
                                         if (Intamt == 1)
                                         {
-                                            if (deductorDal.FormType == StringTable.Instance.Get(34664))
+                                            if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34664))
                                             {
                                                 sectionCode = taxdepDtl.TaxSection.Trim();
                                             }
@@ -1097,65 +1097,65 @@ namespace RevisedReturn
                                             sectionCode = "";
                                     }
                                 }
-                                stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                 // Same five-field rule as at 401.
                                 if (Intamt == 1)
                                 {
-                                    sectionCode = taxdepDtl.RateAmount.ToString(StringTable.Instance.Get(35604));
+                                    sectionCode = taxdepDtl.RateAmount.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                    stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                    sectionCode = taxdepDtl.SurchargeAmount.ToString(StringTable.Instance.Get(35604));
+                                    stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    sectionCode = taxdepDtl.SurchargeAmount.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                    stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                    sectionCode = taxdepDtl.CessAmount.ToString(StringTable.Instance.Get(35604));
+                                    stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    sectionCode = taxdepDtl.CessAmount.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                    stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                    sectionCode = taxdepDtl.InterestAmt.ToString(StringTable.Instance.Get(35604));
+                                    stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    sectionCode = taxdepDtl.InterestAmt.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                    stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                    sectionCode = taxdepDtl.Others.ToString(StringTable.Instance.Get(35604));
+                                    stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    sectionCode = taxdepDtl.Others.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                    stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                    stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
                                 else
                                 {
                                     sectionCode = "";
-                                    stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                    stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                    stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                    stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                    stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                    stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
 
-                                sectionCode = taxdepDtl.TotalTaxAmt.ToString(StringTable.Instance.Get(35604));
+                                sectionCode = taxdepDtl.TotalTaxAmt.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                sectionCode = taxdepDtl.TotalTaxAmt.ToString(StringTable.Instance.Get(35604));
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sectionCode = taxdepDtl.TotalTaxAmt.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                sectionCode = (Getamountreceiptdeductee(taxdepDtl.SerialNo)).ToString(StringTable.Instance.Get(35604));
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sectionCode = (gTotalAmountOfTax(taxdepDtl.SerialNo)).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                sectionCode = (getrecieptother(taxdepDtl.SerialNo)).ToString(StringTable.Instance.Get(35604));
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sectionCode = (gCalculateInt(taxdepDtl.SerialNo)).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                sectionCode = (getIncometaxreceiptcess(taxdepDtl.SerialNo)).ToString(StringTable.Instance.Get(35604));
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sectionCode = (fnGetSURCHARGE(taxdepDtl.SerialNo)).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                sectionCode = (getTotalDeductedReceipt(taxdepDtl.SerialNo)).ToString(StringTable.Instance.Get(35604));
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sectionCode = (fnGetlCESS(taxdepDtl.SerialNo)).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                sectionCode = (getRevisedDeducted(taxdepDtl.SerialNo)).ToString(StringTable.Instance.Get(35604));
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sectionCode = (getRevisedDeducted(taxdepDtl.SerialNo)).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                sectionCode = taxdepDtl.IntrestAmountofDeductee.ToString(StringTable.Instance.Get(35604));
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sectionCode = taxdepDtl.IntrestAmountofDeductee.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
-                                stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 // This path always writes the format string at 35604 here,
                                 // whatever the form type, unlike the first path at 453.
-                                sectionCode = StringTable.Instance.Get(35604);
-                                stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                sectionCode = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604);
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 // Same cheque-number rule as at 461.
                                 if (Class_Util.ConvertDouble(revfilePeriodstr) > 2012)
                                 {
@@ -1163,11 +1163,11 @@ namespace RevisedReturn
                                 }
                                 else
                                 {
-                                    if (deductorDal.FormType == StringTable.Instance.Get(182))
+                                    if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182))
                                     {
                                         if (Class_Util.ConvertDouble(revfilePeriodstr) > 2009)
                                         {
-                                            if ((taxdepDtl.BookEntry == StringTable.Instance.Get(25167)))
+                                            if ((taxdepDtl.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167)))
                                             {
                                                 sectionCode = "";
                                             }
@@ -1177,7 +1177,7 @@ namespace RevisedReturn
                                                 {
                                                     if (taxdepDtl.OthChqno.Trim() == "")
                                                     {
-                                                        sectionCode = StringTable.Instance.Get(35064);
+                                                        sectionCode = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35064);
                                                     }
                                                     else
                                                         sectionCode = taxdepDtl.OthChqno;
@@ -1192,7 +1192,7 @@ namespace RevisedReturn
                                             {
                                                 if (taxdepDtl.OthChqno.Trim() == "")
                                                 {
-                                                    sectionCode = StringTable.Instance.Get(35064);
+                                                    sectionCode = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35064);
                                                 }
                                                 else
                                                     sectionCode = taxdepDtl.OthChqno;
@@ -1207,7 +1207,7 @@ namespace RevisedReturn
                                         {
                                             if (taxdepDtl.OthChqno.Trim() == "")
                                             {
-                                                sectionCode = StringTable.Instance.Get(35064);
+                                                sectionCode = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35064);
                                             }
                                             else
                                                 sectionCode = taxdepDtl.OthChqno;
@@ -1216,27 +1216,27 @@ namespace RevisedReturn
                                             sectionCode = "";
                                     }
                                 }
-                                stringBuilder.Append(sectionCode + ConstVal1_Str);
-                                stringBuilder.Append(taxdepDtl.BookEntry + ConstVal1_Str);
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                stringBuilder.Append(taxdepDtl.BookEntry + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 sectionCode = "";
-                                stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 // Same late fee rule as at 524.
                                 if (Class_Util.ConvertDouble(revfilePeriodstr) > 2011)
                                 {
                                     if (Intamt == 1)
                                     {
-                                        sectionCode = taxdepDtl.Latefee.ToString(StringTable.Instance.Get(35604));
+                                        sectionCode = taxdepDtl.Latefee.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                                     }
                                     else
-                                        sectionCode = StringTable.Instance.Get(35604);
+                                        sectionCode = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604);
                                 }
                                 else
                                     sectionCode = "";
-                                stringBuilder.Append(sectionCode + ConstVal1_Str);
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 // Same minor head rule as at 536.
                                 if (Class_Util.ConvertDouble(revfilePeriodstr) > 2012)
                                 {
-                                    if (taxdepDtl.BookEntry == StringTable.Instance.Get(25167))
+                                    if (taxdepDtl.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167))
                                     {
                                         sectionCode = "";
                                     }
@@ -1254,8 +1254,8 @@ namespace RevisedReturn
                                     sectionCode = "";
                                 // Same record ending as at 554, with the deductee lines for this
                                 // challan following it.
-                                stringBuilder.Append(sectionCode + ConstVal1_Str + Environment.NewLine);
-                                stringBuilder.Append(GenerateDeducteeDetail(taxdepDtl.SerialNo, revfilePeriodstr));
+                                stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
+                                stringBuilder.Append(GenerateDetailRecord(taxdepDtl.SerialNo, revfilePeriodstr));
 
                             }
                         }

@@ -97,5 +97,14 @@ namespace RevisedReturn
         {
             return Get_TDSPayable();
         }
+
+        /// <summary>
+        /// The deductee records of challan <paramref name="challanNo"/>: the per-party challan writers
+        /// call the deductee writer with the challan and the year only.
+        /// </summary>
+        private string GenerateDetailRecord(double challanNo, string finYear)
+        {
+            return GenerateDetailRecord(challanNo, challanNo, finYear);
+        }
     }
 }

@@ -112,5 +112,6 @@ namespace RevisedReturn.BLL
         public int taxdepno { get; set; }
         public string CompanyDeductor { get; set; } = "";
         public int fileno { get; set; }
+        public string TAN { get; set; } = "";
     }
 }

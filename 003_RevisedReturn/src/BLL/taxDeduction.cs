@@ -45,7 +45,7 @@ namespace RevisedReturn.BLL
         public decimal OtherAmountofDeductee { get; set; }
         public decimal OtherAmtthisChallan { get; set; }
         public decimal Others { get; set; }
-        public string PartySerialNo { get; set; } = "";
+        public int PartySerialNo { get; set; }
         public string PartyType { get; set; } = "";
         public string Quatertype { get; set; } = "";
         public decimal RateAmount { get; set; }
