@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using RevisedReturn.BLL; // BLL object
-using AxWMPLib;  // AxWindows Media Player Library
 
 using Microsoft.VisualBasic;
 using System.Windows.Forms; // Message box function
@@ -14,7 +13,7 @@ namespace RevisedReturn
     public partial class Class_TextFile
     {
 
-        private string Sec_226VII(string financialyear)
+        private string CreateMissedDeductee_Form27Q(string financialyear)
         {
             // Form_Type is declared once for the whole method and is not cleared per party. A
             // branch that does not assign it writes the value left over from an earlier party.
@@ -28,20 +27,20 @@ namespace RevisedReturn
             // Parties are read in ascending taxdepno order, and those with taxdepno 0 or below are
             // skipped. Their output therefore follows that order, and so do the Party_Cnt values
             // they receive.
-            foreach (mstParty mp in BllObj.GetParty().OrderBy(x => x.taxdepno).Where(x => x.taxdepno > 0))
+            foreach (mstParty mp in c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty().OrderBy(x => x.taxdepno).Where(x => x.taxdepno > 0))
             {
 
                 // TD is the challan whose fields fill the record. Because of the VNo check, only
                 // the first challan returned for a party ever reaches the output.
-                foreach (taxDeduction TD in BllObj.GetChalanDetails().Where(x => x.taxdepno == mp.taxdepno))
+                foreach (taxDeduction TD in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().Where(x => x.taxdepno == mp.taxdepno))
                 {
                     // Inside this loop at least one challan matched mp.taxdepno, so this count is
                     // always greater than zero here.
-                    if (BllObj.GetChalanDetails().Where(x => x.taxdepno == mp.taxdepno).Count() > 0)
+                    if (c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().Where(x => x.taxdepno == mp.taxdepno).Count() > 0)
                     {
                         // Chalan is read directly only for the SerialNo comparison and for the
                         // 27EQ section text at 458. Every other field in the record comes from TD.
-                        foreach (taxDeduction Chalan in BllObj.GetChalanDetails().Where(x => x.taxdepno == mp.taxdepno))
+                        foreach (taxDeduction Chalan in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().Where(x => x.taxdepno == mp.taxdepno))
                         {
                             // A challan whose SerialNo equals the party's taxdepno writes nothing.
                             // If all of a party's challans match that way, VNo is not updated and
@@ -60,37 +59,37 @@ namespace RevisedReturn
                                     // Numbering continues from its value when the method is
                                     // called; for example, a starting value of 3 makes the first
                                     // record here number 4.
-                                    Party_Cnt++;
-                                    Data.Append(Party_Cnt.ToString() + comma);
+                                    c55d2e15c59b420199601615a9670e148++;
+                                    Data.Append(c55d2e15c59b420199601615a9670e148.ToString() + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // PartyName is reused as a scratch buffer for every column.
                                     // Any branch that appends it without assigning it first writes
                                     // whatever was stored last, so the order of assignments
                                     // matters.
-                                    string PartyName = Class_Util.uGetCodedString(35599);
-                                    Data.Append(PartyName + comma);
-                                    Data.Append(Batch_No + comma);
+                                    string PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35599);
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    Data.Append(flRowBatch + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                     // The challan serial number comes from TD, the same challan
                                     // whose amounts and references are written below.
-                                    Data.Append(TD.SerialNo + comma);
+                                    Data.Append(TD.SerialNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // This value is looked up per party by taxdepno, not per
                                     // challan.
-                                    int TaxId = FetchThisForTextFile(mp.taxdepno);
+                                    int TaxId = f_No_of_Deductees(mp.taxdepno);
 
 
-                                    Data.Append(TaxId + comma);
+                                    Data.Append(TaxId + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // This nil flag depends only on TotalTaxAmt. A zero or
                                     // negative total selects the second code.
                                     if (TD.TotalTaxAmt > 0)
                                     {
-                                        PartyName = Class_Util.uGetCodedString(189);
+                                        PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
                                     }
                                     else
                                     {
-                                        PartyName = Class_Util.uGetCodedString(25167);
+                                        PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167);
                                     }
 
-                                    Data.Append(PartyName + comma);
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                     // IsUpdateF records the update decision written in this
                                     // column. Later columns read it: the five amounts, the counter
@@ -107,13 +106,13 @@ namespace RevisedReturn
                                         // before 2013.
                                         if (getRevisedDeducted(TD.SerialNo) > 0)
                                         {
-                                            if (ExistingUpdates(TD.SerialNo))
+                                            if (GetMappedDeductee(TD.SerialNo))
                                             {
                                                 // The coded flag value is written here while
                                                 // IsUpdateF is set to 1. The two must stay
                                                 // consistent, because later columns test IsUpdateF
                                                 // and not the written text.
-                                                Data.Append(Class_Util.uGetCodedString(41409) + comma);
+                                                Data.Append(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41409) + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                 IsUpdateF = 1;
                                             }
                                             else
@@ -121,7 +120,7 @@ namespace RevisedReturn
                                                 // TD.IsUpdate is both written and copied into
                                                 // IsUpdateF. A stored value other than 1 turns off
                                                 // every IsUpdateF == 1 branch below.
-                                                Data.Append(TD.IsUpdate + comma);
+                                                Data.Append(TD.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                 IsUpdateF = TD.IsUpdate;
                                             }
                                         }
@@ -133,20 +132,20 @@ namespace RevisedReturn
                                             // 2013 and later always use the stored TD.IsUpdate.
                                             if (Class_Util.ConvertDouble(financialyear) < 2013)
                                             {
-                                                if (ExistingUpdates(TD.SerialNo))
+                                                if (GetMappedDeductee(TD.SerialNo))
                                                 {
-                                                    Data.Append(Class_Util.uGetCodedString(41409) + comma);
+                                                    Data.Append(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41409) + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                     IsUpdateF = 1;
                                                 }
                                                 else
                                                 {
-                                                    Data.Append(TD.IsUpdate + comma);
+                                                    Data.Append(TD.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                     IsUpdateF = TD.IsUpdate;
                                                 }
                                             }
                                             else
                                             {
-                                                Data.Append(TD.IsUpdate + comma);
+                                                Data.Append(TD.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                 IsUpdateF = TD.IsUpdate;
                                             }
 
@@ -159,42 +158,42 @@ namespace RevisedReturn
                                         // when there is no interest and no other amount.
                                         if (Class_Util.ConvertDouble(financialyear) < 2013)
                                         {
-                                            if (ExistingUpdates(TD.SerialNo))
+                                            if (GetMappedDeductee(TD.SerialNo))
                                             {
-                                                Data.Append(Class_Util.uGetCodedString(41409) + comma);
+                                                Data.Append(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41409) + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                 IsUpdateF = 1;
                                             }
                                             else
                                             {
-                                                Data.Append(TD.IsUpdate + comma);
+                                                Data.Append(TD.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                 IsUpdateF = TD.IsUpdate;
                                             }
                                         }
                                         else
                                         {
-                                            Data.Append(TD.IsUpdate + comma);
+                                            Data.Append(TD.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             IsUpdateF = TD.IsUpdate;
                                         }
                                     }
                                     // Original (Updated)  Deductor_Ref_No                        
-                                    Data.Append(comma);
+                                    Data.Append(cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // This reads element 0 of the file header. An empty header
                                     // list throws here.
-                                    if (Form_Row.Getfileheader()[0].FlagConsolidated)
+                                    if (c3874b8e0a785fea9c178c866d84267f3.Getfileheader()[0].FlagConsolidated)
                                     {
-                                        Data.Append(comma);
+                                        Data.Append(cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
                                     else
                                     {
-                                        Data.Append(comma);
+                                        Data.Append(cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
                                     // Original Provisional Receipt Number
-                                    Data.Append(comma);
+                                    Data.Append(cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // A book-entry value equal to the first coded value, or an
                                     // empty value, writes the last voucher number only when a
                                     // branch challan number is present. The branch challan number
                                     // is written in both cases.
-                                    if (TD.BookEntry == Class_Util.uGetCodedString(189) || TD.BookEntry == "")
+                                    if (TD.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189) || TD.BookEntry == "")
                                     {
                                         if (TD.BranchChallanNo.Trim().Length > 0)
                                         {
@@ -204,18 +203,18 @@ namespace RevisedReturn
                                         {
                                             PartyName = "";
                                         }
-                                        Data.Append(PartyName + comma);
-                                        Data.Append(TD.BranchChallanNo + comma);
+                                        Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        Data.Append(TD.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
                                     else
                                     {
                                         // This reads element 0 of the deductor details; an empty
                                         // list throws. For the two deductor types listed here,
                                         // both reference columns are left empty.
-                                        if (Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4161) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4164))
+                                        if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164))
                                         {
-                                            Data.Append(comma);
-                                            Data.Append(comma);
+                                            Data.Append(cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                            Data.Append(cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         }
                                         else
                                         {
@@ -226,8 +225,8 @@ namespace RevisedReturn
                                             // When BranchChallanNo is blank, PartyName is not
                                             // reassigned before this append. The column then
                                             // carries the value last stored at 61.
-                                            Data.Append(PartyName + comma);
-                                            Data.Append(TD.BranchChallanNo + comma);
+                                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                            Data.Append(TD.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         }
                                     }
 
@@ -236,7 +235,7 @@ namespace RevisedReturn
                                     // voucher number in the counter reference column.
                                     int Check_Cert_No = 0;
                                     // Original_Certificate_No_of_Tax_Deducted
-                                    if (TD.BookEntry == Class_Util.uGetCodedString(189))
+                                    if (TD.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189))
                                     {
 
                                         PartyName = "";
@@ -251,7 +250,7 @@ namespace RevisedReturn
                                         // digits versus 5 for other deductor types.
                                         if (Class_Util.ConvertDouble(financialyear) < 2010)
                                         {
-                                            if (Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4161) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4164))
+                                            if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164))
                                             {
                                                 // This branch is taken only when the trimmed voucher
                                                 // is empty, so the value written is empty and
@@ -266,7 +265,7 @@ namespace RevisedReturn
                                                     // Check_Cert_No is not set on this path, so it stays
                                                     // 0 and the counter reference at 288 is empty even
                                                     // though a certificate number is written.
-                                                    PartyName = uGetNumericOnly(TD.LastVoucherNo, 9);
+                                                    PartyName = Right(TD.LastVoucherNo, 9);
                                                 }
                                             }
                                             else
@@ -275,7 +274,7 @@ namespace RevisedReturn
                                                 // from LastVoucherNo.
                                                 if (TD.VoucherNo.Trim().Length > 0)
                                                 {
-                                                    PartyName = uGetNumericOnly(TD.LastVoucherNo, 9);
+                                                    PartyName = Right(TD.LastVoucherNo, 9);
                                                     Check_Cert_No = Class_Util.ConvertInt(PartyName);
                                                 }
                                                 else
@@ -291,7 +290,7 @@ namespace RevisedReturn
                                         }
                                         else
                                         {
-                                            if (Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4161) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4164))
+                                            if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164))
                                             {
                                                 if (TD.LastVoucherNo.Trim() == "")
                                                 {
@@ -300,7 +299,7 @@ namespace RevisedReturn
                                                 }
                                                 else
                                                 {
-                                                    PartyName = uGetNumericOnly(TD.LastVoucherNo.Trim(), 9);
+                                                    PartyName = Right(TD.LastVoucherNo.Trim(), 9);
                                                     Check_Cert_No = Class_Util.ConvertInt(PartyName);
                                                 }
                                             }
@@ -311,7 +310,7 @@ namespace RevisedReturn
                                                     // From 2010, non-listed deductor types keep at most
                                                     // 5 digits where earlier years kept 9. The exact
                                                     // trimming depends on uGetNumericOnly.
-                                                    PartyName = uGetNumericOnly(TD.LastVoucherNo, 5);
+                                                    PartyName = Right(TD.LastVoucherNo, 5);
                                                     Check_Cert_No = Class_Util.ConvertInt(PartyName);
                                                 }
                                                 else
@@ -322,10 +321,10 @@ namespace RevisedReturn
                                             }
                                         }
                                     }
-                                    Data.Append(PartyName + comma);
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                     // Original Challan Counter Reference Number
-                                    if (TD.BookEntry == Class_Util.uGetCodedString(25167))
+                                    if (TD.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167))
                                     {
                                         // VoucherNo and BranchChallanNo are compared with ""
                                         // without trimming here, so a value made only of spaces
@@ -338,14 +337,14 @@ namespace RevisedReturn
                                             }
                                             else
                                             {
-                                                PartyName = uGetNumericOnly(TD.BranchChallanNo, 9);
+                                                PartyName = Right(TD.BranchChallanNo, 9);
                                             }
                                         }
                                         else
                                         {
-                                            if (Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4161) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4164))
+                                            if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164))
                                             {
-                                                PartyName = uGetNumericOnly(TD.BranchChallanNo, 9);
+                                                PartyName = Right(TD.BranchChallanNo, 9);
                                             }
                                             else
                                             {
@@ -354,17 +353,17 @@ namespace RevisedReturn
                                                 // IsUpdateF: 9 digits when updating, 5 otherwise.
                                                 if (Class_Util.ConvertDouble(financialyear) > 2009)
                                                 {
-                                                    PartyName = uGetNumericOnly(TD.VoucherNo, 5);
+                                                    PartyName = Right(TD.VoucherNo, 5);
                                                 }
                                                 else
                                                 {
                                                     if (IsUpdateF == 1)
                                                     {
-                                                        PartyName = uGetNumericOnly(TD.VoucherNo, 9);
+                                                        PartyName = Right(TD.VoucherNo, 9);
                                                     }
                                                     else
                                                     {
-                                                        PartyName = uGetNumericOnly(TD.VoucherNo, 5);
+                                                        PartyName = Right(TD.VoucherNo, 5);
                                                     }
                                                 }
 
@@ -384,12 +383,12 @@ namespace RevisedReturn
                                         }
                                     }
 
-                                    Data.Append(PartyName + comma);
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // updated process level
 
-                                    if (Form_Row.FormType == Class_Util.uGetCodedString(182))
+                                    if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182))
                                     {
-                                        if (TD.BookEntry == Class_Util.uGetCodedString(25167))
+                                        if (TD.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167))
                                         {
                                             if (Class_Util.ConvertDouble(financialyear) > 2009)
                                             {
@@ -398,8 +397,8 @@ namespace RevisedReturn
                                                 // columns repeat earlier values.
                                                 if (TD.BranchCode.Trim().Length > 0)
                                                 {
-                                                    PartyName = uGetNumericOnly(TD.BranchCode, 7);
-                                                    Form_Type = uGetNumericOnly(TD.BranchCode, 7);
+                                                    PartyName = Right(TD.BranchCode, 7);
+                                                    Form_Type = Right(TD.BranchCode, 7);
                                                 }
                                             }
                                             else
@@ -409,13 +408,13 @@ namespace RevisedReturn
                                                 // empty.
                                                 if (TD.BranchCode.Trim().Length > 0)
                                                 {
-                                                    Form_Type = uGetNumericOnly(TD.BranchCode, 7);
+                                                    Form_Type = Right(TD.BranchCode, 7);
                                                 }
                                                 PartyName = "";
                                             }
 
-                                            Data.Append(PartyName + comma);
-                                            Data.Append(Form_Type + comma);
+                                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                            Data.Append(Form_Type + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         }
                                         else
                                         {
@@ -424,21 +423,21 @@ namespace RevisedReturn
                                             // digits. Otherwise both columns are empty.
                                             if (TD.BranchChallanNo.Trim().Length > 0)
                                             {
-                                                PartyName = uGetNumericOnly(TD.BranchCode, 7);
-                                                Form_Type = uGetNumericOnly(TD.BranchCode, 7);
+                                                PartyName = Right(TD.BranchCode, 7);
+                                                Form_Type = Right(TD.BranchCode, 7);
                                                 // No Original Challan Serial Number
-                                                Data.Append(PartyName + comma);
+                                                Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                 // No Original Book identification Number
-                                                Data.Append(Form_Type + comma);
+                                                Data.Append(Form_Type + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             }
                                             else
                                             {
                                                 PartyName = "";
                                                 Form_Type = "";
                                                 // No Original Challan Serial Number
-                                                Data.Append(PartyName + comma);
+                                                Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                 // No Original Book identification Number
-                                                Data.Append(Form_Type + comma);
+                                                Data.Append(Form_Type + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             }
                                         }
                                     }
@@ -451,22 +450,22 @@ namespace RevisedReturn
                                             // previous value and that value is written twice.
                                             if (TD.BranchCode.Trim().Length > 0)
                                             {
-                                                PartyName = uGetNumericOnly(TD.BranchCode, 7);
+                                                PartyName = Right(TD.BranchCode, 7);
                                             }
                                             // No Original Challan Serial Number
-                                            Data.Append(PartyName + comma);
+                                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             // No Original Book identification Number
-                                            Data.Append(PartyName + comma);
+                                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         }
                                         else
                                         {
-                                            if (TD.BookEntry == Class_Util.uGetCodedString(25167))
+                                            if (TD.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167))
                                             {
                                                 if (Class_Util.ConvertDouble(financialyear) > 2009)
                                                 {
                                                     if (TD.BranchCode.Trim().Length > 0)
                                                     {
-                                                        PartyName = uGetNumericOnly(TD.BranchCode, 7);
+                                                        PartyName = Right(TD.BranchCode, 7);
                                                     }
                                                     else
                                                     {
@@ -488,41 +487,41 @@ namespace RevisedReturn
                                         // type with trailing spaces. In that case two more columns
                                         // are written here. When it does not match, these columns
                                         // are not written for this record.
-                                        if (Form_Row.FormType.Trim().ToUpper() == Class_Util.uGetCodedString(182))
+                                        if (c3874b8e0a785fea9c178c866d84267f3.FormType.Trim().ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182))
                                         {
-                                            Data.Append(PartyName + comma);
-                                            if (TD.BookEntry == Class_Util.uGetCodedString(25167))
+                                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                            if (TD.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167))
                                             {
                                                 if (TD.BranchCode.Trim().Length > 0)
                                                 {
-                                                    PartyName = uGetNumericOnly(TD.BranchCode, 7);
+                                                    PartyName = Right(TD.BranchCode, 7);
                                                 }
                                                 // No Original Book identification Number
-                                                Data.Append(PartyName + comma);
+                                                Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             }
                                             else
                                             {
                                                 PartyName = "";
                                                 // No Original Book identification Number
-                                                Data.Append(PartyName + comma);
+                                                Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             }
                                         }
                                     }
 
                                     // date of payment
-                                    PartyName = TD.dateOfPayment.ToString(Class_Util.uGetCodedString(3282)).Replace(Class_Util.uGetCodedString(34778), "");
-                                    Data.Append(PartyName + comma);
+                                    PartyName = TD.dateOfPayment.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3282)).Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34778), "");
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                     // update requires new date of transfer
-                                    PartyName = TD.dateOfPayment.ToString(Class_Util.uGetCodedString(3282)).Replace(Class_Util.uGetCodedString(34778), "");
-                                    Data.Append(PartyName + comma);
+                                    PartyName = TD.dateOfPayment.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3282)).Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34778), "");
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // The new bank code and new challan serial columns are always
                                     // empty.
                                     PartyName = "";
                                     // update requires new bsr code
-                                    Data.Append(PartyName + comma);
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // update requires new challan serial number
-                                    Data.Append(PartyName + comma);
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // update requires new tax deposited code
                                     // update requires new oltas minor head code
                                     if (Class_Util.ConvertDouble(financialyear) > 2012)
@@ -533,13 +532,13 @@ namespace RevisedReturn
                                     {
                                         if (Class_Util.ConvertDouble(financialyear) > 2009)
                                         {
-                                            if (Form_Row.FormType == Class_Util.uGetCodedString(182))
+                                            if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182))
                                             {
                                                 // The listed deductor types use the challan's own
                                                 // section code, falling back to a coded default when
                                                 // it is blank. Other types always get a second coded
                                                 // default.
-                                                if (Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4161) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4164) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4167) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4173) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(189) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4179) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4170) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4176))
+                                                if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4167) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4173) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4179) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4170) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4176))
                                                 {
                                                     if (TD.TaxSection.Trim() != "")
                                                     {
@@ -547,31 +546,31 @@ namespace RevisedReturn
                                                     }
                                                     else
                                                     {
-                                                        PartyName = Class_Util.uGetCodedString(51830);
+                                                        PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51830);
                                                     }
                                                 }
                                                 else
                                                 {
-                                                    PartyName = Class_Util.uGetCodedString(51950);
+                                                    PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51950);
                                                 }
 
                                             }
-                                            else if (Form_Row.FormType == Class_Util.uGetCodedString(34650))
+                                            else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34650))
                                             {
                                                 PartyName = Class_Util.GetSectionText(TD.TaxSectionGrid.Trim());
 
                                             }
-                                            else if (Form_Row.FormType == Class_Util.uGetCodedString(34657))
+                                            else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34657))
                                             {
-                                                PartyName = Class_Util.GetSectionText27(TD.TaxSectionGrid.Trim());
+                                                PartyName = Class_Util.GetSectionGrid27(TD.TaxSectionGrid.Trim());
 
                                             }
-                                            else if (Form_Row.FormType == Class_Util.uGetCodedString(34664))
+                                            else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34664))
                                             {
                                                 // This branch reads the 27EQ section text from
                                                 // Chalan, not TD. Both refer to the same party, but
                                                 // they can be different challans.
-                                                PartyName = Class_Util.GetSectionText27EQ(Chalan.TaxSectionText27EQ.Trim());
+                                                PartyName = Class_Util.GetSectionGrid27EQ(Chalan.TaxSectionText27EQ.Trim());
 
                                             }
                                         }
@@ -579,29 +578,29 @@ namespace RevisedReturn
                                         {
                                             if (IsUpdateF == 1)
                                             {
-                                                if (Form_Row.FormType == Class_Util.uGetCodedString(182))
+                                                if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182))
                                                 {
-                                                    if (Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4161) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4164) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4167) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4173) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(189) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4179) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4170) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4176))
+                                                    if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4167) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4173) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4179) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4170) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4176))
                                                     {
-                                                        PartyName = Class_Util.uGetCodedString(51830);
+                                                        PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51830);
                                                     }
                                                     else
                                                     {
-                                                        PartyName = Class_Util.uGetCodedString(51950);
+                                                        PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51950);
                                                     }
 
                                                 }
-                                                else if (Form_Row.FormType == Class_Util.uGetCodedString(34650))
+                                                else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34650))
                                                 {
                                                     PartyName = Class_Util.GetSectionText(TD.TaxSectionGrid.Trim());
 
                                                 }
-                                                else if (Form_Row.FormType == Class_Util.uGetCodedString(34657))
+                                                else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34657))
                                                 {
-                                                    PartyName = Class_Util.GetSectionText27(TD.TaxSectionGrid.Trim());
+                                                    PartyName = Class_Util.GetSectionGrid27(TD.TaxSectionGrid.Trim());
 
                                                 }
-                                                else if (Form_Row.FormType == Class_Util.uGetCodedString(34664))
+                                                else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34664))
                                                 {
                                                     // This branch reads the 27EQ grid value from Chalan.
                                                     // The 2010–2012 branch at 458 uses the text property
@@ -616,7 +615,7 @@ namespace RevisedReturn
 
                                     }
 
-                                    Data.Append(PartyName + comma);
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                                     // amount 5 nos
@@ -624,65 +623,65 @@ namespace RevisedReturn
                                     {
                                         // Every amount uses the same coded numeric format string,
                                         // so all amount columns share one layout.
-                                        PartyName = TD.RateAmount.ToString(Class_Util.uGetCodedString(35604));
-                                        Data.Append(PartyName + comma);
-                                        PartyName = TD.SurchargeAmount.ToString(Class_Util.uGetCodedString(35604));
-                                        Data.Append(PartyName + comma);
-                                        PartyName = TD.CessAmount.ToString(Class_Util.uGetCodedString(35604));
-                                        Data.Append(PartyName + comma);
-                                        PartyName = TD.InterestAmt.ToString(Class_Util.uGetCodedString(35604));
-                                        Data.Append(PartyName + comma);
-                                        PartyName = TD.Others.ToString(Class_Util.uGetCodedString(35604));
-                                        Data.Append(PartyName + comma);
+                                        PartyName = TD.RateAmount.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                        Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        PartyName = TD.SurchargeAmount.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                        Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        PartyName = TD.CessAmount.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                        Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        PartyName = TD.InterestAmt.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                        Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        PartyName = TD.Others.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                        Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
                                     else
                                     {
                                         PartyName = "";
-                                        Data.Append(PartyName + comma);
-                                        Data.Append(PartyName + comma);
-                                        Data.Append(PartyName + comma);
-                                        Data.Append(PartyName + comma);
-                                        Data.Append(PartyName + comma);
+                                        Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
 
                                     // The total tax amount fills two consecutive columns.
-                                    PartyName = TD.TotalTaxAmt.ToString(Class_Util.uGetCodedString(35604));
-                                    Data.Append(PartyName + comma);
-                                    PartyName = TD.TotalTaxAmt.ToString(Class_Util.uGetCodedString(35604));
-                                    Data.Append(PartyName + comma);
+                                    PartyName = TD.TotalTaxAmt.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    PartyName = TD.TotalTaxAmt.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                     // These deducted, surcharge, cess and higher-cess totals are
                                     // looked up by challan serial. They come from the helper
                                     // methods, not from TD.
-                                    PartyName = getDeductedAmt(TD.SerialNo).ToString(Class_Util.uGetCodedString(35604));
-                                    Data.Append(PartyName + comma);
-                                    PartyName = getSurcharge(TD.SerialNo).ToString(Class_Util.uGetCodedString(35604));
-                                    Data.Append(PartyName + comma);
-                                    PartyName = getEduCess(TD.SerialNo).ToString(Class_Util.uGetCodedString(35604));
-                                    Data.Append(PartyName + comma);
-                                    PartyName = getHigherEduCess(TD.SerialNo).ToString(Class_Util.uGetCodedString(35604));
-                                    Data.Append(PartyName + comma);
+                                    PartyName = gTotalAmountOfTax(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    PartyName = fnGetSURCHARGE(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    PartyName = fnGetlCESS(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    PartyName = fnGetlCESS(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                     // The same revised-deducted value that chose the update path
                                     // at 68 is written here.
-                                    PartyName = getRevisedDeducted(TD.SerialNo).ToString(Class_Util.uGetCodedString(35604));
-                                    Data.Append(PartyName + comma);
+                                    PartyName = getRevisedDeducted(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                                    PartyName = TD.IntrestAmountofDeductee.ToString(Class_Util.uGetCodedString(35604));
-                                    Data.Append(PartyName + comma);
+                                    PartyName = TD.IntrestAmountofDeductee.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                     // The other amount of the deductee is written only for the
                                     // 27EQ form type. Every other form writes the format string
                                     // itself as the column value.
-                                    if (Form_Row.FormType == Class_Util.uGetCodedString(34664))
+                                    if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34664))
                                     {
-                                        PartyName = TD.OtherAmountofDeductee.ToString(Class_Util.uGetCodedString(35604));
+                                        PartyName = TD.OtherAmountofDeductee.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                                     }
                                     else
                                     {
-                                        PartyName = Class_Util.uGetCodedString(35604);
+                                        PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604);
                                     }
-                                    Data.Append(PartyName + comma);
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                     // The cheque column is empty after 2012. Up to 2012 it is
                                     // filled only when IsUpdateF is 1 and BranchChallanNo is
@@ -694,14 +693,14 @@ namespace RevisedReturn
                                     }
                                     else
                                     {
-                                        if (Form_Row.FormType == Class_Util.uGetCodedString(182))
+                                        if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182))
                                         {
                                             if (Class_Util.ConvertDouble(financialyear) > 2009)
                                             {
                                                 // For the matched form type after 2009, challans
                                                 // with the second coded book-entry value never get a
                                                 // cheque number.
-                                                if (TD.BookEntry == Class_Util.uGetCodedString(25167))
+                                                if (TD.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167))
                                                 {
                                                     PartyName = "";
                                                 }
@@ -711,7 +710,7 @@ namespace RevisedReturn
                                                     {
                                                         if (TD.OthChqno.Trim() == "")
                                                         {
-                                                            PartyName = Class_Util.uGetCodedString(35064);
+                                                            PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35064);
                                                         }
                                                         else
                                                             PartyName = TD.OthChqno;
@@ -726,7 +725,7 @@ namespace RevisedReturn
                                                 {
                                                     if (TD.OthChqno.Trim() == "")
                                                     {
-                                                        PartyName = Class_Util.uGetCodedString(35064);
+                                                        PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35064);
                                                     }
                                                     else
                                                         PartyName = TD.OthChqno;
@@ -741,7 +740,7 @@ namespace RevisedReturn
                                             {
                                                 if (TD.OthChqno.Trim() == "")
                                                 {
-                                                    PartyName = Class_Util.uGetCodedString(35064);
+                                                    PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35064);
                                                 }
                                                 else
                                                     PartyName = TD.OthChqno;
@@ -752,16 +751,16 @@ namespace RevisedReturn
 
 
                                     }
-                                    Data.Append(PartyName + comma);
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                                     // The book entry value is written as stored, with no trimming
                                     // or mapping.
-                                    Data.Append(TD.BookEntry + comma);
+                                    Data.Append(TD.BookEntry + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                     PartyName = "";
                                     // This is an always-empty column.
-                                    Data.Append(PartyName + comma);
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                                     // The late fee column is empty through 2011. From 2012 it
@@ -772,22 +771,22 @@ namespace RevisedReturn
 
                                         if (IsUpdateF == 1)
                                         {
-                                            PartyName = TD.Latefee.ToString(Class_Util.uGetCodedString(35604));
+                                            PartyName = TD.Latefee.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                                         }
                                         else
-                                            PartyName = Class_Util.uGetCodedString(35604);
+                                            PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604);
 
                                     }
                                     else
                                         PartyName = "";
 
-                                    Data.Append(PartyName + comma);
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                     // The minor head column is filled only after 2012, only for
                                     // updates, and never for the second coded book-entry value.
                                     if (Class_Util.ConvertDouble(financialyear) > 2012)
                                     {
-                                        if (TD.BookEntry == Class_Util.uGetCodedString(25167))
+                                        if (TD.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167))
                                         {
                                             PartyName = "";
                                         }
@@ -808,8 +807,8 @@ namespace RevisedReturn
                                     // The newline closes the challan record. The deductee lines
                                     // for this serial number follow it directly, so each challan
                                     // record is immediately followed by its own deductee lines.
-                                    Data.Append(PartyName + comma + Environment.NewLine);
-                                    Data.Append(LTD11B(TD.SerialNo, financialyear));
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
+                                    Data.Append(GenerateDetailRecord(TD.SerialNo, financialyear));
 
                                 }
                             }
@@ -824,27 +823,27 @@ namespace RevisedReturn
                         if (mp.taxdepno != VNo)
                         {
                             VNo = mp.taxdepno;
-                            Party_Cnt++;
-                            Data.Append(Party_Cnt.ToString() + comma);
-                            string PartyName = Class_Util.uGetCodedString(35599);
-                            Data.Append(PartyName + comma);
-                            Data.Append(Batch_No + comma);
+                            c55d2e15c59b420199601615a9670e148++;
+                            Data.Append(c55d2e15c59b420199601615a9670e148.ToString() + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            string PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35599);
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            Data.Append(flRowBatch + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                            Data.Append(TD.SerialNo + comma);
-                            int TaxId = FetchThisForTextFile(mp.taxdepno);
+                            Data.Append(TD.SerialNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            int TaxId = f_No_of_Deductees(mp.taxdepno);
 
 
-                            Data.Append(TaxId + comma);
+                            Data.Append(TaxId + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             if (TD.TotalTaxAmt > 0)
                             {
-                                PartyName = Class_Util.uGetCodedString(189);
+                                PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
                             }
                             else
                             {
-                                PartyName = Class_Util.uGetCodedString(25167);
+                                PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167);
                             }
 
-                            Data.Append(PartyName + comma);
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             int IsUpdateF = 0;
                             // update
@@ -853,14 +852,14 @@ namespace RevisedReturn
                             {
                                 if (getRevisedDeducted(TD.SerialNo) > 0)
                                 {
-                                    if (ExistingUpdates(TD.SerialNo))
+                                    if (GetMappedDeductee(TD.SerialNo))
                                     {
-                                        Data.Append(Class_Util.uGetCodedString(41409) + comma);
+                                        Data.Append(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41409) + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         IsUpdateF = 1;
                                     }
                                     else
                                     {
-                                        Data.Append(TD.IsUpdate + comma);
+                                        Data.Append(TD.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         IsUpdateF = TD.IsUpdate;
                                     }
                                 }
@@ -869,20 +868,20 @@ namespace RevisedReturn
 
                                     if (Class_Util.ConvertDouble(financialyear) < 2013)
                                     {
-                                        if (ExistingUpdates(TD.SerialNo))
+                                        if (GetMappedDeductee(TD.SerialNo))
                                         {
-                                            Data.Append(Class_Util.uGetCodedString(41409) + comma);
+                                            Data.Append(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41409) + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             IsUpdateF = 1;
                                         }
                                         else
                                         {
-                                            Data.Append(TD.IsUpdate + comma);
+                                            Data.Append(TD.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             IsUpdateF = TD.IsUpdate;
                                         }
                                     }
                                     else
                                     {
-                                        Data.Append(TD.IsUpdate + comma);
+                                        Data.Append(TD.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         IsUpdateF = TD.IsUpdate;
                                     }
 
@@ -893,38 +892,38 @@ namespace RevisedReturn
                             {
                                 if (Class_Util.ConvertDouble(financialyear) < 2013)
                                 {
-                                    if (ExistingUpdates(TD.SerialNo))
+                                    if (GetMappedDeductee(TD.SerialNo))
                                     {
-                                        Data.Append(Class_Util.uGetCodedString(41409) + comma);
+                                        Data.Append(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41409) + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         IsUpdateF = 1;
                                     }
                                     else
                                     {
-                                        Data.Append(TD.IsUpdate + comma);
+                                        Data.Append(TD.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         IsUpdateF = TD.IsUpdate;
                                     }
                                 }
                                 else
                                 {
-                                    Data.Append(TD.IsUpdate + comma);
+                                    Data.Append(TD.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     IsUpdateF = TD.IsUpdate;
                                 }
 
 
                             }
                             // Original (Updated)
-                            Data.Append(comma);
-                            if (Form_Row.Getfileheader()[0].FlagConsolidated)
+                            Data.Append(cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            if (c3874b8e0a785fea9c178c866d84267f3.Getfileheader()[0].FlagConsolidated)
                             {
-                                Data.Append(comma);
+                                Data.Append(cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
                             else
                             {
-                                Data.Append(comma);
+                                Data.Append(cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
                             // Original Provisional Receipt Number
-                            Data.Append(comma);
-                            if (TD.BookEntry == Class_Util.uGetCodedString(189) || TD.BookEntry == "")
+                            Data.Append(cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            if (TD.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189) || TD.BookEntry == "")
                             {
                                 if (TD.BranchChallanNo.Trim().Length > 0)
                                 {
@@ -934,15 +933,15 @@ namespace RevisedReturn
                                 {
                                     PartyName = "";
                                 }
-                                Data.Append(PartyName + comma);
-                                Data.Append(TD.BranchChallanNo + comma);
+                                Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                Data.Append(TD.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
                             else
                             {
-                                if (Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4161) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4164))
+                                if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164))
                                 {
-                                    Data.Append(comma);
-                                    Data.Append(comma);
+                                    Data.Append(cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    Data.Append(cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
                                 else
                                 {
@@ -950,14 +949,14 @@ namespace RevisedReturn
                                     {
                                         PartyName = TD.LastVoucherNo;
                                     }
-                                    Data.Append(PartyName + comma);
-                                    Data.Append(TD.BranchChallanNo + comma);
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    Data.Append(TD.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
                             }
 
                             int Check_Cert_No = 0;
                             // Original_Certificate_No_of_Tax_Deducted
-                            if (TD.BookEntry == Class_Util.uGetCodedString(189))
+                            if (TD.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189))
                             {
 
                                 PartyName = "";
@@ -969,7 +968,7 @@ namespace RevisedReturn
 
                                 if (Class_Util.ConvertDouble(financialyear) < 2010)
                                 {
-                                    if (Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4161) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4164))
+                                    if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164))
                                     {
                                         if (TD.LastVoucherNo.Trim() == "")
                                         {
@@ -978,14 +977,14 @@ namespace RevisedReturn
                                         }
                                         else
                                         {
-                                            PartyName = uGetNumericOnly(TD.LastVoucherNo, 9);
+                                            PartyName = Right(TD.LastVoucherNo, 9);
                                         }
                                     }
                                     else
                                     {
                                         if (TD.VoucherNo.Trim().Length > 0)
                                         {
-                                            PartyName = uGetNumericOnly(TD.LastVoucherNo, 9);
+                                            PartyName = Right(TD.LastVoucherNo, 9);
                                             Check_Cert_No = Class_Util.ConvertInt(PartyName);
                                         }
                                         else
@@ -997,7 +996,7 @@ namespace RevisedReturn
                                 }
                                 else
                                 {
-                                    if (Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4161) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4164))
+                                    if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164))
                                     {
                                         if (TD.LastVoucherNo.Trim() == "")
                                         {
@@ -1006,7 +1005,7 @@ namespace RevisedReturn
                                         }
                                         else
                                         {
-                                            PartyName = uGetNumericOnly(TD.LastVoucherNo.Trim(), 9);
+                                            PartyName = Right(TD.LastVoucherNo.Trim(), 9);
                                             Check_Cert_No = Class_Util.ConvertInt(PartyName);
                                         }
                                     }
@@ -1014,7 +1013,7 @@ namespace RevisedReturn
                                     {
                                         if (TD.VoucherNo.Trim().Length > 0)
                                         {
-                                            PartyName = uGetNumericOnly(TD.LastVoucherNo, 5);
+                                            PartyName = Right(TD.LastVoucherNo, 5);
                                             Check_Cert_No = Class_Util.ConvertInt(PartyName);
                                         }
                                         else
@@ -1025,10 +1024,10 @@ namespace RevisedReturn
                                     }
                                 }
                             }
-                            Data.Append(PartyName + comma);
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             // Original Challan Counter Reference Number
-                            if (TD.BookEntry == Class_Util.uGetCodedString(25167))
+                            if (TD.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167))
                             {
                                 if (TD.VoucherNo == "")
                                 {
@@ -1038,30 +1037,30 @@ namespace RevisedReturn
                                     }
                                     else
                                     {
-                                        PartyName = uGetNumericOnly(TD.BranchChallanNo, 9);
+                                        PartyName = Right(TD.BranchChallanNo, 9);
                                     }
                                 }
                                 else
                                 {
-                                    if (Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4161) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4164))
+                                    if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164))
                                     {
-                                        PartyName = uGetNumericOnly(TD.BranchChallanNo, 9);
+                                        PartyName = Right(TD.BranchChallanNo, 9);
                                     }
                                     else
                                     {
                                         if (Class_Util.ConvertDouble(financialyear) > 2009)
                                         {
-                                            PartyName = uGetNumericOnly(TD.VoucherNo, 5);
+                                            PartyName = Right(TD.VoucherNo, 5);
                                         }
                                         else
                                         {
                                             if (IsUpdateF == 1)
                                             {
-                                                PartyName = uGetNumericOnly(TD.VoucherNo, 9);
+                                                PartyName = Right(TD.VoucherNo, 9);
                                             }
                                             else
                                             {
-                                                PartyName = uGetNumericOnly(TD.VoucherNo, 5);
+                                                PartyName = Right(TD.VoucherNo, 5);
                                             }
                                         }
                                     }
@@ -1080,52 +1079,52 @@ namespace RevisedReturn
                                 }
                             }
 
-                            Data.Append(PartyName + comma);
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             // updated process level
 
-                            if (Form_Row.FormType == Class_Util.uGetCodedString(182))
+                            if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182))
                             {
-                                if (TD.BookEntry == Class_Util.uGetCodedString(25167))
+                                if (TD.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167))
                                 {
                                     if (Class_Util.ConvertDouble(financialyear) > 2009)
                                     {
                                         if (TD.BranchCode.Trim().Length > 0)
                                         {
-                                            PartyName = uGetNumericOnly(TD.BranchCode, 7);
-                                            Form_Type = uGetNumericOnly(TD.BranchCode, 7);
+                                            PartyName = Right(TD.BranchCode, 7);
+                                            Form_Type = Right(TD.BranchCode, 7);
                                         }
                                     }
                                     else
                                     {
                                         if (TD.BranchCode.Trim().Length > 0)
                                         {
-                                            Form_Type = uGetNumericOnly(TD.BranchCode, 7);
+                                            Form_Type = Right(TD.BranchCode, 7);
                                         }
                                         PartyName = "";
                                     }
 
-                                    Data.Append(PartyName + comma);
-                                    Data.Append(Form_Type + comma);
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    Data.Append(Form_Type + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
                                 else
                                 {
                                     if (TD.BranchChallanNo.Trim().Length > 0)
                                     {
-                                        PartyName = uGetNumericOnly(TD.BranchCode, 7);
-                                        Form_Type = uGetNumericOnly(TD.BranchCode, 7);
+                                        PartyName = Right(TD.BranchCode, 7);
+                                        Form_Type = Right(TD.BranchCode, 7);
                                         // No Original Challan Serial Number
-                                        Data.Append(PartyName + comma);
+                                        Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         // No Original Book identification Number
-                                        Data.Append(Form_Type + comma);
+                                        Data.Append(Form_Type + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
                                     else
                                     {
                                         PartyName = "";
                                         Form_Type = "";
                                         // No Original Challan Serial Number
-                                        Data.Append(PartyName + comma);
+                                        Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         // No Original Book identification Number
-                                        Data.Append(Form_Type + comma);
+                                        Data.Append(Form_Type + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
                                 }
                             }
@@ -1136,22 +1135,22 @@ namespace RevisedReturn
                                 {
                                     if (TD.BranchCode.Trim().Length > 0)
                                     {
-                                        PartyName = uGetNumericOnly(TD.BranchCode, 7);
+                                        PartyName = Right(TD.BranchCode, 7);
                                     }
                                     // No Original Challan Serial Number
-                                    Data.Append(PartyName + comma);
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // No Original Book identification Number
-                                    Data.Append(PartyName + comma);
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
                                 else
                                 {
-                                    if (TD.BookEntry == Class_Util.uGetCodedString(25167))
+                                    if (TD.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167))
                                     {
                                         if (Class_Util.ConvertDouble(financialyear) > 2009)
                                         {
                                             if (TD.BranchCode.Trim().Length > 0)
                                             {
-                                                PartyName = uGetNumericOnly(TD.BranchCode, 7);
+                                                PartyName = Right(TD.BranchCode, 7);
                                             }
                                             else
                                             {
@@ -1168,10 +1167,10 @@ namespace RevisedReturn
                                         PartyName = "";
                                     }
                                 }
-                                if (Form_Row.FormType.Trim().ToUpper() == Class_Util.uGetCodedString(182))
+                                if (c3874b8e0a785fea9c178c866d84267f3.FormType.Trim().ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182))
                                 {
-                                    Data.Append(PartyName + comma);
-                                    if (TD.BookEntry == Class_Util.uGetCodedString(25167))
+                                    Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    if (TD.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167))
                                     {
                                         if (TD.BranchCode.Trim().Length > 0)
                                         {
@@ -1180,29 +1179,29 @@ namespace RevisedReturn
                                             PartyName = TD.BranchCode;
                                         }
                                         // No Original Book identification Number
-                                        Data.Append(PartyName + comma);
+                                        Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
                                     else
                                     {
                                         PartyName = "";
                                         // No Original Book identification Number
-                                        Data.Append(PartyName + comma);
+                                        Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
                                 }
                             }
 
                             // date of payment
-                            PartyName = TD.dateOfPayment.ToString(Class_Util.uGetCodedString(3282)).Replace(Class_Util.uGetCodedString(34778), "");
-                            Data.Append(PartyName + comma);
+                            PartyName = TD.dateOfPayment.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3282)).Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34778), "");
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             // update requires new date of transfer
-                            PartyName = TD.dateOfPayment.ToString(Class_Util.uGetCodedString(3282)).Replace(Class_Util.uGetCodedString(34778), "");
-                            Data.Append(PartyName + comma);
+                            PartyName = TD.dateOfPayment.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3282)).Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34778), "");
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             PartyName = "";
                             // update requires new bsr code
-                            Data.Append(PartyName + comma);
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             // update requires new challan serial number
-                            Data.Append(PartyName + comma);
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             // update requires new tax deposited code
                             // update requires new oltas minor head code
                             if (Class_Util.ConvertDouble(financialyear) > 2012)
@@ -1213,9 +1212,9 @@ namespace RevisedReturn
                             {
                                 if (Class_Util.ConvertDouble(financialyear) > 2009)
                                 {
-                                    if (Form_Row.FormType == Class_Util.uGetCodedString(182))
+                                    if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182))
                                     {
-                                        if (Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4161) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4164) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4167) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4173) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(189) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4179) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4170) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4176))
+                                        if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4167) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4173) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4179) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4170) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4176))
                                         {
                                             if (TD.TaxSection.Trim() != "")
                                             {
@@ -1223,26 +1222,26 @@ namespace RevisedReturn
                                             }
                                             else
                                             {
-                                                PartyName = Class_Util.uGetCodedString(51830);
+                                                PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51830);
                                             }
                                         }
                                         else
                                         {
-                                            PartyName = Class_Util.uGetCodedString(51950);
+                                            PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51950);
                                         }
 
                                     }
-                                    else if (Form_Row.FormType == Class_Util.uGetCodedString(34650))
+                                    else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34650))
                                     {
                                         PartyName = Class_Util.GetSectionText(TD.TaxSectionGrid.Trim());
 
                                     }
-                                    else if (Form_Row.FormType == Class_Util.uGetCodedString(34657))
+                                    else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34657))
                                     {
-                                        PartyName = Class_Util.GetSectionText27(TD.TaxSectionGrid.Trim());
+                                        PartyName = Class_Util.GetSectionGrid27(TD.TaxSectionGrid.Trim());
 
                                     }
-                                    else if (Form_Row.FormType == Class_Util.uGetCodedString(34664))
+                                    else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34664))
                                     {
                                         // This reads the 27EQ grid value from TD, whereas the
                                         // matching branch at 458 reads the text property from
@@ -1255,29 +1254,29 @@ namespace RevisedReturn
                                 {
                                     if (IsUpdateF == 1)
                                     {
-                                        if (Form_Row.FormType == Class_Util.uGetCodedString(182))
+                                        if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182))
                                         {
-                                            if (Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4161) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4164) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4167) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4173) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(189) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4179) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4170) || Form_Row.GetDeductordetails()[0].DeductorType == Class_Util.uGetCodedString(4176))
+                                            if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4167) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4173) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4179) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4170) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4176))
                                             {
-                                                PartyName = Class_Util.uGetCodedString(51830);
+                                                PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51830);
                                             }
                                             else
                                             {
-                                                PartyName = Class_Util.uGetCodedString(51950);
+                                                PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51950);
                                             }
 
                                         }
-                                        else if (Form_Row.FormType == Class_Util.uGetCodedString(34650))
+                                        else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34650))
                                         {
                                             PartyName = Class_Util.GetSectionText(TD.TaxSectionGrid.Trim());
 
                                         }
-                                        else if (Form_Row.FormType == Class_Util.uGetCodedString(34657))
+                                        else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34657))
                                         {
-                                            PartyName = Class_Util.GetSectionText27(TD.TaxSectionGrid.Trim());
+                                            PartyName = Class_Util.GetSectionGrid27(TD.TaxSectionGrid.Trim());
 
                                         }
-                                        else if (Form_Row.FormType == Class_Util.uGetCodedString(34664))
+                                        else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34664))
                                         {
                                             PartyName = Class_Util.GetSectionGrid27EQ(TD.TaxSectionGrid27EQ.Trim());
 
@@ -1289,57 +1288,57 @@ namespace RevisedReturn
 
                             }
 
-                            Data.Append(PartyName + comma);
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                             // amount 5 nos
                             if (IsUpdateF == 1)
                             {
-                                PartyName = TD.RateAmount.ToString(Class_Util.uGetCodedString(35604));
-                                Data.Append(PartyName + comma);
-                                PartyName = TD.SurchargeAmount.ToString(Class_Util.uGetCodedString(35604));
-                                Data.Append(PartyName + comma);
-                                PartyName = TD.CessAmount.ToString(Class_Util.uGetCodedString(35604));
-                                Data.Append(PartyName + comma);
-                                PartyName = TD.InterestAmt.ToString(Class_Util.uGetCodedString(35604));
-                                Data.Append(PartyName + comma);
-                                PartyName = TD.Others.ToString(Class_Util.uGetCodedString(35604));
-                                Data.Append(PartyName + comma);
+                                PartyName = TD.RateAmount.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                PartyName = TD.SurchargeAmount.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                PartyName = TD.CessAmount.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                PartyName = TD.InterestAmt.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                PartyName = TD.Others.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
                             else
                             {
                                 PartyName = "";
-                                Data.Append(PartyName + comma);
-                                Data.Append(PartyName + comma);
-                                Data.Append(PartyName + comma);
-                                Data.Append(PartyName + comma);
-                                Data.Append(PartyName + comma);
+                                Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
 
-                            PartyName = TD.TotalTaxAmt.ToString(Class_Util.uGetCodedString(35604));
-                            Data.Append(PartyName + comma);
-                            PartyName = TD.TotalTaxAmt.ToString(Class_Util.uGetCodedString(35604));
-                            Data.Append(PartyName + comma);
+                            PartyName = TD.TotalTaxAmt.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            PartyName = TD.TotalTaxAmt.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                            PartyName = getDeductedAmt(TD.SerialNo).ToString(Class_Util.uGetCodedString(35604));
-                            Data.Append(PartyName + comma);
-                            PartyName = getSurcharge(TD.SerialNo).ToString(Class_Util.uGetCodedString(35604));
-                            Data.Append(PartyName + comma);
-                            PartyName = getEduCess(TD.SerialNo).ToString(Class_Util.uGetCodedString(35604));
-                            Data.Append(PartyName + comma);
-                            PartyName = getHigherEduCess(TD.SerialNo).ToString(Class_Util.uGetCodedString(35604));
-                            Data.Append(PartyName + comma);
+                            PartyName = gTotalAmountOfTax(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            PartyName = fnGetSURCHARGE(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            PartyName = fnGetlCESS(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            PartyName = fnGetlCESS(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                            PartyName = getRevisedDeducted(TD.SerialNo).ToString(Class_Util.uGetCodedString(35604));
-                            Data.Append(PartyName + comma);
+                            PartyName = getRevisedDeducted(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                            PartyName = TD.IntrestAmountofDeductee.ToString(Class_Util.uGetCodedString(35604));
-                            Data.Append(PartyName + comma);
+                            PartyName = TD.IntrestAmountofDeductee.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             // Unlike 547, this writes the format string itself for every form
                             // type, including 27EQ.
-                            PartyName = Class_Util.uGetCodedString(35604);
-                            Data.Append(PartyName + comma);
+                            PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604);
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             if (Class_Util.ConvertDouble(financialyear) > 2012)
                             {
@@ -1347,11 +1346,11 @@ namespace RevisedReturn
                             }
                             else
                             {
-                                if (Form_Row.FormType == Class_Util.uGetCodedString(182))
+                                if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182))
                                 {
                                     if (Class_Util.ConvertDouble(financialyear) > 2009)
                                     {
-                                        if (TD.BookEntry == Class_Util.uGetCodedString(25167))
+                                        if (TD.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167))
                                         {
                                             PartyName = "";
                                         }
@@ -1361,7 +1360,7 @@ namespace RevisedReturn
                                             {
                                                 if (TD.OthChqno.Trim() == "")
                                                 {
-                                                    PartyName = Class_Util.uGetCodedString(35064);
+                                                    PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35064);
                                                 }
                                                 else
                                                     PartyName = TD.OthChqno;
@@ -1376,7 +1375,7 @@ namespace RevisedReturn
                                         {
                                             if (TD.OthChqno.Trim() == "")
                                             {
-                                                PartyName = Class_Util.uGetCodedString(35064);
+                                                PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35064);
                                             }
                                             else
                                                 PartyName = TD.OthChqno;
@@ -1391,7 +1390,7 @@ namespace RevisedReturn
                                     {
                                         if (TD.OthChqno.Trim() == "")
                                         {
-                                            PartyName = Class_Util.uGetCodedString(35064);
+                                            PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35064);
                                         }
                                         else
                                             PartyName = TD.OthChqno;
@@ -1402,13 +1401,13 @@ namespace RevisedReturn
 
 
                             }
-                            Data.Append(PartyName + comma);
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
-                            Data.Append(TD.BookEntry + comma);
+                            Data.Append(TD.BookEntry + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             PartyName = "";
-                            Data.Append(PartyName + comma);
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                             if (Class_Util.ConvertDouble(financialyear) > 2011)
@@ -1416,20 +1415,20 @@ namespace RevisedReturn
 
                                 if (IsUpdateF == 1)
                                 {
-                                    PartyName = TD.Latefee.ToString(Class_Util.uGetCodedString(35604));
+                                    PartyName = TD.Latefee.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                                 }
                                 else
-                                    PartyName = Class_Util.uGetCodedString(35604);
+                                    PartyName = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604);
 
                             }
                             else
                                 PartyName = "";
 
-                            Data.Append(PartyName + comma);
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             if (Class_Util.ConvertDouble(financialyear) > 2012)
                             {
-                                if (TD.BookEntry == Class_Util.uGetCodedString(25167))
+                                if (TD.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167))
                                 {
                                     PartyName = "";
                                 }
@@ -1449,8 +1448,8 @@ namespace RevisedReturn
 
                             // This closes the record and appends the deductee lines for TD's
                             // serial number.
-                            Data.Append(PartyName + comma + Environment.NewLine);
-                            Data.Append(LTD11B(TD.SerialNo, financialyear));
+                            Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
+                            Data.Append(GenerateDetailRecord(TD.SerialNo, financialyear));
 
                         }
                     }
