@@ -15,7 +15,7 @@ namespace RevisedReturn
         /// field ends with Separator, so each branch must append the same number of fields or the
         /// columns shift.
         /// </summary>
-        private string Return27EQTxtfile(string AY)
+        private string CreateMissedDeductee_Form27EQ(string AY)
         {
             // Declared outside the loops, so a value set for one record stays for the next unless
             // a branch assigns it again.
@@ -32,14 +32,14 @@ namespace RevisedReturn
             // Parties are taken in ascending deposit-number order and those with RemOver equal to
             // 1 are left out. The order matters because lineno only suppresses repeats that are
             // next to each other.
-            foreach (var itemparty in returnData.GetParty().OrderBy(x => x.taxdepno).Where(x => x.RemOver != 1))
+            foreach (var itemparty in c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty().OrderBy(x => x.taxdepno).Where(x => x.RemOver != 1))
             {
                 // Deferred query over all deposits not flagged 9. It is run again by Count() and
                 // by each foreach, so it reflects the data at the time of each enumeration.
-                var allChallans = returnData.GetChalanDetails().OrderBy(y => y.SerialNo).Where(x => x.IsCorrect != 9);
+                var allChallans = c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().OrderBy(y => y.SerialNo).Where(x => x.IsCorrect != 9);
                 // Only the deposits whose sno matches the party's deposit number are used, in
                 // SerialNo order, again excluding IsCorrect 9.
-                foreach (var itemgrid in returnData.GetChalanDetails().OrderBy(y => y.SerialNo).Where(x => x.IsCorrect != 9 && x.sno == itemparty.taxdepno))
+                foreach (var itemgrid in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().OrderBy(y => y.SerialNo).Where(x => x.IsCorrect != 9 && x.taxdepno == itemparty.taxdepno))
                 {
                     // With at least one deposit, the record is built inside a loop over all
                     // deposits. Without any, the else branch builds the same layout directly.
@@ -69,14 +69,14 @@ namespace RevisedReturn
                             // The running record number is shared with other record types in the
                             // file, so it is incremented before it is written and never reset
                             // here.
-                            DetailsRecordNum++;
-                            str.Append(DetailsRecordNum.ToString() + Separator);
-                            str.Append("B" + Separator);
-                            str.Append(BatchNo + Separator);
-                            str.Append(itemgrid.SerialNo + Separator);
+                            c55d2e15c59b420199601615a9670e148++;
+                            str.Append(c55d2e15c59b420199601615a9670e148.ToString() + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append("B" + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append(flRowBatch + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append(itemgrid.SerialNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             // Number of payee lines attached to this deposit. It should agree with
                             // the lines that Get27EQdeducteewiseReport writes after this record.
-                            str.Append(GetDeducteeCount(itemparty.taxdepno) + Separator);
+                            str.Append(fnGetDeducteeCount(itemparty.taxdepno) + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             string fieldValue;
                             // "Y" when the deposit carries any tax, "N" for zero or negative
                             // totals.
@@ -88,7 +88,7 @@ namespace RevisedReturn
                             {
                                 fieldValue = "N";
                             }
-                            str.Append(fieldValue + Separator);
+                            str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             int updateIndicator = 0;
                             // In this loop a revision needs interest, other amounts and the
@@ -99,14 +99,14 @@ namespace RevisedReturn
                                 && Class_Util.ConvertDouble(getRevisedDeducted(itemgrid.SerialNo).ToString()) > 0;
                             if (hasRevision)
                             {
-                                if (IsChallanUpdated(itemgrid.SerialNo))
+                                if (GetMappedDeductee(itemgrid.SerialNo))
                                 {
                                     // Marked "A" only when the revised deduction exceeds the
                                     // deposited tax. Equal amounts fall through to the stored
                                     // IsUpdate value.
                                     if (RevisedTotalDeducted > totaldeducttaxthischallan)
                                     {
-                                        str.Append("A" + Separator);
+                                        str.Append("A" + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         // updateIndicator 1 is what later fields test to decide
                                         // whether to write the amount, section, cheque and
                                         // late-fee values or leave them blank.
@@ -114,47 +114,47 @@ namespace RevisedReturn
                                     }
                                     else
                                     {
-                                        str.Append(itemgrid.IsUpdate + Separator);
+                                        str.Append(itemgrid.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         updateIndicator = itemgrid.IsUpdate;
                                     }
                                 }
                                 else
                                 {
-                                    str.Append(itemgrid.IsUpdate + Separator);
+                                    str.Append(itemgrid.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     updateIndicator = itemgrid.IsUpdate;
                                 }
                             }
                             else if (Class_Util.ConvertDouble(AY) < 2013)
                             {
-                                if (IsChallanUpdated(itemgrid.SerialNo))
+                                if (GetMappedDeductee(itemgrid.SerialNo))
                                 {
-                                    str.Append("A" + Separator);
+                                    str.Append("A" + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     updateIndicator = 1;
                                 }
                                 else
                                 {
-                                    str.Append(itemgrid.IsUpdate + Separator);
+                                    str.Append(itemgrid.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     updateIndicator = itemgrid.IsUpdate;
                                 }
                             }
                             else
                             {
-                                str.Append(itemgrid.IsUpdate + Separator);
+                                str.Append(itemgrid.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 updateIndicator = itemgrid.IsUpdate;
                             }
                             // The next three fields are always written empty. Both arms of the
                             // consolidated-flag test append the same empty field, so the field
                             // count does not depend on that flag.
-                            str.Append("" + Separator);
-                            if (returnHeader.Getfileheader()[0].FlagConsolidated)
+                            str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            if (c3874b8e0a785fea9c178c866d84267f3.Getfileheader()[0].FlagConsolidated)
                             {
-                                str.Append("" + Separator);
+                                str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
                             else
                             {
-                                str.Append("" + Separator);
+                                str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
-                            str.Append("" + Separator);
+                            str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             // A blank BookEntry is treated the same as "Y" here. The branch-side
                             // voucher is written only when a branch challan number exists.
@@ -168,17 +168,17 @@ namespace RevisedReturn
                                 {
                                     fieldValue = "";
                                 }
-                                str.Append(fieldValue + Separator);
-                                str.Append(itemgrid.BranchChallanNo + Separator);
+                                str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                str.Append(itemgrid.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
                             else
                             {
                                 // For the two deductor types read from the string table, both
                                 // branch fields are left empty when BookEntry is not Y or blank.
-                                if (returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4161) || returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4164))
+                                if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164))
                                 {
-                                    str.Append("" + Separator);
-                                    str.Append("" + Separator);
+                                    str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
                                 else
                                 {
@@ -189,8 +189,8 @@ namespace RevisedReturn
                                     {
                                         fieldValue = itemgrid.LastVoucherNo;
                                     }
-                                    str.Append(fieldValue + Separator);
-                                    str.Append(itemgrid.BranchChallanNo + Separator);
+                                    str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    str.Append(itemgrid.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
                             }
 
@@ -209,7 +209,7 @@ namespace RevisedReturn
                                 // deductor types use 9 in both periods.
                                 if (Class_Util.ConvertDouble(AY) < 2010)
                                 {
-                                    if (returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4161) || returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4164))
+                                    if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164))
                                     {
                                         // A blank voucher is written as empty text. ConvertInt
                                         // then yields the value it gives for empty input.
@@ -223,14 +223,14 @@ namespace RevisedReturn
                                             // In this pre-2010 path for the listed deductor types,
                                             // valcheque is not set, so it stays 0 for the later
                                             // test.
-                                            fieldValue = PadNumber(itemgrid.LastVoucherNo, 9);
+                                            fieldValue = Right(itemgrid.LastVoucherNo, 9);
                                         }
                                     }
                                     else
                                     {
                                         if (itemgrid.VoucherNo.Trim().Length > 0)
                                         {
-                                            fieldValue = PadNumber(itemgrid.LastVoucherNo, 9);
+                                            fieldValue = Right(itemgrid.LastVoucherNo, 9);
                                             valcheque = Class_Util.ConvertInt(fieldValue);
                                         }
                                         else
@@ -244,7 +244,7 @@ namespace RevisedReturn
                                 }
                                 else
                                 {
-                                    if (returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4161) || returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4164))
+                                    if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164))
                                     {
                                         if (itemgrid.LastVoucherNo.Trim() == "")
                                         {
@@ -253,7 +253,7 @@ namespace RevisedReturn
                                         }
                                         else
                                         {
-                                            fieldValue = PadNumber(itemgrid.LastVoucherNo.Trim(), 9);
+                                            fieldValue = Right(itemgrid.LastVoucherNo.Trim(), 9);
                                             valcheque = Class_Util.ConvertInt(fieldValue);
                                         }
                                     }
@@ -261,7 +261,7 @@ namespace RevisedReturn
                                     {
                                         if (itemgrid.VoucherNo.Trim().Length > 0)
                                         {
-                                            fieldValue = PadNumber(itemgrid.LastVoucherNo, 5);
+                                            fieldValue = Right(itemgrid.LastVoucherNo, 5);
                                             valcheque = Class_Util.ConvertInt(fieldValue);
                                         }
                                         else
@@ -272,7 +272,7 @@ namespace RevisedReturn
                                     }
                                 }
                             }
-                            str.Append(fieldValue + Separator);
+                            str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             // For BookEntry "N", the width follows the deductor type and year: 9
                             // for the listed types, 5 from 2010 on, and before 2010 9 only when
@@ -289,26 +289,26 @@ namespace RevisedReturn
                                     }
                                     else
                                     {
-                                        fieldValue = PadNumber(itemgrid.BranchChallanNo, 9);
+                                        fieldValue = Right(itemgrid.BranchChallanNo, 9);
                                     }
                                 }
                                 else
                                 {
-                                    if (returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4161) || returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4164))
+                                    if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164))
                                     {
-                                        fieldValue = PadNumber(itemgrid.BranchChallanNo, 9);
+                                        fieldValue = Right(itemgrid.BranchChallanNo, 9);
                                     }
                                     else if (Class_Util.ConvertDouble(AY) > 2009)
                                     {
-                                        fieldValue = PadNumber(itemgrid.VoucherNo, 5);
+                                        fieldValue = Right(itemgrid.VoucherNo, 5);
                                     }
                                     else if (updateIndicator == 1)
                                     {
-                                        fieldValue = PadNumber(itemgrid.VoucherNo, 9);
+                                        fieldValue = Right(itemgrid.VoucherNo, 9);
                                     }
                                     else
                                     {
-                                        fieldValue = PadNumber(itemgrid.VoucherNo, 5);
+                                        fieldValue = Right(itemgrid.VoucherNo, 5);
                                     }
                                 }
                             }
@@ -325,11 +325,11 @@ namespace RevisedReturn
                                     fieldValue = "";
                                 }
                             }
-                            str.Append(fieldValue + Separator);
+                            str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             // For this exact form type two branch-code fields are written. The
                             // remaining form types go to the else branch.
-                            if (returnHeader.FormType == "27EQ")
+                            if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27EQ")
                             {
                                 if (itemgrid.BookEntry == "N")
                                 {
@@ -342,20 +342,20 @@ namespace RevisedReturn
                                         // keep their earlier values.
                                         if (itemgrid.BranchCode.Trim().Length > 0)
                                         {
-                                            fieldValue = PadNumber(itemgrid.BranchCode, 7);
-                                            Password = PadNumber(itemgrid.BranchCode, 7);
+                                            fieldValue = Right(itemgrid.BranchCode, 7);
+                                            Password = Right(itemgrid.BranchCode, 7);
                                         }
                                     }
                                     else
                                     {
                                         if (itemgrid.BranchCode.Trim().Length > 0)
                                         {
-                                            Password = PadNumber(itemgrid.BranchCode, 7);
+                                            Password = Right(itemgrid.BranchCode, 7);
                                         }
                                         fieldValue = "";
                                     }
-                                    str.Append(fieldValue + Separator);
-                                    str.Append(Password + Separator);
+                                    str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    str.Append(Password + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
                                 else
                                 {
@@ -364,17 +364,17 @@ namespace RevisedReturn
                                     // Password is cleared.
                                     if (itemgrid.BranchChallanNo.Trim().Length > 0)
                                     {
-                                        fieldValue = PadNumber(itemgrid.BranchCode, 7);
-                                        Password = PadNumber(itemgrid.BranchCode, 7);
-                                        str.Append(fieldValue + Separator);
-                                        str.Append(Password + Separator);
+                                        fieldValue = Right(itemgrid.BranchCode, 7);
+                                        Password = Right(itemgrid.BranchCode, 7);
+                                        str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        str.Append(Password + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
                                     else
                                     {
                                         fieldValue = "";
                                         Password = "";
-                                        str.Append(fieldValue + Separator);
-                                        str.Append(Password + Separator);
+                                        str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        str.Append(Password + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
                                 }
                             }
@@ -387,16 +387,16 @@ namespace RevisedReturn
                                 {
                                     if (itemgrid.BranchCode.Trim().Length > 0)
                                     {
-                                        fieldValue = PadNumber(itemgrid.BranchCode, 7);
+                                        fieldValue = Right(itemgrid.BranchCode, 7);
                                     }
-                                    str.Append(fieldValue + Separator);
-                                    str.Append(fieldValue + Separator);
+                                    str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
                                 else
                                 {
                                     if (itemgrid.BookEntry == "N" && Class_Util.ConvertDouble(AY) > 2009 && itemgrid.BranchCode.Trim().Length > 0)
                                     {
-                                        fieldValue = PadNumber(itemgrid.BranchCode, 7);
+                                        fieldValue = Right(itemgrid.BranchCode, 7);
                                     }
                                     else
                                     {
@@ -406,32 +406,32 @@ namespace RevisedReturn
                                 // This check compares the trimmed, upper-cased form type, so a
                                 // value that differs from "27EQ" only in case or spaces reaches
                                 // here.
-                                if (returnHeader.FormType.Trim().ToUpper() == "27EQ")
+                                if (c3874b8e0a785fea9c178c866d84267f3.FormType.Trim().ToUpper() == "27EQ")
                                 {
-                                    str.Append(fieldValue + Separator);
+                                    str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     if (itemgrid.BookEntry == "N")
                                     {
                                         if (itemgrid.BranchCode.Trim().Length > 0)
                                         {
-                                            fieldValue = PadNumber(itemgrid.BranchCode, 7);
+                                            fieldValue = Right(itemgrid.BranchCode, 7);
                                         }
-                                        str.Append(fieldValue + Separator);
+                                        str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
                                     else
                                     {
                                         fieldValue = "";
-                                        str.Append(fieldValue + Separator);
+                                        str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
                                 }
                             }
 
                             // The payment date is written twice in day-month-year order. Example:
                             // 5 March 2011 becomes "05032011" before the replacement.
-                            str.Append(itemgrid.dateOfPayment.ToString("ddMMyyyy").Replace(StringTable.Get(34778), "") + Separator);
-                            str.Append(itemgrid.dateOfPayment.ToString("ddMMyyyy").Replace(StringTable.Get(34778), "") + Separator);
+                            str.Append(itemgrid.dateOfPayment.ToString("ddMMyyyy").Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34778), "") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append(itemgrid.dateOfPayment.ToString("ddMMyyyy").Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34778), "") + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             // Two fields that are always empty.
-                            str.Append("" + Separator);
-                            str.Append("" + Separator);
+                            str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             // Section field: empty from 2013. From 2010 to 2012 it is always
                             // filled. Before 2010 it is filled only for records marked "A".
@@ -441,61 +441,61 @@ namespace RevisedReturn
                             }
                             else if (Class_Util.ConvertDouble(AY) > 2009)
                             {
-                                if (returnHeader.FormType == "27EQ")
+                                if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27EQ")
                                 {
-                                    string deductorType = returnHeader.GetDeductordetails()[0].DeductorType;
+                                    string deductorType = c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType;
                                     // These deductor types, including the literal "Y", share one
                                     // section value. Any other deductor type gets the second
                                     // value.
-                                    if (deductorType == StringTable.Get(4161) || deductorType == StringTable.Get(4164) || deductorType == StringTable.Get(4167) || deductorType == StringTable.Get(4173) || deductorType == "Y" || deductorType == StringTable.Get(4179) || deductorType == StringTable.Get(4170) || deductorType == StringTable.Get(4176))
+                                    if (deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164) || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4167) || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4173) || deductorType == "Y" || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4179) || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4170) || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4176))
                                     {
-                                        fieldValue = StringTable.Get(51830);
+                                        fieldValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51830);
                                     }
                                     else
                                     {
-                                        fieldValue = StringTable.Get(51950);
+                                        fieldValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51950);
                                     }
                                 }
-                                else if (returnHeader.FormType == StringTable.Get(34650))
+                                else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34650))
                                 {
                                     fieldValue = Class_Util.GetSectionText(itemgrid.TaxSectionGrid.Trim());
                                 }
-                                else if (returnHeader.FormType == StringTable.Get(34657))
+                                else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34657))
                                 {
-                                    fieldValue = Class_Util.GetSectionText27(itemgrid.TaxSectionGrid.Trim());
+                                    fieldValue = Class_Util.GetSectionGrid27(itemgrid.TaxSectionGrid.Trim());
                                 }
-                                else if (returnHeader.FormType == StringTable.Get(34664))
+                                else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34664))
                                 {
                                     // These section lookups read from the deposit in the inner
                                     // loop, not from the deposit being written.
-                                    fieldValue = Class_Util.GetSectionText27EQ(itemchallan.TaxSectionText27EQ.Trim());
+                                    fieldValue = Class_Util.GetSectionGrid27EQ(itemchallan.TaxSectionText27EQ.Trim());
                                 }
                             }
                             else
                             {
                                 if (updateIndicator == 1)
                                 {
-                                    if (returnHeader.FormType == "27EQ")
+                                    if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27EQ")
                                     {
-                                        string deductorType = returnHeader.GetDeductordetails()[0].DeductorType;
-                                        if (deductorType == StringTable.Get(4161) || deductorType == StringTable.Get(4164) || deductorType == StringTable.Get(4167) || deductorType == StringTable.Get(4173) || deductorType == "Y" || deductorType == StringTable.Get(4179) || deductorType == StringTable.Get(4170) || deductorType == StringTable.Get(4176))
+                                        string deductorType = c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType;
+                                        if (deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164) || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4167) || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4173) || deductorType == "Y" || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4179) || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4170) || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4176))
                                         {
-                                            fieldValue = StringTable.Get(51830);
+                                            fieldValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51830);
                                         }
                                         else
                                         {
-                                            fieldValue = StringTable.Get(51950);
+                                            fieldValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51950);
                                         }
                                     }
-                                    else if (returnHeader.FormType == StringTable.Get(34650))
+                                    else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34650))
                                     {
                                         fieldValue = Class_Util.GetSectionText(itemgrid.TaxSectionGrid.Trim());
                                     }
-                                    else if (returnHeader.FormType == StringTable.Get(34657))
+                                    else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34657))
                                     {
-                                        fieldValue = Class_Util.GetSectionText27(itemgrid.TaxSectionGrid.Trim());
+                                        fieldValue = Class_Util.GetSectionGrid27(itemgrid.TaxSectionGrid.Trim());
                                     }
-                                    else if (returnHeader.FormType == StringTable.Get(34664))
+                                    else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34664))
                                     {
                                         fieldValue = Class_Util.GetSectionGrid27EQ(itemchallan.TaxSectionGrid27EQ.Trim());
                                     }
@@ -505,7 +505,7 @@ namespace RevisedReturn
                                     fieldValue = "";
                                 }
                             }
-                            str.Append(fieldValue + Separator);
+                            str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             // The five component amounts are written only for records marked "A".
                             // Otherwise five empty fields keep the column count.
@@ -513,31 +513,31 @@ namespace RevisedReturn
                             {
                                 // The custom format has no zero before the point. For example
                                 // 1234.5 gives "1234.50" and 0 gives ".00".
-                                str.Append(itemgrid.RateAmount.ToString("####################.00") + Separator);
-                                str.Append(itemgrid.SurchargeAmount.ToString("####################.00") + Separator);
-                                str.Append(itemgrid.CessAmount.ToString("####################.00") + Separator);
-                                str.Append(itemgrid.InterestAmt.ToString("####################.00") + Separator);
-                                str.Append(itemgrid.OtherAmtthisChallan.ToString("####################.00") + Separator);
+                                str.Append(itemgrid.RateAmount.ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                str.Append(itemgrid.SurchargeAmount.ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                str.Append(itemgrid.CessAmount.ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                str.Append(itemgrid.InterestAmt.ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                str.Append(itemgrid.OtherAmtthisChallan.ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
                             else
                             {
-                                str.Append("" + Separator);
-                                str.Append("" + Separator);
-                                str.Append("" + Separator);
-                                str.Append("" + Separator);
-                                str.Append("" + Separator);
+                                str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
                             // The total tax is written twice. The following fields are per-deposit
                             // sums over the payee lines, looked up by SerialNo.
-                            str.Append(itemgrid.TotalTaxAmt.ToString("####################.00") + Separator);
-                            str.Append(itemgrid.TotalTaxAmt.ToString("####################.00") + Separator);
-                            str.Append(GetDeducteeDeposited(itemgrid.SerialNo).ToString("####################.00") + Separator);
-                            str.Append(GetDeducteeIncomeTax(itemgrid.SerialNo).ToString("####################.00") + Separator);
-                            str.Append(GetDeducteeSurcharge(itemgrid.SerialNo).ToString("####################.00") + Separator);
-                            str.Append(GetDeducteeCess(itemgrid.SerialNo).ToString("####################.00") + Separator);
-                            str.Append(getRevisedDeducted(itemgrid.SerialNo).ToString("####################.00") + Separator);
-                            str.Append(itemgrid.IntrestAmountofDeductee.ToString("####################.00") + Separator);
-                            str.Append(itemgrid.OtherAmountofDeductee.ToString("####################.00") + Separator);
+                            str.Append(itemgrid.TotalTaxAmt.ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append(itemgrid.TotalTaxAmt.ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append(gTotalAmountOfTax(itemgrid.SerialNo).ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append(gCalculateInt(itemgrid.SerialNo).ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append(fnGetSURCHARGE(itemgrid.SerialNo).ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append(fnGetlCESS(itemgrid.SerialNo).ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append(getRevisedDeducted(itemgrid.SerialNo).ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append(itemgrid.IntrestAmountofDeductee.ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append(itemgrid.OtherAmountofDeductee.ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             // Cheque field: empty from 2013, and empty for this form type's "N"
                             // book entries from 2010. Otherwise it is filled only for "A" records
@@ -546,7 +546,7 @@ namespace RevisedReturn
                             {
                                 fieldValue = "";
                             }
-                            else if (returnHeader.FormType == "27EQ" && Class_Util.ConvertDouble(AY) > 2009 && itemgrid.BookEntry == "N")
+                            else if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27EQ" && Class_Util.ConvertDouble(AY) > 2009 && itemgrid.BookEntry == "N")
                             {
                                 fieldValue = "";
                             }
@@ -567,12 +567,12 @@ namespace RevisedReturn
                             {
                                 fieldValue = "";
                             }
-                            str.Append(fieldValue + Separator);
+                            str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             // The book-entry flag is written as stored. It is followed by one
                             // empty field.
-                            str.Append(itemgrid.BookEntry + Separator);
-                            str.Append("" + Separator);
+                            str.Append(itemgrid.BookEntry + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             // Late fee: formatted for "A" records from 2012, "0" for other records
                             // from 2012, and empty before 2012.
@@ -591,7 +591,7 @@ namespace RevisedReturn
                             {
                                 fieldValue = "";
                             }
-                            str.Append(fieldValue + Separator);
+                            str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             // Minor head appears only from 2013, only for "A" records, and never
                             // for "N" book entries.
@@ -616,11 +616,11 @@ namespace RevisedReturn
                             }
                             // The record ends with a separator after its last field, then a
                             // newline.
-                            str.Append(fieldValue + Separator + Environment.NewLine);
+                            str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
 
                             // The payee lines follow directly after their deposit record, so the
                             // file keeps each deposit grouped with its payees.
-                            str.Append(Get27EQdeducteewiseReport(itemgrid.SerialNo, AY));
+                            str.Append(GenerateDetailRecord(itemgrid.SerialNo, AY));
                         }
                     }
                     else
@@ -634,12 +634,12 @@ namespace RevisedReturn
                         lineno = itemparty.taxdepno;
                         RevisedTotalDeducted = getRevisedDeducted(lineno);
                         totaldeducttaxthischallan = Convert.ToDouble(itemgrid.RateAmount) + Convert.ToDouble(itemgrid.SurchargeAmount) + Convert.ToDouble(itemgrid.CessAmount);
-                        DetailsRecordNum++;
-                        str.Append(DetailsRecordNum.ToString() + Separator);
-                        str.Append("B" + Separator);
-                        str.Append(BatchNo + Separator);
-                        str.Append(itemgrid.SerialNo + Separator);
-                        str.Append(GetDeducteeCount(itemparty.taxdepno) + Separator);
+                        c55d2e15c59b420199601615a9670e148++;
+                        str.Append(c55d2e15c59b420199601615a9670e148.ToString() + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        str.Append("B" + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        str.Append(flRowBatch + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        str.Append(itemgrid.SerialNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        str.Append(fnGetDeducteeCount(itemparty.taxdepno) + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         string fieldValue;
                         if (itemgrid.TotalTaxAmt > 0)
                         {
@@ -649,7 +649,7 @@ namespace RevisedReturn
                         {
                             fieldValue = "N";
                         }
-                        str.Append(fieldValue + Separator);
+                        str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                         int updateIndicator = 0;
                         // In this branch interest or other amounts above zero qualify, together
@@ -659,53 +659,53 @@ namespace RevisedReturn
                             && Class_Util.ConvertDouble(getRevisedDeducted(itemgrid.SerialNo).ToString()) > 0;
                         if (hasRevision)
                         {
-                            if (IsChallanUpdated(itemgrid.SerialNo))
+                            if (GetMappedDeductee(itemgrid.SerialNo))
                             {
                                 if (RevisedTotalDeducted > totaldeducttaxthischallan)
                                 {
-                                    str.Append("A" + Separator);
+                                    str.Append("A" + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     updateIndicator = 1;
                                 }
                                 else
                                 {
-                                    str.Append(itemgrid.IsUpdate + Separator);
+                                    str.Append(itemgrid.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     updateIndicator = itemgrid.IsUpdate;
                                 }
                             }
                             else
                             {
-                                str.Append(itemgrid.IsUpdate + Separator);
+                                str.Append(itemgrid.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 updateIndicator = itemgrid.IsUpdate;
                             }
                         }
                         else if (Class_Util.ConvertDouble(AY) < 2013)
                         {
-                            if (IsChallanUpdated(itemgrid.SerialNo))
+                            if (GetMappedDeductee(itemgrid.SerialNo))
                             {
-                                str.Append("A" + Separator);
+                                str.Append("A" + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 updateIndicator = 1;
                             }
                             else
                             {
-                                str.Append(itemgrid.IsUpdate + Separator);
+                                str.Append(itemgrid.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 updateIndicator = itemgrid.IsUpdate;
                             }
                         }
                         else
                         {
-                            str.Append(itemgrid.IsUpdate + Separator);
+                            str.Append(itemgrid.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             updateIndicator = itemgrid.IsUpdate;
                         }
-                        str.Append("" + Separator);
-                        if (returnHeader.Getfileheader()[0].FlagConsolidated)
+                        str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        if (c3874b8e0a785fea9c178c866d84267f3.Getfileheader()[0].FlagConsolidated)
                         {
-                            str.Append("" + Separator);
+                            str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         }
                         else
                         {
-                            str.Append("" + Separator);
+                            str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         }
-                        str.Append("" + Separator);
+                        str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                         if (itemgrid.BookEntry == "Y" || itemgrid.BookEntry == "")
                         {
@@ -717,15 +717,15 @@ namespace RevisedReturn
                             {
                                 fieldValue = "";
                             }
-                            str.Append(fieldValue + Separator);
-                            str.Append(itemgrid.BranchChallanNo + Separator);
+                            str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append(itemgrid.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         }
                         else
                         {
-                            if (returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4161) || returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4164))
+                            if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164))
                             {
-                                str.Append("" + Separator);
-                                str.Append("" + Separator);
+                                str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
                             else
                             {
@@ -733,8 +733,8 @@ namespace RevisedReturn
                                 {
                                     fieldValue = itemgrid.LastVoucherNo;
                                 }
-                                str.Append(fieldValue + Separator);
-                                str.Append(itemgrid.BranchChallanNo + Separator);
+                                str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                str.Append(itemgrid.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
                         }
 
@@ -748,7 +748,7 @@ namespace RevisedReturn
                         {
                             if (Class_Util.ConvertDouble(AY) < 2010)
                             {
-                                if (returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4161) || returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4164))
+                                if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164))
                                 {
                                     if (itemgrid.LastVoucherNo.Trim() == "")
                                     {
@@ -757,14 +757,14 @@ namespace RevisedReturn
                                     }
                                     else
                                     {
-                                        fieldValue = PadNumber(itemgrid.LastVoucherNo, 9);
+                                        fieldValue = Right(itemgrid.LastVoucherNo, 9);
                                     }
                                 }
                                 else
                                 {
                                     if (itemgrid.VoucherNo.Trim().Length > 0)
                                     {
-                                        fieldValue = PadNumber(itemgrid.LastVoucherNo, 9);
+                                        fieldValue = Right(itemgrid.LastVoucherNo, 9);
                                         valcheque = Class_Util.ConvertInt(fieldValue);
                                     }
                                     else
@@ -776,7 +776,7 @@ namespace RevisedReturn
                             }
                             else
                             {
-                                if (returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4161) || returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4164))
+                                if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164))
                                 {
                                     if (itemgrid.LastVoucherNo.Trim() == "")
                                     {
@@ -785,7 +785,7 @@ namespace RevisedReturn
                                     }
                                     else
                                     {
-                                        fieldValue = PadNumber(itemgrid.LastVoucherNo.Trim(), 9);
+                                        fieldValue = Right(itemgrid.LastVoucherNo.Trim(), 9);
                                         valcheque = Class_Util.ConvertInt(fieldValue);
                                     }
                                 }
@@ -793,7 +793,7 @@ namespace RevisedReturn
                                 {
                                     if (itemgrid.VoucherNo.Trim().Length > 0)
                                     {
-                                        fieldValue = PadNumber(itemgrid.LastVoucherNo, 5);
+                                        fieldValue = Right(itemgrid.LastVoucherNo, 5);
                                         valcheque = Class_Util.ConvertInt(fieldValue);
                                     }
                                     else
@@ -804,7 +804,7 @@ namespace RevisedReturn
                                 }
                             }
                         }
-                        str.Append(fieldValue + Separator);
+                        str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                         if (itemgrid.BookEntry == "N")
                         {
@@ -816,26 +816,26 @@ namespace RevisedReturn
                                 }
                                 else
                                 {
-                                    fieldValue = PadNumber(itemgrid.BranchChallanNo, 9);
+                                    fieldValue = Right(itemgrid.BranchChallanNo, 9);
                                 }
                             }
                             else
                             {
-                                if (returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4161) || returnHeader.GetDeductordetails()[0].DeductorType == StringTable.Get(4164))
+                                if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164))
                                 {
-                                    fieldValue = PadNumber(itemgrid.BranchChallanNo, 9);
+                                    fieldValue = Right(itemgrid.BranchChallanNo, 9);
                                 }
                                 else if (Class_Util.ConvertDouble(AY) > 2009)
                                 {
-                                    fieldValue = PadNumber(itemgrid.VoucherNo, 5);
+                                    fieldValue = Right(itemgrid.VoucherNo, 5);
                                 }
                                 else if (updateIndicator == 1)
                                 {
-                                    fieldValue = PadNumber(itemgrid.VoucherNo, 9);
+                                    fieldValue = Right(itemgrid.VoucherNo, 9);
                                 }
                                 else
                                 {
-                                    fieldValue = PadNumber(itemgrid.VoucherNo, 5);
+                                    fieldValue = Right(itemgrid.VoucherNo, 5);
                                 }
                             }
                         }
@@ -850,9 +850,9 @@ namespace RevisedReturn
                                 fieldValue = "";
                             }
                         }
-                        str.Append(fieldValue + Separator);
+                        str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                        if (returnHeader.FormType == "27EQ")
+                        if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27EQ")
                         {
                             if (itemgrid.BookEntry == "N")
                             {
@@ -860,36 +860,36 @@ namespace RevisedReturn
                                 {
                                     if (itemgrid.BranchCode.Trim().Length > 0)
                                     {
-                                        fieldValue = PadNumber(itemgrid.BranchCode, 7);
-                                        Password = PadNumber(itemgrid.BranchCode, 7);
+                                        fieldValue = Right(itemgrid.BranchCode, 7);
+                                        Password = Right(itemgrid.BranchCode, 7);
                                     }
                                 }
                                 else
                                 {
                                     if (itemgrid.BranchCode.Trim().Length > 0)
                                     {
-                                        Password = PadNumber(itemgrid.BranchCode, 7);
+                                        Password = Right(itemgrid.BranchCode, 7);
                                     }
                                     fieldValue = "";
                                 }
-                                str.Append(fieldValue + Separator);
-                                str.Append(Password + Separator);
+                                str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                str.Append(Password + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
                             else
                             {
                                 if (itemgrid.BranchChallanNo.Trim().Length > 0)
                                 {
-                                    fieldValue = PadNumber(itemgrid.BranchCode, 7);
-                                    Password = PadNumber(itemgrid.BranchCode, 7);
-                                    str.Append(fieldValue + Separator);
-                                    str.Append(Password + Separator);
+                                    fieldValue = Right(itemgrid.BranchCode, 7);
+                                    Password = Right(itemgrid.BranchCode, 7);
+                                    str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    str.Append(Password + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
                                 else
                                 {
                                     fieldValue = "";
                                     Password = "";
-                                    str.Append(fieldValue + Separator);
-                                    str.Append(Password + Separator);
+                                    str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    str.Append(Password + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
                             }
                         }
@@ -899,16 +899,16 @@ namespace RevisedReturn
                             {
                                 if (itemgrid.BranchCode.Trim().Length > 0)
                                 {
-                                    fieldValue = PadNumber(itemgrid.BranchCode, 7);
+                                    fieldValue = Right(itemgrid.BranchCode, 7);
                                 }
-                                str.Append(fieldValue + Separator);
-                                str.Append(fieldValue + Separator);
+                                str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
                             else
                             {
                                 if (itemgrid.BookEntry == "N" && Class_Util.ConvertDouble(AY) > 2009 && itemgrid.BranchCode.Trim().Length > 0)
                                 {
-                                    fieldValue = PadNumber(itemgrid.BranchCode, 7);
+                                    fieldValue = Right(itemgrid.BranchCode, 7);
                                 }
                                 else
                                 {
@@ -918,9 +918,9 @@ namespace RevisedReturn
                             // This branch also appends fields for form types other than "27EQ"
                             // that have no branch challan number, unlike the matching code in the
                             // inner loop.
-                            if (returnHeader.FormType.Trim().ToUpper() == "27EQ")
+                            if (c3874b8e0a785fea9c178c866d84267f3.FormType.Trim().ToUpper() == "27EQ")
                             {
-                                str.Append(fieldValue + Separator);
+                                str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 if (itemgrid.BookEntry == "N")
                                 {
                                     if (itemgrid.BranchCode.Trim().Length > 0)
@@ -929,37 +929,37 @@ namespace RevisedReturn
                                         // the padded value used elsewhere.
                                         fieldValue = itemgrid.BranchCode;
                                     }
-                                    str.Append(fieldValue + Separator);
+                                    str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
                                 else
                                 {
                                     fieldValue = "";
-                                    str.Append(fieldValue + Separator);
+                                    str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
                             }
                             else if (!(itemgrid.BranchChallanNo.Trim().Length > 0))
                             {
-                                str.Append(fieldValue + Separator);
+                                str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 if (itemgrid.BookEntry == "N")
                                 {
                                     if (itemgrid.BranchCode.Trim().Length > 0)
                                     {
-                                        fieldValue = PadNumber(itemgrid.BranchCode, 7);
+                                        fieldValue = Right(itemgrid.BranchCode, 7);
                                     }
-                                    str.Append(fieldValue + Separator);
+                                    str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
                                 else
                                 {
                                     fieldValue = "";
-                                    str.Append(fieldValue + Separator);
+                                    str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
                             }
                         }
 
-                        str.Append(itemgrid.dateOfPayment.ToString("ddMMyyyy").Replace(StringTable.Get(34778), "") + Separator);
-                        str.Append(itemgrid.dateOfPayment.ToString("ddMMyyyy").Replace(StringTable.Get(34778), "") + Separator);
-                        str.Append("" + Separator);
-                        str.Append("" + Separator);
+                        str.Append(itemgrid.dateOfPayment.ToString("ddMMyyyy").Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34778), "") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        str.Append(itemgrid.dateOfPayment.ToString("ddMMyyyy").Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34778), "") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                         if (Class_Util.ConvertDouble(AY) > 2012)
                         {
@@ -967,27 +967,27 @@ namespace RevisedReturn
                         }
                         else if (Class_Util.ConvertDouble(AY) > 2009)
                         {
-                            if (returnHeader.FormType == "27EQ")
+                            if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27EQ")
                             {
-                                string deductorType = returnHeader.GetDeductordetails()[0].DeductorType;
-                                if (deductorType == StringTable.Get(4161) || deductorType == StringTable.Get(4164) || deductorType == StringTable.Get(4167) || deductorType == StringTable.Get(4173) || deductorType == "Y" || deductorType == StringTable.Get(4179) || deductorType == StringTable.Get(4170) || deductorType == StringTable.Get(4176))
+                                string deductorType = c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType;
+                                if (deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164) || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4167) || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4173) || deductorType == "Y" || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4179) || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4170) || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4176))
                                 {
-                                    fieldValue = StringTable.Get(51830);
+                                    fieldValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51830);
                                 }
                                 else
                                 {
-                                    fieldValue = StringTable.Get(51950);
+                                    fieldValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51950);
                                 }
                             }
-                            else if (returnHeader.FormType == StringTable.Get(34650))
+                            else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34650))
                             {
                                 fieldValue = Class_Util.GetSectionText(itemgrid.TaxSectionGrid.Trim());
                             }
-                            else if (returnHeader.FormType == StringTable.Get(34657))
+                            else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34657))
                             {
-                                fieldValue = Class_Util.GetSectionText27(itemgrid.TaxSectionGrid.Trim());
+                                fieldValue = Class_Util.GetSectionGrid27(itemgrid.TaxSectionGrid.Trim());
                             }
-                            else if (returnHeader.FormType == StringTable.Get(34664))
+                            else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34664))
                             {
                                 // Here the section is read from the deposit being written.
                                 fieldValue = Class_Util.GetSectionGrid27EQ(itemgrid.TaxSectionGrid27EQ.Trim());
@@ -997,27 +997,27 @@ namespace RevisedReturn
                         {
                             if (updateIndicator == 1)
                             {
-                                if (returnHeader.FormType == "27EQ")
+                                if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27EQ")
                                 {
-                                    string deductorType = returnHeader.GetDeductordetails()[0].DeductorType;
-                                    if (deductorType == StringTable.Get(4161) || deductorType == StringTable.Get(4164) || deductorType == StringTable.Get(4167) || deductorType == StringTable.Get(4173) || deductorType == "Y" || deductorType == StringTable.Get(4179) || deductorType == StringTable.Get(4170) || deductorType == StringTable.Get(4176))
+                                    string deductorType = c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType;
+                                    if (deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164) || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4167) || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4173) || deductorType == "Y" || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4179) || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4170) || deductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4176))
                                     {
-                                        fieldValue = StringTable.Get(51830);
+                                        fieldValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51830);
                                     }
                                     else
                                     {
-                                        fieldValue = StringTable.Get(51950);
+                                        fieldValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51950);
                                     }
                                 }
-                                else if (returnHeader.FormType == StringTable.Get(34650))
+                                else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34650))
                                 {
                                     fieldValue = Class_Util.GetSectionText(itemgrid.TaxSectionGrid.Trim());
                                 }
-                                else if (returnHeader.FormType == StringTable.Get(34657))
+                                else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34657))
                                 {
-                                    fieldValue = Class_Util.GetSectionText27(itemgrid.TaxSectionGrid.Trim());
+                                    fieldValue = Class_Util.GetSectionGrid27(itemgrid.TaxSectionGrid.Trim());
                                 }
-                                else if (returnHeader.FormType == StringTable.Get(34664))
+                                else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34664))
                                 {
                                     fieldValue = Class_Util.GetSectionGrid27EQ(itemgrid.TaxSectionGrid27EQ.Trim());
                                 }
@@ -1027,40 +1027,40 @@ namespace RevisedReturn
                                 fieldValue = "";
                             }
                         }
-                        str.Append(fieldValue + Separator);
+                        str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                         if (updateIndicator == 1)
                         {
-                            str.Append(itemgrid.RateAmount.ToString("####################.00") + Separator);
-                            str.Append(itemgrid.SurchargeAmount.ToString("####################.00") + Separator);
-                            str.Append(itemgrid.CessAmount.ToString("####################.00") + Separator);
-                            str.Append(itemgrid.InterestAmt.ToString("####################.00") + Separator);
-                            str.Append(itemgrid.OtherAmtthisChallan.ToString("####################.00") + Separator);
+                            str.Append(itemgrid.RateAmount.ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append(itemgrid.SurchargeAmount.ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append(itemgrid.CessAmount.ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append(itemgrid.InterestAmt.ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append(itemgrid.OtherAmtthisChallan.ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         }
                         else
                         {
-                            str.Append("" + Separator);
-                            str.Append("" + Separator);
-                            str.Append("" + Separator);
-                            str.Append("" + Separator);
-                            str.Append("" + Separator);
+                            str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         }
-                        str.Append(itemgrid.TotalTaxAmt.ToString("####################.00") + Separator);
-                        str.Append(itemgrid.TotalTaxAmt.ToString("####################.00") + Separator);
-                        str.Append(GetDeducteeDeposited(itemgrid.SerialNo).ToString("####################.00") + Separator);
-                        str.Append(GetDeducteeIncomeTax(itemgrid.SerialNo).ToString("####################.00") + Separator);
-                        str.Append(GetDeducteeSurcharge(itemgrid.SerialNo).ToString("####################.00") + Separator);
-                        str.Append(GetDeducteeCess(itemgrid.SerialNo).ToString("####################.00") + Separator);
-                        str.Append(getRevisedDeducted(itemgrid.SerialNo).ToString("####################.00") + Separator);
-                        str.Append(itemgrid.IntrestAmountofDeductee.ToString("####################.00") + Separator);
+                        str.Append(itemgrid.TotalTaxAmt.ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        str.Append(itemgrid.TotalTaxAmt.ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        str.Append(gTotalAmountOfTax(itemgrid.SerialNo).ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        str.Append(gCalculateInt(itemgrid.SerialNo).ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        str.Append(fnGetSURCHARGE(itemgrid.SerialNo).ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        str.Append(fnGetlCESS(itemgrid.SerialNo).ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        str.Append(getRevisedDeducted(itemgrid.SerialNo).ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        str.Append(itemgrid.IntrestAmountofDeductee.ToString("####################.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         // Other payee amounts are written as a fixed "0" in this branch.
-                        str.Append("0" + Separator);
+                        str.Append("0" + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                         if (Class_Util.ConvertDouble(AY) > 2012)
                         {
                             fieldValue = "";
                         }
-                        else if (returnHeader.FormType == "27EQ" && Class_Util.ConvertDouble(AY) > 2009 && itemgrid.BookEntry == "N")
+                        else if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27EQ" && Class_Util.ConvertDouble(AY) > 2009 && itemgrid.BookEntry == "N")
                         {
                             fieldValue = "";
                         }
@@ -1079,10 +1079,10 @@ namespace RevisedReturn
                         {
                             fieldValue = "";
                         }
-                        str.Append(fieldValue + Separator);
+                        str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                        str.Append(itemgrid.BookEntry + Separator);
-                        str.Append("" + Separator);
+                        str.Append(itemgrid.BookEntry + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        str.Append("" + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                         if (Class_Util.ConvertDouble(AY) > 2011)
                         {
@@ -1099,7 +1099,7 @@ namespace RevisedReturn
                         {
                             fieldValue = "";
                         }
-                        str.Append(fieldValue + Separator);
+                        str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                         if (Class_Util.ConvertDouble(AY) > 2012)
                         {
@@ -1120,9 +1120,9 @@ namespace RevisedReturn
                         {
                             fieldValue = "";
                         }
-                        str.Append(fieldValue + Separator + Environment.NewLine);
+                        str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
 
-                        str.Append(Get27EQdeducteewiseReport(itemgrid.SerialNo, AY));
+                        str.Append(GenerateDetailRecord(itemgrid.SerialNo, AY));
                     }
                 }
             }

@@ -113,5 +113,6 @@ namespace RevisedReturn.BLL
         public string CompanyDeductor { get; set; } = "";
         public int fileno { get; set; }
         public string TAN { get; set; } = "";
+        public int RemOver { get; set; }
     }
 }

@@ -81,5 +81,6 @@ namespace RevisedReturn.BLL
         public int verificationChallan { get; set; }
         public int fileno { get; set; }
         public int DeductionRate { get; set; }
+        public int IsCorrect { get; set; }
     }
 }
