@@ -8,7 +8,7 @@ using RevisedReturn.BLL;
 namespace RevisedReturn {
     public partial class Class_TextFile {
 
-        private string ChallanString(string Val) {
+        private string GetCompanyDetail_Form24Q(string Val) {
             string _Value = "";
             int _TaxDedno = 0;
             StringBuilder sb = new StringBuilder();
@@ -19,7 +19,7 @@ namespace RevisedReturn {
             
             foreach (mstParty _party in _Party) {
                 var ch = _party;
-                IEnumerable<taxDeduction> _tax = c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().Where(n => n.PartyNo == ch.partyno);
+                IEnumerable<taxDeduction> _tax = c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().Where(n => n.SerialNo == ch.taxdepno);
                 foreach (taxDeduction _taxRow in _tax) {
                     // A deposit row is written only when its SerialNo differs from the value held
                     // in _TaxDedno. That value starts at 0, so a row with SerialNo 0 is skipped
@@ -38,11 +38,11 @@ namespace RevisedReturn {
                         sb.Append(c55d2e15c59b420199601615a9670e148 + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         _Value = "26Q";
                         sb.Append(_Value + cb9f6ffe0182e5d28bebc9f407f189a9e);
-                        _Value = c20af0a7598133280e48e9aedda2647eb.ToString();
+                        _Value = flRowBatch.ToString();
                         sb.Append(_Value + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         _Value = _taxRow.SerialNo.ToString();
                         sb.Append(_Value + cb9f6ffe0182e5d28bebc9f407f189a9e);
-                        _Value = ReturnType(_taxRow.SerialNo).ToString();
+                        _Value = fnGetDeducteeCount(_taxRow.SerialNo).ToString();
                         sb.Append(_Value + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         // A positive tax amount selects "189", and zero or negative selects
                         // "25167". These are the same two codes that BookEntry is tested against
@@ -146,7 +146,7 @@ namespace RevisedReturn {
                         if (c3874b8e0a785fea9c178c866d84267f3.FormType == "Y") {
                             if (_taxRow.BranchCode.Trim().Length > 0) {
                                 // The branch code is right-aligned to width 7.
-                                _Value = RightAlign(_taxRow.BranchCode, 7);
+                                _Value = Right(_taxRow.BranchCode, 7);
                             } else {
                                 _Value = "";
                             }
@@ -155,7 +155,7 @@ namespace RevisedReturn {
                             // LastVoucherNo is also present.
                             if (_taxRow.LastVoucherNo.Trim().Length > 0) {
                                 if (_taxRow.BranchCode.Trim().Length > 0) {
-                                    _Value = RightAlign(_taxRow.BranchCode, 7);
+                                    _Value = Right(_taxRow.BranchCode, 7);
                                 } else {
                                     _Value = "";
                                 }
@@ -220,7 +220,7 @@ namespace RevisedReturn {
                         // The detail records for this deposit follow straight after its own line.
                         // Each deposit is written as a block of one header line plus its details,
                         // so this append must stay after the newline.
-                        sb.Append(ChallanStringDtls(_taxRow.SerialNo, _taxRow.SerialNo, Val));
+                        sb.Append(GenerateDetailRecord(_taxRow.SerialNo, _taxRow.SerialNo, Val));
 
                     }
                 }
@@ -261,7 +261,7 @@ namespace RevisedReturn {
                 if (_salary.EmpPAN.Trim().ToUpper() == "PANAPPLIED" || _salary.EmpPAN.Trim().ToUpper() == "PANINVALID" || _salary.EmpPAN.Trim().ToUpper() == "PANNOTFURNISHED") {
                     if (_salary.PANRef.Trim().Length > 0) {
                         // The reference is right-aligned to width 10.
-                        _Value = RightAlign(_salary.PANRef, 10);
+                        _Value = Right(_salary.PANRef, 10);
                         sb.Append(_Value + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     } else {
                         _Value = "";

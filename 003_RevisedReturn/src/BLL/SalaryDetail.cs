@@ -933,5 +933,6 @@ namespace RevisedReturn.BLL
         #endregion
         public decimal Act17A { get; set; }
         public decimal Act17B { get; set; }
+        public decimal DeductionFromSalary { get; set; }
     }
 }

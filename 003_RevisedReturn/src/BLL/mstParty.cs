@@ -114,5 +114,6 @@ namespace RevisedReturn.BLL
         public int fileno { get; set; }
         public string TAN { get; set; } = "";
         public int RemOver { get; set; }
+        public string party_acdeleted { get; set; } = "";
     }
 }
