@@ -655,9 +655,9 @@ namespace RevisedReturn
                                     // methods, not from TD.
                                     PartyName = gTotalAmountOfTax(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                                     Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
-                                    PartyName = fnGetSURCHARGE(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                    PartyName = gCalculateInt(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                                     Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
-                                    PartyName = fnGetlCESS(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                    PartyName = fnGetSURCHARGE(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                                     Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     PartyName = fnGetlCESS(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                                     Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
@@ -1322,9 +1322,9 @@ namespace RevisedReturn
 
                             PartyName = gTotalAmountOfTax(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                             Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
-                            PartyName = fnGetSURCHARGE(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                            PartyName = gCalculateInt(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                             Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
-                            PartyName = fnGetlCESS(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                            PartyName = fnGetSURCHARGE(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                             Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             PartyName = fnGetlCESS(TD.SerialNo).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                             Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);

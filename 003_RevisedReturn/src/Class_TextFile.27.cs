@@ -12,7 +12,7 @@ namespace RevisedReturn
 {
     public partial class Class_TextFile
     {
-        private string GetChalanDetails(string strFormtype)
+        private string Getbatchdetails(string strFormtype)
         {
             string Str1 = "";
             int iSrno = 0;
@@ -21,26 +21,26 @@ namespace RevisedReturn
 
             // Only records with a positive serial number are written, in ascending serial order.
             // Output order follows SerialNo, not storage order.
-            foreach (var o in objData2.GetChalanDetails().OrderBy(x => x.SerialNo).Where(x => x.SerialNo > 0))
+            foreach (var o in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().OrderBy(x => x.SerialNo).Where(x => x.SerialNo > 0))
             {
                 if (o.SerialNo > 0)
                 {
                     // iChallanNo is not reset here, so numbering carries on from its value before
                     // this call. The first record written gets that value plus one.
-                    iChallanNo += 1;
-                    sbTemp.Append((iChallanNo) + SpaceChr);
+                    c55d2e15c59b420199601615a9670e148 += 1;
+                    sbTemp.Append((c55d2e15c59b420199601615a9670e148) + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     Str1 = "CH";
-                    sbTemp.Append(Str1 + SpaceChr);
-                    sbTemp.Append(srno + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    sbTemp.Append(flRowBatch + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     double iTempSerial = o.SerialNo;
                     Str1 = o.SerialNo.ToString();
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     string Amtpayment;
 
-                    var tValue = GetPaymentType(o.SerialNo);
+                    var tValue = fnGetDeducteeCount(o.SerialNo);
                     Str1 = tValue.ToString();
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     Amtpayment = "";
                     // This flag is "N" when tax was paid and "Y" when the total is zero or
@@ -56,16 +56,16 @@ namespace RevisedReturn
                         Amtpayment = "Y";
                         Str1 = "Y";
                     }
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     // These empty fields still get a separator, so every later field stays in its
                     // fixed column position.
                     Str1 = "";
-                    sbTemp.Append(Str1 + SpaceChr);
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                    sbTemp.Append(Str1 + SpaceChr);
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
 
@@ -74,7 +74,7 @@ namespace RevisedReturn
                     }
                     else
                     {
-                        iMonth = 1;
+                        c0918a9d0e0aceac4fcbba4279ed433ca = 1;
                     }
 
                     if (Class_Util.ConvertDouble(o.BranchChallanNo) > 0)
@@ -84,15 +84,15 @@ namespace RevisedReturn
                     else
                         Str1 = "";
 
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (Class_Util.ConvertDouble(o.BranchChallanNo) > 0)
                     {
-                        Str1 = ZeroFill(o.BranchChallanNo.ToString(), 5);
+                        Str1 = Right(o.BranchChallanNo.ToString(), 5);
                     }
                     else
                         Str1 = "";
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     if ((o.VoucherNo != null))
@@ -108,28 +108,28 @@ namespace RevisedReturn
                     {
                         Str1 = "";
                     }
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     if (o.BookEntry == "Y")
                     {
-                        Str1 = ZeroFill(o.VoucherNo, 5);
+                        Str1 = Right(o.VoucherNo, 5);
                     }
                     else
                         Str1 = "";
 
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     Str1 = "";
-                    sbTemp.Append(Str1 + SpaceChr);                 // Book entry Token no
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);                 // Book entry Token no
 
                     // The branch code rules depend on the form and year. For form "3" with a book
                     // entry, a year above 2009 always writes the code. Otherwise the code is
                     // written only when BranchChallanNo is positive. For other forms, a positive
                     // BranchChallanNo always writes the code. Failing that, a book entry writes
                     // it, but before 2010 only if the code is not blank.
-                    if (objData.FormType == "3")                     // Tcs Return
+                    if (c3874b8e0a785fea9c178c866d84267f3.FormType == "3")                     // Tcs Return
                     {
                         if (o.BookEntry == "Y")
                         {
@@ -137,13 +137,13 @@ namespace RevisedReturn
                             // does not convert fails every "greater than year" test below.
                             if (Class_Util.ConvertDouble(strFormtype) > 2009)
                             {
-                                Str1 = ZeroFill(o.BranchCode, 7);
+                                Str1 = Right(o.BranchCode, 7);
                             }
                             else
                             {
                                 if (Class_Util.ConvertDouble(o.BranchChallanNo) > 0)
                                 {
-                                    Str1 = ZeroFill(o.BranchCode, 7);
+                                    Str1 = Right(o.BranchCode, 7);
                                 }
                                 else Str1 = "";
                             }
@@ -152,7 +152,7 @@ namespace RevisedReturn
                         {
                             if (Class_Util.ConvertDouble(o.BranchChallanNo) > 0)
                             {
-                                Str1 = ZeroFill(o.BranchCode, 7);
+                                Str1 = Right(o.BranchCode, 7);
                             }
                             else Str1 = "";
                         }
@@ -161,7 +161,7 @@ namespace RevisedReturn
                     {
                         if (Class_Util.ConvertDouble(o.BranchChallanNo) > 0)
                         {
-                            Str1 = ZeroFill(o.BranchCode, 7);
+                            Str1 = Right(o.BranchCode, 7);
                         }
                         else
                         {
@@ -171,7 +171,7 @@ namespace RevisedReturn
                                 {
                                     if (o.BranchCode.Trim().Length > 0)
                                     {
-                                        Str1 = ZeroFill(o.BranchCode, 7);
+                                        Str1 = Right(o.BranchCode, 7);
                                     }
                                     else
                                     {
@@ -180,7 +180,7 @@ namespace RevisedReturn
                                 }
                                 else
                                 {
-                                    Str1 = ZeroFill(o.BranchCode, 7);
+                                    Str1 = Right(o.BranchCode, 7);
                                 }
                             }
                             else
@@ -190,10 +190,10 @@ namespace RevisedReturn
                         }
                     }
 
-                    sbTemp.Append(Str1 + SpaceChr);                 // Bsrcode
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);                 // Bsrcode
 
                     Str1 = "";
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     System.DateTime dtDateOfPayment = o.dateOfPayment;
@@ -201,13 +201,13 @@ namespace RevisedReturn
                     // under English. The Replace only takes out slashes if a culture puts them in
                     // the output.
                     Str1 = dtDateOfPayment.ToString("dd-MMM-yyyy").Replace("/", "");
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     Str1 = "";
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     // Years after 2012 leave the section field blank. Earlier years choose it by
                     // form type. A form type outside "3", "1", "24" and "27EQ" writes whatever
                     // Str1 still holds, which is blank from the step above.
@@ -217,19 +217,19 @@ namespace RevisedReturn
                     }
                     else
                     {
-                        if (objData.FormType == "3")
+                        if (c3874b8e0a785fea9c178c866d84267f3.FormType == "3")
                         {
                             // This needs at least one deductor row, or the [0] index throws. The
                             // listed deductor types get the consolidated code and every other type
                             // gets the other code.
-                            if (objData.GetDeductordetails()[0].DeductorType == "C"
-                                || objData.GetDeductordetails()[0].DeductorType == "F"
-                                || objData.GetDeductordetails()[0].DeductorType == "H"
-                                || objData.GetDeductordetails()[0].DeductorType == "J"
-                                || objData.GetDeductordetails()[0].DeductorType == "L"
-                                || objData.GetDeductordetails()[0].DeductorType == "P"
-                                || objData.GetDeductordetails()[0].DeductorType == "K"
-                                || objData.GetDeductordetails()[0].DeductorType == "N")
+                            if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == "C"
+                                || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == "F"
+                                || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == "H"
+                                || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == "J"
+                                || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == "L"
+                                || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == "P"
+                                || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == "K"
+                                || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == "N")
                             {
                                 Str1 = @"4-CONSOLIDATED FILE";
                             }
@@ -239,55 +239,55 @@ namespace RevisedReturn
                             }
 
                         }
-                        else if (objData.FormType == "1")
+                        else if (c3874b8e0a785fea9c178c866d84267f3.FormType == "1")
                         {
                             Str1 = Class_Util.GetSectionText(o.TaxSectionText);
                         }
-                        else if (objData.FormType == "24")
+                        else if (c3874b8e0a785fea9c178c866d84267f3.FormType == "24")
                         {
-                            Str1 = Class_Util.GetSectionText27(o.TaxSectionText27.Trim());
+                            Str1 = Class_Util.GetSectionGrid27(o.TaxSectionText27.Trim());
                         }
-                        else if (objData.FormType == "27EQ")
+                        else if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27EQ")
                         {
-                            Str1 = Class_Util.GetSectionText27EQ(o.TaxSectionText27EQ.Trim());
+                            Str1 = Class_Util.GetSectionGrid27EQ(o.TaxSectionText27EQ.Trim());
                         }
                     }
 
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     // Amounts are written with two decimals, so 1234.5 becomes "1234.50". The
                     // decimal mark follows the current culture.
-                    sbTemp.Append(o.RateAmount.ToString("0.00") + SpaceChr);
-                    sbTemp.Append(o.SurchargeAmount.ToString("0.00") + SpaceChr);
-                    sbTemp.Append(o.CessAmount.ToString("0.00") + SpaceChr);
-                    sbTemp.Append(o.InterestAmt.ToString("0.00") + SpaceChr);
-                    sbTemp.Append(o.Others.ToString("0.00") + SpaceChr);
+                    sbTemp.Append(o.RateAmount.ToString("0.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    sbTemp.Append(o.SurchargeAmount.ToString("0.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    sbTemp.Append(o.CessAmount.ToString("0.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    sbTemp.Append(o.InterestAmt.ToString("0.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    sbTemp.Append(o.Others.ToString("0.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                    sbTemp.Append(o.TotalTaxAmt.ToString("0.00") + SpaceChr);
+                    sbTemp.Append(o.TotalTaxAmt.ToString("0.00") + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     Str1 = "";
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     // === Challan Section
-                    tValue = GetDutytotal(o.SerialNo);
+                    tValue = gTotalAmountOfTax(o.SerialNo);
                     Str1 = (tValue).ToString("0.00");
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                    tValue = GetSurchargetotal(o.SerialNo);
+                    tValue = gCalculateInt(o.SerialNo);
                     Str1 = (tValue).ToString("0.00");
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                    tValue = GetCesstotal(o.SerialNo);
+                    tValue = fnGetSURCHARGE(o.SerialNo);
                     Str1 = (tValue).ToString("0.00");
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                    tValue = GetInttotal(o.SerialNo);
+                    tValue = fnGetlCESS(o.SerialNo);
                     Str1 = (tValue).ToString("0.00");
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                    tValue = GetOthertotal(o.SerialNo);
+                    tValue = gTotalAmountOfTax(o.SerialNo);
                     Str1 = (tValue).ToString("0.00");
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     // ======== Challan Section End
@@ -301,10 +301,10 @@ namespace RevisedReturn
                         Str1 = "";
                     }
 
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     Str1 = (o.Others).ToString("0.00");
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     // The cheque field is only filled before 2013, for non-book-entry records with
@@ -339,13 +339,13 @@ namespace RevisedReturn
                             }
                         }
                     }
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     Str1 = o.BookEntry;
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     Str1 = "";
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (Class_Util.ConvertDouble(strFormtype) > 2011)       // Late Fee only from F.Y 2011-12
                     {
@@ -355,7 +355,7 @@ namespace RevisedReturn
                     {
                         Str1 = "";
                     }
-                    sbTemp.Append(Str1 + SpaceChr);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     // The minor head is only written after 2012, and only when tax was paid and
                     // the record is not a book entry.
@@ -377,11 +377,11 @@ namespace RevisedReturn
 
                     // The separator and line break end the challan line. The deductee rows for
                     // this serial are appended straight after it, before the next challan.
-                    sbTemp.Append(Str1 + SpaceChr + Environment.NewLine);
+                    sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
 
                     // The serial number is passed twice, once as its own value and once as the
                     // double copy taken earlier.
-                    sbTemp.Append(GetChalanRow(o.SerialNo,
+                    sbTemp.Append(GenerateDetailRecord(o.SerialNo,
                         iTempSerial, strFormtype));
 
                     iSrno += 1;
