@@ -6,13 +6,13 @@ namespace RevisedReturn
 {
     public partial class Class_TextFile
     {
-        private string GetTENCHexMaster(string prd)
+        private string GetFormSetting_Form27Q(string prd)
         {
             string text = "";
             var stringBuilder = new System.Text.StringBuilder();
             // Only challans with a positive serial number are taken, in ascending serial order,
             // and the loop test below applies the same rule.
-            var list = (from t in cFn.GetChalanDetails()
+            var list = (from t in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails()
                         orderby t.SerialNo
                         where (t.SerialNo > 0)
                         select t).ToList();
@@ -24,20 +24,20 @@ namespace RevisedReturn
                 }
                 // The record counter is a class field, so numbering continues from whatever
                 // earlier sections of the file already wrote; it is not reset per call.
-                this.sr++;
-                stringBuilder.Append(this.sr + this.FieldSeperator);
+                this.c55d2e15c59b420199601615a9670e148++;
+                stringBuilder.Append(this.c55d2e15c59b420199601615a9670e148 + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 text = "HO-KOLKATA".Replace("'", string.Empty);
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 // lsr is written unchanged on every record produced by this call.
-                stringBuilder.Append(this.lsr + this.FieldSeperator);
+                stringBuilder.Append(this.flRowBatch + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 var num2 = 0.0;
                 // num2 holds the serial as a double for the deductee writer called at the end of
                 // the loop.
                 num2 = (double)current.SerialNo;
                 text = current.SerialNo.ToString();
-                stringBuilder.Append(text + this.FieldSeperator);
-                text = this.GetDeducteeCount(current.SerialNo).ToString();
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
+                text = this.fnGetDeducteeCount(current.SerialNo).ToString();
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 string text2 = "";
                 // text2 keeps the S or N flag for the minor-head rule below. A challan with zero
                 // or negative total tax is flagged N.
@@ -51,21 +51,21 @@ namespace RevisedReturn
                     text2 = "N";
                     text = "N".Replace("'", string.Empty);
                 }
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 text = "";
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                 text = "";
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 text = "";
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 text = "".Replace("'", string.Empty);
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 // The flag is only ever set to 1 here, never cleared, so one challan whose book
                 // entry is not N marks the whole run.
                 if (current.BookEntry != "N".Replace("'", string.Empty))
                 {
-                    this.isIncometaxchln = 1;
+                    this.c0918a9d0e0aceac4fcbba4279ed433ca = 1;
                 }
                 // The last voucher number goes out only when the branch challan number is
                 // positive. The padded branch challan number in the next field follows the same
@@ -78,16 +78,16 @@ namespace RevisedReturn
                 {
                     text = "";
                 }
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 if (Class_Util.ConvertDouble(current.BranchChallanNo) > 0.0)
                 {
-                    text = this.padStr(current.BranchChallanNo.ToString(), 5);
+                    text = this.Right(current.BranchChallanNo.ToString(), 5);
                 }
                 else
                 {
                     text = "";
                 }
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 // Here the test is on VoucherNo being non-blank, but the value written is still
                 // LastVoucherNo.
                 if (current.VoucherNo != null && current.VoucherNo.Trim().Length > 0)
@@ -98,26 +98,26 @@ namespace RevisedReturn
                 {
                     text = "";
                 }
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 // The padded voucher number is written only for book entry N, so that field and
                 // the branch challan field depend on different conditions.
                 if (current.BookEntry == "N".Replace("'", string.Empty))
                 {
-                    text = this.padStr(current.VoucherNo, 5);
+                    text = this.Right(current.VoucherNo, 5);
                 }
                 else
                 {
                     text = "";
                 }
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 text = "";
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 // Branch code rules. For form 27Q with book entry N, a period above 2009 always
                 // writes the code, while earlier periods write it only when a branch challan
                 // number exists. Other forms write it whenever a branch challan number exists.
                 // Without one, they fall back to the book entry N rule: before 2010 the code is
                 // written only if it is non-blank.
-                if (bqry.FormType == "27Q".Replace("'", string.Empty))
+                if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27Q".Replace("'", string.Empty))
                 {
                     if (current.BookEntry == "N".Replace("'", string.Empty))
                     {
@@ -125,13 +125,13 @@ namespace RevisedReturn
                         // 2009.
                         if (Class_Util.ConvertDouble(prd) > 2009.0)
                         {
-                            text = this.padStr(current.BranchCode, 7);
+                            text = this.Right(current.BranchCode, 7);
                         }
                         else
                         {
                             if (Class_Util.ConvertDouble(current.BranchChallanNo) > 0.0)
                             {
-                                text = this.padStr(current.BranchCode, 7);
+                                text = this.Right(current.BranchCode, 7);
                             }
                             else
                             {
@@ -143,7 +143,7 @@ namespace RevisedReturn
                     {
                         if (Class_Util.ConvertDouble(current.BranchChallanNo) > 0.0)
                         {
-                            text = this.padStr(current.BranchCode, 7);
+                            text = this.Right(current.BranchCode, 7);
                         }
                         else
                         {
@@ -155,7 +155,7 @@ namespace RevisedReturn
                 {
                     if (Class_Util.ConvertDouble(current.BranchChallanNo) > 0.0)
                     {
-                        text = this.padStr(current.BranchCode, 7);
+                        text = this.Right(current.BranchCode, 7);
                     }
                     else if (current.BookEntry == "N".Replace("'", string.Empty))
                     {
@@ -165,7 +165,7 @@ namespace RevisedReturn
                             // directly.
                             if (current.BranchCode.Trim().Length > 0)
                             {
-                                text = this.padStr(current.BranchCode, 7);
+                                text = this.Right(current.BranchCode, 7);
                             }
                             else
                             {
@@ -174,7 +174,7 @@ namespace RevisedReturn
                         }
                         else
                         {
-                            text = this.padStr(current.BranchCode, 7);
+                            text = this.Right(current.BranchCode, 7);
                         }
                     }
                     else
@@ -182,18 +182,18 @@ namespace RevisedReturn
                         text = "";
                     }
                 }
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 text = "";
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 DateTime dateTime = current.dateOfPayment;
                 // In a custom format string, "/" is replaced by the current culture's date
                 // separator, so the output is only "05/04/2011" when that separator is a slash.
                 text = dateTime.ToString("dd/MM/yyyy").Replace("'", string.Empty);
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 text = "";
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 text = "";
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 // For periods after 2012 the section field is left blank. Before that, the code
                 // depends on the form type, and a form type not listed leaves the field blank.
                 if (Class_Util.ConvertDouble(prd) > 2012.0)
@@ -202,10 +202,10 @@ namespace RevisedReturn
                 }
                 else
                 {
-                    if (bqry.FormType == "27Q".Replace("'", string.Empty))
+                    if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27Q".Replace("'", string.Empty))
                     {
                         // The deductor type comes from the first deductor row only.
-                        string deductorType = bqry.GetDeductordetails()[0].DeductorType;
+                        string deductorType = c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType;
                         bool isListedType = deductorType == "B"
                             || deductorType == "U"
                             || deductorType == "W"
@@ -232,60 +232,60 @@ namespace RevisedReturn
                             text = "1944BA";
                         }
                     }
-                    else if (bqry.FormType == "26".Replace("'", string.Empty))
+                    else if (c3874b8e0a785fea9c178c866d84267f3.FormType == "26".Replace("'", string.Empty))
                     {
                         text = Class_Util.GetSectionText(current.TaxSectionText);
                     }
-                    else if (bqry.FormType == "26Q".Replace("'", string.Empty))
+                    else if (c3874b8e0a785fea9c178c866d84267f3.FormType == "26Q".Replace("'", string.Empty))
                     {
-                        text = Class_Util.GetSectionText27(current.TaxSectionText27.Trim());
+                        text = Class_Util.GetSectionGrid27(current.TaxSectionText27.Trim());
                     }
-                    else if (bqry.FormType == "27EQ".Replace("'", string.Empty))
+                    else if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27EQ".Replace("'", string.Empty))
                     {
-                        text = Class_Util.GetSectionText27EQ(current.TaxSectionText27EQ.Trim());
+                        text = Class_Util.GetSectionGrid27EQ(current.TaxSectionText27EQ.Trim());
                     }
                 }
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 var num3 = current.RateAmount;
                 // This format has no group separators and always gives two decimals, for example
                 // 1234.5 gives "1234.50" and 0 gives "0.00". The decimal point follows the current
                 // culture.
                 text = num3.ToString("###############0.00");
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 num3 = current.SurchargeAmount;
                 text = num3.ToString("###############0.00");
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 num3 = current.CessAmount;
                 text = num3.ToString("###############0.00");
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 num3 = current.InterestAmt;
                 text = num3.ToString("###############0.00");
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 num3 = current.Others;
                 text = num3.ToString("###############0.00");
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 num3 = current.TotalTaxAmt;
                 text = num3.ToString("###############0.00");
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 text = "";
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 // Five derived amounts come from the serial number and are each printed with the
                 // same two-decimal format.
-                var num4 = this.ConvertToInteger(current.SerialNo);
+                var num4 = this.gTotalAmountOfTax(current.SerialNo);
                 text = num4.ToString("###############0.00");
-                stringBuilder.Append(text + this.FieldSeperator);
-                num4 = this.ConvertToInteger2(current.SerialNo);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
+                num4 = this.gCalculateInt(current.SerialNo);
                 text = num4.ToString("###############0.00");
-                stringBuilder.Append(text + this.FieldSeperator);
-                num4 = this.ConvertToIntegerr3(current.SerialNo);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
+                num4 = this.fnGetSURCHARGE(current.SerialNo);
                 text = num4.ToString("###############0.00");
-                stringBuilder.Append(text + this.FieldSeperator);
-                num4 = this.ConvertToInteger4(current.SerialNo);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
+                num4 = this.fnGetlCESS(current.SerialNo);
                 text = num4.ToString("###############0.00");
-                stringBuilder.Append(text + this.FieldSeperator);
-                num4 = this.ConvertToIntegerFinal(current.SerialNo);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
+                num4 = this.gTotalAmountOfTax(current.SerialNo);
                 text = num4.ToString("###############0.00");
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 // A negative deductee interest leaves the field empty, while zero is written as
                 // "0.00".
                 if (current.IntrestAmountofDeductee >= 0m)
@@ -297,10 +297,10 @@ namespace RevisedReturn
                 {
                     text = "";
                 }
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 num3 = current.Others;
                 text = num3.ToString("###############0.00");
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 if (Class_Util.ConvertDouble(prd) > 2012.0)
                 {
                     text = "";
@@ -333,11 +333,11 @@ namespace RevisedReturn
                         }
                     }
                 }
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 text = current.BookEntry;
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 text = "";
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 // Late fee is reported only for periods after 2011. Earlier periods leave the
                 // field empty.
                 if (Class_Util.ConvertDouble(prd) > 2011.0)
@@ -349,7 +349,7 @@ namespace RevisedReturn
                 {
                     text = "";
                 }
-                stringBuilder.Append(text + this.FieldSeperator);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 // Minor head is written only for periods after 2012, and only when the challan
                 // carries tax and book entry is not N.
                 if (Class_Util.ConvertDouble(prd) > 2012.0)
@@ -369,11 +369,11 @@ namespace RevisedReturn
                 }
                 // The newline follows the last separator, so every record ends with a trailing
                 // delimiter; parsers that count fields must allow for that final empty slot.
-                stringBuilder.Append(text + this.FieldSeperator + Environment.NewLine);
+                stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
                 // The deductee lines for this challan are written straight after its record, keyed
                 // by the same serial number, so record order in the file follows challan serial
                 // order.
-                stringBuilder.Append(this.GetEmployee(current.SerialNo, num2, prd));
+                stringBuilder.Append(this.GenerateDetailRecord(current.SerialNo, num2, prd));
             }
             return stringBuilder.ToString();
         }
