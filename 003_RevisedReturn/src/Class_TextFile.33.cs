@@ -45,7 +45,7 @@ namespace RevisedReturn
                 temp = "D";//2
                 returnString.Append(temp + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                temp = c20af0a7598133280e48e9aedda2647eb.ToString();//3
+                temp = flRowBatch.ToString();//3
                 returnString.Append(temp + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                 temp = challanSerialNo.ToString();//4
@@ -92,7 +92,7 @@ namespace RevisedReturn
                     else if (party.PANREFNO.Trim() == "")
                         temp = "";
                     else
-                        temp = right(party.PANREFNO, 10);
+                        temp = Right(party.PANREFNO, 10);
                 }
 
                 returnString.Append(temp + cb9f6ffe0182e5d28bebc9f407f189a9e);
@@ -251,11 +251,11 @@ namespace RevisedReturn
                     }
                     else if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27Q")
                     {
-                        temp = Class_Util.GetSectionText27(party.TaxSectionText27);
+                        temp = Class_Util.GetSectionGrid27(party.TaxSectionText27);
                     }
                     else if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27EQ")
                     {
-                        temp = Class_Util.GetSectionText27EQ(party.TaxSectionText27EQ);
+                        temp = Class_Util.GetSectionGrid27EQ(party.TaxSectionText27EQ);
                     }
 
                     returnString.Append(temp + cb9f6ffe0182e5d28bebc9f407f189a9e);
@@ -350,7 +350,7 @@ namespace RevisedReturn
         /// </summary>
         /// <param name="financialYear">the financial year for which return is prepare</param>
         /// <returns>string of challan and deductee details</returns>
-        private string ChallanDetails(string financialYear)
+        private string GetFormSetting_Form27EQ(string financialYear)
         {
             string temp = "";
             int lastSerialNo = 0;
@@ -386,7 +386,7 @@ namespace RevisedReturn
                         temp = "C";
                         returnString.Append(temp + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                        temp = c20af0a7598133280e48e9aedda2647eb.ToString();
+                        temp = flRowBatch.ToString();
                         returnString.Append(temp + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                         temp = challan.SerialNo.ToString();
@@ -395,7 +395,7 @@ namespace RevisedReturn
                         // The count is taken from the serial number, not from how many deductee
                         // lines are written below, so the two must agree for the file to be
                         // consistent.
-                        temp = DeducteeCount(challan.SerialNo).ToString();
+                        temp = fnGetDeducteeCount(challan.SerialNo).ToString();
                         returnString.Append(temp + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                         // A challan with a positive total gets one marker value and any other
@@ -548,7 +548,7 @@ namespace RevisedReturn
                         {
                             if (challan.BranchCode.Trim().Length > 0)
                             {
-                                temp = right(challan.BranchCode, 7);
+                                temp = Right(challan.BranchCode, 7);
                             }
                             else
                             {
@@ -564,7 +564,7 @@ namespace RevisedReturn
                             {
                                 if (challan.BranchCode.Trim().Length > 0)
                                 {
-                                    temp = right(challan.BranchCode, 7);
+                                    temp = Right(challan.BranchCode, 7);
                                 }
                                 else
                                 {
@@ -630,7 +630,7 @@ namespace RevisedReturn
                         returnString.Append(temp + cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
 
                         //Deductee records of this challan
-                        returnString.Append(ReturnDeductedDetails(challan.SerialNo, challan.SerialNo, financialYear));
+                        returnString.Append(GenerateDetailRecord(challan.SerialNo, challan.SerialNo, financialYear));
                     }
                 }
             }

@@ -478,5 +478,9 @@ namespace RevisedReturn
         #endregion
         // Date text the loaders put in place of an empty date cell (the 24Q loaders write 01/01/1900 there).
         public static string DefaultValue() { return "01/01/1900"; }
+        // Country code of a country name as the country list holds it (Other/CountryData); other text comes back as given.
+        public static string GetCountryCode(string countryName) { foreach (RevisedReturn.Other.Country c in RevisedReturn.Other.CountryData.GetCountryData()) if (c.CName == countryName) return c.CCode; return countryName; }
+        // Remittance code of a nature-of-remittance text; the build holds no remittance list, so the text comes back as given.
+        public static string GetRemittanceCode(string remittanceText) { return remittanceText; }
     }
 }

@@ -115,5 +115,6 @@ namespace RevisedReturn.BLL
         public string TAN { get; set; } = "";
         public int RemOver { get; set; }
         public string party_acdeleted { get; set; } = "";
+        public bool IsSelect { get; set; }
     }
 }
