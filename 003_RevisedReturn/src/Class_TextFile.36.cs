@@ -15,7 +15,7 @@ namespace RevisedReturn
         /// trailing boundary. Positions in the line are fixed, so each branch below must append the
         /// same number of fields as its siblings.
         /// </summary>
-        string FilesSalaryTotal(string strFinYear)
+        string GetHRDetails_Form24Q(string strFinYear)
         {
 
             string strValue = "";
@@ -26,11 +26,11 @@ namespace RevisedReturn
             // This gate reads the class-level financial year, while every later year test reads
             // the strFinYear parameter. For years below 2018 nothing is built and an empty string
             // is returned.
-            if (Convert.ToInt32(Class_ConstantClass.strFinYear) >= 2018)
+            if (Convert.ToInt32(c3874b8e0a785fea9c178c866d84267f3.strFinYear) >= 2018)
             {
                 // Records with IsEOL set to anything but 0 are left out, so they get no row and do
                 // not advance the serial counter.
-                var salaryDetails = cls_Json.GetSalaryDetailsNew2018().Where(x => x.IsEOL == 0);
+                var salaryDetails = c2a8e9a39e1a82d99877e7dafc5f317ad.GetSalaryDetailsNew2018().Where(x => x.IsEOL == 0);
 
 
                 foreach (BLL.SalaryDetail salaryDetailNew2018 in salaryDetails)
@@ -39,16 +39,16 @@ namespace RevisedReturn
                     // dblEmpNewSerialCount is shared with the helper calls at the end of the loop,
                     // which receive it by ref. Each row's serial therefore continues from the last
                     // number used by the previous employee's extra rows.
-                    dblEmpNewSerialCount = dblEmpNewSerialCount + 1;
+                    c55d2e15c59b420199601615a9670e148 = c55d2e15c59b420199601615a9670e148 + 1;
 
                     // The first field of every row is the running serial number.
-                    strString.Append(dblEmpNewSerialCount + boundary);                    
+                    strString.Append(c55d2e15c59b420199601615a9670e148 + cb9f6ffe0182e5d28bebc9f407f189a9e);                    
                     // The second field is a fixed value, the same for every row.
-                    strValue = clsCrypto.DecryptAES(35706);
-                    strString.Append(strValue + boundary);
+                    strValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35706);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     // The third field is dblLog, also the same for every row in this call.
-                    strValue = dblLog.ToString();
-                    strString.Append(strValue + boundary);
+                    strValue = flRowBatch.ToString();
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     // An added record reports its new salary record number and a deleted one its
                     // existing record number.
                     if (salaryDetailNew2018.IsAddNew == 1)
@@ -56,24 +56,24 @@ namespace RevisedReturn
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = salaryDetailNew2018.EmpRecordNo.ToString();
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     // The action code depends on the flags in this order: add, then delete, then
                     // update, then PAN update. A record with several flags set gets the first
                     // match only.
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = clsCrypto.DecryptAES(4161);
+                        strValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161);
                     else if (salaryDetailNew2018.IsDelete == 1)
-                        strValue = clsCrypto.DecryptAES(4167);
+                        strValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4167);
                     else if (salaryDetailNew2018.IsUpdate == 1)
-                        strValue = clsCrypto.DecryptAES(4185);
+                        strValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4185);
                     else if (salaryDetailNew2018.IsPANUpdate == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     // This field is always blank.
                     strValue = "";
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     // The PAN is written only for added records, trimmed.
                     if (salaryDetailNew2018.IsAddNew == 1)
@@ -81,7 +81,7 @@ namespace RevisedReturn
                     else
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     // A deleted record gets one blank field here. An added record gets either the
                     // PAN reference or a blank.
@@ -89,32 +89,32 @@ namespace RevisedReturn
                     {
 
                         strValue = "";
-                        strString.Append(strValue + boundary);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
                     else if (salaryDetailNew2018.IsAddNew == 1)
                     {
                         // The PAN reference is used only when the upper-cased, trimmed PAN equals
                         // one of three fixed values. Any other PAN leaves this field blank.
-                        if (salaryDetailNew2018.EmpPAN.Trim().ToUpper() == clsCrypto.DecryptAES(63948) || salaryDetailNew2018.EmpPAN.Trim().ToUpper() == clsCrypto.DecryptAES(63990) || salaryDetailNew2018.EmpPAN.Trim().ToUpper() == clsCrypto.DecryptAES(63969))
+                        if (salaryDetailNew2018.EmpPAN.Trim().ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(63948) || salaryDetailNew2018.EmpPAN.Trim().ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(63990) || salaryDetailNew2018.EmpPAN.Trim().ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(63969))
                         {
                             if (salaryDetailNew2018.PANRef.Trim().Length > 0)
                             {
                                 // The reference is cut to its leftmost 10 characters, so a longer
                                 // entry is truncated rather than rejected.
-                                strValue = mlstrLeftString(salaryDetailNew2018.PANRef, 10);
-                                strString.Append(strValue + boundary);
+                                strValue = Right(salaryDetailNew2018.PANRef, 10);
+                                strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             }
                             else
                             {
                                 strValue = "";
-                                strString.Append(strValue + boundary);
+                                strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
                         }
                         else
                         {
                             strValue = "";
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                         }
                     }
@@ -126,49 +126,49 @@ namespace RevisedReturn
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     if (salaryDetailNew2018.IsAddNew == 1)
                         strValue = salaryDetailNew2018.EmpCategory;
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (salaryDetailNew2018.IsAddNew == 1)
                     {
 
                         // Both employment dates use the same format string, and a fixed piece of
                         // text is then stripped out of the result.
-                        strValue = salaryDetailNew2018.EmpFrom.ToString(clsCrypto.DecryptAES(3282)).Replace(clsCrypto.DecryptAES(34778), "");
-                        strString.Append(strValue + boundary);
+                        strValue = salaryDetailNew2018.EmpFrom.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3282)).Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34778), "");
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                        strValue = salaryDetailNew2018.EmpTo.ToString(clsCrypto.DecryptAES(3282)).Replace(clsCrypto.DecryptAES(34778), "");
-                        strString.Append(strValue + boundary);
+                        strValue = salaryDetailNew2018.EmpTo.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3282)).Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34778), "");
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
                     else if (salaryDetailNew2018.IsDelete == 1)
                     {
                         strValue = "";
-                        strString.Append(strValue + boundary);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                        strString.Append(strValue + boundary);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
 
 
                     if (salaryDetailNew2018.IsAddNew == 1)
                     {
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.TotalSalary).ToString(clsCrypto.DecryptAES(35604));
-                        strString.Append(strValue + boundary);
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.TotalSalary).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
                     else if (salaryDetailNew2018.IsDelete == 1)
                     {
                         strValue = "";
-                        strString.Append(strValue + boundary);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
 
                     //Sec 16 Deductions
 
                     strValue = "";
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (salaryDetailNew2018.IsAddNew == 1)
                     {
@@ -202,21 +202,21 @@ namespace RevisedReturn
                         strValue = "";
                     }
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Total16Deduction).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Total16Deduction).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.IncomeChargeable).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.IncomeChargeable).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     //End Sec 16 Deductions 
@@ -225,14 +225,14 @@ namespace RevisedReturn
                     {
                         // When the record is opting for the taxation choice and the year is 2020
                         // or later, a fixed value is written instead of the house-property income.
-                        if (salaryDetailNew2018.Whether_Opting_Taxation == clsCrypto.DecryptAES(25167) && Class_Util.ConvertDouble(strFinYear) >= 2020)
+                        if (salaryDetailNew2018.Whether_Opting_Taxation == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167) && Class_Util.ConvertDouble(strFinYear) >= 2020)
                         {
-                            strValue = clsCrypto.DecryptAES(35604);
+                            strValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604);
 
                         }
                         else
                         {
-                            strValue = Class_Util.ConvertDouble(salaryDetailNew2018.IncomeHouseProperty).ToString(clsCrypto.DecryptAES(35604));
+                            strValue = Class_Util.ConvertDouble(salaryDetailNew2018.IncomeHouseProperty).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
                         }
                     }
@@ -240,17 +240,17 @@ namespace RevisedReturn
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     // The gross total income is written for both added and deleted records, with
                     // the same format.
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.GrossTotalIncome).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.GrossTotalIncome).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.GrossTotalIncome).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.GrossTotalIncome).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     // An added record leaves this field blank. A deleted record gets its gross
                     // total when the year is after 2012, otherwise its previous gross total.
@@ -259,12 +259,12 @@ namespace RevisedReturn
                     else if (salaryDetailNew2018.IsDelete == 1)
                     {
                         if (Class_Util.ConvertDouble(strFinYear) > 2012)
-                            strValue = Class_Util.ConvertDouble(salaryDetailNew2018.GrossTotalIncome).ToString(clsCrypto.DecryptAES(35604));
+                            strValue = Class_Util.ConvertDouble(salaryDetailNew2018.GrossTotalIncome).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                         else
-                            strValue = Class_Util.ConvertDouble(salaryDetailNew2018.PreviousGrossTotal).ToString(clsCrypto.DecryptAES(35604));
+                            strValue = Class_Util.ConvertDouble(salaryDetailNew2018.PreviousGrossTotal).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     }
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     //Sec 6 A Deductions
 
@@ -327,76 +327,76 @@ namespace RevisedReturn
                         strValue = "";
                     }
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     // The total written here is the stored chapter VI-A total. It is not added up
                     // from the amounts counted above.
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.TotalDeductionsChapterVIA).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.TotalDeductionsChapterVIA).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     //End Sec 6 A Deductions 
 
 
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.TotalTaxableIncome).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.TotalTaxableIncome).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.IncomeTax).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.IncomeTax).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Surcharge).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Surcharge).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Cess).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Cess).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Reliefus89).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Reliefus89).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.NetIncomeTax).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.NetIncomeTax).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.TotalAmtofTDSforWholeYear).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.TotalAmtofTDSforWholeYear).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Shortfall).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Shortfall).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     strValue = "";
 
 
@@ -407,18 +407,18 @@ namespace RevisedReturn
                         // format.
                         string str80c = salaryDetailNew2018.Deductible80C;
 
-                        strValue = (Class_Util.ConvertDouble(str80c) + Class_Util.ConvertDouble(salaryDetailNew2018.Deductible80CCC) + Class_Util.ConvertDouble(salaryDetailNew2018.Deductible80CCD1)).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = (Class_Util.ConvertDouble(str80c) + Class_Util.ConvertDouble(salaryDetailNew2018.Deductible80CCC) + Class_Util.ConvertDouble(salaryDetailNew2018.Deductible80CCD1)).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     }
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);//DatActRefNo
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);//DatActRefNo
 
                     // The next two fields are always blank.
                     strValue = "";
 
-                    strString.Append(strValue + boundary);//Date of Deposit
-                    strString.Append(strValue + boundary);//Schedule BSRCode
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);//Date of Deposit
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);//Schedule BSRCode
 
                     // From here on the layout depends on the year parameter. After 2012 five
                     // fields are written here, and before 2012 six are written. At exactly 2012
@@ -429,25 +429,25 @@ namespace RevisedReturn
                         {
                             // The first value adds the three salary components: section 17(1)
                             // salary, 17(2) perquisites and 17(3) profits in lieu.
-                            strValue = (Class_Util.ConvertDouble(salaryDetailNew2018.Profitsinlieuofsalary_US_173_asForm12BA) + Class_Util.ConvertDouble(salaryDetailNew2018.GrossSalary_undersection_171) + Class_Util.ConvertDouble((salaryDetailNew2018.Valueofperquisites_Us_172))).ToString(clsCrypto.DecryptAES(35604));
-                            strString.Append(strValue + boundary);
-                            strValue = Class_Util.ConvertDouble(salaryDetailNew2018.ReportedTaxableAmtonwhichtaxdeduct).ToString(clsCrypto.DecryptAES(35604));
-                            strString.Append(strValue + boundary);
-                            strValue = Class_Util.ConvertDouble(salaryDetailNew2018.TotalAmtofTDSbyCurrentEmployer).ToString(clsCrypto.DecryptAES(35604));
-                            strString.Append(strValue + boundary);
-                            strValue = Class_Util.ConvertDouble(salaryDetailNew2018.ReportedAmtofTDSbyPreviousEmployer).ToString(clsCrypto.DecryptAES(35604));
-                            strString.Append(strValue + boundary);
+                            strValue = (Class_Util.ConvertDouble(salaryDetailNew2018.Profitsinlieuofsalary_US_173_asForm12BA) + Class_Util.ConvertDouble(salaryDetailNew2018.GrossSalary_undersection_171) + Class_Util.ConvertDouble((salaryDetailNew2018.Valueofperquisites_Us_172))).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strValue = Class_Util.ConvertDouble(salaryDetailNew2018.ReportedTaxableAmtonwhichtaxdeduct).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strValue = Class_Util.ConvertDouble(salaryDetailNew2018.TotalAmtofTDSbyCurrentEmployer).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strValue = Class_Util.ConvertDouble(salaryDetailNew2018.ReportedAmtofTDSbyPreviousEmployer).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             // A null or blank higher-rate flag is written as a fixed default
                             // value, so this field is never empty for an added record.
                             if (salaryDetailNew2018.Whethertaxdeducted_at_higher_rate == null || salaryDetailNew2018.Whethertaxdeducted_at_higher_rate.Trim() == "")
                             {
-                                strValue = clsCrypto.DecryptAES(189);
+                                strValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
                             }
                             else
                             {
                                 strValue = salaryDetailNew2018.Whethertaxdeducted_at_higher_rate.Trim();
                             }
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
 
@@ -457,23 +457,23 @@ namespace RevisedReturn
                             // Non-added records keep the field count with five blanks.
                             strValue = "";
 
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         }
                     }
                     if (Class_Util.ConvertDouble(strFinYear) < 2012)
                     {
                         strValue = "";
 
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
 
 
@@ -490,9 +490,9 @@ namespace RevisedReturn
                             String strRentPaid = Convert.ToString(salaryDetailNew2018.WhetherRentPaidExceeds1Lakh);
                             // A blank rent flag is written as the same fixed default that a record
                             // may already hold, so this field is never empty for an added record.
-                            if (strRentPaid.ToString() == "" || salaryDetailNew2018.WhetherRentPaidExceeds1Lakh.ToString() == clsCrypto.DecryptAES(189))
+                            if (strRentPaid.ToString() == "" || salaryDetailNew2018.WhetherRentPaidExceeds1Lakh.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189))
                             {
-                                strValue = clsCrypto.DecryptAES(189);
+                                strValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
                             }
 
                             else
@@ -501,49 +501,49 @@ namespace RevisedReturn
                             }
 
 
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             // The landlord count passes through ConvertDouble, so a non-numeric
                             // entry is handled there before being written.
                             strValue = Class_Util.ConvertDouble(salaryDetailNew2018.TotalNoofLandlordPAN).ToString();
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                             // Landlord and lender PANs and names are written as stored, without
                             // trimming. Later fields are separated by boundary, so a stored value
                             // that contains the boundary text would shift the columns.
                             strValue = salaryDetailNew2018.PANofLandlord_1.ToString();
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                             strValue = salaryDetailNew2018.NameofLandlord_1.ToString();
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             strValue = salaryDetailNew2018.PANofLandlord_2.ToString();
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             strValue = salaryDetailNew2018.NameofLandlord_2.ToString();
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             strValue = salaryDetailNew2018.PANofLandlord_3.ToString();
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             strValue = salaryDetailNew2018.NameofLandlord_3.ToString();
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             strValue = salaryDetailNew2018.PANofLandlord_4.ToString();
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             strValue = salaryDetailNew2018.NameofLandlord_4.ToString();
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                             //Lender
 
 
-                            if (salaryDetailNew2018.WhetherInterestPaidToLender.ToString() == "" || salaryDetailNew2018.WhetherInterestPaidToLender.ToString() == clsCrypto.DecryptAES(189))
+                            if (salaryDetailNew2018.WhetherInterestPaidToLender.ToString() == "" || salaryDetailNew2018.WhetherInterestPaidToLender.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189))
                             {
-                                strValue = clsCrypto.DecryptAES(189);
+                                strValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
                             }
 
                             else
@@ -552,45 +552,45 @@ namespace RevisedReturn
                             }
 
 
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             strValue = Class_Util.ConvertDouble(salaryDetailNew2018.TotalNoofLenderPAN).ToString();
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                             strValue = salaryDetailNew2018.PANofLender_1.ToString();
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                             strValue = salaryDetailNew2018.NameofLender_1.ToString();
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                             strValue = salaryDetailNew2018.PANofLender_2.ToString();
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             strValue = salaryDetailNew2018.NameofLender_2.ToString();
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             strValue = salaryDetailNew2018.PANofLender_3.ToString();
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             strValue = salaryDetailNew2018.NameofLender_3.ToString();
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             strValue = salaryDetailNew2018.PANofLender_4.ToString();
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             strValue = salaryDetailNew2018.NameofLender_4.ToString();
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                             String strPaid = Convert.ToString(salaryDetailNew2018.WhetherContributionPaidbyTrustee);
                             // A blank trustee flag falls back to the same default. The value
                             // written here is also what decides the superannuation block below.
-                            if (strPaid == "" || salaryDetailNew2018.WhetherContributionPaidbyTrustee.ToString() == clsCrypto.DecryptAES(189))
+                            if (strPaid == "" || salaryDetailNew2018.WhetherContributionPaidbyTrustee.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189))
                             {
-                                strValue = clsCrypto.DecryptAES(189);
+                                strValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
                             }
 
                             else
@@ -599,7 +599,7 @@ namespace RevisedReturn
                             }
 
 
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
 
@@ -609,27 +609,27 @@ namespace RevisedReturn
                             // Non-added records get 21 blanks to keep the after-2015 layout.
                             strValue = "";
 
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                         }
@@ -646,35 +646,35 @@ namespace RevisedReturn
                         // that last field.
                         strValue = "";
 
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                         if (salaryDetailNew2018.IsAddNew == 1)
                         {
-                            strValue = clsCrypto.DecryptAES(189);
+                            strValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
                         }
                         else
                             strValue = "";
 
-                        strString.Append(strValue + boundary);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
 
@@ -695,30 +695,30 @@ namespace RevisedReturn
                             // The stored trustee flag is upper-cased before it is compared with
                             // the fixed value. A blank entry therefore never matches, even though
                             // it was written as the default above.
-                            if (strPaid.ToString().ToUpper() == clsCrypto.DecryptAES(25167))
+                            if (strPaid.ToString().ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167))
                             {
                                 strValue = salaryDetailNew2018.Name_Superannuation_fund.ToString();
-                                strString.Append(strValue + boundary);
+                                strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                                strValue = salaryDetailNew2018.ContributionDateFrom.ToString(clsCrypto.DecryptAES(3282)).Replace(clsCrypto.DecryptAES(34778), "");
-                                strString.Append(strValue + boundary);
+                                strValue = salaryDetailNew2018.ContributionDateFrom.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3282)).Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34778), "");
+                                strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                                strValue = salaryDetailNew2018.ContributionDateTo.ToString(clsCrypto.DecryptAES(3282)).Replace(clsCrypto.DecryptAES(34778), "");
-                                strString.Append(strValue + boundary);
+                                strValue = salaryDetailNew2018.ContributionDateTo.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3282)).Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34778), "");
+                                strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                                strValue = Class_Util.ConvertDouble(salaryDetailNew2018.ContributionAmtRepaid).ToString(clsCrypto.DecryptAES(35604));
-                                strString.Append(strValue + boundary);
+                                strValue = Class_Util.ConvertDouble(salaryDetailNew2018.ContributionAmtRepaid).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                 // The rate uses a different number format from the amounts around
                                 // it.
-                                strValue = Class_Util.ConvertDouble(salaryDetailNew2018.RateofTaxDeduction).ToString(clsCrypto.DecryptAES(35618));
-                                strString.Append(strValue + boundary);
+                                strValue = Class_Util.ConvertDouble(salaryDetailNew2018.RateofTaxDeduction).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35618));
+                                strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                                strValue = Class_Util.ConvertDouble(salaryDetailNew2018.AmtofTaxDeducted_Superannuationfund).ToString(clsCrypto.DecryptAES(35604));
-                                strString.Append(strValue + boundary);
+                                strValue = Class_Util.ConvertDouble(salaryDetailNew2018.AmtofTaxDeducted_Superannuationfund).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                                strValue = Class_Util.ConvertDouble(salaryDetailNew2018.GrossTotalAmount_Contribution).ToString(clsCrypto.DecryptAES(35604));
-                                strString.Append(strValue + boundary);
+                                strValue = Class_Util.ConvertDouble(salaryDetailNew2018.GrossTotalAmount_Contribution).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                                strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
 
                             else
@@ -726,33 +726,33 @@ namespace RevisedReturn
                                 // Seven blanks keep the layout when the trustee flag does not
                                 // match.
                                 strValue = "";
-                                strString.Append(strValue + boundary);
+                                strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
-                                strString.Append(strValue + boundary);
-                                strString.Append(strValue + boundary);
+                                strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                                strString.Append(strValue + boundary);
+                                strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                                strString.Append(strValue + boundary);
-                                strString.Append(strValue + boundary);
-                                strString.Append(strValue + boundary);
+                                strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
                         }
                         else
                         {
                             strValue = "";
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
-                            strString.Append(strValue + boundary);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                         }
                     }
@@ -760,13 +760,13 @@ namespace RevisedReturn
                     {
                         strValue = "";
 
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
-                        strString.Append(strValue + boundary);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
 
 
@@ -774,39 +774,39 @@ namespace RevisedReturn
                     // These three salary components repeat the figures summed earlier, this time
                     // as separate fields.
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.GrossSalary_undersection_171).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.GrossSalary_undersection_171).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Valueofperquisites_Us_172).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Valueofperquisites_Us_172).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Profitsinlieuofsalary_US_173_asForm12BA).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Profitsinlieuofsalary_US_173_asForm12BA).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     // A record opting for the taxation choice from 2020 on gets a blank travel
                     // concession. Earlier years always write the amount, whatever the flag.
                     if (salaryDetailNew2018.IsAddNew == 1)
                     {
                         string strTaxation = salaryDetailNew2018.Whether_Opting_Taxation;
-                        if (strTaxation == clsCrypto.DecryptAES(25167) && Class_Util.ConvertDouble(strFinYear) >= 2020)
+                        if (strTaxation == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167) && Class_Util.ConvertDouble(strFinYear) >= 2020)
                         {
                             strValue = "";
                         }
                         else
                         {
-                            strValue = Class_Util.ConvertDouble(salaryDetailNew2018.TravelConcession_us_105).ToString(clsCrypto.DecryptAES(35604));
+                            strValue = Class_Util.ConvertDouble(salaryDetailNew2018.TravelConcession_us_105).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                         }
                     }
 
@@ -814,39 +814,39 @@ namespace RevisedReturn
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Deathcumretirementgratuity_us_1010).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Deathcumretirementgratuity_us_1010).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.CommutedPension_us_1010A).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.CommutedPension_us_1010A).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Leavesalaryencashment_us_1010AA).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Leavesalaryencashment_us_1010AA).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (salaryDetailNew2018.IsAddNew == 1)
                     {
                         // The same opting rule blanks the house rent allowance.
-                        if (salaryDetailNew2018.Whether_Opting_Taxation == clsCrypto.DecryptAES(25167) && Class_Util.ConvertDouble(strFinYear) >= 2020)
+                        if (salaryDetailNew2018.Whether_Opting_Taxation == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167) && Class_Util.ConvertDouble(strFinYear) >= 2020)
                         {
                             strValue = "";
                         }
                         else
                         {
-                            strValue = Class_Util.ConvertDouble(salaryDetailNew2018.HouseRentallowance_us_1013A).ToString(clsCrypto.DecryptAES(35604));
+                            strValue = Class_Util.ConvertDouble(salaryDetailNew2018.HouseRentallowance_us_1013A).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                         }
                     }
                     else if (salaryDetailNew2018.IsDelete == 1)
@@ -855,39 +855,39 @@ namespace RevisedReturn
                     }
 
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.OtherExemption_us_10).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.OtherExemption_us_10).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     // The stored exemption total is written as is. It is not checked against the
                     // individual exemptions above.
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.TotalExemption_us_10).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.TotalExemption_us_10).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Income_from_othersources).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Income_from_othersources).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     if (salaryDetailNew2018.IsAddNew == 1)
-                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Rebateus87A).ToString(clsCrypto.DecryptAES(35604));
+                        strValue = Class_Util.ConvertDouble(salaryDetailNew2018.Rebateus87A).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
                     else if (salaryDetailNew2018.IsDelete == 1)
                         strValue = "";
 
-                    strString.Append(strValue + boundary);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     // The last field repeats the opting flag only from 2020 on, and only when it
                     // equals one of the two fixed values. Anything else, including any record that
@@ -895,13 +895,13 @@ namespace RevisedReturn
                     if (salaryDetailNew2018.IsAddNew == 1)
                     {
                         string strTaxation = salaryDetailNew2018.Whether_Opting_Taxation;
-                        if (strTaxation == clsCrypto.DecryptAES(25167) && Class_Util.ConvertDouble(strFinYear) >= 2020)
+                        if (strTaxation == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167) && Class_Util.ConvertDouble(strFinYear) >= 2020)
                         {
-                            strValue = clsCrypto.DecryptAES(25167);
+                            strValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167);
                         }
-                        else if (salaryDetailNew2018.Whether_Opting_Taxation == clsCrypto.DecryptAES(189) && Class_Util.ConvertDouble(strFinYear) >= 2020)
+                        else if (salaryDetailNew2018.Whether_Opting_Taxation == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189) && Class_Util.ConvertDouble(strFinYear) >= 2020)
                         {
-                            strValue = clsCrypto.DecryptAES(189);
+                            strValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
                         }
                         else
                         {
@@ -916,15 +916,15 @@ namespace RevisedReturn
 
                     // The row ends with a trailing boundary followed by a newline, so every field,
                     // the last included, is followed by boundary.
-                    strString.Append(strValue + boundary + System.Environment.NewLine);
+                    strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e + System.Environment.NewLine);
 
                     // Only added records get deduction and house-property rows. Both helpers can
                     // advance the shared serial counter, and they run in this order so their rows
                     // follow the employee row in sequence.
                     if (salaryDetailNew2018.IsAddNew == 1)
                     {
-                        strString.Append(filesFormat13salDeductionNew2018(ref dblEmpNewSerialCount, dblLog, salaryDetailNew2018.DblEmpSerial, salaryDetailNew2018));
-                        strString.Append(filesForm24B_loss_from_house_Property(ref dblEmpNewSerialCount, dblLog, salaryDetailNew2018.DblEmpSerial, salaryDetailNew2018, strFinYear));
+                        strString.Append(Generate_Report6(ref c55d2e15c59b420199601615a9670e148, flRowBatch, salaryDetailNew2018.DblEmpSerial, salaryDetailNew2018));
+                        strString.Append(moveDataIntoFileDetailRecordAy(ref c55d2e15c59b420199601615a9670e148, flRowBatch, salaryDetailNew2018.DblEmpSerial, salaryDetailNew2018, strFinYear));
                     }
 
                 }

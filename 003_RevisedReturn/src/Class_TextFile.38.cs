@@ -28,52 +28,52 @@ namespace RevisedReturn
             if (Class_Util.ConvertDouble(sRecord.Deduction16ii) > 0)
             {
                 iFileCount = iFileCount + 1;
-                SB.Append(iFileCount + B);
+                SB.Append(iFileCount + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 json = RM.GetString("TranFrequncy");
-                SB.Append(json + B);
-                json = decRow.ToString();
-                SB.Append(json + B);
-                SB.Append(sRecord.NewEmpSalaryRecordNo + B);
-                SB.Append(payTypeRowAdd + B);
+                SB.Append(json + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                json = flRowBatch.ToString();
+                SB.Append(json + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                SB.Append(sRecord.NewEmpSalaryRecordNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                SB.Append(payTypeRowAdd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 json = RM.GetString("DeductionSum1");
-                SB.Append(json + B);
+                SB.Append(json + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 json = Class_Util.ConvertDouble(sRecord.Deduction16ii).ToString(RM.GetString("decimalprint"));
                 // Every field, including the last, is followed by B before the newline.
-                SB.Append(json + B + Environment.NewLine);
+                SB.Append(json + cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
                 payTypeRowAdd++;
 
             }
             if (Class_Util.ConvertDouble(sRecord.Deduction16iii) > 0)
             {
                 iFileCount = iFileCount + 1;
-                SB.Append(iFileCount + B);
+                SB.Append(iFileCount + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 json = RM.GetString("TranFrequncy");
-                SB.Append(json + B);
-                json = decRow.ToString();
-                SB.Append(json + B);
-                SB.Append(sRecord.NewEmpSalaryRecordNo + B);
-                SB.Append(payTypeRowAdd + B);
+                SB.Append(json + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                json = flRowBatch.ToString();
+                SB.Append(json + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                SB.Append(sRecord.NewEmpSalaryRecordNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                SB.Append(payTypeRowAdd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 json = RM.GetString("DeductionSum2");
-                SB.Append(json + B);
+                SB.Append(json + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 json = Class_Util.ConvertDouble(sRecord.Deduction16iii).ToString(RM.GetString("decimalprint"));
-                SB.Append(json + B + Environment.NewLine);
+                SB.Append(json + cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
                 payTypeRowAdd++;
 
             }
             if (Class_Util.ConvertDouble(sRecord.Deduction16ia) > 0)
             {
                 iFileCount = iFileCount + 1;
-                SB.Append(iFileCount + B);
+                SB.Append(iFileCount + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 json = RM.GetString("TranFrequncy");
-                SB.Append(json + B);
-                json = decRow.ToString();
-                SB.Append(json + B);
-                SB.Append(sRecord.NewEmpSalaryRecordNo + B);
-                SB.Append(payTypeRowAdd + B);
+                SB.Append(json + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                json = flRowBatch.ToString();
+                SB.Append(json + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                SB.Append(sRecord.NewEmpSalaryRecordNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                SB.Append(payTypeRowAdd + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 json = RM.GetString("D_int_ia");
-                SB.Append(json + B);
+                SB.Append(json + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 json = Class_Util.ConvertDouble(sRecord.Deduction16ia).ToString(RM.GetString("decimalprint"));
-                SB.Append(json + B + Environment.NewLine);
+                SB.Append(json + cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
                 payTypeRowAdd++;
 
             }

@@ -52,7 +52,7 @@ namespace RevisedReturn
 
                     // This value is appended to every line in place of the TextFileSequenceNumber
                     // parameter, which the method never reads.
-                    XmlFile = c20af0a7598133280e48e9aedda2647eb.ToString();
+                    XmlFile = flRowBatch.ToString();
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     XmlFile = SalaryDetail.NewEmpSalaryRecordNo.ToString();
@@ -100,7 +100,7 @@ namespace RevisedReturn
                     XmlFile = "10AY"; 
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                    XmlFile = c20af0a7598133280e48e9aedda2647eb.ToString();
+                    XmlFile = flRowBatch.ToString();
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     XmlFile = SalaryDetail.NewEmpSalaryRecordNo.ToString();
@@ -131,7 +131,7 @@ namespace RevisedReturn
                     XmlFile = "10AY"; 
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                    XmlFile = c20af0a7598133280e48e9aedda2647eb.ToString();
+                    XmlFile = flRowBatch.ToString();
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     XmlFile = SalaryDetail.NewEmpSalaryRecordNo.ToString();
@@ -162,7 +162,7 @@ namespace RevisedReturn
                     XmlFile = "10AY"; 
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                    XmlFile = c20af0a7598133280e48e9aedda2647eb.ToString();
+                    XmlFile = flRowBatch.ToString();
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     XmlFile = SalaryDetail.NewEmpSalaryRecordNo.ToString();
@@ -193,7 +193,7 @@ namespace RevisedReturn
                     XmlFile = "10AY"; 
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                    XmlFile = c20af0a7598133280e48e9aedda2647eb.ToString();
+                    XmlFile = flRowBatch.ToString();
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     XmlFile = SalaryDetail.NewEmpSalaryRecordNo.ToString();
@@ -224,7 +224,7 @@ namespace RevisedReturn
                     XmlFile = "10AY"; 
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                    XmlFile = c20af0a7598133280e48e9aedda2647eb.ToString();
+                    XmlFile = flRowBatch.ToString();
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     XmlFile = SalaryDetail.NewEmpSalaryRecordNo.ToString();
@@ -258,7 +258,7 @@ namespace RevisedReturn
                     XmlFile = "10AY"; 
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                    XmlFile = c20af0a7598133280e48e9aedda2647eb.ToString();
+                    XmlFile = flRowBatch.ToString();
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     XmlFile = SalaryDetail.NewEmpSalaryRecordNo.ToString();
@@ -289,7 +289,7 @@ namespace RevisedReturn
                     XmlFile = "10AY"; 
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                    XmlFile = c20af0a7598133280e48e9aedda2647eb.ToString();
+                    XmlFile = flRowBatch.ToString();
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     XmlFile = SalaryDetail.NewEmpSalaryRecordNo.ToString();
@@ -321,7 +321,7 @@ namespace RevisedReturn
                     XmlFile = "10AY"; 
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                    XmlFile = c20af0a7598133280e48e9aedda2647eb.ToString();
+                    XmlFile = flRowBatch.ToString();
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     XmlFile = SalaryDetail.NewEmpSalaryRecordNo.ToString();
@@ -352,7 +352,7 @@ namespace RevisedReturn
                     XmlFile = "10AY"; 
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                    XmlFile = c20af0a7598133280e48e9aedda2647eb.ToString();
+                    XmlFile = flRowBatch.ToString();
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     XmlFile = SalaryDetail.NewEmpSalaryRecordNo.ToString();
@@ -390,7 +390,7 @@ namespace RevisedReturn
                     XmlFile = "10AY"; 
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                    XmlFile = c20af0a7598133280e48e9aedda2647eb.ToString();
+                    XmlFile = flRowBatch.ToString();
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     XmlFile = SalaryDetail.NewEmpSalaryRecordNo.ToString();
@@ -421,7 +421,7 @@ namespace RevisedReturn
                     XmlFile = "10AY"; 
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                    XmlFile = c20af0a7598133280e48e9aedda2647eb.ToString();
+                    XmlFile = flRowBatch.ToString();
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     XmlFile = SalaryDetail.NewEmpSalaryRecordNo.ToString();
@@ -465,7 +465,7 @@ namespace RevisedReturn
                     XmlFile = "10AY"; 
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                    XmlFile = c20af0a7598133280e48e9aedda2647eb.ToString();
+                    XmlFile = flRowBatch.ToString();
                     FileDetailRecord.Append(XmlFile + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     XmlFile = SalaryDetail.NewEmpSalaryRecordNo.ToString();

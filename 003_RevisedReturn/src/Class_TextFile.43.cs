@@ -18,12 +18,12 @@ namespace RevisedReturn
         {
             double NewDetail = 0; double UpdateDetail = 0; double DeleteDetail = 0;
 
-            var varparty = _objdata.GetParty().Where(x => x.SalaryID == SalaryId);
+            var varparty = c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty().Where(x => x.SalaryID == SalaryId);
             foreach (var item in varparty)
             {
 
                 var taxdua = item;
-                if (_objBll.FormType == "182")
+                if (c3874b8e0a785fea9c178c866d84267f3.FormType == "182")
                 {
                     if (taxdua.IsUpdate == 1)
                     {

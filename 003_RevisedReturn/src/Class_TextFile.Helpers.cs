@@ -106,5 +106,21 @@ namespace RevisedReturn
         {
             return GenerateDetailRecord(challanNo, challanNo, finYear);
         }
+
+        // Named strings of the salary sub-row writer (Class_TextFile.38, RM.GetString(key)). Their
+        // table (a .resx) is not in the tree, so, like the hidden-string lookup, every key finds
+        // nothing.
+        readonly NamedStrings RM = new NamedStrings();
+
+        class NamedStrings
+        {
+            readonly System.Collections.Generic.Dictionary<string, string> table = new System.Collections.Generic.Dictionary<string, string>();
+
+            public string GetString(string key)
+            {
+                string text;
+                return table.TryGetValue(key, out text) ? text : "";
+            }
+        }
     }
 }

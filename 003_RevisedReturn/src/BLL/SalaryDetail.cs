@@ -934,5 +934,6 @@ namespace RevisedReturn.BLL
         public decimal Act17A { get; set; }
         public decimal Act17B { get; set; }
         public decimal DeductionFromSalary { get; set; }
+        public int IsEOL { get; set; }
     }
 }

@@ -116,5 +116,6 @@ namespace RevisedReturn.BLL
         public int RemOver { get; set; }
         public string party_acdeleted { get; set; } = "";
         public bool IsSelect { get; set; }
+        public int SalaryID { get; set; }
     }
 }
