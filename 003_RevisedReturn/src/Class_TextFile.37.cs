@@ -7,7 +7,7 @@ namespace RevisedReturn
 {
     public partial class Class_TextFile
     {
-        private string getText24Segment(string strFinYear)
+        private string GetForm3Details_Form24Q(string strFinYear)
         {
 
             string strOuputTxt = "";
@@ -18,26 +18,26 @@ namespace RevisedReturn
             // The outer branch tests objReturnInfo.strFinYear, while the checks inside each record
             // test the strFinYear parameter. Both values decide which fields get written, so they
             // should hold the same year.
-            if (Convert.ToInt32(objReturnInfo.strFinYear) > 2012)
+            if (Convert.ToInt32(c3874b8e0a785fea9c178c866d84267f3.strFinYear) > 2012)
             {
                 // Only records flagged as added, deleted, updated or PAN-updated produce output.
                 // Unchanged employees are left out, so with nothing flagged the method returns an
                 // empty string.
-                foreach (var item in objClass_Forms.GetSalaryDetailsNew().Where(x => x.IsAddNew == 1 || x.IsDelete == 1 || x.IsUpdate == 1 || x.IsPANUpdate == 1))
+                foreach (var item in c2a8e9a39e1a82d99877e7dafc5f317ad.GetSalaryDetailsNew().Where(x => x.IsAddNew == 1 || x.IsDelete == 1 || x.IsUpdate == 1 || x.IsPANUpdate == 1))
                 {
                     // DblSRNo is a running line number shared with the rest of the file. It is
                     // also passed by ref to the validation writers below, so their lines continue
                     // the same sequence. Resetting or copying it here would duplicate serial
                     // numbers.
-                    DblSRNo++;
+                    c55d2e15c59b420199601615a9670e148++;
                     // Every field is written as its value followed by indicator. The field's
                     // position in the line is its identity, so a blank field must still append
                     // indicator to keep later columns aligned.
-                    sb24Boj.Append(DblSRNo + indicator);
+                    sb24Boj.Append(c55d2e15c59b420199601615a9670e148 + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     strOuputTxt = Class_Constants.BOJRecordCode;
-                    sb24Boj.Append(strOuputTxt + indicator);
-                    strOuputTxt = strFormSerialNumber.ToString();
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    strOuputTxt = flRowBatch.ToString();
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     // An added record uses the newly assigned salary record number, while a
                     // deleted record refers back to the existing EmpRecordNo.
                     if (item.IsAddNew == 1)
@@ -48,7 +48,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = item.EmpRecordNo;
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     // The status flags are checked in a fixed order, and the first match wins. A
                     // record flagged both added and deleted is written with the insert status.
@@ -68,21 +68,21 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "P";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     // This column is always written empty, whatever the record status.
                     strOuputTxt = "";
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     // The PAN is written only for new records. All other statuses leave this
                     // column blank.
                     if (item.IsAddNew == 1) { strOuputTxt = item.EmpPAN.Trim(); }
                     else { strOuputTxt = ""; }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsDelete == 1)
                     {
                         strOuputTxt = "";
-                        sb24Boj.Append(strOuputTxt + indicator);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
                     else if (item.IsAddNew == 1)
                     {
@@ -98,20 +98,20 @@ namespace RevisedReturn
                                 // When the PAN is a placeholder and a reference exists, the
                                 // reference goes through Encrypt with 10 before it is written. An
                                 // empty or blank reference gives an empty field instead.
-                                strOuputTxt = Encrypt(item.PANRef, 10);
-                                sb24Boj.Append(strOuputTxt + indicator);
+                                strOuputTxt = Right(item.PANRef, 10);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
                             else
                             {
                                 strOuputTxt = "";
-                                sb24Boj.Append(strOuputTxt + indicator);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
                             //---------------------------------END PAN NO
                         }
                         else
                         {
                             strOuputTxt = "";
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         }
                     }
 
@@ -123,7 +123,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsAddNew == 1)
                     {
@@ -133,7 +133,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsAddNew == 1)
                     {
@@ -141,15 +141,15 @@ namespace RevisedReturn
                         // Any text equal to Class_Constants.DefaultDateIndicator is then removed
                         // from that string.
                         strOuputTxt = item.EmpFrom.ToString("ddMMyyyy").Replace(Class_Constants.DefaultDateIndicator, "");
-                        sb24Boj.Append(strOuputTxt + indicator);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         strOuputTxt = item.EmpTo.ToString("ddMMyyyy").Replace(Class_Constants.DefaultDateIndicator, "");
-                        sb24Boj.Append(strOuputTxt + indicator);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
                     else if (item.IsDelete == 1)
                     {
                         strOuputTxt = "";
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
 
                     if (item.IsAddNew == 1)
@@ -159,16 +159,16 @@ namespace RevisedReturn
                         // values keep all their digits, so 12345678 becomes "12345678.00", and
                         // negatives get a leading minus sign.
                         strOuputTxt = Class_Util.ConvertDouble(item.TotalSalary).ToString("000000.00");
-                        sb24Boj.Append(strOuputTxt + indicator);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
                     else if (item.IsDelete == 1)
                     {
                         strOuputTxt = "";
-                        sb24Boj.Append(strOuputTxt + indicator);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
 
                     strOuputTxt = "";
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsAddNew == 1)
                     {
@@ -185,7 +185,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsAddNew == 1)
                     {
@@ -195,7 +195,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     if (item.IsAddNew == 1)
@@ -206,7 +206,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsAddNew == 1)
                     {
@@ -216,7 +216,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     // Gross total income is the one amount written for both added and deleted
                     // records.
@@ -228,7 +228,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = Class_Util.ConvertDouble(item.GrossTotalIncome).ToString("000000.00");
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     // For a deleted record, this column repeats the gross total when the year is
@@ -250,7 +250,7 @@ namespace RevisedReturn
                         }
 
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     if (item.IsAddNew == 1)
@@ -268,7 +268,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     if (item.IsAddNew == 1)
@@ -279,7 +279,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsAddNew == 1)
                     {
@@ -289,7 +289,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsAddNew == 1)
                     {
@@ -299,7 +299,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     if (item.IsAddNew == 1)
@@ -310,7 +310,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsAddNew == 1)
                     {
@@ -320,7 +320,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     if (item.IsAddNew == 1)
@@ -331,7 +331,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     if (item.IsAddNew == 1)
@@ -342,7 +342,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     if (item.IsAddNew == 1)
@@ -353,7 +353,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsAddNew == 1)
                     {
@@ -363,13 +363,13 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     // These three columns are always blank for every status.
                     strOuputTxt = "";
-                    sb24Boj.Append(strOuputTxt + indicator);
-                    sb24Boj.Append(strOuputTxt + indicator);
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     // Years after 2012 add five fields. For new records these are four amounts and
                     // a higher-rate flag, and every other status writes five blanks.
                     if (Class_Util.ConvertDouble(strFinYear) > 2012)
@@ -377,13 +377,13 @@ namespace RevisedReturn
                         if (item.IsAddNew == 1)
                         {
                             strOuputTxt = Class_Util.ConvertDouble(item.TaxableAmtonwhichtaxdeduct).ToString("000000.00");
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             strOuputTxt = Class_Util.ConvertDouble(item.ReportedTaxableAmtonwhichtaxdeduct).ToString("000000.00");
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             strOuputTxt = Class_Util.ConvertDouble(item.TotalAmtofTDSbyCurrentEmployer).ToString("000000.00");
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             strOuputTxt = Class_Util.ConvertDouble(item.ReportedAmtofTDSbyPreviousEmployer).ToString("000000.00");
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             // A null or blank higher-rate value is written as
                             // Class_Constants.ValueN. Any other value is trimmed and written as
                             // entered.
@@ -391,16 +391,16 @@ namespace RevisedReturn
                             { strOuputTxt = Class_Constants.ValueN; }
                             else
                             { strOuputTxt = item.Whethertaxdeducted_at_higher_rate.Trim(); }
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         }
                         else
                         {
                             strOuputTxt = "";
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         }
                     }
                     // Years before 2012 add six blank columns instead. For the year 2012 itself,
@@ -408,12 +408,12 @@ namespace RevisedReturn
                     if (Class_Util.ConvertDouble(strFinYear) < 2012)
                     {
                         strOuputTxt = "";
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     }
                     // Years after 2015 carry 21 fields in a fixed order. They are the rent flag,
@@ -430,88 +430,88 @@ namespace RevisedReturn
                             { strOuputTxt = Class_Constants.ValueN; }
                             else
                             { strOuputTxt = item.WhetherRentPaidExceeds1Lakh.ToString(); }
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             // The landlord count goes through ConvertDouble and default double
                             // formatting, so 3 is written as "3" without decimals.
                             strOuputTxt = Class_Util.ConvertDouble(item.TotalNoofLandlordPAN).ToString();
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             strOuputTxt = item.PANofLandlord_1.ToString();
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             strOuputTxt = item.NameofLandlord_1.ToString();
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             strOuputTxt = item.PANofLandlord_2.ToString();
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             strOuputTxt = item.NameofLandlord_2.ToString();
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             strOuputTxt = item.PANofLandlord_3.ToString();
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             strOuputTxt = item.NameofLandlord_3.ToString();
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             strOuputTxt = item.PANofLandlord_4.ToString();
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             strOuputTxt = item.NameofLandlord_4.ToString();
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             if (item.WhetherInterestPaidToLender.ToString() == "" || item.WhetherInterestPaidToLender.ToString() == Class_Constants.ValueN)
                             { strOuputTxt = Class_Constants.ValueN; }
                             else
                             { strOuputTxt = item.WhetherInterestPaidToLender.ToString(); }
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             strOuputTxt = Class_Util.ConvertDouble(item.TotalNoofLenderPAN).ToString();
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             strOuputTxt = item.PANofLender_1.ToString();
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             strOuputTxt = item.NameofLender_1.ToString();
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             strOuputTxt = item.PANofLender_2.ToString();
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             strOuputTxt = item.NameofLender_2.ToString();
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             strOuputTxt = item.PANofLender_3.ToString();
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             strOuputTxt = item.NameofLender_3.ToString();
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             strOuputTxt = item.PANofLender_4.ToString();
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             strOuputTxt = item.NameofLender_4.ToString();
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             if (item.WhetherContributionPaidbyTrustee.ToString() == "" || item.WhetherContributionPaidbyTrustee.ToString() == Class_Constants.ValueN)
                             { strOuputTxt = Class_Constants.ValueN; }
                             else
                             { strOuputTxt = item.WhetherContributionPaidbyTrustee.ToString(); }
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         }
                         else
                         {
                             // Records that are not new write 21 blanks to match the width of the
                             // filled branch.
                             strOuputTxt = "";
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         }
                     }
                     else
@@ -519,29 +519,29 @@ namespace RevisedReturn
                         // Years up to 2015 write 20 blanks plus a trustee flag. The flag is ValueN
                         // for new records and blank otherwise, so the width stays at 21.
                         strOuputTxt = "";
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         if (item.IsAddNew == 1) { strOuputTxt = Class_Constants.ValueN; }
                         else { strOuputTxt = ""; }
-                        sb24Boj.Append(strOuputTxt + indicator);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
                     // For years after 2012 the line ends with 20 superannuation columns, and the
                     // last one carries the line break.
@@ -557,61 +557,61 @@ namespace RevisedReturn
                                 // two dates, the amount repaid, the rate, the tax deducted and the
                                 // gross amount. They are followed by 13 blanks, making 20 in all.
                                 strOuputTxt = item.Name_Superannuation_fund.ToString();
-                                sb24Boj.Append(strOuputTxt + indicator);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 strOuputTxt = item.ContributionDateFrom.ToString("ddMMyyyy").Replace(Class_Constants.DefaultDateIndicator, "");
-                                sb24Boj.Append(strOuputTxt + indicator);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 strOuputTxt = item.ContributionDateTo.ToString("ddMMyyyy").Replace(Class_Constants.DefaultDateIndicator, "");
-                                sb24Boj.Append(strOuputTxt + indicator);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 strOuputTxt = Class_Util.ConvertDouble(item.ContributionAmtRepaid).ToString("000000.00");
-                                sb24Boj.Append(strOuputTxt + indicator);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 // The rate uses "000.00", so 10 is written as "010.00" and 7.5 as
                                 // "007.50".
                                 strOuputTxt = Class_Util.ConvertDouble(item.RateofTaxDeduction).ToString("000.00");
-                                sb24Boj.Append(strOuputTxt + indicator);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 strOuputTxt = Class_Util.ConvertDouble(item.AmtofTaxDeducted_Superannuationfund).ToString("000000.00");
-                                sb24Boj.Append(strOuputTxt + indicator);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 strOuputTxt = Class_Util.ConvertDouble(item.GrossTotalAmount_Contribution).ToString("000000.00");
-                                sb24Boj.Append(strOuputTxt + indicator);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 strOuputTxt = "";
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator + Environment.NewLine);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
                             }
                             else
                             {
                                 // When the trustee flag is not "Y", 20 blanks keep the same width,
                                 // and the last blank ends the line.
                                 strOuputTxt = "";
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator);
-                                sb24Boj.Append(strOuputTxt + indicator + Environment.NewLine);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
                             }
                         }
                         else
@@ -619,47 +619,47 @@ namespace RevisedReturn
                             // Records that are not new write 20 blank superannuation columns, and
                             // the last blank ends the line.
                             strOuputTxt = "";
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator + Environment.NewLine);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
                         }
                     }
                     else
                     {
                         // For years up to 2012, seven blank columns are appended here.
                         strOuputTxt = "";
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
                     // Validation lines are written only for new records, and only after the
                     // record's own line. Both writers take DblSRNo by ref and advance it, so the
                     // next record's number continues after theirs.
                     if (item.IsAddNew == 1)
                     {
-                        sb24Boj.Append(SalaryChallanValidation(ref DblSRNo, strFormSerialNumber, item.DblEmpSerial, item));
-                        sb24Boj.Append(Employee27Q32Validation(ref DblSRNo, strFormSerialNumber, item.DblEmpSerial, item, strFinYear));
+                        sb24Boj.Append(Generate_Report6(ref c55d2e15c59b420199601615a9670e148, flRowBatch, item.DblEmpSerial, item));
+                        sb24Boj.Append(moveDataIntoFileDetailRecordAy(ref c55d2e15c59b420199601615a9670e148, flRowBatch, item.DblEmpSerial, item, strFinYear));
                     }
                 }
             }
@@ -669,14 +669,14 @@ namespace RevisedReturn
                 // This branch serves financial years up to 2012 as read from objReturnInfo. It
                 // reads from GetSalaryDetails rather than GetSalaryDetailsNew, with the same
                 // change-flag filter.
-                foreach (var item in objClass_Forms.GetSalaryDetails().Where(x => x.IsAddNew == 1 || x.IsDelete == 1 || x.IsUpdate == 1 || x.IsPANUpdate == 1))
+                foreach (var item in c2a8e9a39e1a82d99877e7dafc5f317ad.GetSalaryDetails().Where(x => x.IsAddNew == 1 || x.IsDelete == 1 || x.IsUpdate == 1 || x.IsPANUpdate == 1))
                 {
-                    DblSRNo++;
-                    sb24Boj.Append(DblSRNo + indicator);
+                    c55d2e15c59b420199601615a9670e148++;
+                    sb24Boj.Append(c55d2e15c59b420199601615a9670e148 + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     strOuputTxt = Class_Constants.BOJRecordCode;
-                    sb24Boj.Append(strOuputTxt + indicator);
-                    strOuputTxt = strFormSerialNumber.ToString();
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    strOuputTxt = flRowBatch.ToString();
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     if (item.IsAddNew == 1)
                     {
                         strOuputTxt = item.NewEmpSalaryRecordNo.ToString();
@@ -685,7 +685,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = item.EmpRecordNo;
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsAddNew == 1)
                     {
@@ -703,18 +703,18 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "P";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     strOuputTxt = "";
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     if (item.IsAddNew == 1) { strOuputTxt = item.EmpPAN.Trim(); }
                     else { strOuputTxt = ""; }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsDelete == 1)
                     {
                         strOuputTxt = "";
-                        sb24Boj.Append(strOuputTxt + indicator);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
                     else if (item.IsAddNew == 1)
                     {
@@ -724,20 +724,20 @@ namespace RevisedReturn
                             //---------------------------------START PAN NO
                             if (item.PANRef.Trim().Length > 0)
                             {
-                                strOuputTxt = Encrypt(item.PANRef, 10);
-                                sb24Boj.Append(strOuputTxt + indicator);
+                                strOuputTxt = Right(item.PANRef, 10);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
                             else
                             {
                                 strOuputTxt = "";
-                                sb24Boj.Append(strOuputTxt + indicator);
+                                sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
                             //---------------------------------END PAN NO
                         }
                         else
                         {
                             strOuputTxt = "";
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         }
                     }
 
@@ -749,7 +749,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsAddNew == 1)
                     {
@@ -759,20 +759,20 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsAddNew == 1)
                     {
                         strOuputTxt = item.EmpFrom.ToString("ddMMyyyy").Replace(Class_Constants.DefaultDateIndicator, "");
-                        sb24Boj.Append(strOuputTxt + indicator);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         strOuputTxt = item.EmpTo.ToString("ddMMyyyy").Replace(Class_Constants.DefaultDateIndicator, "");
-                        sb24Boj.Append(strOuputTxt + indicator);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
                     else if (item.IsDelete == 1)
                     {
                         strOuputTxt = "";
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
 
                     if (item.IsAddNew == 1)
@@ -783,10 +783,10 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     strOuputTxt = "";
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsAddNew == 1)
                     {
@@ -801,7 +801,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsAddNew == 1)
                     {
@@ -811,7 +811,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     if (item.IsAddNew == 1)
@@ -822,7 +822,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsAddNew == 1)
                     {
@@ -832,7 +832,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsAddNew == 1)
                     {
@@ -842,7 +842,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = Class_Util.ConvertDouble(item.GrossTotalIncome).ToString("000000.00");
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     if (item.IsAddNew == 1)
@@ -861,7 +861,7 @@ namespace RevisedReturn
                         }
 
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     if (item.IsAddNew == 1)
@@ -877,7 +877,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     if (item.IsAddNew == 1)
@@ -888,7 +888,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsAddNew == 1)
                     {
@@ -898,7 +898,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsAddNew == 1)
                     {
@@ -908,7 +908,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     if (item.IsAddNew == 1)
@@ -919,7 +919,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsAddNew == 1)
                     {
@@ -929,7 +929,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     if (item.IsAddNew == 1)
@@ -940,7 +940,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     if (item.IsAddNew == 1)
@@ -951,7 +951,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
 
                     if (item.IsAddNew == 1)
@@ -962,7 +962,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     if (item.IsAddNew == 1)
                     {
@@ -972,80 +972,80 @@ namespace RevisedReturn
                     {
                         strOuputTxt = "";
                     }
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     strOuputTxt = "";
-                    sb24Boj.Append(strOuputTxt + indicator);
-                    sb24Boj.Append(strOuputTxt + indicator);
-                    sb24Boj.Append(strOuputTxt + indicator);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                    sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     if (Class_Util.ConvertDouble(strFinYear) > 2012)
                     {
                         if (item.IsAddNew == 1)
                         {
                             strOuputTxt = Class_Util.ConvertDouble(item.TaxableAmtonwhichtaxdeduct).ToString("000000.00");
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             strOuputTxt = Class_Util.ConvertDouble(item.ReportedTaxableAmtonwhichtaxdeduct).ToString("000000.00");
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             strOuputTxt = Class_Util.ConvertDouble(item.TotalAmtofTDSbyCurrentEmployer).ToString("000000.00");
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             strOuputTxt = Class_Util.ConvertDouble(item.ReportedAmtofTDSbyPreviousEmployer).ToString("000000.00");
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             // The higher-rate value is trimmed here with no null or blank check,
                             // and a line break follows right after it.
                             strOuputTxt = item.Whethertaxdeducted_at_higher_rate.Trim();
-                            sb24Boj.Append(strOuputTxt + indicator + Environment.NewLine);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
                             strOuputTxt = "";
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             // After 2013, new records write ValueN in this column and every other
                             // status writes a blank.
                             if (Class_Util.ConvertDouble(strFinYear) > 2013)
                             {
-                                if (item.IsAddNew == 1) { strOuputTxt = Class_Constants.ValueN; sb24Boj.Append(strOuputTxt + indicator); }
-                                else { strOuputTxt = ""; sb24Boj.Append(strOuputTxt + indicator); } }
+                                if (item.IsAddNew == 1) { strOuputTxt = Class_Constants.ValueN; sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e); }
+                                else { strOuputTxt = ""; sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e); } }
                             else
                             {
-                                if (item.IsAddNew == 1) { strOuputTxt = Class_Constants.ValueN; sb24Boj.Append(strOuputTxt + indicator); }
-                                else { strOuputTxt = ""; sb24Boj.Append(strOuputTxt + indicator); } }
+                                if (item.IsAddNew == 1) { strOuputTxt = Class_Constants.ValueN; sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e); }
+                                else { strOuputTxt = ""; sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e); } }
                             strOuputTxt = "";
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append(strOuputTxt + indicator);
-                            sb24Boj.Append((strOuputTxt + indicator) + Environment.NewLine);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            sb24Boj.Append((strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e) + Environment.NewLine);
                         }
                     }
                     else
@@ -1053,71 +1053,71 @@ namespace RevisedReturn
                         // This branch writes 25 blank columns, then the year-dependent flag, then
                         // 20 more blanks, and the final blank ends the line.
                         strOuputTxt = "";
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         // After 2013 this column is ValueN for every record written by this
                         // branch. For 2013 and earlier it is blank.
                         if (Class_Util.ConvertDouble(strFinYear) > 2013)
                         {
                             strOuputTxt = Class_Constants.ValueN;
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         }
                         else
                         {
                             strOuputTxt = "";
-                            sb24Boj.Append(strOuputTxt + indicator);
+                            sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                         }
                         strOuputTxt = "";
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator);
-                        sb24Boj.Append(strOuputTxt + indicator + Environment.NewLine);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                        sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
                     }
                     // The validation lines follow each new record, just as in the newer-year
                     // branch, and advance the shared DblSRNo.
                     if (item.IsAddNew == 1)
                     {
-                        sb24Boj.Append(SalaryChallanValidation(ref DblSRNo, strFormSerialNumber, item.DblEmpSerial, item));
-                        sb24Boj.Append(Employee27Q32Validation(ref DblSRNo, strFormSerialNumber, item.DblEmpSerial, item, strFinYear));
+                        sb24Boj.Append(Generate_Report6(ref c55d2e15c59b420199601615a9670e148, flRowBatch, item.DblEmpSerial, item));
+                        sb24Boj.Append(moveDataIntoFileDetailRecordAy(ref c55d2e15c59b420199601615a9670e148, flRowBatch, item.DblEmpSerial, item, strFinYear));
                     }
                 }
             }
