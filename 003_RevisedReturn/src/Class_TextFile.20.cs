@@ -4,13 +4,10 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using RevisedReturn.BLL;
-using RevisedReturn.DAL;
 
-using Tac_Revised_Dll5;
 using System.Data.Common;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.VisualBasic;
 using System.Text;
 
@@ -25,7 +22,7 @@ namespace RevisedReturn
         /// year threshold below (2009, 2010, 2011, 2012, 2013) decides which fields are filled and
         /// which stay empty. If no party qualifies, it returns an empty string.
         /// </summary>
-        string funDeducteechalan2(string fY)
+        string CreateMissedDeductee_Form24Q(string fY)
         {
             // Branch code is declared outside the loops, so its value carries from one challan
             // line to the next. Where a branch does not assign it, the previous challan's code is
@@ -41,17 +38,17 @@ namespace RevisedReturn
             // Parties are visited in Partyid order, so record numbers and the order of lines in
             // the file follow Partyid. Consolidated parties (IsConsole true) are left out of this
             // section.
-            foreach (mstParty p in Bc.GetParty().OrderBy(x => x.Partyid).Where(x => x.IsConsole == false))
+            foreach (mstParty p in c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty().OrderBy(x => x.Partyid).Where(x => x.IsConsole == false))
             {
-                foreach (taxDeduction td in Bc.GetChalanDetails().Where(k => k.SerialNo == p.SerialNo))
+                foreach (taxDeduction td in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().Where(k => k.SerialNo == p.SerialNo))
                 {
                     string lstVNO;
                     // This recount repeats the filter of the enclosing loop. The else branch at
                     // the bottom builds the same line layout and differs only in a few source
                     // fields.
-                    if (Bc.GetChalanDetails().Where(k => k.SerialNo ==p.SerialNo).Count() > 0)
+                    if (c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().Where(k => k.SerialNo ==p.SerialNo).Count() > 0)
                     {
-                        foreach (taxDeduction ck in Bc.GetChalanDetails().Where(x => x.SerialNo == p.SerialNo))
+                        foreach (taxDeduction ck in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().Where(x => x.SerialNo == p.SerialNo))
                         {
                             // A challan whose SerialNo equals the party's taxdepno writes nothing
                             // in this branch.
@@ -66,19 +63,19 @@ namespace RevisedReturn
                                     // cnt is a class-level counter and is not reset here. Record
                                     // numbers therefore continue from whatever sections were
                                     // written before this one.
-                                    cnt = cnt + 1;
+                                    c55d2e15c59b420199601615a9670e148 = c55d2e15c59b420199601615a9670e148 + 1;
 
                  
-                                    myData.Append(cnt.ToString() + SepChar);
+                                    myData.Append(c55d2e15c59b420199601615a9670e148.ToString() + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     lstVNO = Constant.DeductorChlanType;
-                                    myData.Append(lstVNO + SepChar);
-                                    myData.Append(BatchNo + SepChar);
-                                    myData.Append(td.SerialNo + SepChar);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    myData.Append(flRowBatch + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    myData.Append(td.SerialNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // The deductee count is taken by the party's taxdepno, not by
                                     // the challan SerialNo written just before it.
-                                    int lstVNO2 = getDeducteeCount(p.taxdepno);
+                                    int lstVNO2 = f_No_of_Deductees(p.taxdepno);
                                    
-                                    myData.Append(lstVNO2 + SepChar);
+                                    myData.Append(lstVNO2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // A positive total tax marks the line with BookEntryNo; a zero
                                     // or negative total marks it with BookEntry. This field comes
                                     // from the amount and may differ from td.BookEntry, which
@@ -87,7 +84,7 @@ namespace RevisedReturn
                                         lstVNO = Constant.BookEntryNo;
                                     else
                                         lstVNO = Constant.BookEntry;
-                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // blnIsUpdate2 is 1 when the line is written as a revised or
                                     // updated challan. It later decides whether the section, the
                                     // five amount fields, the cheque field, the late fee and the
@@ -98,14 +95,14 @@ namespace RevisedReturn
                                     // the year test below decides instead.
                                     if ((Class_Util.ConvertDouble((td.InterestAmt).ToString()) > 0 && Class_Util.ConvertDouble((td.Others).ToString()) > 0) && (Class_Util.ConvertDouble(getRevisedDeducted(td.SerialNo).ToString()) > 0))
                                     {
-                                        if (IsRevChalan(td.SerialNo))
+                                        if (GetMappedDeductee(td.SerialNo))
                                         {
-                                            myData.Append(Constant.RevObjection + SepChar);
+                                            myData.Append(Constant.RevObjection + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             blnIsUpdate2 = 1;
                                         }
                                         else
                                         {
-                                            myData.Append(td.IsUpdate + SepChar);
+                                            myData.Append(td.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             blnIsUpdate2 = td.IsUpdate;
                                         }
                                     }
@@ -117,20 +114,20 @@ namespace RevisedReturn
                                         // is consulted.
                                         if (Class_Util.ConvertDouble(fY) < 2013)
                                         {
-                                            if (IsRevChalan(td.SerialNo))
+                                            if (GetMappedDeductee(td.SerialNo))
                                             {
-                                                myData.Append(Constant.RevObjection + SepChar);
+                                                myData.Append(Constant.RevObjection + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                 blnIsUpdate2 = 1;
                                             }
                                             else
                                             {
-                                                myData.Append(td.IsUpdate + SepChar);
+                                                myData.Append(td.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                 blnIsUpdate2 = td.IsUpdate;
                                             }
                                         }
                                         else
                                         {
-                                            myData.Append(td.IsUpdate + SepChar);
+                                            myData.Append(td.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             blnIsUpdate2 = td.IsUpdate;
                                         }
                                     }
@@ -138,15 +135,15 @@ namespace RevisedReturn
                                     // consolidated check, and one after that. Both arms of the
                                     // consolidated check append the same single separator, so the
                                     // field count does not depend on the flag.
-                                    myData.Append(SepChar ?? "");
+                                    myData.Append(cb9f6ffe0182e5d28bebc9f407f189a9e ?? "");
                                     // Getfileheader()[0] needs at least one header entry; an empty
                                     // result fails before anything more is appended.
-                                    if (Dravorio.Getfileheader()[0].FlagConsolidated)
+                                    if (c3874b8e0a785fea9c178c866d84267f3.Getfileheader()[0].FlagConsolidated)
                                     {
-                                        myData.Append(SepChar ?? "");
+                                        myData.Append(cb9f6ffe0182e5d28bebc9f407f189a9e ?? "");
                                     }
-                                    else myData.Append(SepChar ?? "");
-                                    myData.Append(SepChar ?? "");
+                                    else myData.Append(cb9f6ffe0182e5d28bebc9f407f189a9e ?? "");
+                                    myData.Append(cb9f6ffe0182e5d28bebc9f407f189a9e ?? "");
                                     // A blank BookEntry is handled like BookEntryNo here. The two
                                     // fields written are the last voucher number (empty when there
                                     // is no branch challan number) and the branch challan number
@@ -162,18 +159,18 @@ namespace RevisedReturn
                                         {
                                             lstVNO = "";
                                         }
-                                        myData.Append(lstVNO + SepChar);
-                                        myData.Append(td.BranchChallanNo + SepChar);
+                                        myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        myData.Append(td.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
                                     else
                                     {
                                         // Company and Government deductors get two empty fields
                                         // here. Any other deductor type gets the voucher and
                                         // branch challan fields.
-                                        if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government)
+                                        if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Company || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Government)
                                         {
-                                            myData.Append(SepChar ?? "");
-                                            myData.Append(SepChar ?? "");
+                                            myData.Append(cb9f6ffe0182e5d28bebc9f407f189a9e ?? "");
+                                            myData.Append(cb9f6ffe0182e5d28bebc9f407f189a9e ?? "");
                                         }
                                         else
                                         {
@@ -185,8 +182,8 @@ namespace RevisedReturn
                                                 lstVNO = td.LastVoucherNo;
 
                                             }
-                                            myData.Append(lstVNO + SepChar);
-                                            myData.Append(td.BranchChallanNo + SepChar);
+                                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                            myData.Append(td.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         }
                                     }
                                     // iCT2 holds the voucher number read as an integer. A value
@@ -205,7 +202,7 @@ namespace RevisedReturn
                                         // From 2010 on, other deductors are cut to five.
                                         if (Class_Util.ConvertDouble(fY) < 2010)
                                         {
-                                            if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government)
+                                            if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Company || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Government)
                                             {
                                                 // This branch runs only when LastVoucherNo is blank,
                                                 // so iCT2 is whatever ConvertInt returns for an
@@ -236,7 +233,7 @@ namespace RevisedReturn
                                         }
                                         else
                                         {
-                                            if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government)
+                                            if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Company || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Government)
                                             {
                                                 if (td.LastVoucherNo.Trim() =="")
                                                 {
@@ -266,7 +263,7 @@ namespace RevisedReturn
 
 
                                     // First voucher field. It is empty for BookEntryNo challans.
-                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // For book-entry challans the second voucher field comes from
                                     // BranchChallanNo or VoucherNo, depending on deductor type and
                                     // year. For other challans it is the full VoucherNo, but only
@@ -287,7 +284,7 @@ namespace RevisedReturn
                                         }
                                         else
                                         {
-                                            if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government)
+                                            if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Company || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Government)
                                             {
                                                 lstVNO = Right(td.BranchChallanNo, 9);
                                             }
@@ -323,12 +320,12 @@ namespace RevisedReturn
                                         }
                                         else lstVNO = "";
                                     }
-                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                                     // This comparison is exact. The one at 325 trims and
                                     // upper-cases FormType first, so values with different case or
                                     // padding take different paths.
-                                    if (Dravorio.FormType ==  Constant.Form140)
+                                    if (c3874b8e0a785fea9c178c866d84267f3.FormType ==  Constant.Form140)
                                     {
                                         if (td.BookEntry ==Constant.BookEntry)
                                         {
@@ -351,8 +348,8 @@ namespace RevisedReturn
                                                 if (td.BranchCode.Trim().Length > 0) branchcode = Right(td.BranchCode, 7);
                                                 lstVNO = "";
                                             }
-                                            myData.Append(lstVNO + SepChar);
-                                            myData.Append(branchcode + SepChar);
+                                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                            myData.Append(branchcode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         }
                                         else
                                         {
@@ -360,15 +357,15 @@ namespace RevisedReturn
                                             {
                                                 lstVNO = Right(td.BranchCode, 7);
                                                 branchcode = Right(td.BranchCode, 7);
-                                                myData.Append(lstVNO + SepChar);
-                                                myData.Append(branchcode + SepChar);
+                                                myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                                myData.Append(branchcode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             }
                                             else
                                             {
                                                 lstVNO = "";
                                                 branchcode = "";
-                                                myData.Append(lstVNO + SepChar);
-                                                myData.Append(branchcode + SepChar);
+                                                myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                                myData.Append(branchcode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             }
                                         }
                                     }
@@ -383,8 +380,8 @@ namespace RevisedReturn
                                             {
                                                 lstVNO = Right(td.BranchCode, 7);
                                             }
-                                            myData.Append(lstVNO + SepChar);
-                                            myData.Append(lstVNO + SepChar);
+                                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         }
                                         else
                                         {
@@ -414,21 +411,21 @@ namespace RevisedReturn
                                         // This trimmed, upper-cased check can match here even
                                         // though the exact check at 250 failed. In that case two
                                         // branch fields are added after the ones chosen above.
-                                        if (Dravorio.FormType.Trim().ToUpper() == Constant.Form140)
+                                        if (c3874b8e0a785fea9c178c866d84267f3.FormType.Trim().ToUpper() == Constant.Form140)
                                         {
-                                            myData.Append(lstVNO + SepChar);
+                                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             if (td.BookEntry ==Constant.BookEntry)
                                             {
                                                 if (td.BranchCode.Trim().Length > 0)
                                                 {
                                                     lstVNO = Right(td.BranchCode, 7);
                                                 }
-                                                myData.Append(lstVNO + SepChar);
+                                                myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             }
                                             else
                                             {
                                                 lstVNO = "";
-                                                myData.Append(lstVNO + SepChar);
+                                                myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             }
                                         }
                                         else
@@ -438,19 +435,19 @@ namespace RevisedReturn
                                             // already written at 297 and 298.
                                             if (td.BranchChallanNo.Trim().Length <= 0)
                                             {
-                                                myData.Append(lstVNO + SepChar);
+                                                myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                 if (td.BookEntry ==Constant.BookEntry)
                                                 {
                                                     if (td.BranchCode.Trim().Length > 0)
                                                     {
                                                         lstVNO = Right(td.BranchCode, 7);
                                                     }
-                                                    myData.Append(lstVNO + SepChar);
+                                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                 }
                                                 else
                                                 {
                                                     lstVNO = "";
-                                                    myData.Append(lstVNO + SepChar);
+                                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                 }
                                             }
                                         }
@@ -460,13 +457,13 @@ namespace RevisedReturn
                                     // example, a format of dd/MM/yyyy with "/" stripped gives
                                     // 31032013. Both settings must exist in the app config.
                                     lstVNO = td.dateOfPayment.ToString(ConfigurationManager.AppSettings["DateFormat"]).Replace(ConfigurationManager.AppSettings["DateSplChar"], "");
-                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     lstVNO = td.dateOfPayment.ToString(ConfigurationManager.AppSettings["DateFormat"]).Replace(ConfigurationManager.AppSettings["DateSplChar"], "");
-                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // Two fields that are always empty.
                                     lstVNO = "";
-                                    myData.Append(lstVNO + SepChar);
-                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // From 2013 the section field is empty. For 2010 to 2012 it is
                                     // always filled from the form type. Before 2010 it is filled
                                     // only for updated lines.
@@ -479,12 +476,12 @@ namespace RevisedReturn
                                         if (Class_Util.ConvertDouble(fY) > 2009)
                                         {
 
-                                            if (Dravorio.FormType ==Constant.Form140)
+                                            if (c3874b8e0a785fea9c178c866d84267f3.FormType ==Constant.Form140)
                                             {
                                                 // Form140 writes Co for the listed deductor types
                                                 // and Ind for any other type. New deductor types
                                                 // fall to Ind unless they are added to this list.
-                                                if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.HUF || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.firm || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Person || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.LocalAuthority || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Trust || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.AOP)
+                                                if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Company || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Government || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.HUF || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.firm || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Person || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.LocalAuthority || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Trust || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.AOP)
                                                 {
                                                     lstVNO = Constant.Co;
                                                 }
@@ -493,31 +490,31 @@ namespace RevisedReturn
                                                     lstVNO = Constant.Ind;
                                                 }
                                             }
-                                            else if (Dravorio.FormType ==Constant.Form143)
+                                            else if (c3874b8e0a785fea9c178c866d84267f3.FormType ==Constant.Form143)
                                             {
                                                 // If FormType matches none of the four forms, lstVNO
                                                 // keeps the empty value set at 367.
                                                 lstVNO = Class_Util.GetSectionText(td.TaxSectionGrid.Trim());
                                             }
-                                            else if (Dravorio.FormType ==Constant.Form143Q2)
+                                            else if (c3874b8e0a785fea9c178c866d84267f3.FormType ==Constant.Form143Q2)
                                             {
-                                                lstVNO = Class_Util.GetSectionText27(td.TaxSectionGrid.Trim());
+                                                lstVNO = Class_Util.GetSectionGrid27(td.TaxSectionGrid.Trim());
                                             }
-                                            else if (Dravorio.FormType ==Constant.Form143EQ)
+                                            else if (c3874b8e0a785fea9c178c866d84267f3.FormType ==Constant.Form143EQ)
                                             {
                                                 // This reads the section from ck, the inner-loop
                                                 // challan, while every other field on this line
                                                 // comes from td.
-                                                lstVNO = Class_Util.GetSectionText27EQ(ck.TaxSectionText27EQ.Trim());
+                                                lstVNO = Class_Util.GetSectionGrid27EQ(ck.TaxSectionText27EQ.Trim());
                                             }
                                         }
                                         else
                                         {
                                             if (blnIsUpdate2 == 1)
                                             {
-                                                if (Dravorio.FormType ==Constant.Form140)
+                                                if (c3874b8e0a785fea9c178c866d84267f3.FormType ==Constant.Form140)
                                                 {
-                                                    if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.HUF || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.firm || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Person || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.LocalAuthority || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Trust || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.AOP)
+                                                    if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Company || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Government || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.HUF || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.firm || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Person || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.LocalAuthority || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Trust || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.AOP)
                                                     {
                                                         lstVNO = Constant.Co;
                                                     }
@@ -526,15 +523,15 @@ namespace RevisedReturn
                                                         lstVNO = Constant.Ind;
                                                     }
                                                 }
-                                                else if (Dravorio.FormType ==Constant.Form143)
+                                                else if (c3874b8e0a785fea9c178c866d84267f3.FormType ==Constant.Form143)
                                                 {
                                                     lstVNO = Class_Util.GetSectionText(td.TaxSectionGrid.Trim());
                                                 }
-                                                else if (Dravorio.FormType == Constant.Form143Q2)
+                                                else if (c3874b8e0a785fea9c178c866d84267f3.FormType == Constant.Form143Q2)
                                                 {
-                                                    lstVNO = Class_Util.GetSectionText27(td.TaxSectionGrid.Trim());
+                                                    lstVNO = Class_Util.GetSectionGrid27(td.TaxSectionGrid.Trim());
                                                 }
-                                                else if (Dravorio.FormType == Constant.Form143EQ)
+                                                else if (c3874b8e0a785fea9c178c866d84267f3.FormType == Constant.Form143EQ)
                                                 {
                                                     lstVNO = Class_Util.GetSectionGrid27EQ(ck.TaxSectionGrid27EQ.Trim());
                                                 }
@@ -543,58 +540,58 @@ namespace RevisedReturn
                                         }
 
                                     }
-                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // The five component amounts (rate, surcharge, cess, interest,
                                     // others) appear only on updated lines. Otherwise, five empty
                                     // fields keep the column positions fixed.
                                     if (blnIsUpdate2 == 1)
                                     {
                                         lstVNO = td.RateAmount.ToString(Constant.AmtFormat);
-                                        myData.Append(lstVNO + SepChar);
+                                        myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         lstVNO = td.SurchargeAmount.ToString(Constant.AmtFormat);
-                                        myData.Append(lstVNO + SepChar);
+                                        myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         lstVNO = td.CessAmount.ToString(Constant.AmtFormat);
-                                        myData.Append(lstVNO + SepChar);
+                                        myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         lstVNO = td.InterestAmt.ToString(Constant.AmtFormat);
-                                        myData.Append(lstVNO + SepChar);
+                                        myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         lstVNO = td.Others.ToString(Constant.AmtFormat);
-                                        myData.Append(lstVNO + SepChar);
+                                        myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
                                     else
                                     {
                                         lstVNO = "";
-                                        myData.Append(lstVNO + SepChar);
-                                        myData.Append(lstVNO + SepChar);
-                                        myData.Append(lstVNO + SepChar);
-                                        myData.Append(lstVNO + SepChar);
-                                        myData.Append(lstVNO + SepChar);
+                                        myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
 
                                     // Total tax is written twice in a row. Both fields are
                                     // formatted with Constant.AmtFormat, as every amount on this
                                     // line is.
                                     lstVNO = td.TotalTaxAmt.ToString(Constant.AmtFormat);
-                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     lstVNO = td.TotalTaxAmt.ToString(Constant.AmtFormat);
-                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // These four totals are looked up by challan SerialNo for each
                                     // line, so they reflect stored deductee data, not values
                                     // carried on td.
-                                    lstVNO = getChallanDeducted(td.SerialNo).ToString(Constant.AmtFormat);
-                                    myData.Append(lstVNO + SepChar);
-                                    lstVNO = getChallanInstPaid(td.SerialNo).ToString(Constant.AmtFormat);
-                                    myData.Append(lstVNO + SepChar);
-                                    lstVNO = getChallanOthersPaid(td.SerialNo).ToString(Constant.AmtFormat);
-                                    myData.Append(lstVNO + SepChar);
-                                    lstVNO = getChallanTaxPaid(td.SerialNo).ToString(Constant.AmtFormat);
-                                    myData.Append(lstVNO + SepChar);
+                                    lstVNO = gTotalAmountOfTax(td.SerialNo).ToString(Constant.AmtFormat);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    lstVNO = gCalculateInt(td.SerialNo).ToString(Constant.AmtFormat);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    lstVNO = fnGetSURCHARGE(td.SerialNo).ToString(Constant.AmtFormat);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    lstVNO = fnGetlCESS(td.SerialNo).ToString(Constant.AmtFormat);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     lstVNO = getRevisedDeducted(td.SerialNo).ToString(Constant.AmtFormat);
-                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     lstVNO = td.IntrestAmountofDeductee.ToString(Constant.AmtFormat);
-                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // Both arms write the same value, so this field does not
                                     // depend on the form type.
-                                    if (Dravorio.FormType ==Constant.Form143EQ)
+                                    if (c3874b8e0a785fea9c178c866d84267f3.FormType ==Constant.Form143EQ)
                                     {
                                         lstVNO = td.OtherAmountofDeductee.ToString(Constant.AmtFormat);
                                     }
@@ -602,7 +599,7 @@ namespace RevisedReturn
                                     {
                                         lstVNO = td.OtherAmountofDeductee.ToString(Constant.AmtFormat);
                                     }
-                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // Cheque field: empty from 2013 and for Form140 book-entry
                                     // challans from 2010. Otherwise it is filled only on updated
                                     // lines that have a branch challan number. A blank cheque
@@ -613,7 +610,7 @@ namespace RevisedReturn
                                     }
                                     else
                                     {
-                                        if (Dravorio.FormType ==  Constant.Form140)
+                                        if (c3874b8e0a785fea9c178c866d84267f3.FormType ==  Constant.Form140)
                                         {
                                             if (Class_Util.ConvertDouble(fY) > 2009)
                                             {
@@ -661,12 +658,12 @@ namespace RevisedReturn
                                         }
                                     }
 
-                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // The stored BookEntry is written here as text, next to the
                                     // flag derived from TotalTaxAmt near the start of the line.
-                                    myData.Append(td.BookEntry + SepChar);
+                                    myData.Append(td.BookEntry + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     lstVNO = "";
-                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // Late fee appears only for years after 2011. On lines that
                                     // are not updated, the format string Constant.AmtFormat itself
                                     // is written in place of an amount.
@@ -679,7 +676,7 @@ namespace RevisedReturn
                                         else lstVNO = Constant.AmtFormat;
                                     }
                                     else lstVNO = "";
-                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     // Minor head appears only for years after 2012, only on
                                     // non-book-entry, updated lines.
                                     if (Class_Util.ConvertDouble(fY) > 2012)
@@ -700,11 +697,11 @@ namespace RevisedReturn
                                     else lstVNO = "";
                                     // Every line ends with a separator before the newline, so the
                                     // last field is followed by SepChar.
-                                    myData.Append(lstVNO + SepChar + Environment.NewLine);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
                                     // Deductee lines for this challan follow directly after its
                                     // challan line. The file order (challan, then its deductees)
                                     // depends on this append coming after the newline.
-                                    myData.Append(Function_deductee(td.SerialNo, fY));
+                                    myData.Append(GenerateDetailRecord(td.SerialNo, fY));
 
                                 }
                             }
@@ -718,30 +715,30 @@ namespace RevisedReturn
                         if (p.taxdepno != deductId)
                         {
                             deductId = p.taxdepno;
-                            cnt = cnt + 1;
-                            myData.Append(cnt.ToString() + SepChar);
+                            c55d2e15c59b420199601615a9670e148 = c55d2e15c59b420199601615a9670e148 + 1;
+                            myData.Append(c55d2e15c59b420199601615a9670e148.ToString() + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             lstVNO = Constant.DeductorChlanType;
-                            myData.Append( lstVNO + SepChar);
-                            myData.Append(BatchNo + SepChar);
-                            myData.Append(td.SerialNo + SepChar);
-                            int lstVNO2 = getDeducteeCount(p.taxdepno);
-                            myData.Append(lstVNO2 + SepChar);
+                            myData.Append( lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            myData.Append(flRowBatch + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            myData.Append(td.SerialNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            int lstVNO2 = f_No_of_Deductees(p.taxdepno);
+                            myData.Append(lstVNO2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             if (td.TotalTaxAmt > 0)
                                 lstVNO = Constant.BookEntryNo;
                             else
                                 lstVNO = Constant.BookEntry;
-                            myData.Append(lstVNO + SepChar);
+                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             int blnIsUpdate2 = 0;
                             if ((Class_Util.ConvertDouble((td.InterestAmt).ToString()) > 0 && Class_Util.ConvertDouble((td.Others).ToString()) > 0) && (Class_Util.ConvertDouble(getRevisedDeducted(td.SerialNo).ToString()) > 0))
                             {
-                                if (IsRevChalan(td.SerialNo))
+                                if (GetMappedDeductee(td.SerialNo))
                                 {
-                                    myData.Append(Constant.RevObjection + SepChar);
+                                    myData.Append(Constant.RevObjection + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     blnIsUpdate2 = 1;
                                 }
                                 else
                                 {
-                                    myData.Append(td.IsUpdate + SepChar);
+                                    myData.Append(td.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     blnIsUpdate2 = td.IsUpdate;
                                 }
                             }
@@ -749,30 +746,30 @@ namespace RevisedReturn
                             {
                                 if (Class_Util.ConvertDouble(fY) < 2013)
                                 {
-                                    if (IsRevChalan(td.SerialNo))
+                                    if (GetMappedDeductee(td.SerialNo))
                                     {
-                                        myData.Append(Constant.RevObjection + SepChar);
+                                        myData.Append(Constant.RevObjection + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         blnIsUpdate2 = 1;
                                     }
                                     else
                                     {
-                                        myData.Append(td.IsUpdate + SepChar);
+                                        myData.Append(td.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         blnIsUpdate2 = td.IsUpdate;
                                     }
                                 }
                                 else
                                 {
-                                    myData.Append(td.IsUpdate + SepChar);
+                                    myData.Append(td.IsUpdate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     blnIsUpdate2 = td.IsUpdate;
                                 }
                             }
-                            myData.Append(SepChar ?? "");
+                            myData.Append(cb9f6ffe0182e5d28bebc9f407f189a9e ?? "");
 
                             // Both arms append a single separator, so the consolidated flag does
                             // not change the field count.
-                            if (Dravorio.Getfileheader()[0].FlagConsolidated) myData.Append(SepChar ?? "");
-                            else myData.Append(SepChar ?? "");
-                            myData.Append(SepChar ?? "");
+                            if (c3874b8e0a785fea9c178c866d84267f3.Getfileheader()[0].FlagConsolidated) myData.Append(cb9f6ffe0182e5d28bebc9f407f189a9e ?? "");
+                            else myData.Append(cb9f6ffe0182e5d28bebc9f407f189a9e ?? "");
+                            myData.Append(cb9f6ffe0182e5d28bebc9f407f189a9e ?? "");
                             if (td.BookEntry == Constant.BookEntryNo || td.BookEntry == "")
                             {
                                 if (td.BranchChallanNo.Trim().Length > 0)
@@ -784,15 +781,15 @@ namespace RevisedReturn
                                 {
                                     lstVNO = "";
                                 }
-                                myData.Append(lstVNO + SepChar);
-                                myData.Append(td.BranchChallanNo + SepChar);
+                                myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                myData.Append(td.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
                             else
                             {
-                                if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government)
+                                if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Company || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Government)
                                 {
-                                    myData.Append(SepChar ?? "");
-                                    myData.Append(SepChar ?? "");
+                                    myData.Append(cb9f6ffe0182e5d28bebc9f407f189a9e ?? "");
+                                    myData.Append(cb9f6ffe0182e5d28bebc9f407f189a9e ?? "");
                                 }
                                 else
                                 {
@@ -803,8 +800,8 @@ namespace RevisedReturn
                                         lstVNO = td.LastVoucherNo;
 
                                     }
-                                    myData.Append(lstVNO + SepChar);
-                                    myData.Append(td.BranchChallanNo + SepChar);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    myData.Append(td.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
                             }
                             // iCT plays the role of iCT2: only a positive parsed voucher number
@@ -819,7 +816,7 @@ namespace RevisedReturn
                             {
                                 if (Class_Util.ConvertDouble(fY) < 2010)
                                 {
-                                    if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government)
+                                    if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Company || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Government)
                                     {
                                         if (td.LastVoucherNo.Trim() == "")
                                         {
@@ -847,7 +844,7 @@ namespace RevisedReturn
                                 else
                                 {
 
-                                    if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government)
+                                    if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Company || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Government)
                                     {
                                         if (td.LastVoucherNo.Trim() == "")
                                         {
@@ -877,7 +874,7 @@ namespace RevisedReturn
                             }
 
 
-                            myData.Append(lstVNO + SepChar);
+                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             if (td.BookEntry ==Constant.BookEntry)
                             {
 
@@ -894,7 +891,7 @@ namespace RevisedReturn
                                 }
                                 else
                                 {
-                                    if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government)
+                                    if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Company || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Government)
                                     {
                                         lstVNO = Right(td.BranchChallanNo, 9);
                                     }
@@ -926,9 +923,9 @@ namespace RevisedReturn
                                 }
                                 else lstVNO = "";
                             }
-                            myData.Append(lstVNO + SepChar);
+                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                            if (Dravorio.FormType ==Constant.Form140)
+                            if (c3874b8e0a785fea9c178c866d84267f3.FormType ==Constant.Form140)
                             {
                                 if (td.BookEntry ==Constant.BookEntry)
                                 {
@@ -946,8 +943,8 @@ namespace RevisedReturn
                                         if (td.BranchCode.Trim().Length > 0) branchcode = Right(td.BranchCode, 7);
                                         lstVNO = "";
                                     }
-                                    myData.Append(lstVNO + SepChar);
-                                    myData.Append(branchcode + SepChar);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    myData.Append(branchcode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
                                 else
                                 {
@@ -955,15 +952,15 @@ namespace RevisedReturn
                                     {
                                         lstVNO = Right(td.BranchCode, 7);
                                         branchcode = Right(td.BranchCode, 7);
-                                        myData.Append(lstVNO + SepChar);
-                                        myData.Append(branchcode + SepChar);
+                                        myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        myData.Append(branchcode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
                                     else
                                     {
                                         lstVNO = "";
                                         branchcode = "";
-                                        myData.Append(lstVNO + SepChar);
-                                        myData.Append(branchcode + SepChar);
+                                        myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                        myData.Append(branchcode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
                                 }
                             }
@@ -975,8 +972,8 @@ namespace RevisedReturn
                                     {
                                         lstVNO = Right(td.BranchCode, 7);
                                     }
-                                    myData.Append(lstVNO + SepChar);
-                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
                                 else
                                 {
@@ -1005,51 +1002,51 @@ namespace RevisedReturn
                                 }
                                 // Unlike line 332, this branch writes the whole BranchCode rather
                                 // than the trailing seven-character form used elsewhere.
-                                if (Dravorio.FormType.Trim().ToUpper() == Constant.Form140)
+                                if (c3874b8e0a785fea9c178c866d84267f3.FormType.Trim().ToUpper() == Constant.Form140)
                                 {
-                                    myData.Append(lstVNO + SepChar);
+                                    myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     if (td.BookEntry ==Constant.BookEntry)
                                     {
                                         if (td.BranchCode.Trim().Length > 0)
                                         {
                                             lstVNO = td.BranchCode;
                                         }
-                                        myData.Append(lstVNO + SepChar);
+                                        myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
                                     else
                                     {
                                         lstVNO = "";
-                                        myData.Append(lstVNO + SepChar);
+                                        myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
                                 }
                                 else
                                 {
                                     if (td.BranchChallanNo.Trim().Length <= 0)
                                     {
-                                        myData.Append(lstVNO + SepChar);
+                                        myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         if (td.BookEntry ==Constant.BookEntry)
                                         {
                                             if (td.BranchCode.Trim().Length > 0)
                                             {
                                                 lstVNO = Right(td.BranchCode, 7);
                                             }
-                                            myData.Append(lstVNO + SepChar);
+                                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         }
                                         else
                                         {
                                             lstVNO = "";
-                                            myData.Append(lstVNO + SepChar);
+                                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         }
                                     }
                                 }
                             }
                             lstVNO = td.dateOfPayment.ToString(ConfigurationManager.AppSettings["DateFormat"]).Replace(ConfigurationManager.AppSettings["DateSplChar"], "");
-                            myData.Append(lstVNO + SepChar);
+                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             lstVNO = td.dateOfPayment.ToString(ConfigurationManager.AppSettings["DateFormat"]).Replace(ConfigurationManager.AppSettings["DateSplChar"], "");
-                            myData.Append(lstVNO + SepChar);
+                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             lstVNO = "";
-                            myData.Append(lstVNO + SepChar);
-                            myData.Append(lstVNO + SepChar);
+                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             if (Class_Util.ConvertDouble(fY) > 2012)
                             {
                                 lstVNO = "";
@@ -1059,9 +1056,9 @@ namespace RevisedReturn
                                 if (Class_Util.ConvertDouble(fY) > 2009)
                                 {
                                
-                                    if (Dravorio.FormType ==Constant.Form140)
+                                    if (c3874b8e0a785fea9c178c866d84267f3.FormType ==Constant.Form140)
                                     {
-                                        if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.HUF || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.firm || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Person || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.LocalAuthority || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Trust || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.AOP)
+                                        if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Company || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Government || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.HUF || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.firm || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Person || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.LocalAuthority || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Trust || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.AOP)
                                         {
                                      
                                             lstVNO = Constant.Co;
@@ -1071,15 +1068,15 @@ namespace RevisedReturn
                                             lstVNO = Constant.Ind;
                                         }
                                     }
-                                    else if (Dravorio.FormType ==Constant.Form143)
+                                    else if (c3874b8e0a785fea9c178c866d84267f3.FormType ==Constant.Form143)
                                     {
                                         lstVNO = Class_Util.GetSectionText(td.TaxSectionGrid.Trim());
                                     }
-                                    else if (Dravorio.FormType ==Constant.Form143Q2)
+                                    else if (c3874b8e0a785fea9c178c866d84267f3.FormType ==Constant.Form143Q2)
                                     {
-                                        lstVNO = Class_Util.GetSectionText27(td.TaxSectionGrid.Trim());
+                                        lstVNO = Class_Util.GetSectionGrid27(td.TaxSectionGrid.Trim());
                                     }
-                                    else if (Dravorio.FormType ==Constant.Form143EQ)
+                                    else if (c3874b8e0a785fea9c178c866d84267f3.FormType ==Constant.Form143EQ)
                                     {
                                         // This branch reads the section from td.TaxSectionGrid27EQ
                                         // through GetSectionGrid27EQ, while line 400 uses ck with
@@ -1091,9 +1088,9 @@ namespace RevisedReturn
                                 {
                                     if (blnIsUpdate2 == 1)
                                     {
-                                        if (Dravorio.FormType ==Constant.Form140)
+                                        if (c3874b8e0a785fea9c178c866d84267f3.FormType ==Constant.Form140)
                                         {
-                                            if (Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Company || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Government || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.HUF || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.firm || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Person || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.LocalAuthority || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.Trust || Dravorio.GetDeductordetails()[0].DeductorType ==Constant.AOP)
+                                            if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Company || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Government || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.HUF || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.firm || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Person || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.LocalAuthority || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.Trust || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType ==Constant.AOP)
                                             {
                                                 lstVNO = Constant.Co;
                                             }
@@ -1102,15 +1099,15 @@ namespace RevisedReturn
                                                 lstVNO = Constant.Ind;
                                             }
                                         }
-                                        else if (Dravorio.FormType ==Constant.Form143)
+                                        else if (c3874b8e0a785fea9c178c866d84267f3.FormType ==Constant.Form143)
                                         {
                                             lstVNO = Class_Util.GetSectionText(td.TaxSectionGrid.Trim());
                                         }
-                                        else if (Dravorio.FormType ==Constant.Form143Q2)
+                                        else if (c3874b8e0a785fea9c178c866d84267f3.FormType ==Constant.Form143Q2)
                                         {
-                                            lstVNO = Class_Util.GetSectionText27(td.TaxSectionGrid.Trim());
+                                            lstVNO = Class_Util.GetSectionGrid27(td.TaxSectionGrid.Trim());
                                         }
-                                        else if (Dravorio.FormType ==Constant.Form143EQ)
+                                        else if (c3874b8e0a785fea9c178c866d84267f3.FormType ==Constant.Form143EQ)
                                         {
                                             lstVNO = Class_Util.GetSectionGrid27EQ(td.TaxSectionGrid27EQ.Trim());
                                         }
@@ -1122,50 +1119,50 @@ namespace RevisedReturn
                             }
                             // Section field. It is empty from 2013, and also before 2010 when the
                             // line is not an update.
-                            myData.Append(lstVNO + SepChar);
+                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                             // Five amounts on updated lines, or five empty fields otherwise, so
                             // the following columns stay aligned.
                             if (blnIsUpdate2 == 1)
                             {
                                 lstVNO = td.RateAmount.ToString(Constant.AmtFormat);
-                                myData.Append(lstVNO + SepChar);
+                                myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 lstVNO = td.SurchargeAmount.ToString(Constant.AmtFormat);
-                                myData.Append(lstVNO + SepChar);
+                                myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 lstVNO = td.CessAmount.ToString(Constant.AmtFormat);
-                                myData.Append(lstVNO + SepChar);
+                                myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 lstVNO = td.InterestAmt.ToString(Constant.AmtFormat);
-                                myData.Append(lstVNO + SepChar);
+                                myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 lstVNO = td.Others.ToString(Constant.AmtFormat);
-                                myData.Append(lstVNO + SepChar);
+                                myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
                             else
                             {
                                 lstVNO = "";
-                                myData.Append(lstVNO + SepChar);
-                                myData.Append(lstVNO + SepChar);
-                                myData.Append(lstVNO + SepChar);
-                                myData.Append(lstVNO + SepChar);
-                                myData.Append(lstVNO + SepChar);
+                                myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
                             lstVNO = td.TotalTaxAmt.ToString(Constant.AmtFormat);
-                            myData.Append(lstVNO + SepChar);
+                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             lstVNO = td.TotalTaxAmt.ToString(Constant.AmtFormat);
-                            myData.Append(lstVNO + SepChar);
-                            lstVNO = getChallanDeducted(td.SerialNo).ToString(Constant.AmtFormat);
-                            myData.Append(lstVNO + SepChar);
-                            lstVNO = getChallanInstPaid(td.SerialNo).ToString(Constant.AmtFormat);
-                            myData.Append(lstVNO + SepChar);
-                            lstVNO = getChallanOthersPaid(td.SerialNo).ToString(Constant.AmtFormat);
-                            myData.Append(lstVNO + SepChar);
-                            lstVNO = getChallanTaxPaid(td.SerialNo).ToString(Constant.AmtFormat);
-                            myData.Append(lstVNO + SepChar);
+                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            lstVNO = gTotalAmountOfTax(td.SerialNo).ToString(Constant.AmtFormat);
+                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            lstVNO = gCalculateInt(td.SerialNo).ToString(Constant.AmtFormat);
+                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            lstVNO = fnGetSURCHARGE(td.SerialNo).ToString(Constant.AmtFormat);
+                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            lstVNO = fnGetlCESS(td.SerialNo).ToString(Constant.AmtFormat);
+                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             lstVNO = getRevisedDeducted(td.SerialNo).ToString(Constant.AmtFormat);
-                            myData.Append(lstVNO + SepChar);
+                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             lstVNO = td.IntrestAmountofDeductee.ToString(Constant.AmtFormat);
-                            myData.Append(lstVNO + SepChar);
+                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             lstVNO = td.OtherAmountofDeductee.ToString(Constant.AmtFormat);
-                            myData.Append(lstVNO + SepChar);
+                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             // Same cheque-field rules as line 484. The configured BlnkNULL value
                             // stands in for a blank cheque number on updated lines with a branch
                             // challan number.
@@ -1175,7 +1172,7 @@ namespace RevisedReturn
                             }
                             else
                             {
-                                if (Dravorio.FormType ==Constant.Form140)
+                                if (c3874b8e0a785fea9c178c866d84267f3.FormType ==Constant.Form140)
                                 {
                                     if (Class_Util.ConvertDouble(fY) > 2009)
                                     {
@@ -1222,10 +1219,10 @@ namespace RevisedReturn
                                     else lstVNO = "";
                                 }
                             }
-                            myData.Append(lstVNO + SepChar);
-                            myData.Append(td.BookEntry + SepChar);
+                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                            myData.Append(td.BookEntry + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             lstVNO = "";
-                            myData.Append(lstVNO + SepChar);
+                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             // Late fee appears only after 2011. Lines that are not updated get the
                             // text of Constant.AmtFormat.
                             if (Class_Util.ConvertDouble(fY) > 2011)
@@ -1237,7 +1234,7 @@ namespace RevisedReturn
                                 else lstVNO = Constant.AmtFormat;
                             }
                             else lstVNO = "";
-                            myData.Append(lstVNO + SepChar);
+                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             if (Class_Util.ConvertDouble(fY) > 2012)
                             {
                                 if (td.BookEntry ==Constant.BookEntry)
@@ -1256,8 +1253,8 @@ namespace RevisedReturn
                             else lstVNO = "";
                             // The line terminator and the deductee lines must follow the last
                             // field, in this order, to match the layout of the first branch.
-                            myData.Append(lstVNO + SepChar + Environment.NewLine);
-                            myData.Append(Function_deductee(td.SerialNo, fY));
+                            myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e + Environment.NewLine);
+                            myData.Append(GenerateDetailRecord(td.SerialNo, fY));
 
                         }
                     }

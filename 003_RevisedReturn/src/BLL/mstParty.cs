@@ -117,5 +117,6 @@ namespace RevisedReturn.BLL
         public string party_acdeleted { get; set; } = "";
         public bool IsSelect { get; set; }
         public int SalaryID { get; set; }
+        public int Partyid { get; set; }
     }
 }
