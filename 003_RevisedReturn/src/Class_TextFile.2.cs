@@ -20,22 +20,22 @@ namespace RevisedReturn
             // shared across calls. Each batch below increments it just before its
             // GetDedPayBatchHeader call, so after each header it equals the number of batch
             // headers written so far.
-            flRowBatch = 0; flRowDetailNo = 0; bool bolDedPayBatch = false; bool bolDedPayDetail = false; bool Bol_TanBatch = false;
+            flRowBatch = 0; c55d2e15c59b420199601615a9670e148 = 0; bool bolDedPayBatch = false; bool bolDedPayDetail = false; bool Bol_TanBatch = false;
             // FinYear is read once from deductor record 0 and passed as text to every batch
             // builder. The salary branches later parse it, or Maindetails.strFinYear, with
             // Convert.ToInt32, which throws on non-numeric text and ends in the catch block.
-            string BatchFlag = ""; string FinYear = Maindetails.GetDeductordetails(0).FFinYear; string ChangeType;
+            string BatchFlag = ""; string FinYear = c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails(0).FFinYear; string ChangeType;
             string TextData;
             StringBuilder SBuilder = new StringBuilder();
             // Both data holders are created fresh here, so the loaders called below fill empty
             // containers rather than adding to data from an earlier call.
-            objData = new Class_Data();
-            objDataNew = new Class_Data();
+            c2a8e9a39e1a82d99877e7dafc5f317ad = new Class_Data();
+            ca00b96bb9702e20793a8836cfdcb4d6b = new Class_Data();
             try
             {
                 // ChangeType "F" writes only the header and the "F" batch details. None of the
                 // per-form correction batches below are produced in that case.
-                if (Maindetails.GetDeductordetails(0).ChangeType == "F")
+                if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails(0).ChangeType == "F")
                 {
                     SBuilder.Append(GetHeaderData());
                     SBuilder.Append(Getbatchdetails("F"));
@@ -47,20 +47,20 @@ namespace RevisedReturn
                     // Deductor data is loaded before any form branch, so every form's header and
                     // batches can rely on it.
                     GetDeductorData();
-                    if (Maindetails.FormType == "26Q")
+                    if (c3874b8e0a785fea9c178c866d84267f3.FormType == "26Q")
                     {
                         // The challan and deductee loads must run before the header and before the
                         // objData queries below. Those queries read only what these loads placed
                         // in objData.
-                        GetChallanData26Q("", Convert.ToInt32(Global.MSession.ObservDeductordetails[0].FFinYear));
+                        GetChallanData26Q("", Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear));
 
-                        GetDeducteeData26Q(Convert.ToInt32(Global.MSession.ObservDeductordetails[0].FFinYear));
+                        GetDeducteeData26Q(Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear));
 
                         SBuilder.Append(GetHeaderData26Q());
 
                         // Party PAN Details
 
-                        var PartyPAN = from tf in objData.GetParty() where tf.PANNo != "" select tf;
+                        var PartyPAN = from tf in c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty() where tf.PANNo != "" select tf;
 
                         // A company-detail batch is written only when at least one party has a
                         // non-empty PAN. It sets bolDedPayBatch, which may lead to an extra bare
@@ -69,7 +69,7 @@ namespace RevisedReturn
                         {
                             // ChangeType is assigned here but nothing later in this method reads
                             // it.
-                            ChangeType = Maindetails.GetDeductordetails(0).ChangeType;
+                            ChangeType = c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails(0).ChangeType;
                             bolDedPayBatch = true;
                             flRowBatch += 1;
                             SBuilder.Append(GetDedPayBatchHeader("7", FinYear));
@@ -78,7 +78,7 @@ namespace RevisedReturn
                         }
 
                         // Challan Details
-                        var ChallanDetails = from tf in objData.GetChalanDetails() where tf.verificationChallan == 0 && tf.chequeDDNo.Trim() != "" && tf.chequeDDNo.Trim() != "0" select tf;
+                        var ChallanDetails = from tf in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails() where tf.verificationChallan == 0 && tf.OthChqno.Trim() != "" && tf.OthChqno.Trim() != "0" select tf;
 
                         // The query is deferred, so Count() and the foreach each enumerate
                         // GetChalanDetails() again.
@@ -111,8 +111,8 @@ namespace RevisedReturn
                         int TaxDepno = 0;
                         // Only challans with verificationChallan 1 count as present. With none,
                         // every deductee with a non-zero taxdepno is treated as missed.
-                        var lstDeductePresent = from tf in objData.GetChalanDetails() where tf.verificationChallan == 1 select tf;
-                        var TaxDeductee = from tf in objData.GetParty() where tf.taxdepno != 0 select tf;
+                        var lstDeductePresent = from tf in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails() where tf.verificationChallan == 1 select tf;
+                        var TaxDeductee = from tf in c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty() where tf.taxdepno != 0 select tf;
                         if (TaxDeductee.Count() > 0)
                         {
                             foreach (var itm in TaxDeductee)
@@ -162,7 +162,7 @@ namespace RevisedReturn
                         // The form-setting batch is written whenever any challan has
                         // verificationChallan 0, whether or not a challan batch was already
                         // written above.
-                        var uq = from ce in objData.GetChalanDetails() where ce.verificationChallan == 0 select ce;
+                        var uq = from ce in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails() where ce.verificationChallan == 0 select ce;
                         if (uq.Count() > 0)
                         {
                             // bolDedPayBatch stays false only when an earlier detail batch both
@@ -181,7 +181,7 @@ namespace RevisedReturn
 
                         // For ChangeType "C", when no detail batch cleared the flag, one extra
                         // bare batch header is added with no record body after it.
-                        if (bolDedPayBatch && Maindetails.GetDeductordetails(0).ChangeType == "C")
+                        if (bolDedPayBatch && c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails(0).ChangeType == "C")
                         {
                             flRowBatch += 1;
                             SBuilder.Append(GetDedPayBatchHeader("7", FinYear));
@@ -191,7 +191,7 @@ namespace RevisedReturn
                         // This guarantees a "C" correction always has at least one batch header.
                         // For example, with no PAN parties, no unverified challans and no missed
                         // deductees, this is the only batch written.
-                        if (!Bol_TanBatch && Maindetails.GetDeductordetails(0).ChangeType == "C")
+                        if (!Bol_TanBatch && c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails(0).ChangeType == "C")
                         {
                             flRowBatch += 1;
                             SBuilder.Append(GetDedPayBatchHeader("7", FinYear));
@@ -202,26 +202,26 @@ namespace RevisedReturn
                     // The 27Q, 27EQ and 24Q branches repeat the 26Q sequence with their own
                     // form-specific builders. Flags set in one branch carry into any later branch
                     // that also runs in the same call.
-                    if (Maindetails.FormType == "27Q")
+                    if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27Q")
                     {
                         // The returned strings are kept only in locals. These calls matter for the
                         // data they load into objData before the header is written.
                         string DivFormType = GetChallanData27Q("",
-                            Convert.ToInt32(Global.MSession.ObservDeductordetails[0].FFinYear));
+                            Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear));
 
                         string deducteeData = GetDeducteeData27Q(
-                            Convert.ToInt32(Global.MSession.ObservDeductordetails[0].FFinYear));
+                            Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear));
 
                         // The 26Q header builder is also used for 27Q, 27EQ and 24Q.
                         SBuilder.Append(GetHeaderData26Q());
 
                         // Party PAN Details
 
-                        var PartyPAN = from tf in objData.GetParty() where tf.PANNo != "" select tf;
+                        var PartyPAN = from tf in c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty() where tf.PANNo != "" select tf;
 
                         if (PartyPAN.Count() > 0)
                         {
-                            ChangeType = Maindetails.GetDeductordetails(0).ChangeType;
+                            ChangeType = c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails(0).ChangeType;
                             bolDedPayBatch = true;
                             flRowBatch += 1;
                             SBuilder.Append(GetDedPayBatchHeader("7", FinYear));
@@ -230,7 +230,7 @@ namespace RevisedReturn
                         }
 
                         // Challan Details
-                        var ChallanDetails = from tf in objData.GetChalanDetails() where tf.verificationChallan == 0 && tf.chequeDDNo.Trim() != "" && tf.chequeDDNo.Trim() != "0" select tf;
+                        var ChallanDetails = from tf in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails() where tf.verificationChallan == 0 && tf.OthChqno.Trim() != "" && tf.OthChqno.Trim() != "0" select tf;
                         if (ChallanDetails.Count() > 0)
                         {
                             foreach (var item in ChallanDetails)
@@ -250,8 +250,8 @@ namespace RevisedReturn
 
                         // Deductees
                         int TaxDepno = 0;
-                        var lstDeductePresent = from tf in objData.GetChalanDetails() where tf.verificationChallan == 1 select tf;
-                        var TaxDeductee = from tf in objData.GetParty() where tf.taxdepno != 0 select tf;
+                        var lstDeductePresent = from tf in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails() where tf.verificationChallan == 1 select tf;
+                        var TaxDeductee = from tf in c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty() where tf.taxdepno != 0 select tf;
                         if (TaxDeductee.Count() > 0)
                         {
                             foreach (var itm in TaxDeductee)
@@ -288,7 +288,7 @@ namespace RevisedReturn
                             }
                         }
 
-                        var uq = from ce in objData.GetChalanDetails() where ce.verificationChallan == 0 select ce;
+                        var uq = from ce in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails() where ce.verificationChallan == 0 select ce;
                         if (uq.Count() > 0)
                         {
                             if (!bolDedPayBatch && BatchFlag == "N")
@@ -301,46 +301,46 @@ namespace RevisedReturn
                             Bol_TanBatch = true;
                         }
 
-                        if (bolDedPayBatch && Maindetails.GetDeductordetails(0).ChangeType == "C")
+                        if (bolDedPayBatch && c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails(0).ChangeType == "C")
                         {
                             flRowBatch += 1;
                             SBuilder.Append(GetDedPayBatchHeader("7", FinYear));
                             Bol_TanBatch = true;
                         }
 
-                        if (!Bol_TanBatch && Maindetails.GetDeductordetails(0).ChangeType == "C")
+                        if (!Bol_TanBatch && c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails(0).ChangeType == "C")
                         {
                             flRowBatch += 1;
                             SBuilder.Append(GetDedPayBatchHeader("7", FinYear));
                             Bol_TanBatch = true;
                         }
                     }
-                    else if (Maindetails.FormType == "27EQ")
+                    else if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27EQ")
                     {
                         string DivFormType = GetChallanData27EQ("",
-                            Convert.ToInt32(Global.MSession.ObservDeductordetails[0].FFinYear));
+                            Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear));
 
                         string deducteeData = GetDeducteeData27EQ(
-                            Convert.ToInt32(Global.MSession.ObservDeductordetails[0].FFinYear));
+                            Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear));
 
                         SBuilder.Append(GetHeaderData26Q());
 
                         // Party PAN Details
 
-                        var PartyPAN = from tf in objData.GetParty() where tf.PANNo != "" select tf;
+                        var PartyPAN = from tf in c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty() where tf.PANNo != "" select tf;
 
                         if (PartyPAN.Count() > 0)
                         {
-                            ChangeType = Maindetails.GetDeductordetails(0).ChangeType;
+                            ChangeType = c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails(0).ChangeType;
                             bolDedPayBatch = true;
                             flRowBatch += 1;
                             SBuilder.Append(GetDedPayBatchHeader("7", FinYear));
-                            SBuilder.Append(GetCompanyDetail_Form27EQ(FinYear));
+                            SBuilder.Append(GetCompanyDetail_Form27Q(FinYear));
                             Bol_TanBatch = true;
                         }
 
                         // Challan Details
-                        var ChallanDetails = from tf in objData.GetChalanDetails() where tf.verificationChallan == 0 && tf.chequeDDNo.Trim() != "" && tf.chequeDDNo.Trim() != "0" select tf;
+                        var ChallanDetails = from tf in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails() where tf.verificationChallan == 0 && tf.OthChqno.Trim() != "" && tf.OthChqno.Trim() != "0" select tf;
                         if (ChallanDetails.Count() > 0)
                         {
                             foreach (var item in ChallanDetails)
@@ -362,8 +362,8 @@ namespace RevisedReturn
 
                         // Deductees
                         int TaxDepno = 0;
-                        var lstDeductePresent = from tf in objData.GetChalanDetails() where tf.verificationChallan == 1 select tf;
-                        var TaxDeductee = from tf in objData.GetParty() where tf.taxdepno != 0 select tf;
+                        var lstDeductePresent = from tf in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails() where tf.verificationChallan == 1 select tf;
+                        var TaxDeductee = from tf in c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty() where tf.taxdepno != 0 select tf;
                         if (TaxDeductee.Count() > 0)
                         {
                             foreach (var itm in TaxDeductee)
@@ -400,7 +400,7 @@ namespace RevisedReturn
                             }
                         }
 
-                        var uq = from ce in objData.GetChalanDetails() where ce.verificationChallan == 0 select ce;
+                        var uq = from ce in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails() where ce.verificationChallan == 0 select ce;
                         if (uq.Count() > 0)
                         {
                             if (!bolDedPayBatch && BatchFlag == "N")
@@ -413,21 +413,21 @@ namespace RevisedReturn
                             Bol_TanBatch = true;
                         }
 
-                        if (bolDedPayBatch && Maindetails.GetDeductordetails(0).ChangeType == "C")
+                        if (bolDedPayBatch && c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails(0).ChangeType == "C")
                         {
                             flRowBatch += 1;
                             SBuilder.Append(GetDedPayBatchHeader("7", FinYear));
                             Bol_TanBatch = true;
                         }
 
-                        if (!Bol_TanBatch && Maindetails.GetDeductordetails(0).ChangeType == "C")
+                        if (!Bol_TanBatch && c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails(0).ChangeType == "C")
                         {
                             flRowBatch += 1;
                             SBuilder.Append(GetDedPayBatchHeader("7", FinYear));
                             Bol_TanBatch = true;
                         }
                     }
-                    else if (Maindetails.FormType == "24Q")
+                    else if (c3874b8e0a785fea9c178c866d84267f3.FormType == "24Q")
                     {
                         // 24Q parses FinYear directly here, so a non-numeric year stops the build
                         // before the header is written.
@@ -437,7 +437,7 @@ namespace RevisedReturn
 
                         // Salary data is loaded only for Period "3". For other periods the salary
                         // queries below read whatever objData holds without it.
-                        if (Global.MSession.ObservDeductordetails[0].Period == "3")
+                        if (A.GlobalData.Data.ObservDeductordetails[0].Period == "3")
                         {
                             // The year chooses the salary loader: 2018 and later use the newest
                             // layout, 2013 through 2017 the intermediate one, and 2012 or earlier
@@ -464,11 +464,11 @@ namespace RevisedReturn
 
                         // Party PAN Details
 
-                        var PartyPAN = from tf in objData.GetParty() where tf.PANNo != "" select tf;
+                        var PartyPAN = from tf in c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty() where tf.PANNo != "" select tf;
 
                         if (PartyPAN.Count() > 0)
                         {
-                            ChangeType = Maindetails.GetDeductordetails(0).ChangeType;
+                            ChangeType = c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails(0).ChangeType;
                             bolDedPayBatch = true;
                             flRowBatch += 1;
                             SBuilder.Append(GetDedPayBatchHeader("7", FinYear));
@@ -477,7 +477,7 @@ namespace RevisedReturn
                         }
 
                         // Challan Details
-                        var ChallanDetails = from tf in objData.GetChalanDetails() where tf.verificationChallan == 0 && tf.chequeDDNo.Trim() != "" && tf.chequeDDNo.Trim() != "0" select tf;
+                        var ChallanDetails = from tf in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails() where tf.verificationChallan == 0 && tf.OthChqno.Trim() != "" && tf.OthChqno.Trim() != "0" select tf;
 
                         if (ChallanDetails.Count() > 0)
                         {
@@ -498,8 +498,8 @@ namespace RevisedReturn
 
                         // Deductees
                         int TaxDepno = 0;
-                        var lstDeductePresent = from tf in objData.GetChalanDetails() where tf.verificationChallan == 1 select tf;
-                        var TaxDeductee = from tf in objData.GetParty() where tf.taxdepno != 0 select tf;
+                        var lstDeductePresent = from tf in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails() where tf.verificationChallan == 1 select tf;
+                        var TaxDeductee = from tf in c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty() where tf.taxdepno != 0 select tf;
                         if (TaxDeductee.Count() > 0)
                         {
                             foreach (var itm in TaxDeductee)
@@ -536,7 +536,7 @@ namespace RevisedReturn
                             }
                         }
 
-                        var uq = from ce in objData.GetChalanDetails() where ce.verificationChallan == 0 select ce;
+                        var uq = from ce in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails() where ce.verificationChallan == 0 select ce;
                         if (uq.Count() > 0)
                         {
                             if (!bolDedPayBatch && BatchFlag == "N")
@@ -552,14 +552,14 @@ namespace RevisedReturn
                         // Salary batches use Maindetails.strFinYear rather than FinYear. Both must
                         // hold the same year, or the layout chosen here may not match the one
                         // loaded above.
-                        if (Maindetails.FormType == "24Q")
+                        if (c3874b8e0a785fea9c178c866d84267f3.FormType == "24Q")
                         {
                             // HR
-                            if (Convert.ToInt32(Maindetails.strFinYear) >= 2018)
+                            if (Convert.ToInt32(c3874b8e0a785fea9c178c866d84267f3.strFinYear) >= 2018)
                             {
                                 // Only salary rows with both Act17A and Act17B equal to zero are
                                 // counted. If none qualify, no salary batch is written.
-                                var lstSalaryDetails2018 = from tf in objData.GetSalaryDetailsNew2018() where tf.Act17A == 0 && tf.Act17B == 0 select tf;
+                                var lstSalaryDetails2018 = from tf in c2a8e9a39e1a82d99877e7dafc5f317ad.GetSalaryDetailsNew2018() where tf.Act17A == 0 && tf.Act17B == 0 select tf;
 
                                 if (lstSalaryDetails2018.Count() > 0)
                                 {
@@ -572,7 +572,7 @@ namespace RevisedReturn
                                         bolDedPayBatch = true;
                                     flRowBatch += 1;
                                     SBuilder.Append(GetDedPayBatchHeader("7", FinYear));
-                                    if (Convert.ToInt32(Maindetails.strFinYear) >= 2018)
+                                    if (Convert.ToInt32(c3874b8e0a785fea9c178c866d84267f3.strFinYear) >= 2018)
                                     {
                                         SBuilder.Append(GetHRDetails_Form24Q(FinYear));
                                     }
@@ -583,12 +583,12 @@ namespace RevisedReturn
                                     Bol_TanBatch = true;
                                 }
                             }
-                            else if (Convert.ToInt32(Maindetails.strFinYear) > 2012 && Convert.ToInt32(Maindetails.strFinYear) < 2018)
+                            else if (Convert.ToInt32(c3874b8e0a785fea9c178c866d84267f3.strFinYear) > 2012 && Convert.ToInt32(c3874b8e0a785fea9c178c866d84267f3.strFinYear) < 2018)
                             {
                                 // For 2013 through 2017 the Form 3 details builder is the one
                                 // actually used. The year 2018 and later test inside this branch
                                 // is never met here.
-                                var lstSalaryDetails = from tf in objData.GetSalaryDetailsNew() where tf.Act17A == 0 && tf.Act17B == 0 select tf;
+                                var lstSalaryDetails = from tf in c2a8e9a39e1a82d99877e7dafc5f317ad.GetSalaryDetailsNew() where tf.Act17A == 0 && tf.Act17B == 0 select tf;
 
                                 if (lstSalaryDetails.Count() > 0)
                                 {
@@ -598,7 +598,7 @@ namespace RevisedReturn
                                         bolDedPayBatch = true;
                                     flRowBatch += 1;
                                     SBuilder.Append(GetDedPayBatchHeader("7", FinYear));
-                                    if (Convert.ToInt32(Maindetails.strFinYear) >= 2018)
+                                    if (Convert.ToInt32(c3874b8e0a785fea9c178c866d84267f3.strFinYear) >= 2018)
                                     {
                                         SBuilder.Append(GetHRDetails_Form24Q(FinYear));
                                     }
@@ -613,7 +613,7 @@ namespace RevisedReturn
                             {
                                 // Years up to 2012 read GetSalaryDetails and always use the Form 3
                                 // details builder.
-                                var lstSalaryDetails = from tf in objData.GetSalaryDetails() where tf.Act17A == 0 && tf.Act17B == 0 select tf;
+                                var lstSalaryDetails = from tf in c2a8e9a39e1a82d99877e7dafc5f317ad.GetSalaryDetails() where tf.Act17A == 0 && tf.Act17B == 0 select tf;
 
                                 if (lstSalaryDetails.Count() > 0)
                                 {
@@ -631,14 +631,14 @@ namespace RevisedReturn
 
                         // The extra "C" header rules are checked last, after the salary batch, so
                         // they see every flag the earlier batches set.
-                        if (bolDedPayBatch && Maindetails.GetDeductordetails(0).ChangeType == "C")
+                        if (bolDedPayBatch && c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails(0).ChangeType == "C")
                         {
                             flRowBatch += 1;
                             SBuilder.Append(GetDedPayBatchHeader("7", FinYear));
                             Bol_TanBatch = true;
                         }
 
-                        if (!Bol_TanBatch && Maindetails.GetDeductordetails(0).ChangeType == "C")
+                        if (!Bol_TanBatch && c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails(0).ChangeType == "C")
                         {
                             flRowBatch += 1;
                             SBuilder.Append(GetDedPayBatchHeader("7", FinYear));
