@@ -188,14 +188,15 @@ namespace RevisedReturn
                     // Columns 29, 30, 32 and 34 to 36 are not read by this method.
                     c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.LastVoucherNo = c26b90df793708741f33198f250cffacc.Items[i].SubItems[28].Text;
                     c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.TypeofChange = c26b90df793708741f33198f250cffacc.Items[i].SubItems[31].Text;
-                    // "Y" marks an updated row and "A" a newly added row. Each sets its own
-                    // identifier and flag.
-                    if (c26b90df793708741f33198f250cffacc.Items[i].SubItems[31].Text == "Y")
+                    // "U" marks an updated row and "Added" a newly added row, as the 26Q editor
+                    // writes them in the challan grid (ClsMethods.FillChallanDetails, RevisedReturn26).
+                    // Each sets its own identifier and flag.
+                    if (c26b90df793708741f33198f250cffacc.Items[i].SubItems[31].Text == "U")
                     {
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.Identifier = "EXPT_SR_NO";
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsUpdate = 1;
                     }
-                    else if (c26b90df793708741f33198f250cffacc.Items[i].SubItems[31].Text == "A")
+                    else if (c26b90df793708741f33198f250cffacc.Items[i].SubItems[31].Text == "Added")
                     {
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.Identifier = "SUB_Treasury";
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsAddNew = 1;

@@ -126,7 +126,7 @@ namespace RevisedReturn
                     c2a8e9a39e1a82d99877e7dafc5f317ad.Party.Amountwithdrawalsec194NF_1Crore = Convert.ToDecimal(c471ab07130cc50eb1f4adbe113a5a703.Items[m].SubItems[40].Text);
 
                     // The change codes are matched exactly and are case-sensitive. "U" marks an
-                    // update, "New" marks an added record, and "PU" marks a PAN-only correction.
+                    // update, "Added" (as the 26Q editor writes it) marks an added record, and "PU" marks a PAN-only correction.
                     // Any other non-empty code is still added, but with all flags at 0 and the
                     // Identifier left as the previous row set it.
                     if (c471ab07130cc50eb1f4adbe113a5a703.Items[m].SubItems[27].Text == "U")
@@ -146,7 +146,7 @@ namespace RevisedReturn
                             }
                         }
                     }
-                    else if (c471ab07130cc50eb1f4adbe113a5a703.Items[m].SubItems[27].Text == "New")
+                    else if (c471ab07130cc50eb1f4adbe113a5a703.Items[m].SubItems[27].Text == "Added")
                     {
                         c2a8e9a39e1a82d99877e7dafc5f317ad.Party.Identifier = "Uncorrect";
                         c2a8e9a39e1a82d99877e7dafc5f317ad.Party.IsAddNew = 1;
