@@ -4,6 +4,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("open return")]
     public class DataModelTests
     {
         [Fact]

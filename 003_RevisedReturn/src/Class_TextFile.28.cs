@@ -18,7 +18,7 @@ namespace RevisedReturn
 			return c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(id);
 		}
 
-		private string GetFormSetting_Form26Q(string finYear)
+		private string GetFormSetting_Form24Q(string finYear)
 		{
 			StringBuilder text = new StringBuilder();
 			string format = GetText(35604);

@@ -11,7 +11,7 @@ namespace RevisedReturn
     {
         #region Text File Generation
 
-        private string GetFormSetting_Form24Q(string assessmentYear)
+        private string GetFormSetting_Form26Q(string assessmentYear)
         {
             string nullValue = "";
             int i = 0;

@@ -38,7 +38,9 @@ namespace RevisedReturn.Controls
             Add(new Label(), cboState, "cboState");
             Add(new Label(), cboChangeofAddressDeductor, "cboChangeofAddressDeductor");
             table.Controls.Add(lblAltDeductorDetail);
-            table.SetColumnSpan(lblAltDeductorDetail, 4);
+            // The caption lands in column 2 (17 pairs before it); a span of 4 would not fit there
+            // and Mono's table layout throws on it, so it spans the rest of that row.
+            table.SetColumnSpan(lblAltDeductorDetail, 2);
             Add(lblaltSTDCode, txtaltSTDCode, "txtaltSTDCode");
             Add(lblaltTelephone, txtaltTelephone, "txtaltTelephone");
             Add(lblaltEmail, txtaltEmail, "txtaltEmail");

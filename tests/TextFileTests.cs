@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using RevisedReturn;
+using RevisedReturn.BLL;
+using RevisedReturn.Controls;
+using RevisedReturn.Other;
+using Xunit;
+
+namespace Tests
+{
+    // A.GlobalData.Data (the open return) is shared with DataModelTests.
+    [Collection("open return")]
+    public class TextFileTests
+    {
+        static Class_Data Return26()
+        {
+            var data = new Class_Data { FormType = "26Q", strFinYear = "2024", QtrPeriod = "1" };
+            data.fileheader.f3 = "R";
+            data.Addfileheader();
+            data.Deductordetails.TANNo = "BLRA12345B";
+            data.Deductordetails.FFinYear = "2024";
+            data.Deductordetails.ChangeType = "C";
+            data.Deductordetails.Period = "1";
+            data.Deductordetails.DeductorType = "K";
+            data.AddDeductordetails();
+
+            data.ChalanDetails.SerialNo = 1;
+            data.ChalanDetails.TaxSectionGrid = "194C";
+            data.ChalanDetails.RateAmount = 1000m;
+            data.ChalanDetails.TotalTaxAmt = 1000m;
+            data.ChalanDetails.OthChqno = "445566";
+            data.ChalanDetails.BranchCode = "0510002";
+            data.ChalanDetails.BranchChallanNo = "12345";
+            data.ChalanDetails.VoucherNo = "";
+            data.ChalanDetails.BookEntry = "N";
+            data.ChalanDetails.MinorHead = 200;
+            data.ChalanDetails.dateOfPayment = new DateTime(2024, 5, 7);
+            data.ChalanDetails.TypeofChange = "U";
+            data.AddChalanDetails();
+
+            data.Party.TaxSectionGrid = "194C";
+            data.Party.DeducteeCode = "02";
+            data.Party.PANNo = "ABCPE1234F";
+            data.Party.pname = "Ram Kumar";
+            data.Party.AmtOfTax = 50000m;
+            data.Party.RateAmount = 1000m;
+            data.Party.TotalAmountoftax = 1000m;
+            data.Party.TotalAmountOfTaxDeducted = 1000m;
+            data.Party.AmountPaid = 50000m;
+            data.Party.taxdepno = 1;
+            data.Party.SrNo = 1;
+            data.Party.DteAmountPaid = new DateTime(2024, 4, 10);
+            data.Party.DteOfDeduction = new DateTime(2024, 4, 10);
+            data.Party.TypeofChange = "U";
+            data.AddParty();
+            return data;
+        }
+
+        static ComboBox Select(ComboBox combo, string value)
+        {
+            combo.BindingContext = new BindingContext();
+            combo.DisplayMember = "Key";
+            combo.ValueMember = "Value";
+            combo.DataSource = new List<KeyValuePair<string, string>> { new KeyValuePair<string, string>(value, value) };
+            return combo;
+        }
+
+        static ucDeducteeDetail Panel(DeductorDetails d)
+        {
+            var uc = new ucDeducteeDetail();
+            Select(uc.cboTypeofChange, d.ChangeType);
+            Select(uc.cboState, "29");
+            Select(uc.cboRespState, "29");
+            Select(uc.cboChangeofAddressDeductor, "N");
+            Select(uc.cboRespChangeofAddress, "N");
+            Select(uc.cboDeductorStatus, d.DeductorType);
+            uc.txtTANofDeductor.Text = d.TANNo;
+            uc.txtNameofDeductor.Text = "Acme Traders";
+            uc.txtAssessmentYear.Text = "2025-26";
+            uc.txtPreviousYear.Text = "2024-25";
+            uc.txtQuarter.Text = d.Period;
+            return uc;
+        }
+
+        [Fact]
+        public void Generate26QWritesHeaderBatchChallanAndDeducteeRecords()
+        {
+            var data = Return26();
+            A.GlobalData.Data = data;
+            // The editor's lists, filled from the open return as the 26Q editor fills them.
+            var methods = new ClsMethods(26, data);
+            var lvChallan = new ListView();
+            var lvDeductee = new ListView();
+            methods.FillChallanDetails(ref lvChallan);
+            methods.FillDeducteeDetails(ref lvDeductee);
+
+            var textFile = new Class_TextFile(data);
+            textFile.start26(Panel(data.Deductordetails), lvChallan, lvDeductee);
+            string[] lines = textFile.GetTextData().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+
+            // Running line number, record type, batch number and challan serial of each line:
+            // file header; batch 1 (party details: challan, deductee); batch 2 (missed deductees,
+            // none with a TAN); batch 3 (the challans with their deductees).
+            string[][] expected =
+            {
+                new[] { "1", "FH" },
+                new[] { "2", "BH", "1" },
+                new[] { "3", "C10", "1", "1" },
+                new[] { "4", "", "1", "1" },
+                new[] { "5", "BH", "2" },
+                new[] { "6", "BH", "3" },
+                new[] { "7", "-1", "3", "1" },
+                new[] { "8", "", "3", "1" },
+            };
+            Assert.Equal(expected.Length, lines.Length);
+            for (int i = 0; i < lines.Length; i++)
+                Assert.Equal(expected[i], lines[i].Split('^').Take(expected[i].Length).ToArray());
+
+            Assert.Equal("BLRA12345B", lines[0].Split('^')[7]);
+            Assert.Equal("3", lines[0].Split('^')[8]);
+            Assert.Equal("Acme Traders", lines[1].Split('^')[17]);
+            Assert.Contains("^ABCPE1234F^", lines[3]);
+            Assert.Contains("^1000.00^", lines[6]);
+            Assert.Contains("^ABCPE1234F^", lines[7]);
+        }
+    }
+}
