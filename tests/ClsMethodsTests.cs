@@ -7,6 +7,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("open return")]
     public class ClsMethodsTests
     {
         static Class_Data Return24WithChallan()
@@ -63,6 +64,7 @@ namespace Tests
 
 namespace Tests
 {
+    [Collection("open return")]
     public class FillComboTests
     {
         [Fact]

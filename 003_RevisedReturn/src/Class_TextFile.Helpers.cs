@@ -97,5 +97,30 @@ namespace RevisedReturn
         {
             return Get_TDSPayable();
         }
+
+        /// <summary>
+        /// The deductee records of challan <paramref name="challanNo"/>: the per-party challan writers
+        /// call the deductee writer with the challan and the year only.
+        /// </summary>
+        private string GenerateDetailRecord(double challanNo, string finYear)
+        {
+            return GenerateDetailRecord(challanNo, challanNo, finYear);
+        }
+
+        // Named strings of the salary sub-row writer (Class_TextFile.38, RM.GetString(key)). Their
+        // table (a .resx) is not in the tree, so, like the hidden-string lookup, every key finds
+        // nothing.
+        readonly NamedStrings RM = new NamedStrings();
+
+        class NamedStrings
+        {
+            readonly System.Collections.Generic.Dictionary<string, string> table = new System.Collections.Generic.Dictionary<string, string>();
+
+            public string GetString(string key)
+            {
+                string text;
+                return table.TryGetValue(key, out text) ? text : "";
+            }
+        }
     }
 }

@@ -112,5 +112,11 @@ namespace RevisedReturn.BLL
         public int taxdepno { get; set; }
         public string CompanyDeductor { get; set; } = "";
         public int fileno { get; set; }
+        public string TAN { get; set; } = "";
+        public int RemOver { get; set; }
+        public string party_acdeleted { get; set; } = "";
+        public bool IsSelect { get; set; }
+        public int SalaryID { get; set; }
+        public int Partyid { get; set; }
     }
 }
