@@ -44,6 +44,37 @@ namespace Tests
         }
 
         [Fact]
+        public void DeductorPanelRoundTripsIntoTheRevisedReturn()
+        {
+            var data = new Class_Data { FormType = "26Q" };
+            data.fileheader.f3 = "R";
+            data.Addfileheader();
+            var d = data.Deductordetails;
+            d.TANNo = "MUMA12345B"; d.PANNo = "AAACA1234C"; d.DeductorState = "27"; d.RespState = "27";
+            d.DeductorChAddress = "N"; d.ChngAddResp = "N"; d.DeductorType = "K"; d.Assessmentyear = "202526"; d.FinancialYear = "202425";
+            data.AddDeductordetails();
+            A.GlobalData.Data = data;
+            var methods = new ClsMethods(26, data);
+            using (var form = new Form())
+            {
+                var uc = new RevisedReturn.Controls.ucDeducteeDetail();
+                form.Controls.Add(uc);
+                form.CreateControl();
+                methods.FillDeductorInfo(ref uc);
+                uc.txtPANofDeductor.Text = "AAACA9999C";
+                methods.DeductorInfoToEntity(ref uc);
+            }
+            var saved = Assert.Single(methods.GetFinalData().GetDeductordetails());
+            Assert.Equal("MUMA12345B", saved.TANNo);
+            Assert.Equal("AAACA9999C", saved.PANNo);
+            Assert.Equal("27", saved.DeductorState);
+            Assert.Equal("K", saved.DeductorType);
+            Assert.Equal("N", saved.ChangeType);
+            Assert.Equal("202526", saved.Assessmentyear);
+            Assert.Equal("R", saved.FileType);
+        }
+
+        [Fact]
         public void SavedReturnSurvivesTheBase64RoundTrip()
         {
             var data = Return24WithChallan();
