@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Web.Services;
 using System.Windows.Forms;
-using WebtelDownload.Ext;
 using WebControlCS;
 using DALC;
 using Microsoft.VisualBasic;

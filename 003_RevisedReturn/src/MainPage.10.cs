@@ -41,7 +41,7 @@ namespace RevisedReturn
                 cd055a24014f4983f6d84fb471e122e8a = (Class_Data)WebControlCS.ConvertinByte.GetByteObject(ToReturn);
                 if (cd055a24014f4983f6d84fb471e122e8a != null)
                 {
-                    Class_Global.CurrentReturn = cd055a24014f4983f6d84fb471e122e8a;
+                    A.GlobalData.Data = cd055a24014f4983f6d84fb471e122e8a;
 
                     IsEdited = true;
                     tsGenerate.Enabled = true;
@@ -68,13 +68,13 @@ namespace RevisedReturn
                         }
                         c76835bd1e54085106035902fd23702bf = new RevisedReturn.ReturnForms.RevisedReturn24();
                         c76835bd1e54085106035902fd23702bf.MdiParent = this;
-                        c76835bd1e54085106035902fd23702bf.Start(this, Class_Global.CurrentReturn);
-                        c76835bd1e54085106035902fd23702bf.Text = Class_Global.CurrentReturn.ObservDeductordetails[0].NameOFDeductor + " - " + Class_Global.CurrentReturn.ObservDeductordetails[0].FFinancialYear + " - " + Class_Global.CurrentReturn.QtrPeriod + " - " + Class_Global.CurrentReturn.FormType;
+                        c76835bd1e54085106035902fd23702bf.Start(this, A.GlobalData.Data);
+                        c76835bd1e54085106035902fd23702bf.Text = A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor + " - " + A.GlobalData.Data.ObservDeductordetails[0].FFinancialYear + " - " + A.GlobalData.Data.QtrPeriod + " - " + A.GlobalData.Data.FormType;
                         c76835bd1e54085106035902fd23702bf.Show();
                         pnlMain.SendToBack();
                         pnlMain.Visible = false;
                     }
-                    else if (Class_Global.CurrentReturn.FormType == "26Q")
+                    else if (A.GlobalData.Data.FormType == "26Q")
                     {
                         foreach (Form f1 in this.MdiChildren)
                         {
@@ -82,13 +82,13 @@ namespace RevisedReturn
                         }
                         c68ad8ad1fc77bfb32fdfb8896a412f85 = new RevisedReturn.ReturnForms.RevisedReturn26();
                         c68ad8ad1fc77bfb32fdfb8896a412f85.MdiParent = this;
-                        c68ad8ad1fc77bfb32fdfb8896a412f85.Start(this, Class_Global.CurrentReturn);
-                        c68ad8ad1fc77bfb32fdfb8896a412f85.Text = Class_Global.CurrentReturn.ObservDeductordetails[0].NameOFDeductor + " - " + Class_Global.CurrentReturn.ObservDeductordetails[0].FFinancialYear + " - " + Class_Global.CurrentReturn.QtrPeriod + " - " + Class_Global.CurrentReturn.FormType;
+                        c68ad8ad1fc77bfb32fdfb8896a412f85.Start(this, A.GlobalData.Data);
+                        c68ad8ad1fc77bfb32fdfb8896a412f85.Text = A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor + " - " + A.GlobalData.Data.ObservDeductordetails[0].FFinancialYear + " - " + A.GlobalData.Data.QtrPeriod + " - " + A.GlobalData.Data.FormType;
                         c68ad8ad1fc77bfb32fdfb8896a412f85.Show();
                         pnlMain.SendToBack();
                         pnlMain.Visible = false;
                     }
-                    else if (Class_Global.CurrentReturn.FormType == "27Q")
+                    else if (A.GlobalData.Data.FormType == "27Q")
                     {
                         foreach (Form f1 in this.MdiChildren)
                         {
@@ -96,13 +96,13 @@ namespace RevisedReturn
                         }
                         cdafde5f1ab25759a19107c4e26691cc1 = new RevisedReturn.ReturnForms.RevisedReturn27();
                         cdafde5f1ab25759a19107c4e26691cc1.MdiParent = this;
-                        cdafde5f1ab25759a19107c4e26691cc1.Start(this, Class_Global.CurrentReturn);
-                        cdafde5f1ab25759a19107c4e26691cc1.Text = Class_Global.CurrentReturn.ObservDeductordetails[0].NameOFDeductor + " - " + Class_Global.CurrentReturn.ObservDeductordetails[0].FFinancialYear + " - " + Class_Global.CurrentReturn.QtrPeriod + " - " + Class_Global.CurrentReturn.FormType;
+                        cdafde5f1ab25759a19107c4e26691cc1.Start(this, A.GlobalData.Data);
+                        cdafde5f1ab25759a19107c4e26691cc1.Text = A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor + " - " + A.GlobalData.Data.ObservDeductordetails[0].FFinancialYear + " - " + A.GlobalData.Data.QtrPeriod + " - " + A.GlobalData.Data.FormType;
                         cdafde5f1ab25759a19107c4e26691cc1.Show();
                         pnlMain.SendToBack();
                         pnlMain.Visible = false;
                     }
-                    else if (Class_Global.CurrentReturn.FormType == "27EQ")
+                    else if (A.GlobalData.Data.FormType == "27EQ")
                     {
                         foreach (Form f1 in this.MdiChildren)
                         {
@@ -110,8 +110,8 @@ namespace RevisedReturn
                         }
                         c3f371daa5ad1016b5e24659b67b409ed = new RevisedReturn.ReturnForms.RevisedReturn27EQ();
                         c3f371daa5ad1016b5e24659b67b409ed.MdiParent = this;
-                        c3f371daa5ad1016b5e24659b67b409ed.Start(this, Class_Global.CurrentReturn);
-                        c3f371daa5ad1016b5e24659b67b409ed.Text = Class_Global.CurrentReturn.ObservDeductordetails[0].NameOFDeductor + " - " + Class_Global.CurrentReturn.ObservDeductordetails[0].FFinancialYear + " - " + Class_Global.CurrentReturn.QtrPeriod + " - " + Class_Global.CurrentReturn.FormType;
+                        c3f371daa5ad1016b5e24659b67b409ed.Start(this, A.GlobalData.Data);
+                        c3f371daa5ad1016b5e24659b67b409ed.Text = A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor + " - " + A.GlobalData.Data.ObservDeductordetails[0].FFinancialYear + " - " + A.GlobalData.Data.QtrPeriod + " - " + A.GlobalData.Data.FormType;
                         c3f371daa5ad1016b5e24659b67b409ed.Show();
                         pnlMain.SendToBack();
                         pnlMain.Visible = false;

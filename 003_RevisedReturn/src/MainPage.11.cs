@@ -96,10 +96,10 @@ namespace RevisedReturn
                             if (ExtractEmbeddedFile(rawArr[4].ToString()))
                             {
                                 c34a50728a631d90f2ba770f82babf63f = new Frm_CompanyMaster();
-                                c34a50728a631d90f2ba770f82babf63f.Start(this, Class_Util.objMainReq, rawArr[8].ToString());
+                                c34a50728a631d90f2ba770f82babf63f.Start(this, A.GlobalData.Data, rawArr[8].ToString());
 
-                                c34a50728a631d90f2ba770f82babf63f.Text = Class_Util.objMainReq.ObservDeductordetails[0].NameOFDeductor + "-" + Class_Util.objMainReq.ObservDeductordetails[0].FFinancialYear +
-                                    "-" + Class_Util.objMainReq.QtrPeriod + "-" + Class_Util.objMainReq.FormType;
+                                c34a50728a631d90f2ba770f82babf63f.Text = A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor + "-" + A.GlobalData.Data.ObservDeductordetails[0].FFinancialYear +
+                                    "-" + A.GlobalData.Data.QtrPeriod + "-" + A.GlobalData.Data.FormType;
                                 DialogResult DR = c34a50728a631d90f2ba770f82babf63f.ShowDialog();
                                 if (Class_Util.IsCompanyCreated == true)
                                 {
@@ -290,15 +290,15 @@ namespace RevisedReturn
             }
             ce761045436421253249c7b67dac3c329 = new RevisedReturn.ReturnForms.Return26.SearchDeductee();
             ce761045436421253249c7b67dac3c329.start(c76835bd1e54085106035902fd23702bf, c68ad8ad1fc77bfb32fdfb8896a412f85, cdafde5f1ab25759a19107c4e26691cc1,c3f371daa5ad1016b5e24659b67b409ed);
-            if (Class_Util.objMainReq.FormType == "24")
+            if (A.GlobalData.Data.FormType == "24")
             {
                 ce761045436421253249c7b67dac3c329.start1("24Q");
                 string strXMLData24Q = ce761045436421253249c7b67dac3c329.GetDeducteeData24Q();
-                if (Class_Util.ConvertDouble(Class_Util.objMainReq.ObservDeductordetails[0].FFinYear) >= 2018)
+                if (Class_Util.ConvertDouble(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) >= 2018)
                 {
                     string strXMLSalary = ce761045436421253249c7b67dac3c329.GetSalaryData24QNew2018(0);
                 }
-                else if (Class_Util.ConvertDouble(Class_Util.objMainReq.ObservDeductordetails[0].FFinYear) > 2012 && Class_Util.ConvertDouble(Class_Util.objMainReq.ObservDeductordetails[0].FFinYear) < 2018)
+                else if (Class_Util.ConvertDouble(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) > 2012 && Class_Util.ConvertDouble(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) < 2018)
                 {
                     string strXMLSalary = ce761045436421253249c7b67dac3c329.GetSalaryDataNew24Q(0);
                 }
@@ -307,17 +307,17 @@ namespace RevisedReturn
                     string strXMLSalary = ce761045436421253249c7b67dac3c329.GetSalaryData24Q(0);
                 }
             }
-            else if (Class_Util.objMainReq.FormType == "26")
+            else if (A.GlobalData.Data.FormType == "26")
             {
                 ce761045436421253249c7b67dac3c329.start1("26Q");
                 string strXMLData26Q = ce761045436421253249c7b67dac3c329.GetDeducteeData26Q();
             }
-            else if (Class_Util.objMainReq.FormType == "27")
+            else if (A.GlobalData.Data.FormType == "27")
             {
                 ce761045436421253249c7b67dac3c329.start1("27Q");
                 string strXMLData27Q = ce761045436421253249c7b67dac3c329.GetDeducteeData27Q();
             }
-            else if (Class_Util.objMainReq.FormType == "27EQ")
+            else if (A.GlobalData.Data.FormType == "27EQ")
             {
                 ce761045436421253249c7b67dac3c329.start1("27EQ");
                 ce761045436421253249c7b67dac3c329.GetDeducteeData27EQ();

@@ -5,7 +5,6 @@ using System.IO;
 using System.Net;
 using System.Xml;
 using System.Diagnostics;
-using WMPLib;
 
 
 namespace RevisedReturn

@@ -27,41 +27,22 @@ namespace RevisedReturn
         
 
         private Frm_CompanyMaster frmcompmaster;
-        public Panel pnlMain;
         private ListView listView1;
 
 
-        public ToolStripLabel tsSave;
-        public ToolStripLabel tsImport;
-        public ToolStripLabel tsValidate;
-        public ToolStripLabel tsGenerate;
 
 
-        public ToolStripMenuItem newToolStripMenuItem;
-        public ToolStripMenuItem saveToolStripMenuItem;
-        public ToolStripMenuItem validateToolStripMenuItem;
-        public ToolStripMenuItem generateToolStripMenuItem;
 
         private ComboBox cbProject;
 
-        public ToolStripLabel tsSearch;
-        public ToolStripMenuItem tsseachDeductee;
-        public ToolStripMenuItem tsExportToExcel;
-        public ToolStripMenuItem ModifiedExportToExcelMenuItem;
-        public ToolStripDropDownButton tsExcelExport;
 
         #endregion
 
         #region
 
-        public int OpenType;
         private bool IsOpened;
-        public string strRemarks;
-        public string strRequestNo;
-        public string TDSConsPath;
         private string strCompany;
         private string strFilingTypestr;
-        public bool IsEdited;
         private FrmRequestNo frmrequest;
         #endregion
 
@@ -173,7 +154,7 @@ namespace RevisedReturn
                 {
                     // Each pass gets a fresh data object, so nothing parsed on an earlier pass
                     // carries into the retry.
-                    Class_Util.dataObject = new Class_Data();
+                    A.GlobalData.Data = new Class_Data();
 
                     string str = "";
                     FileInfo fileinfo = new FileInfo(strpath);
@@ -191,9 +172,9 @@ namespace RevisedReturn
 
                     #region
 
-                    Class_Util.dataObject.TextFileData = str;
-                    Class_Util.dataObject.FormType = GetFormType(str);
-                    Class_Util.dataObject.HashValue = GetHashValue(str);
+                    A.GlobalData.Data.TextFileData = str;
+                    A.GlobalData.Data.FormType = GetFormType(str);
+                    A.GlobalData.Data.HashValue = GetHashValue(str);
                     strCompany = Getcompanyname(str);
                     strFilingTypestr = Getfilingtype(str);
 
@@ -248,13 +229,13 @@ namespace RevisedReturn
 
                                     frmcompmaster = new Frm_CompanyMaster();
                                     
-                                    frmcompmaster.Start(this, Class_Util.dataObject, strCompany);
+                                    frmcompmaster.Start(this, A.GlobalData.Data, strCompany);
                                     // The window title reads "deductor name,  FY: financial year.Q
                                     // quarter.Q form type". For example, deductor X, year Y,
                                     // quarter 2 and form 26Q give "X,  FY: Y.Q2.Q26Q".
-                                    frmcompmaster.Text = Class_Util.dataObject.ObservDeductordetails[0].NameOFDeductor + ",  FY: " + Class_Util.dataObject.ObservDeductordetails[0].FFinancialYear + ".Q" +
-                                        Class_Util.dataObject.QtrPeriod + ".Q" +
-                                    Class_Util.dataObject.FormType;
+                                    frmcompmaster.Text = A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor + ",  FY: " + A.GlobalData.Data.ObservDeductordetails[0].FFinancialYear + ".Q" +
+                                        A.GlobalData.Data.QtrPeriod + ".Q" +
+                                    A.GlobalData.Data.FormType;
                                     DialogResult DR = frmcompmaster.ShowDialog();
 
 
@@ -278,14 +259,14 @@ namespace RevisedReturn
 
                         #endregion
                     }
-                    else if (Getsnaptextvalidation(Class_Util.dataObject.HashValue))
+                    else if (Getsnaptextvalidation(A.GlobalData.Data.HashValue))
                     {
                         // A return whose hash already appears in the list is not opened; its list
                         // entry is selected and scrolled into view instead.
                         DialogResult result = MessageBox.Show("Return Information already exist cannot open", "Check Information", MessageBoxButtons.OK);
                         listView1.SelectedItems.Clear();
                         // The hash value is the text searched for in the list.
-                        int intIndex1 = listView1.FindItemWithText(Class_Util.dataObject.HashValue).Index;
+                        int intIndex1 = listView1.FindItemWithText(A.GlobalData.Data.HashValue).Index;
                         listView1.Focus();
                         listView1.Items[intIndex1].Selected = true;
                         listView1.Items[intIndex1].EnsureVisible();
@@ -315,7 +296,7 @@ namespace RevisedReturn
                             newToolStripMenuItem.Enabled = false;
                             // Each form type closes every open child window first, so only one
                             // return editor is ever open under this window.
-                            if (Class_Util.dataObject.FormType == "26Q")
+                            if (A.GlobalData.Data.FormType == "26Q")
                             {
                                 foreach (Form form2 in this.MdiChildren)
                                 {
@@ -324,16 +305,16 @@ namespace RevisedReturn
 
                                 fomr26q = new RevisedReturn.ReturnForms.RevisedReturn26();
                                 fomr26q.MdiParent = this;
-                                fomr26q.Start(this, Class_Util.dataObject);
-                                fomr26q.Text = Class_Util.dataObject.ObservDeductordetails[0].NameOFDeductor +  ",  FY: " + Class_Util.dataObject.ObservDeductordetails[0].FFinancialYear + ".Q" + 
-                                        Class_Util.dataObject.QtrPeriod + ".Q" +
-                                    Class_Util.dataObject.FormType;
+                                fomr26q.Start(this, A.GlobalData.Data);
+                                fomr26q.Text = A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor +  ",  FY: " + A.GlobalData.Data.ObservDeductordetails[0].FFinancialYear + ".Q" + 
+                                        A.GlobalData.Data.QtrPeriod + ".Q" +
+                                    A.GlobalData.Data.FormType;
                                 fomr26q.Show();
 
                                 pnlMain.SendToBack();
                                 pnlMain.Visible = false;
                             }
-                            else if (Class_Util.dataObject.FormType == "27Q")
+                            else if (A.GlobalData.Data.FormType == "27Q")
                             {
                                 foreach (Form form2 in this.MdiChildren)
                                 {
@@ -342,15 +323,15 @@ namespace RevisedReturn
 
                                 fomr27 = new RevisedReturn.ReturnForms.RevisedReturn27();
                                 fomr27.MdiParent = this;
-                                fomr27.Start(this, Class_Util.dataObject);
-                                fomr27.Text = Class_Util.dataObject.ObservDeductordetails[0].NameOFDeductor +  ",  FY: " + Class_Util.dataObject.ObservDeductordetails[0].FFinancialYear + ".Q" + 
-                                        Class_Util.dataObject.QtrPeriod + ".Q" +
-                                    Class_Util.dataObject.FormType;
+                                fomr27.Start(this, A.GlobalData.Data);
+                                fomr27.Text = A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor +  ",  FY: " + A.GlobalData.Data.ObservDeductordetails[0].FFinancialYear + ".Q" + 
+                                        A.GlobalData.Data.QtrPeriod + ".Q" +
+                                    A.GlobalData.Data.FormType;
                                 fomr27.Show();
                                 pnlMain.SendToBack();
                                 pnlMain.Visible = false;
                             }
-                            else if (Class_Util.dataObject.FormType == "24Q")
+                            else if (A.GlobalData.Data.FormType == "24Q")
                             {
                                 foreach (Form form2 in this.MdiChildren)
                                 {
@@ -359,15 +340,15 @@ namespace RevisedReturn
 
                                 fomr24q = new RevisedReturn.ReturnForms.RevisedReturn24();
                                 fomr24q.MdiParent = this;
-                                fomr24q.Start(this, Class_Util.dataObject);
-                                fomr24q.Text = Class_Util.dataObject.ObservDeductordetails[0].NameOFDeductor +  ",  FY: " + Class_Util.dataObject.ObservDeductordetails[0].FFinancialYear + ".Q" + 
-                                        Class_Util.dataObject.QtrPeriod + ".Q" +
-                                    Class_Util.dataObject.FormType;
+                                fomr24q.Start(this, A.GlobalData.Data);
+                                fomr24q.Text = A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor +  ",  FY: " + A.GlobalData.Data.ObservDeductordetails[0].FFinancialYear + ".Q" + 
+                                        A.GlobalData.Data.QtrPeriod + ".Q" +
+                                    A.GlobalData.Data.FormType;
                                 fomr24q.Show();
                                 pnlMain.SendToBack();
                                 pnlMain.Visible = false;
                             }
-                            else if (Class_Util.dataObject.FormType == "27EQ")
+                            else if (A.GlobalData.Data.FormType == "27EQ")
                             {
                                 foreach (Form form2 in this.MdiChildren)
                                 {
@@ -376,10 +357,10 @@ namespace RevisedReturn
 
                                 fomr27EQ = new RevisedReturn.ReturnForms.RevisedReturn27EQ();
                                 fomr27EQ.MdiParent = this;
-                                fomr27EQ.Start(this, Class_Util.dataObject);
-                                fomr27EQ.Text = Class_Util.dataObject.ObservDeductordetails[0].NameOFDeductor +  ",  FY: " + Class_Util.dataObject.ObservDeductordetails[0].FFinancialYear + ".Q" + 
-                                        Class_Util.dataObject.QtrPeriod + ".Q" +
-                                    Class_Util.dataObject.FormType;
+                                fomr27EQ.Start(this, A.GlobalData.Data);
+                                fomr27EQ.Text = A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor +  ",  FY: " + A.GlobalData.Data.ObservDeductordetails[0].FFinancialYear + ".Q" + 
+                                        A.GlobalData.Data.QtrPeriod + ".Q" +
+                                    A.GlobalData.Data.FormType;
                                 fomr27EQ.Show();
                                 pnlMain.SendToBack();
                                 pnlMain.Visible = false;

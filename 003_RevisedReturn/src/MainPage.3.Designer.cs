@@ -16,11 +16,11 @@ namespace RevisedReturn
         private System.Windows.Forms.ImageList imgList;
         #region Tool Strip Menu Items 
         private System.Windows.Forms.ToolStripMenuItem file;
-        private System.Windows.Forms.ToolStripMenuItem newToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem saveToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem tsExportToExcel;
-        private System.Windows.Forms.ToolStripMenuItem validateToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem generateToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem newToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem saveToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem tsExportToExcel;
+        public System.Windows.Forms.ToolStripMenuItem validateToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem generateToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator l5, l6;
         private System.Windows.Forms.ToolStripMenuItem toolsMenu;
         private System.Windows.Forms.ToolStripMenuItem settings;
@@ -29,18 +29,18 @@ namespace RevisedReturn
         private System.Windows.Forms.ToolStripMenuItem about;
         private System.Windows.Forms.ToolStripMenuItem account;
         private System.Windows.Forms.ToolStripMenuItem exitTool;
-        private System.Windows.Forms.ToolStripMenuItem tsseachDeductee;
-        private System.Windows.Forms.ToolStripMenuItem ExportToExcelMenuItem, ModifiedExportToExcelMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem tsseachDeductee;
+        public System.Windows.Forms.ToolStripMenuItem ExportToExcelMenuItem, ModifiedExportToExcelMenuItem;
         #endregion
 
         #region Tool Strip items
         private System.Windows.Forms.ToolStrip toolStrip1;
-        private System.Windows.Forms.ToolStripLabel tsImport;
-        private System.Windows.Forms.ToolStripLabel tsSave;
-        private System.Windows.Forms.ToolStripLabel tsValidate;
-        private System.Windows.Forms.ToolStripLabel tsGenerate;
-        private System.Windows.Forms.ToolStripLabel tsSearch;
-        private System.Windows.Forms.ToolStripDropDownButton tsExcelExport;
+        public System.Windows.Forms.ToolStripLabel tsImport;
+        public System.Windows.Forms.ToolStripLabel tsSave;
+        public System.Windows.Forms.ToolStripLabel tsValidate;
+        public System.Windows.Forms.ToolStripLabel tsGenerate;
+        public System.Windows.Forms.ToolStripLabel tsSearch;
+        public System.Windows.Forms.ToolStripDropDownButton tsExcelExport;
         private System.Windows.Forms.ToolStripMenuItem ExportToExcelMenuItem1, ModifiedExportToExcelMenuItem1;
         private System.Windows.Forms.ToolStripLabel tsRefresh;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1, toolStripSeparator2, toolStripSeparator3, toolStripSeparator4, toolStripSeparator5, toolStripSeparator6;
@@ -49,7 +49,7 @@ namespace RevisedReturn
         #endregion
 
         #region Other Controls
-        private System.Windows.Forms.Panel pnlMain;
+        public System.Windows.Forms.Panel pnlMain;
         private System.Windows.Forms.SaveFileDialog saveFileDialog;
         private System.Windows.Forms.Label lblCompName;
         private System.Windows.Forms.Button btnAddComp;
@@ -87,7 +87,7 @@ namespace RevisedReturn
         private System.Windows.Forms.Panel pnlErrorList;
         private System.Windows.Forms.Label lblErrorList;
         /// <summary> Shows Contains the Validation error rows and its errors</summary>
-        private System.Windows.Forms.ListView LVErrorList;
+        public System.Windows.Forms.ListView LVErrorList;
         /// <summary> Column Headings for the error list view</summary>
         private System.Windows.Forms.ColumnHeader eListChNo;
         private System.Windows.Forms.ColumnHeader eListChDeducteeRefNo;

@@ -11,7 +11,6 @@ using System.Data;
 using System.Net.Mail;
 using System.Net.Mime;
 
-using csExWB;
 using WebControlCS;
 using RevisedReturn.BLL;
 
@@ -45,9 +44,9 @@ namespace RevisedReturn
                     if (arrdata[1].ToString() == "FH")
                     {
 
-                        Class_Global.ClassData.fileheader.f3 = arrdata[2];
-                        Class_Global.ClassData.fileheader.f4 = arrdata[3];
-                        Class_Global.ClassData.fileheader.f5 = arrdata[4];
+                        A.GlobalData.Data.fileheader.f3 = arrdata[2];
+                        A.GlobalData.Data.fileheader.f4 = arrdata[3];
+                        A.GlobalData.Data.fileheader.f5 = arrdata[4];
                         double dblFileHederMonth = Convert.ToDouble(arrdata[4]);
                         if (dblFileHederMonth > 0)
                         {
@@ -56,19 +55,19 @@ namespace RevisedReturn
                             string strYear = arrdata[4].Substring(4, 4);
                             strRegNO = strDay + "/" + strMonth + "/" + strYear;
                         }
-                        Class_Global.ClassData.fileheader.F7 = arrdata[6];
-                        Class_Global.ClassData.fileheader.F10 = arrdata[9];
+                        A.GlobalData.Data.fileheader.F7 = arrdata[6];
+                        A.GlobalData.Data.fileheader.F10 = arrdata[9];
                         if (arrdata[14].ToString().Trim().Length == 20)
-                            Class_Global.ClassData.fileheader.FlagConsolidated = true;
+                            A.GlobalData.Data.fileheader.FlagConsolidated = true;
                         else
-                            Class_Global.ClassData.fileheader.FlagConsolidated = false;
+                            A.GlobalData.Data.fileheader.FlagConsolidated = false;
 
                         if (arrdata[14].ToString().Trim() != "")
-                            Class_Global.ClassData.fileheader.HashValueConsolidated = arrdata[14].ToString();
+                            A.GlobalData.Data.fileheader.HashValueConsolidated = arrdata[14].ToString();
                         else
-                            Class_Global.ClassData.fileheader.HashValueConsolidated = "";
+                            A.GlobalData.Data.fileheader.HashValueConsolidated = "";
 
-                        if (Class_Global.ClassData.fileheader.FlagConsolidated == false)
+                        if (A.GlobalData.Data.fileheader.FlagConsolidated == false)
                         {
                             DialogResult result1 = MessageBox.Show("Invalid Consolidation File Selected", "Error",
                                                     System.Windows.Forms.MessageBoxButtons.OK);
@@ -76,81 +75,81 @@ namespace RevisedReturn
                             break;
                         }
 
-                        Class_Global.ClassData.Addfileheader();
+                        A.GlobalData.Data.Addfileheader();
 
 
                     }
                     else if (arrdata[1].ToString() == "BD")
                     {
-                        Class_Global.ClassData.Deductordetails.FormName = arrdata[4];
-                        if (Class_Global.ClassData.Deductordetails.FormName != Class_Global.ClassData.FormType)
+                        A.GlobalData.Data.Deductordetails.FormName = arrdata[4];
+                        if (A.GlobalData.Data.Deductordetails.FormName != A.GlobalData.Data.FormType)
                         {
                             DialogResult result1 = MessageBox.Show("Selected file Form No does not match. Please select correct file", "Error",
                                                     System.Windows.Forms.MessageBoxButtons.OK);
                             flag = false;
                             break;
                         }
-                        Class_Global.ClassData.Deductordetails.ChangeType = "1";
-                        Class_Global.ClassData.Deductordetails.TANNo = arrdata[12];
-                        Class_Global.ClassData.Deductordetails.PANNo = arrdata[14];
-                        Class_Global.ClassData.Deductordetails.Assessmentyear = arrdata[15];
-                        Class_Global.ClassData.Deductordetails.FinancialYear = arrdata[16];
-                        Class_Global.ClassData.strFinYear = arrdata[16].Substring(0, 4);
-                        Class_Global.ClassData.Deductordetails.Period = arrdata[17];
-                        Class_Global.ClassData.QtrPeriod = arrdata[17];
-                        Class_Global.ClassData.Deductordetails.NameOFDeductor = arrdata[18];
-                        Class_Global.ClassData.Deductordetails.DeductorBranch = arrdata[19];
-                        Class_Global.ClassData.Deductordetails.DeductorAdd1 = arrdata[20];
-                        Class_Global.ClassData.Deductordetails.DeductorAdd2 = arrdata[21];
-                        Class_Global.ClassData.Deductordetails.DeductorAdd3 = arrdata[22];
-                        Class_Global.ClassData.Deductordetails.DeductorAdd4 = arrdata[23];
-                        Class_Global.ClassData.Deductordetails.DeductorAdd5 = arrdata[24];
-                        Class_Global.ClassData.Deductordetails.DeductorState = arrdata[25];
-                        Class_Global.ClassData.Deductordetails.DeductorPinCode = Class_Util.ConvertString(arrdata[26]);
-                        Class_Global.ClassData.Deductordetails.DeductorEmailID = arrdata[27];
-                        Class_Global.ClassData.Deductordetails.DeductorSTD = arrdata[28];
-                        Class_Global.ClassData.Deductordetails.DeductorTelePhone = arrdata[29];
-                        Class_Global.ClassData.Deductordetails.DeductorChAddress = arrdata[30].ToString().ToUpper();
-                        Class_Global.ClassData.Deductordetails.DeductorType = arrdata[31].ToString().ToUpper();
-                        Class_Global.ClassData.Deductordetails.RespName = arrdata[32];
-                        Class_Global.ClassData.Deductordetails.RespDesig = arrdata[33];
-                        Class_Global.ClassData.Deductordetails.RespAdd1 = arrdata[34];
-                        Class_Global.ClassData.Deductordetails.RespAdd2 = arrdata[35];
-                        Class_Global.ClassData.Deductordetails.RespAdd3 = arrdata[36];
-                        Class_Global.ClassData.Deductordetails.RespAdd4 = arrdata[37];
-                        Class_Global.ClassData.Deductordetails.RespAdd5 = arrdata[38];
-                        Class_Global.ClassData.Deductordetails.RespState = arrdata[39];
-                        Class_Global.ClassData.Deductordetails.RespPIN = arrdata[40];
-                        Class_Global.ClassData.Deductordetails.RespEmail = arrdata[41];
-                        Class_Global.ClassData.Deductordetails.Remark = arrdata[42];
-                        Class_Global.ClassData.Deductordetails.RespSTD = arrdata[43];
-                        Class_Global.ClassData.Deductordetails.RespTelephone = arrdata[47];
-                        Class_Global.ClassData.Deductordetails.LastSalaryDetailsRecordNo = arrdata[42];
+                        A.GlobalData.Data.Deductordetails.ChangeType = "1";
+                        A.GlobalData.Data.Deductordetails.TANNo = arrdata[12];
+                        A.GlobalData.Data.Deductordetails.PANNo = arrdata[14];
+                        A.GlobalData.Data.Deductordetails.Assessmentyear = arrdata[15];
+                        A.GlobalData.Data.Deductordetails.FinancialYear = arrdata[16];
+                        A.GlobalData.Data.strFinYear = arrdata[16].Substring(0, 4);
+                        A.GlobalData.Data.Deductordetails.Period = arrdata[17];
+                        A.GlobalData.Data.QtrPeriod = arrdata[17];
+                        A.GlobalData.Data.Deductordetails.NameOFDeductor = arrdata[18];
+                        A.GlobalData.Data.Deductordetails.DeductorBranch = arrdata[19];
+                        A.GlobalData.Data.Deductordetails.DeductorAdd1 = arrdata[20];
+                        A.GlobalData.Data.Deductordetails.DeductorAdd2 = arrdata[21];
+                        A.GlobalData.Data.Deductordetails.DeductorAdd3 = arrdata[22];
+                        A.GlobalData.Data.Deductordetails.DeductorAdd4 = arrdata[23];
+                        A.GlobalData.Data.Deductordetails.DeductorAdd5 = arrdata[24];
+                        A.GlobalData.Data.Deductordetails.DeductorState = arrdata[25];
+                        A.GlobalData.Data.Deductordetails.DeductorPinCode = Class_Util.ConvertString(arrdata[26]);
+                        A.GlobalData.Data.Deductordetails.DeductorEmailID = arrdata[27];
+                        A.GlobalData.Data.Deductordetails.DeductorSTD = arrdata[28];
+                        A.GlobalData.Data.Deductordetails.DeductorTelePhone = arrdata[29];
+                        A.GlobalData.Data.Deductordetails.DeductorChAddress = arrdata[30].ToString().ToUpper();
+                        A.GlobalData.Data.Deductordetails.DeductorType = arrdata[31].ToString().ToUpper();
+                        A.GlobalData.Data.Deductordetails.RespName = arrdata[32];
+                        A.GlobalData.Data.Deductordetails.RespDesig = arrdata[33];
+                        A.GlobalData.Data.Deductordetails.RespAdd1 = arrdata[34];
+                        A.GlobalData.Data.Deductordetails.RespAdd2 = arrdata[35];
+                        A.GlobalData.Data.Deductordetails.RespAdd3 = arrdata[36];
+                        A.GlobalData.Data.Deductordetails.RespAdd4 = arrdata[37];
+                        A.GlobalData.Data.Deductordetails.RespAdd5 = arrdata[38];
+                        A.GlobalData.Data.Deductordetails.RespState = arrdata[39];
+                        A.GlobalData.Data.Deductordetails.RespPIN = arrdata[40];
+                        A.GlobalData.Data.Deductordetails.RespEmail = arrdata[41];
+                        A.GlobalData.Data.Deductordetails.Remark = arrdata[42];
+                        A.GlobalData.Data.Deductordetails.RespSTD = arrdata[43];
+                        A.GlobalData.Data.Deductordetails.RespTelephone = arrdata[47];
+                        A.GlobalData.Data.Deductordetails.LastSalaryDetailsRecordNo = arrdata[42];
                         
                         if (arrdata.Length > 52)
                         {
-                            Class_Global.ClassData.Deductordetails.PAOCode = arrdata[54];
-                            Class_Global.ClassData.Deductordetails.DDOCode = arrdata[55];
-                            Class_Global.ClassData.Deductordetails.Ministry = arrdata[56];
-                            Class_Global.ClassData.Deductordetails.OtherMinistry = arrdata[57];
-                            Class_Global.ClassData.Deductordetails.RespPANNo = arrdata[58];
-                            Class_Global.ClassData.Deductordetails.PAORegNo = arrdata[59];
-                            Class_Global.ClassData.Deductordetails.DDORegNo = arrdata[60];
+                            A.GlobalData.Data.Deductordetails.PAOCode = arrdata[54];
+                            A.GlobalData.Data.Deductordetails.DDOCode = arrdata[55];
+                            A.GlobalData.Data.Deductordetails.Ministry = arrdata[56];
+                            A.GlobalData.Data.Deductordetails.OtherMinistry = arrdata[57];
+                            A.GlobalData.Data.Deductordetails.RespPANNo = arrdata[58];
+                            A.GlobalData.Data.Deductordetails.PAORegNo = arrdata[59];
+                            A.GlobalData.Data.Deductordetails.DDORegNo = arrdata[60];
                         }
 
-                        Class_Global.ClassData.Deductordetails.ReceiptNoofOriginalReturn = arrdata[7];
-                        Class_Global.ClassData.Deductordetails.PreviousRRR = arrdata[8];
-                        Class_Global.ClassData.Deductordetails.ExptChallanNo = Class_Util.ConvertFloat(arrdata[13]);
-                        Class_Global.ClassData.Deductordetails.DeductorChAddress = arrdata[30];
-                        Class_Global.ClassData.Deductordetails.ChngAddResp = arrdata[45].ToString().ToUpper();
-                        Class_Global.ClassData.Deductordetails.ExpectedChallanRecordNo = Class_Global.ClassData.Deductordetails.ExptChallanNo;
-                        Class_Global.ClassData.Deductordetails.ChngAddResp1 = Class_Global.ClassData.Deductordetails.ChngAddResp;
-                        Class_Global.ClassData.Deductordetails.FileType = Class_Global.ClassData.Getfileheader(0).f3;
-                        Class_Global.ClassData.Deductordetails.UploaderType = Class_Global.ClassData.Getfileheader(0).F7;
-                        Class_Global.ClassData.Deductordetails.CountofLineinfile = Class_Global.ClassData.Getfileheader(0).F10;
-                        Class_Global.ClassData.Deductordetails.ConsolidateFlage = Class_Global.ClassData.Getfileheader(0).FlagConsolidated;
+                        A.GlobalData.Data.Deductordetails.ReceiptNoofOriginalReturn = arrdata[7];
+                        A.GlobalData.Data.Deductordetails.PreviousRRR = arrdata[8];
+                        A.GlobalData.Data.Deductordetails.ExptChallanNo = Class_Util.ConvertFloat(arrdata[13]);
+                        A.GlobalData.Data.Deductordetails.DeductorChAddress = arrdata[30];
+                        A.GlobalData.Data.Deductordetails.ChngAddResp = arrdata[45].ToString().ToUpper();
+                        A.GlobalData.Data.Deductordetails.ExpectedChallanRecordNo = A.GlobalData.Data.Deductordetails.ExptChallanNo;
+                        A.GlobalData.Data.Deductordetails.ChngAddResp1 = A.GlobalData.Data.Deductordetails.ChngAddResp;
+                        A.GlobalData.Data.Deductordetails.FileType = A.GlobalData.Data.Getfileheader(0).f3;
+                        A.GlobalData.Data.Deductordetails.UploaderType = A.GlobalData.Data.Getfileheader(0).F7;
+                        A.GlobalData.Data.Deductordetails.CountofLineinfile = A.GlobalData.Data.Getfileheader(0).F10;
+                        A.GlobalData.Data.Deductordetails.ConsolidateFlage = A.GlobalData.Data.Getfileheader(0).FlagConsolidated;
 
-                        Class_Global.ClassData.AddDeductordetails();
+                        A.GlobalData.Data.AddDeductordetails();
                     }
                 }
                 catch (Exception ex)
@@ -276,7 +275,7 @@ namespace RevisedReturn
                     cd055a24014f4983f6d84fb471e122e8a = (BLL.Class_Data)ConvertinByte.GetByteObject(temp);
                     if (cd055a24014f4983f6d84fb471e122e8a != null)
                     {
-                        Class_Global.ClassData = cd055a24014f4983f6d84fb471e122e8a;
+                        A.GlobalData.Data = cd055a24014f4983f6d84fb471e122e8a;
                         flag = true;
                     }
                 }

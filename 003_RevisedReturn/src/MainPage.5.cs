@@ -11,8 +11,6 @@ namespace RevisedReturn
         /// These flags are passed to the key-event call, first alone for the press and then
         /// combined with KEYEVENTF_KEYUP for the release.
         /// </summary>
-        private const int KEYEVENTF_EXTENDEDKEY = 0x1;
-        private const int KEYEVENTF_KEYUP = 0x2;
 
         private void MainPage_Resize(object sender, EventArgs e)
         {

@@ -6,7 +6,6 @@ using System.Web;
 using System.IO;
 using System.Diagnostics;
 using DALC;
-using mshtml;
 
 namespace RevisedReturn
 {

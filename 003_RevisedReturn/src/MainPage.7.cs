@@ -1,8 +1,8 @@
 using System; using System.IO; using System.Linq; using System.Data; using RevisedReturn; using System.Web; using System.Xml; using A; using 
 System.Xml.Linq; using System.Windows.Forms; using System.Security.Cryptography; using System.Drawing; using System.Diagnostics; using System.Collections;
 using System.Collections.Generic; using RevisedReturn.ReturnForms; using System.Data.SqlTypes; using System.Threading; using RevisedReturn.Other; using System.Data.OleDb;
-using System.Text.RegularExpressions; using System.Net; using TaxationReturn; using System.Timers; using System.Runtime.CompilerServices; using System.Linq.Expressions;
-using System.Diagnostics.Eventing.Reader; using WebControlCS; using BClass; using Timer = System.Windows.Forms.Timer;
+using System.Text.RegularExpressions; using System.Net; using System.Timers; using System.Runtime.CompilerServices; using System.Linq.Expressions;
+using System.Diagnostics.Eventing.Reader; using WebControlCS; using Timer = System.Windows.Forms.Timer;
 
 namespace RevisedReturn
 {

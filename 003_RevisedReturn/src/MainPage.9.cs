@@ -8,8 +8,6 @@ using System.Windows.Forms;
 
 using FormResizer;
 using MySql.Data;
-using Excel = Microsoft.Office.Interop.Excel;
-using RevisedReturn.DLL;
 using RevisedReturn.BLL;
 
 namespace RevisedReturn

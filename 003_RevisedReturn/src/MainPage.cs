@@ -34,7 +34,6 @@ namespace RevisedReturn
         private StreamReader sr;
         private System.Text.StringBuilder strBuild;
         private System.Text.StringBuilder strBuild1;
-        private OpenFileDialog OpenFile;
         /// <summary>
         /// CharSet.Auto picks the wide-character version of GetShortPathName on Unicode Windows.
         /// </summary>
@@ -113,13 +112,10 @@ namespace RevisedReturn
 
         private Image cImg = null;
 
-        private System.ComponentModel.IContainer components = null;
 
         private MenuStrip menuStrip;
-        private StatusStrip statusStrip;
         private ToolTip toolTip;
         private ToolStripMenuItem fileMenu;
-        private ToolStripSeparator toolStripSeparator1;
         private ToolStripMenuItem exitToolStripMenuItem;
         private ToolStripMenuItem windowsMenu;
         private ToolStripMenuItem cascadeToolStripMenuItem;
@@ -127,25 +123,18 @@ namespace RevisedReturn
         private ToolStripMenuItem tileHorizontalToolStripMenuItem;
         private ToolStripMenuItem closeAllToolStripMenuItem;
         private ToolStrip toolStrip;
-        private ToolStripSeparator toolStripSeparator2;
-        private ToolStripSeparator toolStripSeparator3;
-        private ToolStripSeparator toolStripSeparator4;
-        private ToolStripSeparator toolStripSeparator5;
         private ToolStripSplitButton tsSplitButton;
-        private Panel pnlErrorList;
         private Button btnCloseErrorList;
         private ColumnHeader columnHeader1;
         private ColumnHeader columnHeader2;
         private ColumnHeader columnHeader3;
         private ColumnHeader columnHeader4;
-        public ListView LVErrorList;
         private SaveFileDialog saveErrorFileDialog;
         private ColumnHeader columnHeader5;
         private ColumnHeader columnHeader6;
         private Timer timer1;
         private Timer timer2;
         private ToolStripMenuItem companyMasterToolStripMenuItem;
-        public Panel pnlMain;
         private Label lblErrorTitle;
         private ListView lvwDeductee;
         private ColumnHeader columnHeader7;
@@ -159,10 +148,6 @@ namespace RevisedReturn
         private ColumnHeader columnHeader15;
         private ColumnHeader columnHeader16;
         private ColumnHeader columnHeader17;
-        public ToolStripLabel tsSave;
-        public ToolStripLabel tsImport;
-        public ToolStripLabel tsValidate;
-        public ToolStripLabel tsGenerate;
         private ColumnHeader columnHeader18;
         private ContextMenuStrip cmsErrorList;
         private ToolStripMenuItem copyToolStripMenuItem;
@@ -172,28 +157,17 @@ namespace RevisedReturn
         private Button button1;
         private Button button2;
         private Button button3;
-        public ToolStripMenuItem newToolStripMenuItem;
-        public ToolStripMenuItem saveToolStripMenuItem;
-        public ToolStripMenuItem validateToolStripMenuItem;
-        public ToolStripMenuItem generateToolStripMenuItem;
         private Button button4;
         private ComboBox comboBox1;
         private Label label1;
         private ComboBox comboBox2;
         private ColumnHeader columnHeader20;
-        private ToolStripSeparator toolStripSeparator6;
-        public ToolStripLabel tsSearch;
         private ToolStripSeparator toolStripSeparator7;
         private Label label2;
-        public ToolStripMenuItem tsseachDeductee;
         private Label label3;
         private Label label4;
         private ToolStripSeparator toolStripSeparator8;
         private ToolStripLabel toolStripLabel1;
-        public ToolStripMenuItem tsExportToExcel;
-        public ToolStripMenuItem ExportToExcelMenuItem;
-        public ToolStripMenuItem ModifiedExportToExcelMenuItem;
-        public ToolStripDropDownButton tsExcelExport;
         private ToolStripMenuItem toolStripMenuItem1;
         private ToolStripMenuItem toolStripMenuItem2;
 

@@ -1,6 +1,5 @@
 // Build scaffolding: the types A.GlobalData names whose own files have not yet joined the build.
 // Each line goes when the real class's pieces are compiled.
-namespace RevisedReturn { public partial class MainPage : System.Windows.Forms.Form { } }
 namespace RevisedReturn.ReturnForms
 {
     public partial class RevisedReturn24 : System.Windows.Forms.Form { }
@@ -8,3 +7,5 @@ namespace RevisedReturn.ReturnForms
     public partial class RevisedReturn27 : System.Windows.Forms.Form { }
     public partial class RevisedReturn27EQ : System.Windows.Forms.Form { }
 }
+namespace RevisedReturn { public partial class FrmRequestNo : System.Windows.Forms.Form { } public partial class FrmRemarks : System.Windows.Forms.Form { } public partial class CompanySelection : System.Windows.Forms.Form { } public partial class Frm_Video : System.Windows.Forms.Form { } }
+namespace RevisedReturn.ReturnForms.Return26 { public partial class SearchDeductee : System.Windows.Forms.Form { } }
