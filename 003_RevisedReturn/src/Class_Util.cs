@@ -59,6 +59,11 @@ namespace RevisedReturn
             catch (Exception) { return 0; }
         }
 
+        public static string ConvertString(object Value)
+        {
+            return Value == null ? "" : Value.ToString();
+        }
+
         public static double ConvertDouble(object Value)
         {
             try { return Convert.ToDouble(Value); }

@@ -403,7 +403,7 @@ namespace RevisedReturn
                             A.GlobalData.Data.GetDeductordetails(0).ReturnPeriodFromDate;
                         A.GlobalData.Data.Party.ReturnPeriodToDate =
                             A.GlobalData.Data.GetDeductordetails(0).ReturnPeriodToDate;
-                        A.GlobalData.Data.Party.SerialNo = deducteeCount;
+                        A.GlobalData.Data.Party.SerialNo = (int)deducteeCount;
 
                         // When the challan's Line5 equals StringPool entry 189, challan number,
                         // branch code and total TDS come from the challan; otherwise the challan
@@ -1269,6 +1269,18 @@ namespace RevisedReturn
                 }
 
             return result;
+            }
+
+        // Set when a deductee line has no section; ParseReturnFile then returns false.
+        private bool deducteeSectionMissing;
+
+        /// <summary>The serial of an earlier deductee (of the first count ones read) with this name, or 0.</summary>
+        private double FindDeducteeSrNo(string name, double count)
+            {
+            for (var i = 0; i < count && i < A.GlobalData.Data.ObservParty.Count; i++)
+                if (A.GlobalData.Data.ObservParty[i].pname == name)
+                    return A.GlobalData.Data.ObservParty[i].SrNo;
+            return 0;
             }
         }
     }

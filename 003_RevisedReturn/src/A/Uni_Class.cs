@@ -279,6 +279,24 @@ namespace A
             return cnt;
         }
         /// <summary>
+        /// Binds the values in order to @p0, @p1, ... (OLE DB binds them by position).
+        /// </summary>
+        public int fnExecuteNonQuery(string cmdtextstr, object[] values)
+        {
+            System.Data.Common.DbCommand cmd;
+            if (dbtype == 0) cmd = new OleDbCommand(cmdtextstr, oledbconn, oledbtran);
+            else if (dbtype == 1) cmd = new MySqlCommand(cmdtextstr, mysqlconn, mysqltran);
+            else cmd = new SqlCommand(cmdtextstr, sqlconn, sqltran);
+            for (int i = 0; i < values.Length; i++)
+            {
+                System.Data.Common.DbParameter prm = cmd.CreateParameter();
+                prm.ParameterName = "@p" + i;
+                prm.Value = values[i];
+                cmd.Parameters.Add(prm);
+            }
+            return cmd.ExecuteNonQuery();
+        }
+        /// <summary>
         /// This lists the tables of the database opened by FnBeginTran. The result shape differs by
         /// provider. OLE DB returns schema rows with a TABLE_NAME column, while MySQL returns one
         /// column per table name.

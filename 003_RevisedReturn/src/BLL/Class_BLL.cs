@@ -86,6 +86,27 @@ namespace RevisedReturn.BLL
 		}
 
 		/// <summary>
+		/// Runs strQuery with the values bound to @p0, @p1, ... Returns false and logs on failure.
+		/// </summary>
+		public bool SaveData(string strQuery, object[] values, string DBName)
+		{
+			Uni_Class dBHelper = new Uni_Class();
+			dBHelper.FnBeginTran(DBName);
+			try
+			{
+				dBHelper.fnExecuteNonQuery(strQuery, values);
+				dBHelper.FnEndTran(true);
+				return true;
+			}
+			catch (Exception ex)
+			{
+				dBHelper.FnEndTran(false);
+				Class_Util.CreateLog(ref ex, "Class_BLL", "SaveData");
+				return false;
+			}
+		}
+
+		/// <summary>
 		/// Only non-deleted companies with a nonzero financialyear count as matches. Single quotes
 		/// are doubled so that a TAN containing an apostrophe stays inside the string literal. A
 		/// null TAN is searched as empty. FileData is not used.
