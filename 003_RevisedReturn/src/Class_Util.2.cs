@@ -480,5 +480,9 @@ namespace RevisedReturn
         public static string DefaultValue() { return "01/01/1900"; }
         // Country code of a country name as the country list holds it (Other/CountryData); other text comes back as given.
         public static string GetCountryCode(string countryName) { foreach (RevisedReturn.Other.Country c in RevisedReturn.Other.CountryData.GetCountryData()) if (c.CName == countryName) return c.CCode; return countryName; }
+        // Cleared when a return is opened, so the CSI download is asked for again; set by the company form when it saves a new company (and its id).
+        public static string IsFirstTimeCSI = "";
+        public static bool IsCompanyCreated;
+        public static int NewCompID;
     }
 }

@@ -15,6 +15,19 @@ namespace RevisedReturn
 {
     public partial class MainPage : System.Windows.Forms.Form
     {
+        // The saved-return list and what its handlers share.
+        private ListView cfc26828f81223a204efcde4420dc49f3 = new ListView();
+        private ContextMenuStrip c08b33e085038918bc7812d542a565cb2;
+        private DataSet c091eeef6e7a7171e3a8b6feecbc1a320, c6cdb075dceaf29b5296334c01802d8d1, c6a5874eca6086563eb01e89a71e4941a;
+        private Class_Data cd055a24014f4983f6d84fb471e122e8a;
+        private Class_BLL cb1355f96d319f570cb9bc58b17f9fb13;
+        private string ceefe9c5af90742ce1967bc681da5461b, cfe6ca39030864eaccc15395cbc220383;
+        private bool ca44cbf5290583ed90ea12f82fa090550, c8c582caccd17302f10d10a5364bc35fa;
+        private StringBuilder c4cb54a9d4ce4c4c8da6f23b90571bb60, c4940426616d0f04750133c2979b278da;
+        private SaveFileDialog c9bab2c4e91f4d71a457ac73c5ad9d8b4;
+        private OpenFileDialog c3432ec21e75dc02ddab3df1386a36b51;
+        private StreamWriter c5fe82e5d93541764a3cc8841adeeb795;
+
         #region EVENTS
 
 
@@ -140,13 +153,13 @@ namespace RevisedReturn
 
                 if (Class_Util.Global_DBType == 2)
                 {
-                    DAXDatabase objDAX = new DAXDatabase();
-                    bool return_value = objDAX.ExecuteNonQueryStmt("delete from tbl_XMLFiles where XMLID=" + cfc26828f81223a204efcde4420dc49f3.FocusedItem.SubItems[12].Text??"", Class_Util.DBRevisedMain);
+                    Class_BLL objDAX = new Class_BLL();
+                    bool return_value = objDAX.SaveData("delete from tbl_XMLFiles where XMLID=" + cfc26828f81223a204efcde4420dc49f3.FocusedItem.SubItems[12].Text??"", Class_Util.DBRevisedMain);
                 }
                 else
                 {
-                    cb1355f96d319f570cb9bc58b17f9fb13 = new DBClass();
-                    cb1355f96d319f570cb9bc58b17f9fb13.ExecuteNonQueryStmt("delete from tbl_XMLFiles where XMLID=" + cfc26828f81223a204efcde4420dc49f3.FocusedItem.SubItems[12].Text??"", Class_Util.DBRevisedMain);
+                    cb1355f96d319f570cb9bc58b17f9fb13 = new Class_BLL();
+                    cb1355f96d319f570cb9bc58b17f9fb13.SaveData("delete from tbl_XMLFiles where XMLID=" + cfc26828f81223a204efcde4420dc49f3.FocusedItem.SubItems[12].Text??"", Class_Util.DBRevisedMain);
                 }
                 FillListView();
             }
@@ -215,14 +228,14 @@ namespace RevisedReturn
         private void htmlBodyHeader(string pstrName)
         {
             c6cdb075dceaf29b5296334c01802d8d1 = new DataSet();
-            cb1355f96d319f570cb9bc58b17f9fb13 = new DBClass();
+            cb1355f96d319f570cb9bc58b17f9fb13 = new Class_BLL();
 
             string HeaderStr = string.Empty;
             string colname = string.Empty;
             string FinalHeadName = string.Empty;
             try
             {
-                c6cdb075dceaf29b5296334c01802d8d1 = cb1355f96d319f570cb9bc58b17f9fb13.StringToDataset(Class_Util.DBRevisedMain);
+                c6cdb075dceaf29b5296334c01802d8d1 = cb1355f96d319f570cb9bc58b17f9fb13.GetData("SHOW COLUMNS FROM tbl_XMLFiles", Class_Util.DBRevisedMain);
                 if (!File.Exists(Application.StartupPath + "\\DataFlatSchemaStatementsResolved.xml"))
                 {
                     DialogResult result = MessageBox.Show("\"DataFlatSchemaStatements.xml\" File is Missing at your directory.\nContact Your Vendor for this File");
@@ -267,7 +280,7 @@ namespace RevisedReturn
             xdoc.Load(Application.StartupPath + "\\DataFlatSchemaStatementsResolved.xml");
             objNL = xdoc.SelectNodes("/DataFlatSchema/TablesSchema");
             strSelectText = "SELECT " + cname + " FROM tbl_XMLFiles WHERE " + cfe6ca39030864eaccc15395cbc220383;
-            c6a5874eca6086563eb01e89a71e4941a = cb1355f96d319f570cb9bc58b17f9fb13.ExecuteDSStmt(strSelectText, Class_Util.DBRevisedMain);
+            c6a5874eca6086563eb01e89a71e4941a = cb1355f96d319f570cb9bc58b17f9fb13.GetData(strSelectText, Class_Util.DBRevisedMain);
             foreach (DataRow drow in c6a5874eca6086563eb01e89a71e4941a.Tables[0].Rows)
             {
                 strColumn = "";
@@ -336,8 +349,8 @@ namespace RevisedReturn
         {
             try
             {
-                cb1355f96d319f570cb9bc58b17f9fb13 = new DBClass();
-                cb1355f96d319f570cb9bc58b17f9fb13.InitializeDatabase();
+                cb1355f96d319f570cb9bc58b17f9fb13 = new Class_BLL();
+                cb1355f96d319f570cb9bc58b17f9fb13.CheckDatabase();
 
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
@@ -372,7 +385,7 @@ namespace RevisedReturn
                 for (i = 0; i <= nodes.Count - 1; i++)
                 {
                     Sno += 1;
-                    blnIsSoap = HasSoapTagAdded(nodes[i]);
+                    blnIsSoap = nodes[i].OuterXml.Contains("soap:");
 
                 }
                 DialogResult dr = MessageBox.Show("Details imported.");

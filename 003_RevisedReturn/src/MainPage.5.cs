@@ -12,6 +12,14 @@ namespace RevisedReturn
         /// combined with KEYEVENTF_KEYUP for the release.
         /// </summary>
 
+        // The open return editor of each form: the same fields the import (MainPage.2) opens them into.
+        private ReturnForms.RevisedReturn24 c76835bd1e54085106035902fd23702bf { get { return fomr24q; } set { fomr24q = value; } }
+        private ReturnForms.RevisedReturn26 c68ad8ad1fc77bfb32fdfb8896a412f85 { get { return fomr26q; } set { fomr26q = value; } }
+        private ReturnForms.RevisedReturn27 cdafde5f1ab25759a19107c4e26691cc1 { get { return fomr27; } set { fomr27 = value; } }
+        private ReturnForms.RevisedReturn27EQ c3f371daa5ad1016b5e24659b67b409ed { get { return fomr27EQ; } set { fomr27EQ = value; } }
+        // The error row AddErrorInList last added.
+        private ListViewItem c51b5546e8bbdb12114386b31bfab5650;
+
         private void MainPage_Resize(object sender, EventArgs e)
         {
             try
@@ -32,7 +40,7 @@ namespace RevisedReturn
                 // added no errors. Without it, rows from an earlier resize would remain and the
                 // success message would never be added.
                 LVErrorList.Items.Clear();
-                if (Class_Util.objForm.FormType == "24")
+                if (A.GlobalData.Data.FormType == "24")
                 {
                     c76835bd1e54085106035902fd23702bf.Validate24(this);
                     if (LVErrorList.Items.Count == 0)
@@ -42,10 +50,10 @@ namespace RevisedReturn
                         AddErrorInList("", 0, "", "No Validation Error, Please Generate File..", "");
                     }
 
-                    c65a45e39b1b826fe9057c7249f92223f.Visible = true;
-                    c65a45e39b1b826fe9057c7249f92223f.BringToFront();
+                    pnlErrorList.Visible = true;
+                    pnlErrorList.BringToFront();
                 }
-                else if (Class_Util.objForm.FormType == "26")
+                else if (A.GlobalData.Data.FormType == "26")
                 {
                     c68ad8ad1fc77bfb32fdfb8896a412f85.Validate26(this);
                     if (LVErrorList.Items.Count == 0)
@@ -53,10 +61,10 @@ namespace RevisedReturn
                         AddErrorInList("", 0, "", "No Validation Error, Please Generate File..", "");
                     }
 
-                    c65a45e39b1b826fe9057c7249f92223f.Visible = true;
-                    c65a45e39b1b826fe9057c7249f92223f.BringToFront();
+                    pnlErrorList.Visible = true;
+                    pnlErrorList.BringToFront();
                 }
-                else if (Class_Util.objForm.FormType == "26Q")
+                else if (A.GlobalData.Data.FormType == "26Q")
                 {
                     cdafde5f1ab25759a19107c4e26691cc1.Validate27(this);
                     if (LVErrorList.Items.Count == 0)
@@ -64,10 +72,10 @@ namespace RevisedReturn
                         AddErrorInList("", 0, "", "No Validation Error, Please Generate File..", "");
                     }
 
-                    c65a45e39b1b826fe9057c7249f92223f.Visible = true;
-                    c65a45e39b1b826fe9057c7249f92223f.BringToFront();
+                    pnlErrorList.Visible = true;
+                    pnlErrorList.BringToFront();
                 }
-                else if (Class_Util.objForm.FormType == "27EQ")
+                else if (A.GlobalData.Data.FormType == "27EQ")
                 {
                     c3f371daa5ad1016b5e24659b67b409ed.Validate27EQ(this);
                     if (LVErrorList.Items.Count == 0)
@@ -75,8 +83,8 @@ namespace RevisedReturn
                         AddErrorInList("", 0, "", "No Validation Error, Please Generate File..", "");
                     }
 
-                    c65a45e39b1b826fe9057c7249f92223f.Visible = true;
-                    c65a45e39b1b826fe9057c7249f92223f.BringToFront();
+                    pnlErrorList.Visible = true;
+                    pnlErrorList.BringToFront();
                 }
             }
             catch (Exception ex)
@@ -115,18 +123,18 @@ namespace RevisedReturn
         {
             // Widths follow the form so the error panel and list stay inside the window. The panel
             // is shown again on every size change.
-            c65a45e39b1b826fe9057c7249f92223f.Width = this.Width-10;
+            pnlErrorList.Width = this.Width-10;
             LVErrorList.Width = this.Width - 20;
-            cfb9464db557a8a47793a8a1244425625.Left = this.Width - 40;
-            c65a45e39b1b826fe9057c7249f92223f.Visible = true;
-            c65a45e39b1b826fe9057c7249f92223f.BringToFront();
+            btnErrPrevious.Left = this.Width - 40;
+            pnlErrorList.Visible = true;
+            pnlErrorList.BringToFront();
         }
 
         private void btnOk_Click(object sender, EventArgs e)
         {
             try
             {
-                if (Class_Util.objForm.FormType == "24")
+                if (A.GlobalData.Data.FormType == "24")
                 {
                     // These heights are fixed values applied after validation, one set per form
                     // type.
@@ -136,13 +144,13 @@ namespace RevisedReturn
                     c76835bd1e54085106035902fd23702bf.lvSalDet.Height = 565;
                     c76835bd1e54085106035902fd23702bf.lvSalDetNew.Height = 565;
                 }
-                else if (Class_Util.objForm.FormType == "26")
+                else if (A.GlobalData.Data.FormType == "26")
                 {
                     c68ad8ad1fc77bfb32fdfb8896a412f85.ucDeducteeDetail1.Height = 678;
                     c68ad8ad1fc77bfb32fdfb8896a412f85.lvChallanDetail.Height = 538;
                     c68ad8ad1fc77bfb32fdfb8896a412f85.lvDeducteeDetail.Height = 565;
                 }
-                else if (Class_Util.objForm.FormType == "26Q")
+                else if (A.GlobalData.Data.FormType == "26Q")
                 {
                     cdafde5f1ab25759a19107c4e26691cc1.ucDeducteeDetail1.Height = 678;
                     cdafde5f1ab25759a19107c4e26691cc1.lvChallanDetail.Height = 538;
@@ -161,17 +169,17 @@ namespace RevisedReturn
             }
             // These two lines sit outside the try, so the panel is hidden even when restoring a
             // height throws.
-            c65a45e39b1b826fe9057c7249f92223f.Visible = false;
-            c65a45e39b1b826fe9057c7249f92223f.SendToBack();
+            pnlErrorList.Visible = false;
+            pnlErrorList.SendToBack();
         }
 
         private void btnNavigateE_Click(object sender, EventArgs e)
         {
-            if (c651b90a32893a08d5f21a8cf8acdb74e(0x14) == 1)
+            if (GetKeyState(0x14) == 1)
             {
                 // The press and release are sent as a pair, so the key is never left held down.
-                cb70126c57f2a79176ae44cedbfa55f0f(0x14, 0x45, KEYEVENTF_EXTENDEDKEY, (UIntPtr)0);
-                cb70126c57f2a79176ae44cedbfa55f0f(0x14, 0x45, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, (UIntPtr)0);
+                keybd_event(0x14, 0x45, KEYEVENTF_EXTENDEDKEY, (UIntPtr)0);
+                keybd_event(0x14, 0x45, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, (UIntPtr)0);
             }
 
             try
@@ -255,7 +263,7 @@ namespace RevisedReturn
                 }
                 else
                 {
-                    if (Class_Validation_Utilities.FileExists(path))
+                    if (File.Exists(path))
                     {
                         _IsFilesFound = true;
                         sPath = path;
@@ -271,7 +279,7 @@ namespace RevisedReturn
                         if (CheckDataNotExists(sPath))
                         {
                             Class_Util.CreateLog("MainPage.cs", "Error Generating File with Plus Value: ");
-                            ExtractAcceptedDataFilesNEW(sPath);
+                            SaveConsolidate(sPath);
                             Class_Util.CreateLog("MainPage.cs", "Error Generating File with Plus Value: ");
                             
                         }
@@ -294,7 +302,7 @@ namespace RevisedReturn
             bool _Return = false;
             int i = 0;
 
-            if (Class_Util.objForm.FormType == "26")
+            if (A.GlobalData.Data.FormType == "26")
             {
                 // Returning early here skips the row scans entirely.
                 if (c68ad8ad1fc77bfb32fdfb8896a412f85.ucDeducteeDetail1.cboTypeofChange.SelectedValue.ToString() == "TypeOfChange")
@@ -321,7 +329,7 @@ namespace RevisedReturn
                     }
                 }
             }
-            else if (Class_Util.objForm.FormType == "26Q")
+            else if (A.GlobalData.Data.FormType == "26Q")
             {
                 if (cdafde5f1ab25759a19107c4e26691cc1.ucDeducteeDetail1.cboTypeofChange.SelectedValue.ToString() == "TypeOfChange")
                 {
@@ -345,7 +353,7 @@ namespace RevisedReturn
                     }
                 }
             }
-            else if (Class_Util.objForm.FormType == "24")
+            else if (A.GlobalData.Data.FormType == "24")
             {
                 if (c76835bd1e54085106035902fd23702bf.ucDeducteeDetail1.cboTypeofChange.SelectedValue.ToString() == "TypeOfChange")
                 {
@@ -403,7 +411,7 @@ namespace RevisedReturn
                     }
                 }
             }
-            else if (Class_Util.objForm.FormType == "27EQ")
+            else if (A.GlobalData.Data.FormType == "27EQ")
             {
                 if (c3f371daa5ad1016b5e24659b67b409ed.ucDeducteeDetail1.cboTypeofChange.SelectedValue.ToString() == "TypeOfChange")
                 {
