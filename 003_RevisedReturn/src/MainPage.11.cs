@@ -11,6 +11,16 @@ namespace RevisedReturn
 {
     public partial class MainPage : Form
     {
+        // The company combos FillCompanyCombo fills and the challan-import controls.
+        private ComboBox cd922c27a23f105392e6bb35a01d60d58, cc05d494af8b4495750a391501d1db5fc;
+        private DataSet cdfb9751cd60a74b24c30eada63fc6c15;
+        private string c16191661a6f33e87fcd9d31d66f428a5 = "";
+        private Frm_CompanyMaster c34a50728a631d90f2ba770f82babf63f;
+        private RevisedReturn.ReturnForms.Return26.SearchDeductee ce761045436421253249c7b67dac3c329;
+        private Label ce2806f599ab60aeeb083e01f27d99799;
+        private TextBox c6e115e8bb1ec8d614406a73831983695;
+        private Button cc4c9427a58db4f7ed3723a5d0ab95625;
+        private bool ca309ebff4bb107471487ca680b1218dc;
         private bool ImportDataChallanXML(XmlNode xnxml)
         {
             int i = 0;
@@ -25,7 +35,7 @@ namespace RevisedReturn
             if (c8c582caccd17302f10d10a5364bc35fa)
             { 
                     strCompCode = "Select COMPNAME from TblCompany where COMPNAME ='";
-                    bool bResult = Class_Util.DBRevisedMain.UpdateTable_SelectQuery(strCompCode);
+                    bool bResult = new BLL.Class_BLL().SaveData(strCompCode, Class_Util.DBRevisedMain);
             }
             
             xnRevisedChallanData = xnxml.SelectNodes("RevisedChallanData");
@@ -58,7 +68,7 @@ namespace RevisedReturn
                                             + "'," + "'" + arr[7].ToString() + "'," + "'" + arr[8].ToString() + "',"+ "'" + arr[9].ToString()  + "'," + "'" + arr[10].ToString()
                                             + "'," + "'" + arr[11].ToString() + "'," + "'" + arr[12].ToString() + "')";
                     str = rawArr[4].ToString();
-                    bool bResult = Class_Util.DBRevisedMain.UpdateTable_SelectQuery(strValue, str);
+                    bool bResult = new BLL.Class_BLL().SaveData(strValue, str, Class_Util.DBRevisedMain);
                 }
                 else
                 {
@@ -75,7 +85,7 @@ namespace RevisedReturn
                     {
                         strTemp = "select rec_id from tbl_form_recivedpan where form = '138001' and rec_tan ='" + arr[8].ToString() + "'";
                     }
-                    dsdata = Class_Util.DBMain.ReturnDataSet_Query(strTemp);
+                    dsdata = new BLL.Class_BLL().GetData(strTemp, Class_Util.DBMain);
                     if (dsdata.Tables[0].Rows.Count > 0)
                     {
                         cc05d494af8b4495750a391501d1db5fc.SelectedValue = dsdata.Tables[0].Rows[0]["rec_id"].ToString();
@@ -86,7 +96,7 @@ namespace RevisedReturn
                                                 + "'," + "'" + arr[7].ToString() + "'," + "'" + arr[8].ToString() + "'," + "'" + arr[9].ToString()  + "'," + "'" + arr[10].ToString()
                                                 + "'," + "'" + arr[11].ToString() + "'," + "'" + arr[12].ToString() + "')";
                         str = rawArr[4].ToString();
-                        bool bResult = Class_Util.DBRevisedMain.UpdateTable_SelectQuery(strValue, str);
+                        bool bResult = new BLL.Class_BLL().SaveData(strValue, str, Class_Util.DBRevisedMain);
                     }
                     else
                     {
@@ -110,7 +120,7 @@ namespace RevisedReturn
                                                     + "'," + "'" + arr[7].ToString() + "'," + "'" + arr[8].ToString() + "'," + "'" + arr[9].ToString()  + "'," + "'" + arr[10].ToString()
                                                     + "'," + "'" + arr[11].ToString() + "'," + "'" + arr[12].ToString() + "')";
                                     str = rawArr[4].ToString();
-                                    bool bResult = Class_Util.DBRevisedMain.UpdateTable_SelectQuery(strValue, str);
+                                    bool bResult = new BLL.Class_BLL().SaveData(strValue, str, Class_Util.DBRevisedMain);
                                     FillCompanyCombo();
                                     cc05d494af8b4495750a391501d1db5fc.SelectedValue = Class_Util.NewCompID;
                                 }
@@ -248,15 +258,15 @@ namespace RevisedReturn
             {
                 if (Class_Util.Global_DBType == 0)
                 {
-                    cdfb9751cd60a74b24c30eada63fc6c15 = Class_Util.DBMain.ReturnDataSet_Query("Select * from TblCompany order by thead_name");
+                    cdfb9751cd60a74b24c30eada63fc6c15 = new BLL.Class_BLL().GetData("Select * from TblCompany order by thead_name", Class_Util.DBMain);
                 }
                 else if (Class_Util.Global_DBType == 1)
                 {
-                    cdfb9751cd60a74b24c30eada63fc6c15 = Class_Util.DBMain.ReturnDataSet_Query("Select * from TblCompany where FFinancialYear = '" + Class_Util.Global_FinYear + "' order by thead_name");
+                    cdfb9751cd60a74b24c30eada63fc6c15 = new BLL.Class_BLL().GetData("Select * from TblCompany where FFinancialYear = '" + Class_Util.Global_FinYear + "' order by thead_name", Class_Util.DBMain);
                 }
                 else if (Class_Util.Global_DBType == 2)
                  {
-                    cdfb9751cd60a74b24c30eada63fc6c15 = Class_Util.DBMain.ReturnDataSet_Query("Select * from TblCompany where FFinancialYear = '" + Class_Util.Global_FinYear + "' order by thead_name");
+                    cdfb9751cd60a74b24c30eada63fc6c15 = new BLL.Class_BLL().GetData("Select * from TblCompany where FFinancialYear = '" + Class_Util.Global_FinYear + "' order by thead_name", Class_Util.DBMain);
                     }
                 cd922c27a23f105392e6bb35a01d60d58.DataSource = cdfb9751cd60a74b24c30eada63fc6c15.Tables[0];
                 
