@@ -480,5 +480,11 @@ namespace RevisedReturn
         public static string DefaultValue() { return "01/01/1900"; }
         // Country code of a country name as the country list holds it (Other/CountryData); other text comes back as given.
         public static string GetCountryCode(string countryName) { foreach (RevisedReturn.Other.Country c in RevisedReturn.Other.CountryData.GetCountryData()) if (c.CName == countryName) return c.CCode; return countryName; }
+        // Text with the characters a file name may not hold taken out (the default name of a saved file).
+        public static string RemoveInvalidChar(string text) { foreach (char c in System.IO.Path.GetInvalidFileNameChars()) text = text.Replace(c.ToString(), ""); return text; }
+        // Set by the CSI step of Generate when the utility is to be launched after it.
+        public static bool IsCSINeeded = false;
+        // The open return has changes not yet saved.
+        public static bool IsEdited = false;
     }
 }

@@ -11,6 +11,11 @@ namespace RevisedReturn
 {
     public partial class MainPage : Form
     {
+        // The updater's server address, its verdict, the versions it compared and the marker file it writes.
+        private string strPath;
+        private bool m_bUpdate;
+        private double dblCur, dblLatestCur, dblCurOld;
+        private StreamWriter objfile;
         private void ZipDownloadfile()
         {
             strPath = "https://updates.example/";
@@ -235,10 +240,10 @@ namespace RevisedReturn
 
         private void cmdValidation_Click(object sender, EventArgs e)
         {
-            form_Video = new Frm_Video();
+            frmVideo = new Frm_Video();
             try
             {
-                form_Video.Show();
+                frmVideo.Show();
             }
             catch (Exception excp)
             {
@@ -247,41 +252,41 @@ namespace RevisedReturn
 
         private void btnExcelExport_Click(Object sender, EventArgs e)
         {
-            if (clsGlobal.objFormSummary.FormType == "24-Q")
+            if (A.GlobalData.Data.FormType == "24Q")
             {
-                Frm24.ExcelExport24New("");
+                fomr24q.ExcelExport24New("");
             }
-            else if (clsGlobal.objFormSummary.FormType == "26-Q")
+            else if (A.GlobalData.Data.FormType == "26Q")
             {
-                Frm26.ExcelExport26New("");
+                fomr26q.ExcelExport26New("");
             }
-            else if (clsGlobal.objFormSummary.FormType == "27-Q")
+            else if (A.GlobalData.Data.FormType == "27Q")
             {
-                Frm27.ExcelExport27New("");
+                fomr27.ExcelExport27New("");
             }
-            else if (clsGlobal.objFormSummary.FormType == "27-EQ")
+            else if (A.GlobalData.Data.FormType == "27EQ")
             {
-                Frm27EQ.ExcelExport27EQNew("");
+                fomr27EQ.ExcelExport27EQNew("");
             }
         }
 
         private void btnPDFExport_Click(Object sender, EventArgs e)
         {
-            if (clsGlobal.objFormSummary.FormType == "24-Q")
+            if (A.GlobalData.Data.FormType == "24Q")
             {
-                Frm24.ExcelExport24New("@");
+                fomr24q.ExcelExport24New("@");
             }
-            else if (clsGlobal.objFormSummary.FormType == "26-Q")
+            else if (A.GlobalData.Data.FormType == "26Q")
             {
-                Frm26.ExcelExport26New("@");
+                fomr26q.ExcelExport26New("@");
             }
-            else if (clsGlobal.objFormSummary.FormType == "27-Q")
+            else if (A.GlobalData.Data.FormType == "27Q")
             {
-                Frm27.ExcelExport27New("@");
+                fomr27.ExcelExport27New("@");
             }
-            else if (clsGlobal.objFormSummary.FormType == "27-EQ")
+            else if (A.GlobalData.Data.FormType == "27EQ")
             {
-                Frm27EQ.ExcelExport27EQNew("@");
+                fomr27EQ.ExcelExport27EQNew("@");
             }
         }
 
@@ -301,9 +306,9 @@ namespace RevisedReturn
             {
                 DialogResult dr1;
                 Boolean blndata = false;
-                if (clsGlobal.objFormSummary.FormType == "24-Q")
+                if (A.GlobalData.Data.FormType == "24Q")
                 {
-                    if ((Frm24.lvChallanDetail.Items.Count <= 0 && Frm24.lvDeducteeDetail.Items.Count <= 0 && Frm24.lvSalarydetailnew.Items.Count <= 0 && Frm24.lvSalDetNew.Items.Count <= 0 && Frm24.lvSalDet.Items.Count <= 0))
+                    if ((fomr24q.lvChallanDetail.Items.Count <= 0 && fomr24q.lvDeducteeDetail.Items.Count <= 0 && fomr24q.lvSalarydetailnew.Items.Count <= 0 && fomr24q.lvSalDetNew.Items.Count <= 0 && fomr24q.lvSalDet.Items.Count <= 0))
                     {
                     }
                     else
@@ -315,40 +320,40 @@ namespace RevisedReturn
                         dr1 = MessageBox.Show("Do you want to export data ? ", "Confirmation", MessageBoxButtons.YesNo);
                         if (dr1 == DialogResult.Yes)
                         {
-                            WritedataTotxt();
+                            tsSave_Click(sender, e);
                         }
                     }
                 }
-                else if (clsGlobal.objFormSummary.FormType == "26-Q")
+                else if (A.GlobalData.Data.FormType == "26Q")
                 {
-                    if ((Frm26.lvChallanDetail.Items.Count > 0 || Frm26.lvDeducteeDetail.Items.Count > 0))
+                    if ((fomr26q.lvChallanDetail.Items.Count > 0 || fomr26q.lvDeducteeDetail.Items.Count > 0))
                     {
                         dr1 = MessageBox.Show("Do you want to export data ? ", "Confirmation", MessageBoxButtons.YesNo);
                         if (dr1 == DialogResult.Yes)
                         {
-                            WritedataTotxt();
+                            tsSave_Click(sender, e);
                         }
                     }
                 }
-                else if (clsGlobal.objFormSummary.FormType == "27-Q")
+                else if (A.GlobalData.Data.FormType == "27Q")
                 {
-                    if ((Frm27.lvChallanDetail.Items.Count > 0 || Frm27.lvDeducteeDetail.Items.Count > 0))
+                    if ((fomr27.lvChallanDetail.Items.Count > 0 || fomr27.lvDeducteeDetail.Items.Count > 0))
                     {
                         dr1 = MessageBox.Show("Do you want to export data ? ", "Confirmation", MessageBoxButtons.YesNo);
                         if (dr1 == DialogResult.Yes)
                         {
-                            WritedataTotxt();
+                            tsSave_Click(sender, e);
                         }
                     }
                 }
                 else
                 {
-                    if ((Frm27EQ.lvChallanDetail.Items.Count > 0 || Frm27EQ.lvCollecteeDetails.Items.Count > 0))
+                    if ((fomr27EQ.lvChallanDetail.Items.Count > 0 || fomr27EQ.lvCollecteeDetails.Items.Count > 0))
                     {
                         dr1 = MessageBox.Show("Do you want to export data ? ", "Confirmation", MessageBoxButtons.YesNo);
                         if (dr1 == DialogResult.Yes)
                         {
-                            WritedataTotxt();
+                            tsSave_Click(sender, e);
                         }
                     }
                 }

@@ -11,6 +11,9 @@ namespace RevisedReturn
 {
     public partial class MainPage : Form
     {
+        // Set when a correction file has been written and the utility not yet launched; the tick counter of the utility's timer.
+        private bool isTextFileSaved;
+        private int k_cnt;
         /// <summary>
         /// Saves the return as a text file in a folder the user picks, builds the challan
         /// verification file there, and may then launch the validation utility from the folder of
@@ -22,21 +25,21 @@ namespace RevisedReturn
             try
             {
                 string FileName = "";
-                saveFileDialog1 = new SaveFileDialog();
-                saveFileDialog1.DefaultExt = ".csi";
-                saveFileDialog1.Filter = "CSI File|*.csi";
-                saveFileDialog1.FilterIndex = 1;
+                saveFileDialog = new SaveFileDialog();
+                saveFileDialog.DefaultExt = ".csi";
+                saveFileDialog.Filter = "CSI File|*.csi";
+                saveFileDialog.FilterIndex = 1;
 
                 Class_Util.CreateLog("MainPage.cs", "In Save Conslolidate");
 
-                if (uObjMainPage.ObjForm.FormType == "26Q")
+                if (A.GlobalData.Data.FormType == "24Q")
                 {
                     Class_Util.CreateLog("MainPage.cs", "Form- 26Q");
 
                     // Switching to the challan tab happens before the save dialog opens. The
                     // ListView local that follows is never read.
-                    tapg24.tab24.SelectedTab = tapg24.tabChallanDetails;
-                    ListView lvTemp_26q = tapg24.lvChallanDetail;
+                    fomr24q.tab24.SelectedTab = fomr24q.tabChallanDetails;
+                    ListView lvTemp_26q = fomr24q.lvChallanDetail;
 
                     Class_Util.CreateLog("MainPage.cs", "Form- 26Q Set");
 
@@ -45,106 +48,106 @@ namespace RevisedReturn
                     // example, a name of "Ravi Traders" with period "Q1" gives "ravi_q1". A name
                     // shorter than four characters is used whole, because Substring(0, 4) would
                     // throw on it. An empty deductor list throws here.
-                    if (uObjMainPage.ObjForm.ObservDeductordetails[0].NameOFDeductor.ToString().Length < 4)
+                    if (A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor.ToString().Length < 4)
                     {
                         Class_Util.CreateLog("MainPage.cs", "Form- 26Q Deductor less than 4");
-                        FileName = Class_Util.RemoveInvalidChar(uObjMainPage.ObjForm.ObservDeductordetails[0].NameOFDeductor.ToString()) + "_" + uObjMainPage.ObjForm.ObservDeductordetails[0].Period.ToString();
+                        FileName = Class_Util.RemoveInvalidChar(A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor.ToString()) + "_" + A.GlobalData.Data.ObservDeductordetails[0].Period.ToString();
                     }
                     else
                     {
                         Class_Util.CreateLog("MainPage.cs", "Form- 26Q Deductor more than 4");
-                        FileName = Class_Util.RemoveInvalidChar(uObjMainPage.ObjForm.ObservDeductordetails[0].NameOFDeductor.Substring(0, 4)) + "_" + uObjMainPage.ObjForm.ObservDeductordetails[0].Period.ToString();
+                        FileName = Class_Util.RemoveInvalidChar(A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor.Substring(0, 4)) + "_" + A.GlobalData.Data.ObservDeductordetails[0].Period.ToString();
                     }
 
                     Class_Util.CreateLog("MainPage.cs", "Form- 26Q Done");
-                    saveFileDialog1.FileName = FileName.ToLower();
+                    saveFileDialog.FileName = FileName.ToLower();
                 }
-                else if (uObjMainPage.ObjForm.FormType == "24G")
+                else if (A.GlobalData.Data.FormType == "26Q")
                 {
                     Class_Util.CreateLog("MainPage.cs", "Form- 24G");
 
-                    tapg26.tab26.SelectedTab = tapg26.tabChallanDetails;
-                    ListView lvTemp_26q = tapg26.lvChallanDetail;
+                    fomr26q.tab26.SelectedTab = fomr26q.tabChallanDetails;
+                    ListView lvTemp_26q = fomr26q.lvChallanDetail;
 
                     Class_Util.CreateLog("MainPage.cs", "Form- 24G Set");
 
-                    if (uObjMainPage.ObjForm.ObservDeductordetails[0].NameOFDeductor.ToString().Length < 4)
+                    if (A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor.ToString().Length < 4)
                     {
                         Class_Util.CreateLog("MainPage.cs", "Form- 24G Deductor less than 4");
-                        FileName = Class_Util.RemoveInvalidChar(uObjMainPage.ObjForm.ObservDeductordetails[0].NameOFDeductor.ToString()) + "_" + uObjMainPage.ObjForm.ObservDeductordetails[0].Period.ToString();
+                        FileName = Class_Util.RemoveInvalidChar(A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor.ToString()) + "_" + A.GlobalData.Data.ObservDeductordetails[0].Period.ToString();
                     }
                     else
                     {
                         Class_Util.CreateLog("MainPage.cs", "Form- 24G Deductor more than 4");
-                        FileName = Class_Util.RemoveInvalidChar(uObjMainPage.ObjForm.ObservDeductordetails[0].NameOFDeductor.Substring(0, 4)) + "_" + uObjMainPage.ObjForm.ObservDeductordetails[0].Period.ToString();
+                        FileName = Class_Util.RemoveInvalidChar(A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor.Substring(0, 4)) + "_" + A.GlobalData.Data.ObservDeductordetails[0].Period.ToString();
                     }
 
                     Class_Util.CreateLog("MainPage.cs", "Form- 24G done");
-                    saveFileDialog1.FileName = FileName.ToLower();
+                    saveFileDialog.FileName = FileName.ToLower();
                 }
-                else if (uObjMainPage.ObjForm.FormType == "27Q")
+                else if (A.GlobalData.Data.FormType == "27Q")
                 {
                     Class_Util.CreateLog("MainPage.cs", "Form- 27Q");
 
-                    tapg27.tab27.SelectedTab = tapg27.tabChallanDetails;
+                    fomr27.tab27.SelectedTab = fomr27.tabChallanDetails;
 
                     Class_Util.CreateLog("MainPage.cs", "Form- 27Q End");
 
-                    ListView lvTemp_26q = tapg27.lvChallanDetail;
+                    ListView lvTemp_26q = fomr27.lvChallanDetail;
 
-                    if (uObjMainPage.ObjForm.ObservDeductordetails[0].NameOFDeductor.ToString().Length < 4)
+                    if (A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor.ToString().Length < 4)
                     {
                         Class_Util.CreateLog("MainPage.cs", "Form- 27Q Deductor less than 4");
-                        FileName = Class_Util.RemoveInvalidChar(uObjMainPage.ObjForm.ObservDeductordetails[0].NameOFDeductor.ToString()) + "_" + uObjMainPage.ObjForm.ObservDeductordetails[0].Period.ToString();
+                        FileName = Class_Util.RemoveInvalidChar(A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor.ToString()) + "_" + A.GlobalData.Data.ObservDeductordetails[0].Period.ToString();
                     }
                     else
                     {
                         Class_Util.CreateLog("MainPage.cs", "Form- 27Q Deductor more than 4");
-                        FileName = Class_Util.RemoveInvalidChar(uObjMainPage.ObjForm.ObservDeductordetails[0].NameOFDeductor.Substring(0, 4)) + "_" + uObjMainPage.ObjForm.ObservDeductordetails[0].Period.ToString();
+                        FileName = Class_Util.RemoveInvalidChar(A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor.Substring(0, 4)) + "_" + A.GlobalData.Data.ObservDeductordetails[0].Period.ToString();
                     }
 
-                    saveFileDialog1.FileName = FileName.ToLower();
+                    saveFileDialog.FileName = FileName.ToLower();
                 }
                 else
                 {
                     Class_Util.CreateLog("MainPage.cs", "Form- 27EQ");
 
-                    tapgEq.tab27EQ.SelectedTab = tapgEq.tabChallanDetails;
+                    fomr27EQ.tab27EQ.SelectedTab = fomr27EQ.tabChallanDetails;
 
                     Class_Util.CreateLog("MainPage.cs", "Form- 27EQ End");
 
                     // This branch takes every form type not matched above. Its long-name path
                     // keeps only the first three characters, so a name of "Ravi Traders" with
                     // period "Q1" gives "rav_q1".
-                    if (uObjMainPage.ObjForm.ObservDeductordetails[0].NameOFDeductor.ToString().Length < 4)
+                    if (A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor.ToString().Length < 4)
                     {
                         Class_Util.CreateLog("MainPage.cs", "Form- 27EQ Deductor less than 4");
-                        FileName = Class_Util.RemoveInvalidChar(uObjMainPage.ObjForm.ObservDeductordetails[0].NameOFDeductor.ToString()) + "_" + uObjMainPage.ObjForm.ObservDeductordetails[0].Period.ToString();
+                        FileName = Class_Util.RemoveInvalidChar(A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor.ToString()) + "_" + A.GlobalData.Data.ObservDeductordetails[0].Period.ToString();
                     }
                     else
                     {
                         Class_Util.CreateLog("MainPage.cs", "Form- 27EQ Deductor less than 4");
-                        FileName = Class_Util.RemoveInvalidChar(uObjMainPage.ObjForm.ObservDeductordetails[0].NameOFDeductor.Substring(0, 3)) + "_" + uObjMainPage.ObjForm.ObservDeductordetails[0].Period.ToString();
+                        FileName = Class_Util.RemoveInvalidChar(A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor.Substring(0, 3)) + "_" + A.GlobalData.Data.ObservDeductordetails[0].Period.ToString();
                     }
 
-                    saveFileDialog1.FileName = FileName.ToLower();
+                    saveFileDialog.FileName = FileName.ToLower();
 
                     Class_Util.CreateLog("MainPage.cs", "Form- 27EQ Deductor Done");
 
-                    ListView lvTemp_26q = tapgEq.lvChallanDetail;
+                    ListView lvTemp_26q = fomr27EQ.lvChallanDetail;
                 }
 
                 // If the user cancels, nothing is written and none of the fields below are
                 // changed.
-                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    Class_Util.CreateLog("MainPage.cs", "if saveFileDialog1.ShowDialog() == DialogResult.OK");
+                    Class_Util.CreateLog("MainPage.cs", "if saveFileDialog.ShowDialog() == DialogResult.OK");
 
                     // These fields are reset on every save, so no value is left over from an
                     // earlier save to another folder.
                     csiPath = "";
                     TDSConsPath = "";
-                    FileInfo fi = new FileInfo(saveFileDialog1.FileName);
+                    FileInfo fi = new FileInfo(saveFileDialog.FileName);
                     strfilepath = fi.DirectoryName;
                     strfileFullname = fi.FullName;
                     strUtilityPath = fi.FullName.ToLower();
@@ -154,45 +157,45 @@ namespace RevisedReturn
                     // The verification file name is fixed. Saving two returns into the same folder
                     // reuses the same TDSCONS.csi path.
                     TDSCSIFile = csiPath + "\\TDSCONS.csi";
-                    Class_TextFile objtextfile = new Class_TextFile(uObjMainPage.ObjForm);
+                    Class_TextFile objtextfile = new Class_TextFile(A.GlobalData.Data);
 
-                    if (uObjMainPage.ObjForm.FormType == "26Q")
+                    if (A.GlobalData.Data.FormType == "24Q")
                     {
                         Class_Util.CreateLog("MainPage.cs", "TextFile- 26Q");
 
                         // The financial year selects which salary list is written. Years from 2018
                         // use lvSalarydetailnew, years 2013 to 2017 use lvSalDetNew, and 2012 or
                         // earlier, or a value ConvertInt cannot read, use lvSalDet.
-                        if (Class_Util.ConvertInt(uObjMainPage.ObjForm.GetDeductordetails(0).FFinYear) >= 2018)
+                        if (Class_Util.ConvertInt(A.GlobalData.Data.GetDeductordetails(0).FFinYear) >= 2018)
                         {
                             Class_Util.CreateLog("MainPage.cs", "TextFile- Year < 2018");
-                            objtextfile.start24(tapg24.ucDeducteeDetail1, tapg24.lvChallanDetail, tapg24.lvDeducteeDetail, tapg24.lvSalarydetailnew);
+                            objtextfile.start24(fomr24q.ucDeducteeDetail1, fomr24q.lvChallanDetail, fomr24q.lvDeducteeDetail, fomr24q.lvSalarydetailnew);
                         }
-                        else if (Class_Util.ConvertInt(uObjMainPage.ObjForm.GetDeductordetails(0).FFinYear) > 2012 && Class_Util.ConvertInt(uObjMainPage.ObjForm.GetDeductordetails(0).FFinYear) < 2018)
+                        else if (Class_Util.ConvertInt(A.GlobalData.Data.GetDeductordetails(0).FFinYear) > 2012 && Class_Util.ConvertInt(A.GlobalData.Data.GetDeductordetails(0).FFinYear) < 2018)
                         {
                             Class_Util.CreateLog("MainPage.cs", "TextFile- Year < 2018");
-                            objtextfile.start24(tapg24.ucDeducteeDetail1, tapg24.lvChallanDetail, tapg24.lvDeducteeDetail, tapg24.lvSalDetNew);
+                            objtextfile.start24(fomr24q.ucDeducteeDetail1, fomr24q.lvChallanDetail, fomr24q.lvDeducteeDetail, fomr24q.lvSalDetNew);
                         }
                         else
                         {
                             Class_Util.CreateLog("MainPage.cs", "TextFile- Year < 2018");
-                            objtextfile.start24(tapg24.ucDeducteeDetail1, tapg24.lvChallanDetail, tapg24.lvDeducteeDetail, tapg24.lvSalDet);
+                            objtextfile.start24(fomr24q.ucDeducteeDetail1, fomr24q.lvChallanDetail, fomr24q.lvDeducteeDetail, fomr24q.lvSalDet);
                         }
                     }
-                    else if (uObjMainPage.ObjForm.FormType == "24G")
+                    else if (A.GlobalData.Data.FormType == "26Q")
                     {
                         Class_Util.CreateLog("MainPage.cs", "TextFile- 26Q");
-                        objtextfile.start26(tapg26.ucDeducteeDetail1, tapg26.lvChallanDetail, tapg26.lvDeducteeDetail);
+                        objtextfile.start26(fomr26q.ucDeducteeDetail1, fomr26q.lvChallanDetail, fomr26q.lvDeducteeDetail);
                     }
-                    else if (uObjMainPage.ObjForm.FormType == "27Q")
+                    else if (A.GlobalData.Data.FormType == "27Q")
                     {
                         Class_Util.CreateLog("MainPage.cs", "TextFile- 26Q");
-                        objtextfile.start27(tapg27.ucDeducteeDetail1, tapg27.lvChallanDetail, tapg27.lvDeducteeDetail);
+                        objtextfile.start27(fomr27.ucDeducteeDetail1, fomr27.lvChallanDetail, fomr27.lvDeducteeDetail);
                     }
                     else
                     {
                         Class_Util.CreateLog("MainPage.cs", "TextFile- 26Q");
-                        objtextfile.start26(tapgEq.ucDeducteeDetail1, tapgEq.lvChallanDetail, tapgEq.lvCollecteeDetails);
+                        objtextfile.start27EQ(fomr27EQ.ucDeducteeDetail1, fomr27EQ.lvChallanDetail, fomr27EQ.lvCollecteeDetails);
                     }
 
                     Class_Util.CreateLog("MainPage.cs", "objtextfile.Done");
@@ -214,9 +217,9 @@ namespace RevisedReturn
                     TDSConsPath = Path.Combine(fi.DirectoryName, @"tds\TDSCONS.TXT");
 
 
-                    bool myIgnorlist = FileCopyUtil.Write_IgnorData(uObjMainPage.ObjForm.TextFileData, TDSConsPath);
+                    bool myIgnorlist = FileReaderWriter.WriteAllText(A.GlobalData.Data.TextFileData, TDSConsPath);
 
-                    Class_Util.CreateLog("MainPage.cs", "objtextfile.write_IgnorData(uObjMainPage.ObjForm.TextFileData, TDSConsPath)");
+                    Class_Util.CreateLog("MainPage.cs", "objtextfile.write_IgnorData(A.GlobalData.Data.TextFileData, TDSConsPath)");
 
                     // The NewTan.txt file beside the executable only selects which verification
                     // path runs. Its contents are not read here.
@@ -226,22 +229,22 @@ namespace RevisedReturn
                         objcsi.Start(strfilepath, strfileFullname, strUtilityFilePath);
 
                         Class_Util.CreateLog("MainPage.cs", "objcsi.Start(strfilepath, strfileFullname, strUtilityPath)");
-                        if (uObjMainPage.ObjForm.FormType == "26Q")
+                        if (A.GlobalData.Data.FormType == "24Q")
                         {
-                            objcsi.Start1(tapg24.lvChallanDetail);
+                            objcsi.Start1(fomr24q.lvChallanDetail);
                         }
-                        else if (uObjMainPage.ObjForm.FormType == "24G")
+                        else if (A.GlobalData.Data.FormType == "26Q")
                         {
-                            objcsi.Start1(tapg26.lvChallanDetail);
+                            objcsi.Start1(fomr26q.lvChallanDetail);
                             Class_Util.CreateLog("MainPage.cs", " \"RunCSI_NEW.exe\" path 24g");
                         }
-                        else if (uObjMainPage.ObjForm.FormType == "27Q")
+                        else if (A.GlobalData.Data.FormType == "27Q")
                         {
-                            objcsi.Start1(tapg27.lvChallanDetail);
+                            objcsi.Start1(fomr27.lvChallanDetail);
                         }
                         else
                         {
-                            objcsi.Start1(tapgEq.lvChallanDetail);
+                            objcsi.Start1(fomr27EQ.lvChallanDetail);
                         }
 
                         try
@@ -254,7 +257,7 @@ namespace RevisedReturn
                             CMD.StartInfo.FileName = Application.StartupPath + "\\RunCSI_NEW.exe";
                             // The folder is passed in short (DOS) form inside quotes, followed by
                             // the TAN of the first deductor.
-                            CMD.StartInfo.Arguments = "TDSUT \"" + GetDosPath(strfilepath) + "\" " + uObjMainPage.ObjForm.GetDeductordetails(0).TANNo;
+                            CMD.StartInfo.Arguments = "TDSUT \"" + GetShortFileName(strfilepath) + "\" " + A.GlobalData.Data.GetDeductordetails(0).TANNo;
                             CMD.StartInfo.UseShellExecute = false;
                             CMD.StartInfo.RedirectStandardOutput = false;
                             bool CMDStarted = CMD.Start();
@@ -278,22 +281,22 @@ namespace RevisedReturn
                         objcsi.Start(strfilepath, strfileFullname, strUtilityFilePath);
                         Class_Util.CreateLog("MainPage.cs", "objcsi.Start(strfilepath, strfileFullname, strUtilityPath)");
 
-                        if (uObjMainPage.ObjForm.FormType == "26Q")
+                        if (A.GlobalData.Data.FormType == "24Q")
                         {
-                            objcsi.Start1(tapg24.lvChallanDetail);
+                            objcsi.Start1(fomr24q.lvChallanDetail);
                         }
-                        else if (uObjMainPage.ObjForm.FormType == "24G")
+                        else if (A.GlobalData.Data.FormType == "26Q")
                         {
-                            objcsi.Start1(tapg26.lvChallanDetail);
+                            objcsi.Start1(fomr26q.lvChallanDetail);
                             Class_Util.CreateLog("MainPage.cs", " \"RunCSI_NEW.exe\" path 24g");
                         }
-                        else if (uObjMainPage.ObjForm.FormType == "27Q")
+                        else if (A.GlobalData.Data.FormType == "27Q")
                         {
-                            objcsi.Start1(tapg27.lvChallanDetail);
+                            objcsi.Start1(fomr27.lvChallanDetail);
                         }
                         else
                         {
-                            objcsi.Start1(tapgEq.lvChallanDetail);
+                            objcsi.Start1(fomr27EQ.lvChallanDetail);
                         }
 
                         objcsi.ShowDialog();
@@ -325,28 +328,28 @@ namespace RevisedReturn
                             {
                                 if (!File.Exists(fi.DirectoryName + @"\TDSUT95.DAT"))
                                 {
-                                    FileCopyUtil.FileCopy(driveName + @"\TDSUT95.DAT", fi.DirectoryName + @"\TDSUT95.DAT", false);
+                                    FileReaderWriter.CopyFile(driveName + @"\TDSUT95.DAT", fi.DirectoryName + @"\TDSUT95.DAT", false);
                                 }
                             }
                             else if (File.Exists(driveName + @"\TDSUT95.DAT") && !File.Exists(fi.DirectoryName + @"\TDSUT95.DAT"))
                             {
                                 if (!File.Exists(fi.DirectoryName + @"\TDSUT95.DAT"))
                                 {
-                                    FileCopyUtil.FileCopy(driveName + @"\TDSUT95.DAT", fi.DirectoryName + @"\TDSUT95.DAT", false);
+                                    FileReaderWriter.CopyFile(driveName + @"\TDSUT95.DAT", fi.DirectoryName + @"\TDSUT95.DAT", false);
                                 }
                             }
                             else if (File.Exists(driveName + @"\TDSUT.CSI") && !File.Exists(driveName + @"\TDSUT95.DAT"))
                             {
                                 if (!File.Exists(fi.DirectoryName + @"\TDSUT.CSI"))
                                 {
-                                    FileCopyUtil.FileCopy(driveName + @"\TDSUT.CSI", fi.DirectoryName + @"\TDSUT.CSI", false);
+                                    FileReaderWriter.CopyFile(driveName + @"\TDSUT.CSI", fi.DirectoryName + @"\TDSUT.CSI", false);
                                 }
                             }
                             else if (File.Exists(driveName + @"\TDSUT95.DAT"))
                             {
                                 if (!File.Exists(fi.DirectoryName + @"\TDSUT95.DAT"))
                                 {
-                                    FileCopyUtil.FileCopy(driveName + @"\TDSUT95.DAT", fi.DirectoryName + @"\TDSUT95.DAT", false);
+                                    FileReaderWriter.CopyFile(driveName + @"\TDSUT95.DAT", fi.DirectoryName + @"\TDSUT95.DAT", false);
                                 }
                             }
                             else
@@ -355,7 +358,7 @@ namespace RevisedReturn
                                 {
                                     if (!File.Exists(fi.DirectoryName + @"\TDSUT.CSI"))
                                     {
-                                        FileCopyUtil.FileCopy(driveName + @"\TDSUT.CSI", fi.DirectoryName + @"\TDSUT.CSI", false);
+                                        FileReaderWriter.CopyFile(driveName + @"\TDSUT.CSI", fi.DirectoryName + @"\TDSUT.CSI", false);
                                     }
                                 }
                             }
@@ -365,7 +368,7 @@ namespace RevisedReturn
                             // For this database type, financial years after 2009 launch tds26.exe,
                             // and earlier years or an unreadable year launch TDSUT32.EXE. The
                             // other database type always launches tds26.exe.
-                            if (Class_Util.ConvertInt(uObjMainPage.ObjForm.GetDeductordetails(0).FFinYear) > 2009)
+                            if (Class_Util.ConvertInt(A.GlobalData.Data.GetDeductordetails(0).FFinYear) > 2009)
                             {
                                 uPath = driveName + @"\tds26.exe";
                             }
@@ -380,28 +383,28 @@ namespace RevisedReturn
                             {
                                 if (!File.Exists(fi.DirectoryName + @"\TDSUT95.DAT"))
                                 {
-                                    FileCopyUtil.FileCopy(driveName + @"\TDSUT95.DAT", fi.DirectoryName + @"\TDSUT95.DAT", false);
+                                    FileReaderWriter.CopyFile(driveName + @"\TDSUT95.DAT", fi.DirectoryName + @"\TDSUT95.DAT", false);
                                 }
                             }
                             else if (File.Exists(driveName + @"\TDSUT95.DAT") && !File.Exists(fi.DirectoryName + @"\TDSUT95.DAT"))
                             {
                                 if (!File.Exists(fi.DirectoryName + @"\TDSUT95.DAT"))
                                 {
-                                    FileCopyUtil.FileCopy(driveName + @"\TDSUT95.DAT", fi.DirectoryName + @"\TDSUT95.DAT", false);
+                                    FileReaderWriter.CopyFile(driveName + @"\TDSUT95.DAT", fi.DirectoryName + @"\TDSUT95.DAT", false);
                                 }
                             }
                             else if (File.Exists(driveName + @"\TDSUT.CSI") && !File.Exists(driveName + @"\TDSUT95.DAT"))
                             {
                                 if (!File.Exists(fi.DirectoryName + @"\TDSUT.CSI"))
                                 {
-                                    FileCopyUtil.FileCopy(driveName + @"\TDSUT.CSI", fi.DirectoryName + @"\TDSUT.CSI", false);
+                                    FileReaderWriter.CopyFile(driveName + @"\TDSUT.CSI", fi.DirectoryName + @"\TDSUT.CSI", false);
                                 }
                             }
                             else if (File.Exists(driveName + @"\TDSUT95.DAT"))
                             {
                                 if (!File.Exists(fi.DirectoryName + @"\TDSUT95.DAT"))
                                 {
-                                    FileCopyUtil.FileCopy(driveName + @"\TDSUT95.DAT", fi.DirectoryName + @"\TDSUT95.DAT", false);
+                                    FileReaderWriter.CopyFile(driveName + @"\TDSUT95.DAT", fi.DirectoryName + @"\TDSUT95.DAT", false);
                                 }
                             }
                             else
@@ -410,7 +413,7 @@ namespace RevisedReturn
                                 {
                                     if (!File.Exists(fi.DirectoryName + @"\TDSUT.CSI"))
                                     {
-                                        FileCopyUtil.FileCopy(driveName + @"\TDSUT.CSI", fi.DirectoryName + @"\TDSUT.CSI", false);
+                                        FileReaderWriter.CopyFile(driveName + @"\TDSUT.CSI", fi.DirectoryName + @"\TDSUT.CSI", false);
                                     }
                                 }
                             }
@@ -421,7 +424,7 @@ namespace RevisedReturn
 
                         // Must run after the data files are copied. The utility is started without
                         // waiting, unlike the verification run above.
-                        Process.Start(GetDosPath(uPath));
+                        Process.Start(GetShortFileName(uPath));
 
 
                         // The window is looked up right after Process.Start, before the utility

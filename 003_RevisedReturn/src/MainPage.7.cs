@@ -8,6 +8,10 @@ namespace RevisedReturn
 {
     public partial class MainPage : Form
     {
+        // The return was opened from a consolidated file; the step of the utility's key sequence; the utility's windows.
+        private bool ConsolidatedFileImport;
+        private int iftype;
+        private ListView lstWin = new ListView();
         private double GetObserVform(string ObservName, double ObserNum)
         {
             int i = 0;
@@ -15,9 +19,9 @@ namespace RevisedReturn
             {
                 for (i = 0; i < (int)ObserNum; i++)
                 {
-                    if (Class_Global.objMainPage.ObservParty[i].pname == ObservName)
+                    if (A.GlobalData.Data.ObservParty[i].pname == ObservName)
                     {
-                        return Class_Global.objMainPage.ObservParty[i].SrNo;
+                        return A.GlobalData.Data.ObservParty[i].SrNo;
                     }
                 }
             }
@@ -119,7 +123,7 @@ namespace RevisedReturn
             else if (i == 7)
             {
                 String _fileName;
-                String _strfile = ClsStringResource.GetNS() + Path.GetFileName(strUtilityPath.ToLower());
+                String _strfile = Path.DirectorySeparatorChar + Path.GetFileName(strUtilityPath.ToLower());
                 _fileName = strUtilityPath.ToLower().Substring(0, strUtilityPath.Length - _strfile.Length);
                 SendKeys.Send(_fileName.ToLower());
             }
@@ -160,7 +164,7 @@ namespace RevisedReturn
         }
         private void Timer2Tick(object sender, EventArgs e)
         {
-            timer2_Tick(sender, e);
+            PerformHandShakeForFirmware(sender, e);
         }
 
         public void tsSave_Click(object sender, EventArgs e)
@@ -173,57 +177,57 @@ namespace RevisedReturn
             try
             {
 
-                _remarks = new FrmRemarks();
-                _remarks.Start(this);
-                DialogResult checkRemarks = _remarks.ShowDialog();
+                frmRemarks = new FrmRemarks();
+                frmRemarks.Start(this);
+                DialogResult checkRemarks = frmRemarks.ShowDialog();
 
-                if (Class_Global.objMainPage.FormType == "24Q")
+                if (A.GlobalData.Data.FormType == "24Q")
                 {
-                    _clsMethod = new ClsMethods(24, Class_Global.objMainPage);
-                    _clsMethod.DeductorInfoToEntity(ref _revisedReturn24.ucDeducteeDetail1);
-                    _clsMethod.ChallanDetailsToEntity(ref _revisedReturn24.lvChallanDetail);
-                    _clsMethod.DeducteeDetailsToEntity(ref _revisedReturn24.lvDeducteeDetail);
+                    clsMeth = new ClsMethods(24, A.GlobalData.Data);
+                    clsMeth.DeductorInfoToEntity(ref fomr24q.ucDeducteeDetail1);
+                    clsMeth.ChallanDetailsToEntity(ref fomr24q.lvChallanDetail);
+                    clsMeth.DeducteeDetailsToEntity(ref fomr24q.lvDeducteeDetail);
 
-                    if (Convert.ToInt32(Class_Global.objMainPage.strFinYear) <= 2012)
+                    if (Convert.ToInt32(A.GlobalData.Data.strFinYear) <= 2012)
                     {
-                        _clsMethod.SalaryDetailsToEntity(ref _revisedReturn24.lvSalDet);
+                        clsMeth.SalaryDetailsToEntity(ref fomr24q.lvSalDet);
                     }
-                    else if (Convert.ToInt32(Class_Global.objMainPage.strFinYear) > 2017)
+                    else if (Convert.ToInt32(A.GlobalData.Data.strFinYear) > 2017)
                     {
                         Class_Util.CreateLog("RevisedMain", "_clsMethod.SalaryDetailsToEntity");
-                        _clsMethod.SalaryDetailsToEntity(ref _revisedReturn24.lvSalarydetailnew);
+                        clsMeth.SalaryDetailsToEntity(ref fomr24q.lvSalarydetailnew);
                         Class_Util.CreateLog("RevisedMain", "_clsMethod.SalaryDetailsToEntity completed");
                     }
                     else
                     {
-                        _clsMethod.SalaryDetailsToEntity(ref _revisedReturn24.lvSalDetNew);
+                        clsMeth.SalaryDetailsToEntity(ref fomr24q.lvSalDetNew);
                     }
-                    ObjRevisedData = _clsMethod.GetFinalData();
+                    objClsdata = clsMeth.GetFinalData();
                 }
-                else if (Class_Global.objMainPage.FormType == "27Q")
+                else if (A.GlobalData.Data.FormType == "26Q")
                 {
-                    _clsMethod = new ClsMethods(26, Class_Global.objMainPage);
-                    _clsMethod.DeductorInfoToEntity(ref _revisedReturn26.ucDeducteeDetail1);
-                    _clsMethod.ChallanDetailsToEntity(ref _revisedReturn26.lvChallanDetail);
-                    _clsMethod.DeducteeDetailsToEntity(ref _revisedReturn26.lvDeducteeDetail);
-                    _clsMethod.ShortDeductionsToEntity(ref _revisedReturn26.lvParticulars);
-                    ObjRevisedData = _clsMethod.GetFinalData();
+                    clsMeth = new ClsMethods(26, A.GlobalData.Data);
+                    clsMeth.DeductorInfoToEntity(ref fomr26q.ucDeducteeDetail1);
+                    clsMeth.ChallanDetailsToEntity(ref fomr26q.lvChallanDetail);
+                    clsMeth.DeducteeDetailsToEntity(ref fomr26q.lvDeducteeDetail);
+                    clsMeth.ShortDeductionsToEntity(ref fomr26q.lvParticulars);
+                    objClsdata = clsMeth.GetFinalData();
                 }
-                else if (Class_Global.objMainPage.FormType == "27EQ")
+                else if (A.GlobalData.Data.FormType == "27Q")
                 {
-                    _clsMethod = new ClsMethods(27, Class_Global.objMainPage);
-                    _clsMethod.DeductorInfoToEntity(ref _revisedReturn27.ucDeducteeDetail1);
-                    _clsMethod.ChallanDetailsToEntity(ref _revisedReturn27.lvChallanDetail);
-                    _clsMethod.DeducteeDetailsToEntity(ref _revisedReturn27.lvDeducteeDetail);
-                    ObjRevisedData = _clsMethod.GetFinalData();
+                    clsMeth = new ClsMethods(27, A.GlobalData.Data);
+                    clsMeth.DeductorInfoToEntity(ref fomr27.ucDeducteeDetail1);
+                    clsMeth.ChallanDetailsToEntity(ref fomr27.lvChallanDetail);
+                    clsMeth.DeducteeDetailsToEntity(ref fomr27.lvDeducteeDetail);
+                    objClsdata = clsMeth.GetFinalData();
                 }
                 else
                 {
-                    _clsMethod = new ClsMethods(28, Class_Global.objMainPage);
-                    _clsMethod.DeductorInfoToEntity(ref _revisedReturn27EQ.ucDeducteeDetail1);
-                    _clsMethod.ChallanDetailsToEntity(ref _revisedReturn27EQ.lvChallanDetail);
-                    _clsMethod.DeducteeDetailsToEntity(ref _revisedReturn27EQ.lvCollecteeDetails);
-                    ObjRevisedData = _clsMethod.GetFinalData();
+                    clsMeth = new ClsMethods(28, A.GlobalData.Data);
+                    clsMeth.DeductorInfoToEntity(ref fomr27EQ.ucDeducteeDetail1);
+                    clsMeth.ChallanDetailsToEntity(ref fomr27EQ.lvChallanDetail);
+                    clsMeth.DeducteeDetailsToEntity(ref fomr27EQ.lvCollecteeDetails);
+                    objClsdata = clsMeth.GetFinalData();
                 }
             }
             catch (Exception ex)
@@ -232,17 +236,17 @@ namespace RevisedReturn
                 return;
             }
 
-            byte[] objByte = ConvertinByte.GetObjectByte(ObjRevisedData);
+            byte[] objByte = ConvertinByte.GetObjectByte(objClsdata);
             String CompressString = Convert.ToBase64String(objByte);
 
-            Class_Global.objCommon.company.Company = ObjRevisedData.GetDeductordetails(0).NameOFDeductor; ;
-            Class_Global.objCommon.company.CompanyName = ObjRevisedData.GetDeductordetails(0).NameOFDeductor; ;
-            Class_Global.objCommon.company.FinancialYear = ObjRevisedData.GetDeductordetails(0).FFinancialYear; ;
-            Class_Global.objCommon.company.Quarter = ObjRevisedData.GetDeductordetails(0).Period; ;
-            Class_Global.objCommon.company.TAN = ObjRevisedData.GetDeductordetails(0).TANNo; ;
-            Class_Global.objCommon.company.ReturnType = ObjRevisedData.FormType; ;
-            Class_Global.objCommon.company.Remark1 = strRemarks;
-            Class_Global.objCommon.company.Other1 = ObjRevisedData.HashValue;
+            A.GlobalData.CurrentCompany.Company = objClsdata.GetDeductordetails(0).NameOFDeductor; ;
+            A.GlobalData.CurrentCompany.CompanyName = objClsdata.GetDeductordetails(0).NameOFDeductor; ;
+            A.GlobalData.CurrentCompany.FinancialYear = objClsdata.GetDeductordetails(0).FFinancialYear; ;
+            A.GlobalData.CurrentCompany.Quarter = objClsdata.GetDeductordetails(0).Period; ;
+            A.GlobalData.CurrentCompany.TAN = objClsdata.GetDeductordetails(0).TANNo; ;
+            A.GlobalData.CurrentCompany.ReturnType = objClsdata.FormType; ;
+            A.GlobalData.CurrentCompany.Remark1 = strRemarks;
+            A.GlobalData.CurrentCompany.Other1 = objClsdata.HashValue;
 
             if (OpenType == 1)
             {
@@ -253,12 +257,12 @@ namespace RevisedReturn
                 }
                 else
                 {
-                    insertDatainMainTable(CompressString);
+                    insertDatainPrevRetTable(CompressString);
                 }
             }
             else if (OpenType == 2)
             {
-                insertConsolidatedMasterTable(CompressString);
+                insertDatainPrevRetTable(CompressString);
             }
         }
 
@@ -268,58 +272,58 @@ namespace RevisedReturn
             string Query = string.Empty;
             try
             {
-                DBPrev = new A.prevRetData();
-                if (Class_Util.Global_DBType == (int)DBType.Access)
+                var DBPrev = new BLL.Class_BLL();
+                if (Class_Util.Global_DBType == 0)
                 {
                     Query = "insert into AllPrevRetData(CompanyName,Remarks1,Quarters,FinancialYear,TAN,ReturnType,Date1,Date2,Other1,Other2,Company)values(";
                     Query += Class_Util.Global_CompID.ToString() + ",";
-                    Query += "'" + SqlText(Class_Global.objCommon.company.CompanyName, false) + "',";
-                    Query += "'" + SqlText(Class_Global.objCommon.company.Remark1, false) + "',";
-                    Query += "'" + SqlText(Class_Global.objCommon.company.Quarter, false) + "',";
-                    Query += "'" + SqlText(Class_Global.objCommon.company.FinancialYear, false) + "',";
-                    Query += "'" + SqlText(Class_Global.objCommon.company.TAN, false) + "',";
-                    Query += "'" + SqlText(Class_Global.objCommon.company.ReturnType, false) + "',";
+                    Query += "'" + SqlText(A.GlobalData.CurrentCompany.CompanyName, false) + "',";
+                    Query += "'" + SqlText(A.GlobalData.CurrentCompany.Remark1, false) + "',";
+                    Query += "'" + SqlText(A.GlobalData.CurrentCompany.Quarter, false) + "',";
+                    Query += "'" + SqlText(A.GlobalData.CurrentCompany.FinancialYear, false) + "',";
+                    Query += "'" + SqlText(A.GlobalData.CurrentCompany.TAN, false) + "',";
+                    Query += "'" + SqlText(A.GlobalData.CurrentCompany.ReturnType, false) + "',";
                     Query += "'" + System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "',";
                     Query += "'" + System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "',";
-                    Query += "'" + SqlText(Class_Global.objCommon.company.Other1, false) + "',";
+                    Query += "'" + SqlText(A.GlobalData.CurrentCompany.Other1, false) + "',";
                     Query += "'0');";
 
-                    result = DBPrev.insertIntoDBMainTable(Query, R_Data, Class_Util.DBRevisedMain);
+                    result = DBPrev.SaveData(Query, R_Data, Class_Util.DBRevisedMain);
                 }
-                else if (Class_Util.Global_DBType == (int)DBType.Oledb)
+                else if (Class_Util.Global_DBType == 2)
                 {
                     Query = "insert into AllPrevRetData(CompanyName,Remarks1,Quarters,FinancialYear,TAN,ReturnType,Date1,Date2,Other1,Other2,Company)values(";
                     Query += Class_Util.Global_CompID.ToString() + ",";
-                    Query += "'" + SqlText(Class_Global.objCommon.company.CompanyName, false) + "',";
-                    Query += "'" + SqlText(Class_Global.objCommon.company.Remark1, false) + "',";
-                    Query += "'" + SqlText(Class_Global.objCommon.company.Quarter, false) + "',";
-                    Query += "'" + SqlText(Class_Global.objCommon.company.FinancialYear, false) + "',";
-                    Query += "'" + SqlText(Class_Global.objCommon.company.TAN, false) + "',";
-                    Query += "'" + SqlText(Class_Global.objCommon.company.ReturnType, false) + "',";
+                    Query += "'" + SqlText(A.GlobalData.CurrentCompany.CompanyName, false) + "',";
+                    Query += "'" + SqlText(A.GlobalData.CurrentCompany.Remark1, false) + "',";
+                    Query += "'" + SqlText(A.GlobalData.CurrentCompany.Quarter, false) + "',";
+                    Query += "'" + SqlText(A.GlobalData.CurrentCompany.FinancialYear, false) + "',";
+                    Query += "'" + SqlText(A.GlobalData.CurrentCompany.TAN, false) + "',";
+                    Query += "'" + SqlText(A.GlobalData.CurrentCompany.ReturnType, false) + "',";
                     Query += "'" + System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "',";
                     Query += "'" + System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "',";
-                    Query += "'" + SqlText(Class_Global.objCommon.company.Other1, false) + "',";
+                    Query += "'" + SqlText(A.GlobalData.CurrentCompany.Other1, false) + "',";
                     Query += "'0');";
 
-                    result = DBPrev.insertIntoDBMainTable(Query, R_Data, Class_Util.DBRevisedMain);
+                    result = DBPrev.SaveData(Query, R_Data, Class_Util.DBRevisedMain);
                 }
-                else if (Class_Util.Global_DBType == (int)DBType.MySql)
+                else if (Class_Util.Global_DBType == 1)
                 {
                     Query = "insert into AllPrevRetData(CompanyName,Remarks1,Quarters,FinancialYear,TAN,ReturnType,Date1,Date2,Other1,Other2,Company)values(";
                     Query += Class_Util.Global_CompID.ToString() + ",";
-                    Query += "'" + SqlText(Class_Global.objCommon.company.CompanyName, true) + "',";
-                    Query += "'" + SqlText(Class_Global.objCommon.company.Remark1, true) + "',";
-                    Query += "'" + SqlText(Class_Global.objCommon.company.Quarter, true) + "',";
-                    Query += "'" + SqlText(Class_Global.objCommon.company.FinancialYear, true) + "',";
-                    Query += "'" + SqlText(Class_Global.objCommon.company.TAN, true) + "',";
-                    Query += "'" + SqlText(Class_Global.objCommon.company.ReturnType, true) + "',";
+                    Query += "'" + SqlText(A.GlobalData.CurrentCompany.CompanyName, true) + "',";
+                    Query += "'" + SqlText(A.GlobalData.CurrentCompany.Remark1, true) + "',";
+                    Query += "'" + SqlText(A.GlobalData.CurrentCompany.Quarter, true) + "',";
+                    Query += "'" + SqlText(A.GlobalData.CurrentCompany.FinancialYear, true) + "',";
+                    Query += "'" + SqlText(A.GlobalData.CurrentCompany.TAN, true) + "',";
+                    Query += "'" + SqlText(A.GlobalData.CurrentCompany.ReturnType, true) + "',";
                     Query += "'" + DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "',";
                     Query += "'" + DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "',";
-                    Query += "'" + SqlText(Class_Global.objCommon.company.Other1, true) + "',";
+                    Query += "'" + SqlText(A.GlobalData.CurrentCompany.Other1, true) + "',";
                     Query += "'0');";
 
-                    var DBPrevm = new A.clsBClass();
-                    result = DBPrevm.insertIntoDBMainTable(Query, R_Data, Class_Util.DBRevisedMain);
+                    var DBPrevm = new BLL.Class_BLL();
+                    result = DBPrevm.SaveData(Query, R_Data, Class_Util.DBRevisedMain);
                 }
 
                 if (result)

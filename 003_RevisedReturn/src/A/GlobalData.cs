@@ -11,7 +11,7 @@ namespace A
 		
 		public static RevisedReturn.BLL.Class_Data Data ;
 		public static RevisedReturn.BLL.ClassCompany_Data CompanyData;
-		public static RevisedReturn.BLL.ClassCompany_Entity CurrentCompany;
+		public static RevisedReturn.BLL.ClassCompany_Entity CurrentCompany = new RevisedReturn.BLL.ClassCompany_Entity();
 		public static RevisedReturn.BLL.ClassCompany_Entity SelectedCompany;
 		/// <summary>
 		/// Empty string, not null, until a path or file is chosen, so string operations on these
