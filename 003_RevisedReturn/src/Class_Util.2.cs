@@ -484,5 +484,11 @@ namespace RevisedReturn
         public static string IsFirstTimeCSI = "";
         public static bool IsCompanyCreated;
         public static int NewCompID;
+        // Text with the characters a file name may not hold taken out (the default name of a saved file).
+        public static string RemoveInvalidChar(string text) { foreach (char c in System.IO.Path.GetInvalidFileNameChars()) text = text.Replace(c.ToString(), ""); return text; }
+        // Set by the CSI step of Generate when the utility is to be launched after it.
+        public static bool IsCSINeeded = false;
+        // The open return has changes not yet saved.
+        public static bool IsEdited = false;
     }
 }
