@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
 
 using System.Linq;
 using System.Xml.Serialization;
@@ -140,10 +139,10 @@ namespace RevisedReturn
                 btnAuto.Enabled = false;
                 Class_Util.IsCSINeeded = false;
 
-                if (error.Contains(AppText._3871))
+                if (error.Contains(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3871)))
                 {
 
-                    textBoxCaptcha.Text = AppText._1;
+                    textBoxCaptcha.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(1);
                     textBoxCaptcha.Focus();
 
 
@@ -155,7 +154,7 @@ namespace RevisedReturn
                 {
 
 
-                    DialogResult dialogRes = System.Windows.Forms.MessageBox.Show(error, AppText._1126,
+                    DialogResult dialogRes = System.Windows.Forms.MessageBox.Show(error, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(1126),
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
 
@@ -175,7 +174,7 @@ namespace RevisedReturn
                 string urltoNavigate = string.Empty;
 
 
-                urltoNavigate = AppText._3918;
+                urltoNavigate = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3918);
 
                 webBrowser.Navigate(urltoNavigate);
                 // The browser is pumped and then given 1.2 seconds to start loading. Any
@@ -203,7 +202,7 @@ namespace RevisedReturn
             // is made. The box already forces upper case.
             if (txtCaptch.ToUpper().Trim().Length < 5)
             {
-                System.Windows.Forms.MessageBox.Show(AppText._3967);
+                System.Windows.Forms.MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3967));
 
                 textBoxCaptcha.Focus();
             }
@@ -244,7 +243,7 @@ namespace RevisedReturn
             this.Close();
         }
         /// <summary>
-        /// Returns true when no row carries the AppText._189 flag, so the dialog closes with OK
+        /// Returns true when no row carries the A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189) flag, so the dialog closes with OK
         /// without downloading. Only the first flagged row triggers a download, because the loop
         /// breaks after it whether or not the download succeeded.
         /// </summary>
@@ -254,24 +253,24 @@ namespace RevisedReturn
 
             for (int i = 0; i < AVDataLV.Items.Count; i++)
             {
-                // The flag sits in column 11 for the AppText._182 form type and in column 12 for
+                // The flag sits in column 11 for the A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182) form type and in column 12 for
                 // every other type. The list view passed to Start1 must have enough sub-items for
                 // that index.
-                if (Globals.Methods.FormType == AppText._182)
+                if (A.GlobalData.Data.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182))
                 {
 
 
 
-                    if (AVDataLV.Items[i].SubItems[11].Text == AppText._189)
+                    if (AVDataLV.Items[i].SubItems[11].Text == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189))
                     {
                         result = false;
 
 
                         // Downloadcsi runs on the OnlineChallan instance that loaded the captcha
                         // now on screen. Both dates are sent in the pickers' own custom format,
-                        // AppText._3282.
-                        if (challanDownload.Downloadcsi(Globals.Methods.GetDeductordetails(0).TANNo, filepath,
-                            DTpickerFromChallan.Value.ToString(AppText._3282), DTpickerToChallan.Value.ToString(AppText._3282), txtCaptch))
+                        // A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3282).
+                        if (challanDownload.Downloadcsi(A.GlobalData.Data.GetDeductordetails(0).TANNo, filepath,
+                            DTpickerFromChallan.Value.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3282)), DTpickerToChallan.Value.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3282)), txtCaptch))
                         {
 
                             result = true;
@@ -283,11 +282,11 @@ namespace RevisedReturn
                 else
                 {
 
-                    if (AVDataLV.Items[i].SubItems[12].Text == AppText._189)
+                    if (AVDataLV.Items[i].SubItems[12].Text == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189))
                     {
                         result = false;
-                        if (challanDownload.Downloadcsi(Globals.Methods.GetDeductordetails(0).TANNo, filepath,
-                    DTpickerFromChallan.Value.ToString(AppText._3282), DTpickerToChallan.Value.ToString(AppText._3282), txtCaptch))
+                        if (challanDownload.Downloadcsi(A.GlobalData.Data.GetDeductordetails(0).TANNo, filepath,
+                    DTpickerFromChallan.Value.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3282)), DTpickerToChallan.Value.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3282)), txtCaptch))
                         {
                             result = true;
                         }
@@ -310,7 +309,7 @@ namespace RevisedReturn
             // chosen future date, not before today.
             if (FromDate > DateTime.Now)
             {
-                DialogResult dialogRes = System.Windows.Forms.MessageBox.Show(AppText._4012, AppText._4061,
+                DialogResult dialogRes = System.Windows.Forms.MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4012), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4061),
                             MessageBoxButtons.OK);
 
                 DTpickerToChallan.Value = DateTime.Now;
@@ -352,10 +351,10 @@ namespace RevisedReturn
 
                 // For this message the method calls itself again, and it keeps retrying until
                 // LoadCaptcha returns no error or a different one.
-                if (msg.Contains(AppText._3871))
+                if (msg.Contains(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3871)))
                 {
 
-                    textBoxCaptcha.Text = AppText._1;
+                    textBoxCaptcha.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(1);
                     textBoxCaptcha.Focus();
 
 
@@ -367,7 +366,7 @@ namespace RevisedReturn
                 {
 
 
-                    DialogResult dialogRes = System.Windows.Forms.MessageBox.Show(msg, AppText._1126,
+                    DialogResult dialogRes = System.Windows.Forms.MessageBox.Show(msg, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(1126),
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                 }
@@ -429,19 +428,19 @@ namespace RevisedReturn
             // 
             // DTpickerFromChallan
             // 
-            this.DTpickerFromChallan.CustomFormat = AppText._3282;
+            this.DTpickerFromChallan.CustomFormat = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3282);
             this.DTpickerFromChallan.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.DTpickerFromChallan.Location = new System.Drawing.Point(143, 12);
-            this.DTpickerFromChallan.Name = AppText._3322;
+            this.DTpickerFromChallan.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3322);
             this.DTpickerFromChallan.Size = new System.Drawing.Size(144, 20);
             this.DTpickerFromChallan.TabIndex = 0;
             // 
             // DTpickerToChallan
             // 
-            this.DTpickerToChallan.CustomFormat = AppText._3282;
+            this.DTpickerToChallan.CustomFormat = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3282);
             this.DTpickerToChallan.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.DTpickerToChallan.Location = new System.Drawing.Point(144, 44);
-            this.DTpickerToChallan.Name = AppText._3303;
+            this.DTpickerToChallan.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3303);
             this.DTpickerToChallan.Size = new System.Drawing.Size(142, 20);
             this.DTpickerToChallan.TabIndex = 1;
             this.DTpickerToChallan.ValueChanged += new System.EventHandler(this.DTpickerToChallan_ValueChanged);
@@ -450,37 +449,37 @@ namespace RevisedReturn
             // 
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(75, 19);
-            this.label1.Name = AppText._3246;
+            this.label1.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3246);
             this.label1.Size = new System.Drawing.Size(62, 13);
             this.label1.TabIndex = 2;
-            this.label1.Text = AppText._3259;
+            this.label1.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3259);
             // 
             // label2
             // 
             this.label2.AutoSize = true;
             this.label2.Location = new System.Drawing.Point(75, 48);
-            this.label2.Name = AppText._3214;
+            this.label2.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3214);
             this.label2.Size = new System.Drawing.Size(52, 13);
             this.label2.TabIndex = 3;
-            this.label2.Text = AppText._3227;
+            this.label2.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3227);
             // 
             // btnAuto
             // 
             this.btnAuto.Location = new System.Drawing.Point(301, 126);
-            this.btnAuto.Name = AppText._3192;
+            this.btnAuto.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3192);
             this.btnAuto.Size = new System.Drawing.Size(109, 28);
             this.btnAuto.TabIndex = 4;
-            this.btnAuto.Text = AppText._3209;
+            this.btnAuto.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3209);
             this.btnAuto.UseVisualStyleBackColor = true;
             this.btnAuto.Click += new System.EventHandler(this.btnAuto_Click);
             // 
             // btnCancel
             // 
             this.btnCancel.Location = new System.Drawing.Point(301, 160);
-            this.btnCancel.Name = AppText._3164;
+            this.btnCancel.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3164);
             this.btnCancel.Size = new System.Drawing.Size(109, 28);
             this.btnCancel.TabIndex = 5;
-            this.btnCancel.Text = AppText._3181;
+            this.btnCancel.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3181);
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
@@ -498,7 +497,7 @@ namespace RevisedReturn
             this.panel2.Controls.Add(this.DTpickerToChallan);
             this.panel2.Controls.Add(this.DTpickerFromChallan);
             this.panel2.Location = new System.Drawing.Point(12, 12);
-            this.panel2.Name = AppText._3009;
+            this.panel2.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3009);
             this.panel2.Size = new System.Drawing.Size(418, 209);
             this.panel2.TabIndex = 6;
             // 
@@ -506,7 +505,7 @@ namespace RevisedReturn
             // 
             this.webBrowser.Location = new System.Drawing.Point(10, 73);
             this.webBrowser.MinimumSize = new System.Drawing.Size(20, 20);
-            this.webBrowser.Name = AppText._3022;
+            this.webBrowser.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3022);
             this.webBrowser.Size = new System.Drawing.Size(250, 26);
             this.webBrowser.TabIndex = 7;
             this.webBrowser.Visible = false;
@@ -515,7 +514,7 @@ namespace RevisedReturn
             // 
             this.panelRefresh.BackgroundImage = global::RevisedReturn.Properties.Resources.refresh1;
             this.panelRefresh.Location = new System.Drawing.Point(266, 133);
-            this.panelRefresh.Name = AppText._3045;
+            this.panelRefresh.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3045);
             this.panelRefresh.Size = new System.Drawing.Size(26, 27);
             this.panelRefresh.TabIndex = 9;
             this.panelRefresh.Paint += new System.Windows.Forms.PaintEventHandler(this.panelRefresh_Paint);
@@ -525,10 +524,10 @@ namespace RevisedReturn
             // 
             this.lblRefresh.AutoSize = true;
             this.lblRefresh.Location = new System.Drawing.Point(299, 84);
-            this.lblRefresh.Name = AppText._3068;
+            this.lblRefresh.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3068);
             this.lblRefresh.Size = new System.Drawing.Size(108, 13);
             this.lblRefresh.TabIndex = 8;
-            this.lblRefresh.Text = AppText._3081;
+            this.lblRefresh.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3081);
             this.lblRefresh.Click += new System.EventHandler(this.lblCaptchaPlease_Click);
             // 
             // textBoxCaptcha
@@ -555,7 +554,7 @@ namespace RevisedReturn
             this.textBoxCaptcha.MandatoryField = false;
             this.textBoxCaptcha.Max = 999999999999D;
             this.textBoxCaptcha.Min = -999999999999D;
-            this.textBoxCaptcha.Name = AppText._3122;
+            this.textBoxCaptcha.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3122);
             this.textBoxCaptcha.OnEnterBackMoveFocus = true;
             this.textBoxCaptcha.OnLeftRightMoveFocus = true;
             this.textBoxCaptcha.Precision = WebControl.WebTextBox.PRECISION_SETTINGS._NONE;
@@ -571,7 +570,7 @@ namespace RevisedReturn
             // pictureBoxCaptcha
             // 
             this.pictureBoxCaptcha.Location = new System.Drawing.Point(3, 105);
-            this.pictureBoxCaptcha.Name = AppText._3141;
+            this.pictureBoxCaptcha.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3141);
             this.pictureBoxCaptcha.Size = new System.Drawing.Size(257, 99);
             this.pictureBoxCaptcha.TabIndex = 6;
             this.pictureBoxCaptcha.TabStop = false;
@@ -585,10 +584,10 @@ namespace RevisedReturn
             this.Controls.Add(this.panel2);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = AppText._1168;
+            this.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(1168);
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = AppText._4061;
+            this.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4061);
             this.Load += new System.EventHandler(this.CSIFromToDate_Load);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FromToDate_KeyUp);
             this.panel2.ResumeLayout(false);

@@ -490,5 +490,11 @@ namespace RevisedReturn
         public static bool IsCSINeeded = false;
         // The open return has changes not yet saved.
         public static bool IsEdited = false;
+        // The user name the login tables are read with; the launch arguments give none.
+        public static string Login_Username = "";
+        // The company filter of the admin (DBType 2) company list: empty, or conditions ending in "AND ".
+        public static string LoadCompSetting() { return ""; }
+        // Failed CSI downloads since the CSI dialog opened.
+        public static int InvalidCSIDwnldCounter;
     }
 }

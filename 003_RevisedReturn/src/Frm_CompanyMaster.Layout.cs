@@ -25,6 +25,7 @@ namespace RevisedReturn
         int Optuser;
         MainPage objMainPage;
         string strCompany = "";
+        int orgcode;
 
         public Frm_CompanyMaster()
         {
@@ -66,9 +67,24 @@ namespace RevisedReturn
                 fillpan_respondent();
         }
 
+        /// <summary>Opened from the company list's Edit: the save updates this company.</summary>
+        public void StartEdit(int companyId, string name, string tan, string pan)
+        {
+            orgcode = companyId;
+            txt_CompanyName.Text = name;
+            txt_TAN.Text = tan;
+            txt_PAN.Text = pan;
+        }
+
         private void btnSave_Click(object sender, EventArgs e)
         {
             objRetData = new BLL.Class_BLL();
+            if (orgcode > 0)
+            {
+                if (objRetData.SaveData("UPDATE mstCompany SET displayname = @p0, TANNO = @p1, PANNO = @p2 WHERE orgcode = @p3", new object[] { txt_CompanyName.Text, txt_TAN.Text, txt_PAN.Text, orgcode }, Class_Util.DBMain))
+                    Close();
+                return;
+            }
             Class_Util.IsCompanyCreated = objRetData.SaveData("INSERT INTO mstCompany (displayname, TANNO, PANNO, financialyear) VALUES (@p0, @p1, @p2, @p3)",
                 new object[] { txt_CompanyName.Text, txt_TAN.Text, txt_PAN.Text, Class_Util.ConvertInt(Class_Util.Global_FinYear) }, Class_Util.DBMain);
             if (Class_Util.IsCompanyCreated)

@@ -173,10 +173,10 @@ namespace RevisedReturn
                     #region
 
                     A.GlobalData.Data.TextFileData = str;
-                    A.GlobalData.Data.FormType = GetFormType(str);
-                    A.GlobalData.Data.HashValue = GetHashValue(str);
-                    strCompany = Getcompanyname(str);
-                    strFilingTypestr = Getfilingtype(str);
+                    A.GlobalData.Data.FormType = GetExccuportSession(str);
+                    A.GlobalData.Data.HashValue = GetExccuportConsolidate(str);
+                    strCompany = GetExccuportTAN(str);
+                    strFilingTypestr = GetExccuportFinyear(str);
 
                     // Only the first four characters of the filing type are kept and converted to
                     // a number. The filing-type text must be at least four characters long, or

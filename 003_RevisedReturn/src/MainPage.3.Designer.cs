@@ -101,6 +101,11 @@ namespace RevisedReturn
         #region Timers
         private System.Windows.Forms.Timer HideControlTimer;
         private System.Windows.Forms.Timer timerErrorText;
+        private System.Windows.Forms.ListView lvGroup;
+        private System.Windows.Forms.ComboBox cbComp;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.PictureBox IEimages;
+        private System.Windows.Forms.ToolTip tt1;
         #endregion
         #endregion
 
@@ -109,6 +114,16 @@ namespace RevisedReturn
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.lvGroup = new System.Windows.Forms.ListView();
+            this.cbComp = new System.Windows.Forms.ComboBox();
+            this.comboBox1 = new System.Windows.Forms.ComboBox();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.IEimages = new System.Windows.Forms.PictureBox();
+            this.tt1 = new System.Windows.Forms.ToolTip(this.components);
+            this.listView1 = new System.Windows.Forms.ListView();
+            this.cbProject = new System.Windows.Forms.ComboBox();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.timer2 = new System.Windows.Forms.Timer(this.components);
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainPage));
             this.msHeadMenu = new System.Windows.Forms.MenuStrip();
             this.file = new System.Windows.Forms.ToolStripMenuItem();
@@ -237,7 +252,7 @@ namespace RevisedReturn
             this.newToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F2;
             this.newToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
             this.newToolStripMenuItem.Text = "Import / Create Table";
-            this.newToolStripMenuItem.Click += new System.EventHandler(this.newToolStripMenuItem_Click);
+            this.newToolStripMenuItem.Click += new System.EventHandler(this.tsImport_Click);
             // 
             // validateToolStripMenuItem
             // 
@@ -245,7 +260,7 @@ namespace RevisedReturn
             this.validateToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F3;
             this.validateToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
             this.validateToolStripMenuItem.Text = "Validate";
-            this.validateToolStripMenuItem.Click += new System.EventHandler(this.validateToolStripMenuItem_Click);
+            this.validateToolStripMenuItem.Click += new System.EventHandler(this.MainPage_Resize);
             // 
             // generateToolStripMenuItem
             // 
@@ -253,7 +268,7 @@ namespace RevisedReturn
             this.generateToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F4;
             this.generateToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
             this.generateToolStripMenuItem.Text = "Generate";
-            this.generateToolStripMenuItem.Click += new System.EventHandler(this.generateToolStripMenuItem_Click);
+            this.generateToolStripMenuItem.Click += new System.EventHandler(this.btnNavigateE_Click);
             // 
             // l5
             // 
@@ -286,21 +301,21 @@ namespace RevisedReturn
             this.tsExportToExcel.Name = "tsExportToExcel";
             this.tsExportToExcel.Size = new System.Drawing.Size(202, 22);
             this.tsExportToExcel.Text = "Export to Excel";
-            this.tsExportToExcel.Click += new System.EventHandler(this.exportToExcel_Click);
+            this.tsExportToExcel.Click += new System.EventHandler(this.btnExcelExport_Click);
             // 
             // ExportToExcelMenuItem
             // 
             this.ExportToExcelMenuItem.Name = "ExportToExcelMenuItem";
             this.ExportToExcelMenuItem.Size = new System.Drawing.Size(203, 22);
             this.ExportToExcelMenuItem.Text = "Export to Excel";
-            this.ExportToExcelMenuItem.Click += new System.EventHandler(this.exportToExcel_Click);
+            this.ExportToExcelMenuItem.Click += new System.EventHandler(this.btnExcelExport_Click);
             // 
             // ModifiedExportToExcelMenuItem
             // 
             this.ModifiedExportToExcelMenuItem.Name = "ModifiedExportToExcelMenuItem";
             this.ModifiedExportToExcelMenuItem.Size = new System.Drawing.Size(203, 22);
             this.ModifiedExportToExcelMenuItem.Text = "Modifed Export to Excel";
-            this.ModifiedExportToExcelMenuItem.Click += new System.EventHandler(this.ModifiedExportToExcelMenuItem_Click);
+            this.ModifiedExportToExcelMenuItem.Click += new System.EventHandler(this.btnPDFExport_Click);
             // 
             // l6
             // 
@@ -312,7 +327,7 @@ namespace RevisedReturn
             this.exitTool.Name = "exitTool";
             this.exitTool.Size = new System.Drawing.Size(202, 22);
             this.exitTool.Text = "Exit";
-            this.exitTool.Click += new System.EventHandler(this.exitTool_Click);
+            this.exitTool.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             // 
             // toolsMenu
             // 
@@ -351,7 +366,7 @@ namespace RevisedReturn
             this.help.Name = "help";
             this.help.Size = new System.Drawing.Size(178, 22);
             this.help.Text = "Help";
-            this.help.Click += new System.EventHandler(this.help_Click);
+            this.help.Click += new System.EventHandler(this.contentsToolStripMenuItem_Click);
             // 
             // account
             // 
@@ -378,7 +393,7 @@ namespace RevisedReturn
             this.toolStripSplitButton1.Name = "toolStripSplitButton1";
             this.toolStripSplitButton1.Size = new System.Drawing.Size(48, 20);
             this.toolStripSplitButton1.Text = "Export";
-            this.toolStripSplitButton1.ButtonClick += new System.EventHandler(this.toolStripSplitButton1_ButtonClick);
+            this.toolStripSplitButton1.ButtonClick += new System.EventHandler(this.btnExcelExport_Click);
             // 
             // toolStrip1
             // 
@@ -439,7 +454,7 @@ namespace RevisedReturn
             this.tsValidate.Name = "tsValidate";
             this.tsValidate.Size = new System.Drawing.Size(87, 22);
             this.tsValidate.Text = "Validate";
-            this.tsValidate.Click += new System.EventHandler(this.tsValidate_Click);
+            this.tsValidate.Click += new System.EventHandler(this.MainPage_Resize);
             // 
             // toolStripSeparator4
             // 
@@ -452,7 +467,7 @@ namespace RevisedReturn
             this.tsGenerate.Name = "tsGenerate";
             this.tsGenerate.Size = new System.Drawing.Size(93, 22);
             this.tsGenerate.Text = "Generate";
-            this.tsGenerate.Click += new System.EventHandler(this.tsGenerate_Click);
+            this.tsGenerate.Click += new System.EventHandler(this.btnNavigateE_Click);
             // 
             // toolStripSeparator5
             // 
@@ -488,14 +503,14 @@ namespace RevisedReturn
             this.ExportToExcelMenuItem1.Name = "ExportToExcelMenuItem1";
             this.ExportToExcelMenuItem1.Size = new System.Drawing.Size(203, 22);
             this.ExportToExcelMenuItem1.Text = "Export to Excel";
-            this.ExportToExcelMenuItem1.Click += new System.EventHandler(this.ExportToExcelMenuItem1_Click);
+            this.ExportToExcelMenuItem1.Click += new System.EventHandler(this.btnExcelExport_Click);
             // 
             // ModifiedExportToExcelMenuItem1
             // 
             this.ModifiedExportToExcelMenuItem1.Name = "ModifiedExportToExcelMenuItem1";
             this.ModifiedExportToExcelMenuItem1.Size = new System.Drawing.Size(203, 22);
             this.ModifiedExportToExcelMenuItem1.Text = "Modifed Export to Excel";
-            this.ModifiedExportToExcelMenuItem1.Click += new System.EventHandler(this.ModifiedExportToExcelMenuItem1_Click);
+            this.ModifiedExportToExcelMenuItem1.Click += new System.EventHandler(this.btnPDFExport_Click);
             // 
             // tsRefresh
             // 
@@ -534,7 +549,7 @@ namespace RevisedReturn
             this.btnErrPrevious.TabIndex = 1;
             this.btnErrPrevious.Text = "<";
             this.btnErrPrevious.UseVisualStyleBackColor = true;
-            this.btnErrPrevious.Click += new System.EventHandler(this.btnErrPrevious_Click);
+            this.btnErrPrevious.Click += new System.EventHandler(this.btnOk_Click);
             // 
             // LVErrorList
             // 
@@ -607,6 +622,17 @@ namespace RevisedReturn
             this.pnlMain.Controls.Add(this.genLedger_btn);
             this.pnlMain.Controls.Add(this.lblCompName);
             this.pnlMain.Controls.Add(this.LVCompList);
+            this.pnlMain.Controls.Add(this.lvGroup);
+            this.pnlMain.Controls.Add(this.cbComp);
+            this.pnlMain.Controls.Add(this.comboBox1);
+            this.pnlMain.Controls.Add(this.panel1);
+            this.pnlMain.Controls.Add(this.IEimages);
+            this.pnlMain.Controls.Add(this.listView1);
+            this.pnlMain.Controls.Add(this.cbProject);
+            // The company, saved-return and project lists of the other layouts: kept, not shown.
+            this.lvGroup.Visible = this.cbComp.Visible = this.comboBox1.Visible = this.panel1.Visible = this.IEimages.Visible = this.listView1.Visible = this.cbProject.Visible = false;
+            this.timer1.Tick += new System.EventHandler(this.Timer1Tick);
+            this.timer2.Tick += new System.EventHandler(this.Timer2Tick);
             this.pnlMain.Location = new System.Drawing.Point(0, 47);
             this.pnlMain.Name = "pnlMain";
             this.pnlMain.Size = new System.Drawing.Size(1016, 637);
@@ -671,7 +697,7 @@ namespace RevisedReturn
             this.btnAddComp.TabIndex = 4;
             this.btnAddComp.Text = "Add";
             this.btnAddComp.UseVisualStyleBackColor = true;
-            this.btnAddComp.Click += new System.EventHandler(this.btnAddComp_Click);
+            this.btnAddComp.Click += new System.EventHandler(this.companyMasterToolStripMenuItem_Click);
             // 
             // restore_proc
             // 

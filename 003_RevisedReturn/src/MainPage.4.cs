@@ -13,6 +13,7 @@ using System.Net.Mime;
 
 using WebControlCS;
 using RevisedReturn.BLL;
+using A;
 
 #endregion using directives
 
@@ -20,6 +21,11 @@ namespace RevisedReturn
 {
     public partial class MainPage : System.Windows.Forms.Form
     {
+        // The branch combos and their list, and the branch of the open return against the one chosen.
+        private ComboBox cd922c27a23f105392e6bb35a01d60d58 = new ComboBox(), cc05d494af8b4495750a391501d1db5fc = new ComboBox();
+        private DataSet cdfb9751cd60a74b24c30eada63fc6c15;
+        private string c16191661a6f33e87fcd9d31d66f428a5 = "", c97c2f270db4687f4df14e68cf4a6efb5 = "";
+
         #region Private Function
 
         private static string EscapeSql(string value)
@@ -321,14 +327,14 @@ namespace RevisedReturn
         private bool checkBranchConsolidateExccuportServer(string strBranchCode, string strbase64)
         {
             bool flag = false;
-            flag = cb1355f96d319f570cb9bc58b17f9fb13.CheckBranchToConsolidate(strBranchCode, strbase64);
+            flag = cb1355f96d319f570cb9bc58b17f9fb13.CheckCompanyWithTANExist(strBranchCode, strbase64);
             if (flag)
             {
-                Class_DAL Mydal = new Class_DAL();
-                Mydal.StartCalling(Class_Util.DBRevisedMain);
+                Uni_Class Mydal = new Uni_Class();
+                Mydal.FnBeginTran(Class_Util.DBRevisedMain);
                 string strQry = "SELECT BRANCHCODE,COMPLETECODE FROM ALLBRANCHCODE WHERE BRANCHCODE= '" + EscapeSql(strBranchCode) + "'";
-                DataSet ds = Mydal.fillData(strQry);
-                Mydal.StopCalling(true);
+                DataSet ds = Mydal.fnGetDataSet(strQry);
+                Mydal.FnEndTran(true);
                 if (ds.Tables[0].Rows.Count < 1)
                 {
                     flag = false;
@@ -345,12 +351,12 @@ namespace RevisedReturn
         private bool Branchtoconsolidate(string strBranchCode, string strCompleteCode)
         {
             bool flag = false;
-            flag = cb1355f96d319f570cb9bc58b17f9fb13.CheckBranchToConsolidate(strBranchCode, strCompleteCode);
-            Class_DAL Mydal = new Class_DAL();
-            Mydal.StartCalling(Class_Util.DBRevisedMain);
+            flag = cb1355f96d319f570cb9bc58b17f9fb13.CheckCompanyWithTANExist(strBranchCode, strCompleteCode);
+            Uni_Class Mydal = new Uni_Class();
+            Mydal.FnBeginTran(Class_Util.DBRevisedMain);
             string strQry = "SELECT BRANCHCODE,COMPLETECODE FROM ALLBRANCHCODE WHERE BRANCHCODE= '" + EscapeSql(strBranchCode) + "'";
-            DataSet ds = Mydal.fillData(strQry);
-            Mydal.StopCalling(true);
+            DataSet ds = Mydal.fnGetDataSet(strQry);
+            Mydal.FnEndTran(true);
             if (ds.Tables[0].Rows.Count < 1)
             {
                 cdfb9751cd60a74b24c30eada63fc6c15 = new DataSet();
@@ -359,12 +365,13 @@ namespace RevisedReturn
                 {
                     string strBranch = "";
 
-                    string strQuery = cb1355f96d319f570cb9bc58b17f9fb13.GetBranchQuery(Class_Util.DBRevisedMain);
+                    // No branch-list query is stored by this program: the deductor list below is used.
+                    string strQuery = "";
                     if (strQuery == "")
                     {
                         strQuery = "SELECT TBLDEDUCTOR.DEDUCTORNAME FROM TBLDEDUCTOR";
                     }
-                    Branchds = cb1355f96d319f570cb9bc58b17f9fb13.FillData("SELECT BRANCH FROM EXPORTSESSION WHERE BRANCHCODE='" + EscapeSql(strBranchCode) + "'", Class_Util.DBMain);
+                    Branchds = cb1355f96d319f570cb9bc58b17f9fb13.GetData("SELECT BRANCH FROM EXPORTSESSION WHERE BRANCHCODE='" + EscapeSql(strBranchCode) + "'", Class_Util.DBMain);
                     if (Branchds.Tables[0].Rows.Count > 0)
                     {
                         foreach (DataRow dr in Branchds.Tables[0].Rows)
@@ -380,19 +387,20 @@ namespace RevisedReturn
 
                     if (strQuery.Length > 0)
                     {
-                        cdfb9751cd60a74b24c30eada63fc6c15 = cb1355f96d319f570cb9bc58b17f9fb13.FillData("SELECT * FROM (" + strQuery + ") AS BRANCHLIST", Class_Util.DBMain);
+                        cdfb9751cd60a74b24c30eada63fc6c15 = cb1355f96d319f570cb9bc58b17f9fb13.GetData("SELECT * FROM (" + strQuery + ") AS BRANCHLIST", Class_Util.DBMain);
                     }
                 }
                 else if (Class_Util.Global_DBType == 1)
                 {
                     string strBranch = "";
 
-                    string strQuery = cb1355f96d319f570cb9bc58b17f9fb13.GetBranchQuery(Class_Util.DBRevisedMain);
+                    // No branch-list query is stored by this program: the deductor list below is used.
+                    string strQuery = "";
                     if (strQuery == "")
                     {
                         strQuery = "SELECT TBLDEDUCTOR.DEDUCTORNAME FROM TBLDEDUCTOR";
                     }
-                    Branchds = cb1355f96d319f570cb9bc58b17f9fb13.FillData("SELECT BRANCH FROM EXPORTSESSION WHERE BRANCHCODE='" + EscapeSql(strBranchCode) + "' ", Class_Util.DBMain);
+                    Branchds = cb1355f96d319f570cb9bc58b17f9fb13.GetData("SELECT BRANCH FROM EXPORTSESSION WHERE BRANCHCODE='" + EscapeSql(strBranchCode) + "' ", Class_Util.DBMain);
                     if (Branchds.Tables[0].Rows.Count > 0)
                     {
                         foreach (DataRow dr in Branchds.Tables[0].Rows)
@@ -408,7 +416,7 @@ namespace RevisedReturn
 
                     if (strQuery.Length > 0)
                     {
-                        cdfb9751cd60a74b24c30eada63fc6c15 = cb1355f96d319f570cb9bc58b17f9fb13.FillData("SELECT * FROM (" + strQuery + ") AS BRANCHLIST", Class_Util.DBMain);
+                        cdfb9751cd60a74b24c30eada63fc6c15 = cb1355f96d319f570cb9bc58b17f9fb13.GetData("SELECT * FROM (" + strQuery + ") AS BRANCHLIST", Class_Util.DBMain);
                     }
                 }
 

@@ -42,7 +42,7 @@ namespace RevisedReturn
             {
                 for (int i = 0; i < desLenth - str.Length; i++)
                 {
-                    result += ClsStringResource.GetX();
+                    result += A.D.A("X");
                 }
                 str = result + str;
             }

@@ -14,6 +14,12 @@ namespace RevisedReturn
 {
     public partial class MainPage : Form
     {
+        // The company lists MainPage_Load reads and the data access they go through.
+        private Class_BLL cs;
+        private DataSet dsComp, dsCheckComp, dsClassUpload;
+        private int _iCount;
+        private string date = "";
+
         private void MainPage_Load(object sender, EventArgs e)
         {
             FormResizer.FormResizer frm = new FormResizer.FormResizer();
@@ -34,7 +40,7 @@ namespace RevisedReturn
 
             tt1.AutoPopDelay = 750;
 
-            cs = new ClsSql();
+            cs = new Class_BLL();
 
             dsComp = new DataSet();
             dsCheckComp = new DataSet();
@@ -45,14 +51,14 @@ namespace RevisedReturn
                 if (Class_Util.Global_DBType == 0)
                 {
                     string strServerName = "";
-                    strServerName = cs.GetDBNameBySynergy(Class_Util.DBRevisedMain);
+                    strServerName = cs.GetCompanyID(Class_Util.DBRevisedMain);
                     
                     // An empty lookup result would produce "from .companyName", so a fixed schema
                     // name is put in its place before the query is built.
                     if (strServerName == "") { 
                         strServerName = "NoDataBase"; 
                     }
-                    dsComp = cs.GetDataSetCS("SELECT companyid,companyname from " + strServerName + ".companyName where CompanyID IN (SELECT DISTINCT(CompanyID) FROM CompanyMaster where status='Y' AND migflag <> 10) order by companyname", Class_Util.DBMain);
+                    dsComp = cs.GetData("SELECT companyid,companyname from " + strServerName + ".companyName where CompanyID IN (SELECT DISTINCT(CompanyID) FROM CompanyMaster where status='Y' AND migflag <> 10) order by companyname", Class_Util.DBMain);
                 }
                 else if (Class_Util.Global_DBType == 1)
                 {
@@ -61,7 +67,7 @@ namespace RevisedReturn
                     try
                     {
                         Class_Util.CreateLog("MT:" + Class_Util.DBRevisedMain, "GENERAL");
-                        strServerName = cs.GetDBNameBySynergy(Class_Util.DBRevisedMain);
+                        strServerName = cs.GetCompanyID(Class_Util.DBRevisedMain);
                         if (strServerName == "") {
                             strServerName = "NoDataBase";
                         }
@@ -77,7 +83,7 @@ namespace RevisedReturn
                     if (strServerName == "") {
                         strServerName = "revised_main";
                     }
-                    dsComp = cs.GetDataSetCS("SELECT companyid,companyname from " + strServerName + ".companyName where CompanyID IN (SELECT DISTINCT(CompanyID) FROM CompanyMaster where status='Y' AND migflag <> 10) order by companyname", Class_Util.DBMain);
+                    dsComp = cs.GetData("SELECT companyid,companyname from " + strServerName + ".companyName where CompanyID IN (SELECT DISTINCT(CompanyID) FROM CompanyMaster where status='Y' AND migflag <> 10) order by companyname", Class_Util.DBMain);
 
                     Class_Util.CreateLog("GetNewCompanyDetails", "GENERAL");
 
@@ -135,7 +141,7 @@ namespace RevisedReturn
                         // Active companies in the financial-year schema whose ids are not among
                         // the unmatched entries; the list is spliced in unquoted, so each entry
                         // must already be a valid SQL literal.
-                        dsCheckComp = cs.GetDataSetCS("SELECT companyid,companyname from " + Class_Util.Global_FinYear + ".companyname where status='Y' and CompanyID not in (" + all + ")", Class_Util.DBRevisedMain);
+                        dsCheckComp = cs.GetData("SELECT companyid,companyname from " + Class_Util.Global_FinYear + ".companyname where status='Y' and CompanyID not in (" + all + ")", Class_Util.DBRevisedMain);
                         string companies;
                         if (dsCheckComp.Tables[0].Rows.Count > 0)
                         {
@@ -147,7 +153,7 @@ namespace RevisedReturn
                             // and the next query is sent with an empty IN () list.
                             result = result.Substring(0, result.Length - 1);
                         }
-                        dsComp = cs.GetDataSetCS("SELECT companyid,companyname from " + Class_Util.Global_FinYear + ".companyname where CompanyID in (" + result + ")", Class_Util.DBMain);
+                        dsComp = cs.GetData("SELECT companyid,companyname from " + Class_Util.Global_FinYear + ".companyname where CompanyID in (" + result + ")", Class_Util.DBMain);
                         companies = "";
                         if (dsComp.Tables[0].Rows.Count > 0)
                         {
@@ -164,7 +170,7 @@ namespace RevisedReturn
                         strServerName = strServerName.Substring(0, strServerName.Length - 1);
                         // The final company list is replaced by the union of the server-name
                         // entries and the ids found above, sorted by name.
-                        dsComp = cs.GetDataSetCS("SELECT companyid,companyname from " + Class_Util.Global_FinYear + ".companyname where CompanyID in (" + strServerName + ") order by companyname", Class_Util.DBMain);
+                        dsComp = cs.GetData("SELECT companyid,companyname from " + Class_Util.Global_FinYear + ".companyname where CompanyID in (" + strServerName + ") order by companyname", Class_Util.DBMain);
                     }
                 }
                 else if (Class_Util.Global_DBType == 2)
@@ -172,17 +178,17 @@ namespace RevisedReturn
                     try
                     {
                         Class_Util.CreateLog("STARTED: Admin", "GENERAL");
-                        btnSave.Visible = false;
-                        btnValidate.Visible = false;
-                        exportToExcelToolStripMenuItem.Visible = false;
-                        ClsSqlAdmin csAdmin = new ClsSqlAdmin();
+                        tsSave.Visible = false;
+                        tsValidate.Visible = false;
+                        tsExportToExcel.Visible = false;
+                        Class_BLL csAdmin = new Class_BLL();
 
                         Class_Util.CreateLog("STARTED: Distibutor", "GENERAL");
                         Class_Util.CreateLog("PATH OF XML - 1", "GENERAL");
                         date = Class_Util.LoadCompSetting();
                         // The value of date is spliced into the WHERE clause just before
                         // "companyid<>''", so it must be empty or end with "AND ".
-                        dsComp = csAdmin.GetDataSetCS("SELECT companyid,CompanyName FROM rrcompany WHERE status='Y'AND migflag<>8 AND " + date + "companyid<>'' ORDER BY companyid ASC", Class_Util.DBMain);
+                        dsComp = csAdmin.GetData("SELECT companyid,CompanyName FROM rrcompany WHERE status='Y'AND migflag<>8 AND " + date + "companyid<>'' ORDER BY companyid ASC", Class_Util.DBMain);
                         Class_Util.CreateLog("END: Distibutor", "GENERAL");
                     }
                     catch (Exception exe)
@@ -233,6 +239,7 @@ namespace RevisedReturn
 
             // Set after DataSource and ValueMember, so the stored company is selected by its id.
             cbComp.SelectedValue = Class_Util.Global_CompID;
+            FillCompanyCombo();
             if (Class_Util.Global_DBType != 2)
             {
                 CheckTablesAndDB();
@@ -247,8 +254,8 @@ namespace RevisedReturn
         }
 
         public void CheckTablesAndDB() {
-            ClsSql ss = new ClsSql();
-            ss.CheckDBForTEST();
+            Class_BLL ss = new Class_BLL();
+            ss.CheckDatabase();
             // This clears the form-level cs, not the local ss; FillListView creates a new one
             // right afterward.
             cs = null;
@@ -259,23 +266,23 @@ namespace RevisedReturn
         {
             try
             {
-                cs = new ClsSql();
+                cs = new Class_BLL();
                 dsClassUpload = new DataSet();
-                ClassGlobal.CompanyData = new ClassCompany_Data();
+                A.GlobalData.CompanyData = new ClassCompany_Data();
                 lvGroup.Items.Clear();
                 if (Class_Util.Global_DBType == 2)
                 {
                     Class_Util.CreateLog("RevisedReturn.MainPage", "LISTVIEW");
-                    ClsSqlAdmin csp = new ClsSqlAdmin();
+                    Class_BLL csp = new Class_BLL();
                     // The quote doubling escapes the id for the string literal. GROUP BY CompID
                     // returns one row per company.
-                    dsClassUpload = csp.GetDataSetCS("SELECT *,companyid AS cAlllApTere_DataGridView_only FROM classupload WHERE CompID='" + Class_Util.Global_CompID.ToString().Replace("'", "''") + "' GROUP BY CompID ORDER BY CompanyName;", Class_Util.DBRevisedMain);
+                    dsClassUpload = csp.GetData("SELECT *,companyid AS cAlllApTere_DataGridView_only FROM classupload WHERE CompID='" + Class_Util.Global_CompID.ToString().Replace("'", "''") + "' GROUP BY CompID ORDER BY CompanyName;", Class_Util.DBRevisedMain);
                     Class_Util.CreateLog("classupload CompID=" + Class_Util.Global_CompID.ToString(), "LISTVIEW");
 
                 }
                 else
                 {
-                    dsClassUpload = cs.GetDataSetCS("SELECT *,companyid AS cAlllApTere_DataGridView_only FROM classupload WHERE CompID='" + Class_Util.Global_CompID.ToString().Replace("'", "''") + "' GROUP BY CompID ORDER BY CompanyName;", Class_Util.DBRevisedMain);
+                    dsClassUpload = cs.GetData("SELECT *,companyid AS cAlllApTere_DataGridView_only FROM classupload WHERE CompID='" + Class_Util.Global_CompID.ToString().Replace("'", "''") + "' GROUP BY CompID ORDER BY CompanyName;", Class_Util.DBRevisedMain);
                 }
                 Class_Util.CreateLog("1.0-FillListView", "LISTVIEW");
                 if (dsClassUpload.Tables.Count > 0)

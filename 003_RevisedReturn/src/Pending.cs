@@ -7,5 +7,8 @@ namespace RevisedReturn.ReturnForms
     public partial class RevisedReturn27 : System.Windows.Forms.Form { }
     public partial class RevisedReturn27EQ : System.Windows.Forms.Form { }
 }
-namespace RevisedReturn { public partial class FrmRequestNo : System.Windows.Forms.Form { } public partial class FrmRemarks : System.Windows.Forms.Form { } public partial class CompanySelection : System.Windows.Forms.Form { } public partial class Frm_Video : System.Windows.Forms.Form { } }
 namespace RevisedReturn.ReturnForms.Return26 { public partial class SearchDeductee : System.Windows.Forms.Form { } }
+// Hooks whose jobs join with their own issues (error-list navigation, deductee search).
+namespace RevisedReturn { public partial class MainPage { void LVErrorList_DoubleClick(object sender, System.EventArgs e) { } void tsSearch_Click(object sender, System.EventArgs e) { } } }
+// The CSI form that drives a browser control (CSIFromToDateNew.cs) joins with issue 13.
+namespace RevisedReturn { public class CSIFromToDateNew : System.Windows.Forms.Form { public void Start(string a, string b, string c) { } public void Start1(System.Windows.Forms.ListView lv) { } } }

@@ -283,6 +283,22 @@ namespace A
         /// </summary>
         public int fnExecuteNonQuery(string cmdtextstr, object[] values)
         {
+            return fnCommand(cmdtextstr, values).ExecuteNonQuery();
+        }
+
+        /// <summary>A query with its values bound as fnExecuteNonQuery(string, object[]) binds them.</summary>
+        public DataSet fnGetDataSet(string cmdtextstr, object[] values)
+        {
+            DataSet ds = new DataSet();
+            DataTable table = new DataTable();
+            using (System.Data.Common.DbDataReader reader = fnCommand(cmdtextstr, values).ExecuteReader())
+                table.Load(reader);
+            ds.Tables.Add(table);
+            return ds;
+        }
+
+        System.Data.Common.DbCommand fnCommand(string cmdtextstr, object[] values)
+        {
             System.Data.Common.DbCommand cmd;
             if (dbtype == 0) cmd = new OleDbCommand(cmdtextstr, oledbconn, oledbtran);
             else if (dbtype == 1) cmd = new MySqlCommand(cmdtextstr, mysqlconn, mysqltran);
@@ -294,7 +310,7 @@ namespace A
                 prm.Value = values[i];
                 cmd.Parameters.Add(prm);
             }
-            return cmd.ExecuteNonQuery();
+            return cmd;
         }
         /// <summary>
         /// This lists the tables of the database opened by FnBeginTran. The result shape differs by

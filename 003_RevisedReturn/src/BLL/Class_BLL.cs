@@ -85,6 +85,16 @@ namespace RevisedReturn.BLL
 			}
 		}
 
+		/// <summary>A query with its values bound to @p0, @p1, ...</summary>
+		public DataSet GetData(string strQuery, object[] values, string DBName)
+		{
+			Uni_Class dBHelper = new Uni_Class();
+			dBHelper.FnBeginTran(DBName);
+			DataSet dataSet = dBHelper.fnGetDataSet(strQuery, values);
+			dBHelper.FnEndTran(true);
+			return dataSet;
+		}
+
 		/// <summary>
 		/// Runs strQuery with the values bound to @p0, @p1, ... Returns false and logs on failure.
 		/// </summary>

@@ -1,0 +1,54 @@
+using System.IO;
+using RevisedReturn.BLL;
+
+namespace RevisedReturn
+{
+    /// <summary>
+    /// The checks OpenFile runs on a return file before its editor opens; the header readers
+    /// (GetExccuport*) and the parser (ConvertData) are in MainPage.4.
+    /// </summary>
+    public partial class MainPage
+    {
+        private string Getsnap(string path)
+        {
+            return File.ReadAllText(path);
+        }
+
+        // The company of the file's TAN is registered (and not deleted).
+        private bool IsCompanyExist(string tan)
+        {
+            return new Class_BLL().CheckCompanyWithTANExist(tan, "");
+        }
+
+        // A return of the file's form, year and quarter is already saved for this TAN.
+        private bool CheckProjectExist(string tan, string text)
+        {
+            return new Class_BLL().GetData("SELECT ID FROM TDSRevisedReturnDetail WHERE TAN = @p0 AND ReturnType = @p1 AND FinYear = @p2 AND IsDelete = 0",
+                new object[] { tan, GetExccuportSession(text), GetExccuportFinyear(text) }, Class_Util.DBRevisedMain).Tables[0].Rows.Count > 0;
+        }
+
+        // The deductor's PAN (field 14 of the BD record) has the PAN form.
+        private bool IsPermanentAccountNumberValid(string text)
+        {
+            foreach (string line in text.Split('\n'))
+            {
+                string[] fields = line.Split('^');
+                if (fields.Length > 14 && fields[1] == "BD")
+                    return new Other.ClsMethods(0, A.GlobalData.Data).CheckPAN(fields[14]);
+            }
+            return false;
+        }
+
+        // The return with this hash is already in the saved-return list.
+        private bool Getsnaptextvalidation(string hash)
+        {
+            return hash != "" && listView1.FindItemWithText(hash) != null;
+        }
+
+        // Reads the file's header and deductor into the open return: only a consolidated file opens.
+        private bool FilevalidationWithLogin(string text)
+        {
+            return ConvertData(text);
+        }
+    }
+}
