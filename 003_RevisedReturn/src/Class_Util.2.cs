@@ -480,5 +480,7 @@ namespace RevisedReturn
         public static string DefaultValue() { return "01/01/1900"; }
         // Country code of a country name as the country list holds it (Other/CountryData); other text comes back as given.
         public static string GetCountryCode(string countryName) { foreach (RevisedReturn.Other.Country c in RevisedReturn.Other.CountryData.GetCountryData()) if (c.CName == countryName) return c.CCode; return countryName; }
+        // Set by the editors and their dialogs when a list is changed; the editor's close asks to save while it is set.
+        public static bool IsEdited;
     }
 }
