@@ -482,5 +482,12 @@ namespace RevisedReturn
         public static string GetCountryCode(string countryName) { foreach (RevisedReturn.Other.Country c in RevisedReturn.Other.CountryData.GetCountryData()) if (c.CName == countryName) return c.CCode; return countryName; }
         // Set by the editors and their dialogs when a list is changed; the editor's close asks to save while it is set.
         public static bool IsEdited;
+        // Text of a cell or field; null becomes the empty string.
+        public static string ConvertString(object Value) { return Value == null ? "" : Value.ToString(); }
+        // State name of a state code as the state list holds it (Other/StateData); other text comes back as given.
+        public static string GetStateName(string stateCode) { foreach (RevisedReturn.Other.cls_State s in RevisedReturn.Other.StateData.GetStateData()) if (s.StateCode == stateCode) return s.StateName; return stateCode; }
+        // The usage report on statements with over 50,000 deductees went to the maker's server, which is not part of
+        // this program or these machines: nothing is sent, and the answer says so (false).
+        public static bool PostDeducteeDetails(string deductorName, string quarter, string formType, int deducteeCount) { return false; }
     }
 }

@@ -1,5 +1,4 @@
 using RevisedReturn.BLL;
-using RevisedReturn.DAL;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
-using WebtelDownload;
 using RevisedReturn.BLL;
 
 namespace RevisedReturn.ReturnForms
@@ -24,8 +22,8 @@ namespace RevisedReturn.ReturnForms
         /// </summary>
         private void ValidateChallanDetail()
         {
-            string strFinYear = ReadValueForm.Instance.ObservDeductordetails[0].FFinYear;
-            string DedType = ReadValueForm.Instance.ObservDeductordetails[0].DeductorType;
+            string strFinYear = A.GlobalData.Data.ObservDeductordetails[0].FFinYear;
+            string DedType = A.GlobalData.Data.ObservDeductordetails[0].DeductorType;
 
             for (int i = 0; i < lvChallanDetail.Items.Count; i++)
             {
@@ -178,7 +176,7 @@ namespace RevisedReturn.ReturnForms
                 // The deductee totals are recounted for every row, including rows that were
                 // skipped above. Party records are matched by the integer challan ID, so column 0
                 // must parse as an integer.
-                IEnumerable<mstParty> party = c0d84518551fa9cbb436d6f27e4a052c5.GetParty().Where(c => c.ID == Convert.ToInt32(lvChallanDetail.Items[i].SubItems[0].Text));
+                IEnumerable<mstParty> party = c0d84518551fa9cbb436d6f27e4a052c5.GetParty().Where(c => c.taxdepno == Convert.ToInt32(lvChallanDetail.Items[i].SubItems[0].Text));
                 foreach (mstParty l1 in party)
                 {
                     k++;

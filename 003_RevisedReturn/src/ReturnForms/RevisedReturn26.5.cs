@@ -485,6 +485,7 @@ namespace RevisedReturn.ReturnForms
             c928cdf658dd65d70ea4ab923354a1a18 = new MoveDeductee();
             // The form itself is passed so the move dialog can reach this form's data.
             c928cdf658dd65d70ea4ab923354a1a18.start(ref lvDeducteeDetail, this);
+            c928cdf658dd65d70ea4ab923354a1a18.FormClosed += frm_Move_FormClosed;
 
             DialogResult result1 = c928cdf658dd65d70ea4ab923354a1a18.ShowDialog();
         }

@@ -1,6 +1,5 @@
 using A;
 using RevisedReturn.BLL;
-using RevisedReturn.DAL;
 using FormResizer;
 using Microsoft.VisualBasic;
 using System;
@@ -63,11 +62,11 @@ namespace RevisedReturn.ReturnForms
 			// expected constant. The year field must hold at least four characters or Substring
 			// throws. If no header line was found, the fields keep whatever values they held
 			// before.
-			if (A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ObservDeductordetails[0].TANNo == cfbe445cf17da71779272a652021ae4e7 && A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ObservDeductordetails[0].Period == caf7cdca9dac1cb7a68a98a7e6f4b2187 && cca6fc2320d3360d2681bf1be4e753eae == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34650) && A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ObservDeductordetails[0].FFinYear == c8c13f22617e56d8f7742392c4989880d.Substring(0, 4))
+			if (A.GlobalData.Data.ObservDeductordetails[0].TANNo == cfbe445cf17da71779272a652021ae4e7 && A.GlobalData.Data.ObservDeductordetails[0].Period == caf7cdca9dac1cb7a68a98a7e6f4b2187 && cca6fc2320d3360d2681bf1be4e753eae == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34650) && A.GlobalData.Data.ObservDeductordetails[0].FFinYear == c8c13f22617e56d8f7742392c4989880d.Substring(0, 4))
 			{
 				// Existing short deductions are cleared only after the header has matched, so a
 				// rejected file leaves the loaded data untouched.
-				A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ObservShortDeduction.Clear();
+				A.GlobalData.Data.ObservShortDeduction.Clear();
 				num4 = 0;
 				for (; num4 < lines.Length - 1; num4++)
 				{
@@ -78,7 +77,7 @@ namespace RevisedReturn.ReturnForms
 						// The same ShortDeductions object is filled for each record and then
 						// handed to AddShortDeductions. Its id goes up by one per record and is
 						// never reset here.
-						ShortDeductionsDeducteeInfo shortDeduction = A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ShortDeductions;
+						ShortDeductionsDeducteeInfo shortDeduction = A.GlobalData.Data.ShortDeductions;
 						shortDeduction.id = shortDeduction.id + 1;
 						int num5 = num2;
 						num2 = num5 + 1;
@@ -86,28 +85,28 @@ namespace RevisedReturn.ReturnForms
 						num3 = num5 + 1;
 						// BaseIndexDD counts from zero and SerialNo from one. For three records
 						// they are 0, 1, 2 and 1, 2, 3.
-						A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ShortDeductions.BaseIndexDD = num;
-						A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ShortDeductions.SerialNo = num3;
+						A.GlobalData.Data.ShortDeductions.BaseIndexDD = num;
+						A.GlobalData.Data.ShortDeductions.SerialNo = num3;
 						// Record lines need at least 19 '^'-separated fields, or indexing throws.
-						A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ShortDeductions.CD_SerialNo = Class_Util.ConvertDouble(array2[2]);
-						A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ShortDeductions.DDSerialNo = Class_Util.ConvertFloat(array2[3]);
-						A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ShortDeductions.PermanentAccountNumber = array2[5];
-						A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ShortDeductions.NameOfDeductee = array2[6];
-						A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ShortDeductions.section = array2[7];
-						A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ShortDeductions.AmountofPaymentCredit = Class_Util.ConvertDouble(array2[8]);
-						A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ShortDeductions.TDS_Deducted = Class_Util.ConvertDecimal(array2[9]);
-						A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ShortDeductions.RateAsPerStatement = Class_Util.ConvertDecimal(array2[10].ToString());
-						A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ShortDeductions.RateAtWhichTaxDeducted = Class_Util.ConvertDecimal(array2[11].ToString());
-						A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ShortDeductions.TDS_Rate_asPerIncomeTax = Class_Util.ConvertDecimal(array2[12].ToString());
-						A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ShortDeductions.ThresholdLimit = array2[13];
-						A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ShortDeductions.TotalAmountPaid = array2[14];
-						A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ShortDeductions.TDStobeDeducted = Class_Util.ConvertDouble(array2[15]);
-						A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ShortDeductions.ShortDeductionBefore = Class_Util.ConvertDouble(array2[16]);
-						A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ShortDeductions.ExcessTDSDeducted = Class_Util.ConvertDouble(array2[17]);
-						A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ShortDeductions.ShortDeductionAfter = Class_Util.ConvertDouble(array2[18]);
+						A.GlobalData.Data.ShortDeductions.CD_SerialNo = Class_Util.ConvertDouble(array2[2]);
+						A.GlobalData.Data.ShortDeductions.DDSerialNo = Class_Util.ConvertFloat(array2[3]);
+						A.GlobalData.Data.ShortDeductions.PermanentAccountNumber = array2[5];
+						A.GlobalData.Data.ShortDeductions.NameOfDeductee = array2[6];
+						A.GlobalData.Data.ShortDeductions.section = array2[7];
+						A.GlobalData.Data.ShortDeductions.AmountofPaymentCredit = Class_Util.ConvertDouble(array2[8]);
+						A.GlobalData.Data.ShortDeductions.TDS_Deducted = Class_Util.ConvertDecimal(array2[9]);
+						A.GlobalData.Data.ShortDeductions.RateAsPerStatement = Class_Util.ConvertDecimal(array2[10].ToString());
+						A.GlobalData.Data.ShortDeductions.RateAtWhichTaxDeducted = Class_Util.ConvertDecimal(array2[11].ToString());
+						A.GlobalData.Data.ShortDeductions.TDS_Rate_asPerIncomeTax = Class_Util.ConvertDecimal(array2[12].ToString());
+						A.GlobalData.Data.ShortDeductions.ThresholdLimit = array2[13];
+						A.GlobalData.Data.ShortDeductions.TotalAmountPaid = array2[14];
+						A.GlobalData.Data.ShortDeductions.TDStobeDeducted = Class_Util.ConvertDouble(array2[15]);
+						A.GlobalData.Data.ShortDeductions.ShortDeductionBefore = Class_Util.ConvertDouble(array2[16]);
+						A.GlobalData.Data.ShortDeductions.ExcessTDSDeducted = Class_Util.ConvertDouble(array2[17]);
+						A.GlobalData.Data.ShortDeductions.ShortDeductionAfter = Class_Util.ConvertDouble(array2[18]);
 						num5 = num;
 						num = num5 + 1;
-						A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.AddShortDeductions();
+						A.GlobalData.Data.AddShortDeductions();
 					}
 				}
 				result = true;
@@ -174,19 +173,30 @@ namespace RevisedReturn.ReturnForms
 			this.c3432ec21e75dc02ddab3df1386a36b51.Title = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(93767);
 			this.c3432ec21e75dc02ddab3df1386a36b51.Filter = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(93810);
 			if (this.c3432ec21e75dc02ddab3df1386a36b51.ShowDialog(this) == DialogResult.OK)
+				ImportShortDeductionFile(this.c3432ec21e75dc02ddab3df1386a36b51.FileName);
+		}
+
+		/// <summary>
+		/// Reads a short-deduction file into the open return; a file whose extension is the archive one is first
+		/// unpacked with the password made of the deductor's TAN, period and financial year.
+		/// </summary>
+		internal void ImportShortDeductionFile(string fileName)
+		{
+			string text = "";
 			{
-				string text2 = this.c3432ec21e75dc02ddab3df1386a36b51.FileName;
-				string extension = Path.GetExtension(this.c3432ec21e75dc02ddab3df1386a36b51.FileName);
+				string text2 = fileName;
+				string extension = Path.GetExtension(fileName);
 				string str2 = string.Empty;
 				string text3 = "";
-				text = this.c3432ec21e75dc02ddab3df1386a36b51.FileName;
+				text = fileName;
 				if (extension.ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34000))
 				{
 					try
 					{
 						// The extraction folder is deleted and created again, so files from an
 						// earlier import can't be picked up.
-						if (System.IO.Directory.Exists(Application.StartupPath + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34009)))
+						// The program's own folder is never deleted, whatever the folder name resolves to.
+						if (System.IO.Directory.Exists(Application.StartupPath + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34009)) && A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34009) != "")
 						{
 							System.IO.Directory.Delete(Application.StartupPath + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34009), true);
 						}
@@ -195,12 +205,13 @@ namespace RevisedReturn.ReturnForms
 						// The zip password is built from the deductor's tax number, period and
 						// financial year. A file made for another deductor or period fails to open
 						// and ends in the catch below.
-						text3 = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(93869) + A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ObservDeductordetails[0].TANNo + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(93876) + A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ObservDeductordetails[0].Period + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34046) + A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ObservDeductordetails[0].FFinancialYear;
+						text3 = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(93869) + A.GlobalData.Data.ObservDeductordetails[0].TANNo + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(93876) + A.GlobalData.Data.ObservDeductordetails[0].Period + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34046) + A.GlobalData.Data.ObservDeductordetails[0].FFinancialYear;
 						zipFile.Password = text3;
 						// Only the first entry in the archive is extracted and read.
 						zipFile[0].Extract(Application.StartupPath + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34009));
 						str2 = zipFile[0].FileName;
                         text2 = Application.StartupPath + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34049) + str2;
+                        if (!System.IO.File.Exists(text2)) text2 = Path.Combine(directoryInfo.FullName, str2);
 					}
 					catch (Exception)
 					{

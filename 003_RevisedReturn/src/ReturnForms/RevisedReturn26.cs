@@ -121,7 +121,7 @@ namespace RevisedReturn.ReturnForms
 
 		private void mnuItemRevert_Click(object sender, EventArgs e)
 		{
-			if (this.lvDeducteeDetail.FocusedItem.SubItems[27].Text == "Modify")
+			if (this.lvDeducteeDetail.FocusedItem.SubItems[27].Text == "Modify" || this.lvDeducteeDetail.FocusedItem.SubItems[27].Text == "PU")
 			{
 				// Reverting restores column 2 from the value kept in column 23 and clears the
 				// status. The row colour is then reset to match the alternating even/odd striping,
@@ -207,7 +207,7 @@ namespace RevisedReturn.ReturnForms
 		private void AddChallanMapping()
 		{
 			// Challan mapping is only filled for financial years after 2012.
-			if (System.Convert.ToInt32(AppGlobals.ReturnData.ObservDeductordetails[0].FFinYear) > 2012)
+			if (System.Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) > 2012)
 			{
 				for (int challanMappingView = 0; challanMappingView < this.lvChallanDetail.Items.Count; challanMappingView++)
 				{
@@ -243,11 +243,11 @@ namespace RevisedReturn.ReturnForms
 			this.c0d84518551fa9cbb436d6f27e4a052c5 = new Class_Data();
 			// Both data builders are called before the validation steps run. The strings they
 			// return are not used here.
-			string chalanMappingDetails = this.GetChallanData26Q("", System.Convert.ToInt32(AppGlobals.ReturnData.ObservDeductordetails[0].FFinYear));
-			string deducteeDetails = this.GetDeducteeData26Q(System.Convert.ToInt32(AppGlobals.ReturnData.ObservDeductordetails[0].FFinYear));
-			this.CurrentChallanValidationSummary();
-			this.AddNewDeducteeValidation();
-			this.TDSModificationValidation();
+			string chalanMappingDetails = this.GetChallanData26Q("", System.Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear));
+			string deducteeDetails = this.GetDeducteeData26Q(System.Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear));
+			this.ValidateChallanDetail();
+			this.PostValidation();
+			this.FillTotal();
 		}
 
 		/// <summary>
@@ -261,7 +261,7 @@ namespace RevisedReturn.ReturnForms
 			// The ModId and the serial are compared as strings, so decimal formatting must match.
 			// For example, "5" does not equal "5.0".
 			IEnumerable<mstParty> parties = from partyMody in pCData_verify.GetParty()
-				where partyMody.ModId.ToString() == num_sn.ToString()
+				where partyMody.taxdepno.ToString() == num_sn.ToString()
 				select partyMody;
 			using (IEnumerator<mstParty> enumerator = parties.GetEnumerator())
 			{

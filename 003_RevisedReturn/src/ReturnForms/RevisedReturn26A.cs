@@ -156,7 +156,7 @@ namespace RevisedReturn.ReturnForms
 				this.lvChallanDetail.Items[index].EnsureVisible();
 				// Also scrolls the challan grid sideways so the given column is shown; the
 				// deductee branch does not do this.
-				ReoGridModifier.MakeColumnVisible(this.lvChallanDetail.Items[index], 30u);
+				this.c25fa1a62ad6cc0fc13857e4bc3b901ab.MoveScaleDown(this.lvChallanDetail.Items[index], 30);
 				return;
 			}
 			if (this.cf2025084a7b7021533bf8445ce9c9427)

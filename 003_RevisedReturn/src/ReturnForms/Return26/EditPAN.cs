@@ -90,6 +90,8 @@ namespace RevisedReturn.ReturnForms.Return26
             if (pan == row.SubItems[g.Pan].Text) { DialogResult = DialogResult.Cancel; Close(); return; }
             if (row.SubItems.Count > g.FiledPan && row.SubItems[g.FiledPan].Text.Trim() == "")
                 row.SubItems[g.FiledPan].Text = row.SubItems[g.Pan].Text;
+            if (row.SubItems[g.LastPan].Text.Trim() == "")
+                row.SubItems[g.LastPan].Text = row.SubItems[g.FiledPan].Text;
             row.SubItems[g.Pan].Text = pan;
             row.SubItems[g.Pan].ForeColor = Color.Black;
             if (g.PanChange != null && !g.IsAdded(row.SubItems[g.DeducteeChange].Text))
