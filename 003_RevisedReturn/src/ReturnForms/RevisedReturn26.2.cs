@@ -180,9 +180,9 @@ namespace RevisedReturn.ReturnForms
                     // row left there.
                     this.c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.BalanceChallanAmt = Class_Util.ConvertDecimal(this.lvChallanDetail.Items[i].SubItems[30].Text);
                     this.c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TypeofChange = this.lvChallanDetail.Items[i].SubItems[31].Text;
-                    // The match against "Changed" and "Added" is exact and case-sensitive. Any
+                    // The match against "U" and "Added" (the codes the 26Q editor writes) is exact and case-sensitive. Any
                     // other non-empty text is stored as TypeofChange but raises neither flag.
-                    bool flag14 = this.lvChallanDetail.Items[i].SubItems[31].Text == "Changed";
+                    bool flag14 = this.lvChallanDetail.Items[i].SubItems[31].Text == "U";
                     if (flag14)
                     {
                         // Identifier is the current time in the long time format. Rows handled
@@ -460,7 +460,7 @@ namespace RevisedReturn.ReturnForms
                 // other value leaves all three flags at 0.
                 this.c0d84518551fa9cbb436d6f27e4a052c5.Party.TypeofChange = this.lvDeducteeDetail.Items[i].SubItems[27].Text;
 
-                if (lvDeducteeDetail.Items[i].SubItems[27].Text == "Changed")
+                if (lvDeducteeDetail.Items[i].SubItems[27].Text == "U")
                 {
                     // Changed and Added rows share the same fixed Identifier. A PANUpdated row
                     // gets a different one.
@@ -474,7 +474,7 @@ namespace RevisedReturn.ReturnForms
                     c0d84518551fa9cbb436d6f27e4a052c5.Party.IsAddNew = 1;
                 }
 
-                else if (lvDeducteeDetail.Items[i].SubItems[27].Text == "PANUpdated")
+                else if (lvDeducteeDetail.Items[i].SubItems[27].Text == "PU")
                 {
                     c0d84518551fa9cbb436d6f27e4a052c5.Party.Identifier = "02e39p";
                     c0d84518551fa9cbb436d6f27e4a052c5.Party.IsPANUpdate = 1;

@@ -32,7 +32,6 @@ namespace RevisedReturn.ReturnForms.Return26
             dtpDate.Format = DateTimePickerFormat.Custom;
             dtpDate.CustomFormat = "dd/MM/yyyy";
             cmbSection.DropDownStyle = ComboBoxStyle.DropDownList;
-            foreach (cls_section s in SectionData.GetSectionData()) cmbSection.Items.Add(s.SectionCode);
             txtMinorHead.Text = "200";
             Row("Section", cmbSection); Row("BSR code", txtBSR); Row("Date of deposit", dtpDate); Row("Challan serial no.", txtChallanNo);
             Row("TDS", txtTDS); Row("Surcharge", txtSurcharge); Row("Cess", txtCess); Row("Interest", txtInterest);
@@ -62,6 +61,9 @@ namespace RevisedReturn.ReturnForms.Return26
         {
             list = lv;
             row = pRow;
+            // The section list's codes, and the sections the challans already carry.
+            foreach (string s in SectionData.GetSectionData().Select(x => x.SectionCode).Concat(list.Items.Cast<ListViewItem>().Select(r => r.SubItems[1].Text)).Where(x => x.Trim() != "").Distinct())
+                cmbSection.Items.Add(s);
             if (row == null) return;
             int i = cmbSection.Items.IndexOf(row.SubItems[1].Text);
             cmbSection.SelectedIndex = i >= 0 ? i : cmbSection.Items.Add(row.SubItems[1].Text);

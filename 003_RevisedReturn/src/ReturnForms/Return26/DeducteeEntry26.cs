@@ -77,7 +77,9 @@ namespace RevisedReturn.ReturnForms.Return26
         {
             list = lv;
             editor = pEditor;
-            foreach (cls_section s in SectionData.GetSectionData()) cmbSection.Items.Add(s.SectionCode);
+            // The section list's codes, and the sections the return already uses.
+            foreach (string s in SectionData.GetSectionData().Select(x => x.SectionCode).Concat(list.Items.Cast<ListViewItem>().Select(r => r.SubItems[0].Text)).Where(x => x.Trim() != "").Distinct())
+                cmbSection.Items.Add(s);
             foreach (cls_DeducteeCode d in DeducteCodeData.GetDeducteeData()) cmbDeducteeCode.Items.Add(d.Code);
             foreach (ListViewItem c in editor.lvChallanDetail.Items) cmbChallan.Items.Add(c.SubItems[0].Text);
             if (cmbDeducteeCode.Items.Count > 0) cmbDeducteeCode.SelectedIndex = 0;
