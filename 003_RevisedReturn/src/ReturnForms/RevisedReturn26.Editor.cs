@@ -86,6 +86,10 @@ namespace RevisedReturn.ReturnForms
         private void RevisedReturn26_Load(object sender, EventArgs e)
         {
             WindowState = FormWindowState.Maximized;
+            // Opened without Start (MainPage's menu), the editor shows the open return of the main window.
+            if (c3872f61849244e6cb5c143b2f27efd93 == null) c3872f61849244e6cb5c143b2f27efd93 = A.GlobalData.Data;
+            if (c90f7365f0cb9b7f9b1218d752169bf47 == null) c90f7365f0cb9b7f9b1218d752169bf47 = A.GlobalData.MainPage;
+            if (c3872f61849244e6cb5c143b2f27efd93 == null) return;
             // The ClsMethods made here fills the lists and is handed to every dialog.
             c25fa1a62ad6cc0fc13857e4bc3b901ab = new ClsMethods(26, c3872f61849244e6cb5c143b2f27efd93);
             c25fa1a62ad6cc0fc13857e4bc3b901ab.FillDeductorInfo(ref ucDeducteeDetail1);
