@@ -496,10 +496,6 @@ namespace RevisedReturn
         public static string LoadCompSetting() { return ""; }
         // Failed CSI downloads since the CSI dialog opened.
         public static int InvalidCSIDwnldCounter;
-        // Set by the editors and their dialogs when a list is changed; the editor's close asks to save while it is set.
-        public static bool IsEdited;
-        // Text of a cell or field; null becomes the empty string.
-        public static string ConvertString(object Value) { return Value == null ? "" : Value.ToString(); }
         // State name of a state code as the state list holds it (Other/StateData); other text comes back as given.
         public static string GetStateName(string stateCode) { foreach (RevisedReturn.Other.cls_State s in RevisedReturn.Other.StateData.GetStateData()) if (s.StateCode == stateCode) return s.StateName; return stateCode; }
         // The usage report on statements with over 50,000 deductees went to the maker's server, which is not part of
