@@ -480,5 +480,13 @@ namespace RevisedReturn
         public static string DefaultValue() { return "01/01/1900"; }
         // Country code of a country name as the country list holds it (Other/CountryData); other text comes back as given.
         public static string GetCountryCode(string countryName) { foreach (RevisedReturn.Other.Country c in RevisedReturn.Other.CountryData.GetCountryData()) if (c.CName == countryName) return c.CCode; return countryName; }
+            // Set when the open return has unsaved edits; the editors' close prompt asks to save while it is set.
+        public static bool IsEdited;
+        // True when the text parses as a date (dd/MM/yyyy first, then the current culture).
+        public static bool IsDateValid(string text) { DateTime d; return DateTime.TryParseExact(text, "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out d) || DateTime.TryParse(text, out d); }
+        // Name of a state code as the state list holds it (Other/StateData); other text comes back as given.
+        public static string GetStateName(string stateCode) { foreach (RevisedReturn.Other.cls_State st in RevisedReturn.Other.StateData.GetStateData()) if (st.StateCode == stateCode) return st.StateName; return stateCode; }
+        // The vendor's usage report for returns over 50,000 deductees: not sent from this build, so nothing is posted.
+        public static bool PostDeducteeDetails(string deductorName, string quarter, string source, int deducteeCount) { return false; }
     }
 }

@@ -27,7 +27,7 @@ namespace RevisedReturn.ReturnForms
 		private void GoToParticularRow(object sender, System.EventArgs e)
 		{
 			int num = -1;
-			if (this.c7942758eae028035f58a01d26aae214e)
+			if (this.GroupISelected)
 			{
 				this.tab27.SelectedTab = this.tabChallanDetails;
 				try
@@ -51,9 +51,9 @@ namespace RevisedReturn.ReturnForms
 				// The list must take focus, or the selection is drawn in the inactive colour.
 				this.lvChallanDetail.Select();
 				this.lvChallanDetail.Items[num].EnsureVisible();
-				ExcelLibrary.ShowInRectangle(this.lvChallanDetail.Items[num], 30);
+				this.objPG.MoveScaleDown(this.lvChallanDetail.Items[num], 30);
 			}
-			else if (this.cf2025084a7b7021533bf8445ce9c9427)
+			else if (this.GroupIISelected)
 			{
 				this.tab27.SelectedTab = this.tabDeducteeDetails;
 				try
@@ -84,15 +84,15 @@ namespace RevisedReturn.ReturnForms
 			{
 				// The menu opens at the screen cursor position for any right click, whether or not
 				// a row was hit.
-				this.cb19522f1ce74b1f37dcf91a7a8258c9e.Show(Cursor.Position);
+				this.ContextMenuStrip2.Show(Cursor.Position);
 			}
 		}
 		
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && this.c57b87a8910e9bd540bec5944ae31e2da != null)
+			if (disposing && this.components != null)
 			{
-				this.c57b87a8910e9bd540bec5944ae31e2da.Dispose();
+				this.components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -24,253 +24,253 @@ namespace RevisedReturn.ReturnForms
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			System.Windows.Forms.ListViewItem ListViewItem1 = new System.Windows.Forms.ListViewItem(new string[] { StringTable.Get(41409), StringTable.Get(77299), StringTable.Get(35064) }, -1);
-			System.Windows.Forms.ListViewItem ListViewItem2 = new System.Windows.Forms.ListViewItem(new string[] { StringTable.Get(37601), StringTable.Get(77370), StringTable.Get(35064) }, -1);
-			System.Windows.Forms.ListViewItem ListViewItem3 = new System.Windows.Forms.ListViewItem(new string[] { StringTable.Get(50448), StringTable.Get(77469), StringTable.Get(35064) }, -1);
-			System.Windows.Forms.ListViewItem ListViewItem4 = new System.Windows.Forms.ListViewItem(new string[] { StringTable.Get(52060), StringTable.Get(77540), StringTable.Get(35064) }, -1);
+			System.Windows.Forms.ListViewItem ListViewItem1 = new System.Windows.Forms.ListViewItem(new string[] { A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41409), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(77299), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35064) }, -1);
+			System.Windows.Forms.ListViewItem ListViewItem2 = new System.Windows.Forms.ListViewItem(new string[] { A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(37601), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(77370), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35064) }, -1);
+			System.Windows.Forms.ListViewItem ListViewItem3 = new System.Windows.Forms.ListViewItem(new string[] { A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50448), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(77469), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35064) }, -1);
+			System.Windows.Forms.ListViewItem ListViewItem4 = new System.Windows.Forms.ListViewItem(new string[] { A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(52060), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(77540), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35064) }, -1);
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RevisedReturn27));
 			this.tab27 = new System.Windows.Forms.TabControl();
-			this.tabSummary27 = new System.Windows.Forms.TabPage();
-			this.lblSummaryInfo = new System.Windows.Forms.Label();
-			this.gbParticulars = new System.Windows.Forms.GroupBox();
+			this.tabSummary = new System.Windows.Forms.TabPage();
+			this.label8 = new System.Windows.Forms.Label();
+			this.gbAssesment2 = new System.Windows.Forms.GroupBox();
 			this.lvParticulars = new System.Windows.Forms.ListView();
-			this.gbSummary = new System.Windows.Forms.GroupBox();
+			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.lvSummary = new System.Windows.Forms.ListView();
-			this.colSummary0 = new System.Windows.Forms.ColumnHeader();
-			this.colSummary1 = new System.Windows.Forms.ColumnHeader();
-			this.colSummary2 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
 			this.tabDeductorDetails = new System.Windows.Forms.TabPage();
 			this.ucDeducteeDetail1 = new ucDeducteeDetail();
 			this.tabChallanDetails = new System.Windows.Forms.TabPage();
-			this.gbChallanDetails = new System.Windows.Forms.GroupBox();
+			this.groupBox2 = new System.Windows.Forms.GroupBox();
 			this.lvChallanDetail = new System.Windows.Forms.ListView();
-			this.colChallan0 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan1 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan2 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan3 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan4 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan5 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan6 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan7 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan8 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan9 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan10 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan11 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan12 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan13 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan14 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan15 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan16 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan17 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan18 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan19 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan20 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan21 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan22 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan23 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan24 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan25 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan26 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan27 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan28 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan29 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan30 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan31 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan32 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan33 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan34 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan35 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan36 = new System.Windows.Forms.ColumnHeader();
-			this.colChallan37 = new System.Windows.Forms.ColumnHeader();
-			this.gbUnusedChallan = new System.Windows.Forms.GroupBox();
+			this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader5 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader6 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader7 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader8 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader9 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader10 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader11 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader12 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader13 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader14 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader15 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader16 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader17 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader18 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader19 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader20 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader21 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader22 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader23 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader24 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader25 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader26 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader27 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader28 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader29 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader30 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader31 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader32 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader33 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader34 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader35 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader36 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader37 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader38 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader39 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader40 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader41 = new System.Windows.Forms.ColumnHeader();
+			this.gbAssesment = new System.Windows.Forms.GroupBox();
 			this.LVUnutilisedChallan = new System.Windows.Forms.ListView();
-			this.colUnutilised0 = new System.Windows.Forms.ColumnHeader();
-			this.colUnutilised1 = new System.Windows.Forms.ColumnHeader();
-			this.colUnutilised2 = new System.Windows.Forms.ColumnHeader();
-			this.colUnutilised3 = new System.Windows.Forms.ColumnHeader();
-			this.colUnutilised4 = new System.Windows.Forms.ColumnHeader();
-			this.colUnutilised5 = new System.Windows.Forms.ColumnHeader();
-			this.colUnutilised6 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader42 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader43 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader44 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader45 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader46 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader47 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader48 = new System.Windows.Forms.ColumnHeader();
 			this.tabDeducteeDetails = new System.Windows.Forms.TabPage();
 			this.lvDeducteeDetail = new System.Windows.Forms.ListView();
-			this.colDeductee0 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee1 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee2 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee3 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee4 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee5 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee6 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee7 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee8 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee9 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee10 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee11 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee12 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee13 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee14 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee15 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee16 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee17 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee18 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee19 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee20 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee21 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee22 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee23 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee24 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee25 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee26 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee27 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee28 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee29 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee30 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee31 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee32 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee33 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee34 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee35 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee36 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee37 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee38 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee39 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee40 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee41 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee42 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee43 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee44 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee45 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee46 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee47 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee48 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee49 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee50 = new System.Windows.Forms.ColumnHeader();
-			this.colDeductee51 = new System.Windows.Forms.ColumnHeader();
-			this.imgTabs = new System.Windows.Forms.ImageList(this.components);
-			this.contextMenu1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-			this.mnuMenu1Item1 = new System.Windows.Forms.ToolStripMenuItem();
-			this.mnuMenu1Item2 = new System.Windows.Forms.ToolStripMenuItem();
-			this.mnuMenu1Item3 = new System.Windows.Forms.ToolStripMenuItem();
-			this.mnuMenu1Item4 = new System.Windows.Forms.ToolStripMenuItem();
-			this.contextMenu2 = new System.Windows.Forms.ContextMenuStrip(this.components);
-			this.mnuMenu2Item1 = new System.Windows.Forms.ToolStripMenuItem();
-			this.mnuMenu2Item2 = new System.Windows.Forms.ToolStripMenuItem();
-			this.mnuMenu2Item3 = new System.Windows.Forms.ToolStripMenuItem();
-			this.mnuMenu2Item4 = new System.Windows.Forms.ToolStripMenuItem();
-			this.mnuMenu2Item5 = new System.Windows.Forms.ToolStripMenuItem();
-			this.mnuMenu2Item6 = new System.Windows.Forms.ToolStripMenuItem();
-			this.mnuMenu2Item7 = new System.Windows.Forms.ToolStripMenuItem();
-			this.mnuMenu2Duplicate = new System.Windows.Forms.ToolStripMenuItem();
-			this.lblLegendPink = new System.Windows.Forms.Label();
-			this.btnLegendPink = new System.Windows.Forms.Button();
-			this.lblLegendYellow = new System.Windows.Forms.Label();
-			this.btnLegendYellow = new System.Windows.Forms.Button();
-			this.lblLegendOrange = new System.Windows.Forms.Label();
-			this.btnLegendOrange = new System.Windows.Forms.Button();
-			this.lblLegendGreen = new System.Windows.Forms.Label();
-			this.btnLegendGreen = new System.Windows.Forms.Button();
-			this.lblLegendRed = new System.Windows.Forms.Label();
-			this.btnLegendRed = new System.Windows.Forms.Button();
-			this.lblLegendBlue = new System.Windows.Forms.Label();
-			this.btnLegendBlue = new System.Windows.Forms.Button();
-			this.lblLegendDarkOrange = new System.Windows.Forms.Label();
-			this.btnLegendDarkOrange = new System.Windows.Forms.Button();
-			this.lblLegendOlive = new System.Windows.Forms.Label();
-			this.btnLegendOlive = new System.Windows.Forms.Button();
+			this.columnHeader49 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader50 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader51 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader52 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader53 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader54 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader55 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader56 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader57 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader58 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader59 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader60 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader61 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader62 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader63 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader64 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader65 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader66 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader67 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader68 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader69 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader70 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader71 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader72 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader73 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader74 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader75 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader76 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader77 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader78 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader79 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader80 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader81 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader82 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader83 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader84 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader85 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader86 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader87 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader88 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader89 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader90 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader91 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader92 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader93 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader94 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader95 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader96 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader97 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader98 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader99 = new System.Windows.Forms.ColumnHeader();
+			this.columnHeader100 = new System.Windows.Forms.ColumnHeader();
+			this.ImageList1 = new System.Windows.Forms.ImageList(this.components);
+			this.ContextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+			this.ShowACSummary26 = new System.Windows.Forms.ToolStripMenuItem();
+			this.Edit = new System.Windows.Forms.ToolStripMenuItem();
+			this.Delete = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+			this.ContextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(this.components);
+			this.ToggleShow = new System.Windows.Forms.ToolStripMenuItem();
+			this.EditAo = new System.Windows.Forms.ToolStripMenuItem();
+			this.ShoqACSummary = new System.Windows.Forms.ToolStripMenuItem();
+			this.PAN_Details = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+			this.ShowUnUtilisedChallan = new System.Windows.Forms.ToolStripMenuItem();
+			this.Move = new System.Windows.Forms.ToolStripMenuItem();
+			this.lblSection80CSummary = new System.Windows.Forms.Label();
+			this.btn270A = new System.Windows.Forms.Button();
+			this.label3 = new System.Windows.Forms.Label();
+			this.btnDefaultDate = new System.Windows.Forms.Button();
+			this.lblSalarySection = new System.Windows.Forms.Label();
+			this.btnSalary = new System.Windows.Forms.Button();
+			this.label5 = new System.Windows.Forms.Label();
+			this.btnCount = new System.Windows.Forms.Button();
+			this.label9 = new System.Windows.Forms.Label();
+			this.btn94d = new System.Windows.Forms.Button();
+			this.label6 = new System.Windows.Forms.Label();
+			this.btnall = new System.Windows.Forms.Button();
+			this.lblTotalUnutilisedAmtSummary = new System.Windows.Forms.Label();
+			this.btn80CCC = new System.Windows.Forms.Button();
+			this.lblSectionCountSummary = new System.Windows.Forms.Label();
+			this.btnUnutilisedAmt = new System.Windows.Forms.Button();
 			this.tab27.SuspendLayout();
-			this.tabSummary27.SuspendLayout();
-			this.gbParticulars.SuspendLayout();
-			this.gbSummary.SuspendLayout();
+			this.tabSummary.SuspendLayout();
+			this.gbAssesment2.SuspendLayout();
+			this.groupBox1.SuspendLayout();
 			this.tabDeductorDetails.SuspendLayout();
 			this.tabChallanDetails.SuspendLayout();
-			this.gbChallanDetails.SuspendLayout();
-			this.gbUnusedChallan.SuspendLayout();
+			this.groupBox2.SuspendLayout();
+			this.gbAssesment.SuspendLayout();
 			this.tabDeducteeDetails.SuspendLayout();
-			this.contextMenu1.SuspendLayout();
-			this.contextMenu2.SuspendLayout();
+			this.ContextMenuStrip1.SuspendLayout();
+			this.ContextMenuStrip2.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			//tab27
 			// 
-			this.tab27.Controls.Add(this.tabSummary27);
+			this.tab27.Controls.Add(this.tabSummary);
 			this.tab27.Controls.Add(this.tabDeductorDetails);
 			this.tab27.Controls.Add(this.tabChallanDetails);
 			this.tab27.Controls.Add(this.tabDeducteeDetails);
 			this.tab27.Cursor = System.Windows.Forms.Cursors.Arrow;
-			this.tab27.ImageList = this.imgTabs;
+			this.tab27.ImageList = this.ImageList1;
 			this.tab27.Location = new System.Drawing.Point(12, 12);
-			this.tab27.Name = StringTable.Get(98211);
+			this.tab27.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(98211);
 			this.tab27.SelectedIndex = 0;
 			this.tab27.Size = new System.Drawing.Size(992, 564);
 			this.tab27.TabIndex = 1;
 			// 
-			//tabSummary27
+			//tabSummary
 			// 
-			this.tabSummary27.Controls.Add(this.lblSummaryInfo);
-			this.tabSummary27.Controls.Add(this.gbParticulars);
-			this.tabSummary27.Controls.Add(this.gbSummary);
-			this.tabSummary27.Location = new System.Drawing.Point(4, 23);
-			this.tabSummary27.Name = StringTable.Get(84936);
-			this.tabSummary27.Padding = new System.Windows.Forms.Padding(3);
-			this.tabSummary27.Size = new System.Drawing.Size(984, 537);
-			this.tabSummary27.TabIndex = 3;
-			this.tabSummary27.Text = StringTable.Get(84965);
-			this.tabSummary27.UseVisualStyleBackColor = true;
+			this.tabSummary.Controls.Add(this.label8);
+			this.tabSummary.Controls.Add(this.gbAssesment2);
+			this.tabSummary.Controls.Add(this.groupBox1);
+			this.tabSummary.Location = new System.Drawing.Point(4, 23);
+			this.tabSummary.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(84936);
+			this.tabSummary.Padding = new System.Windows.Forms.Padding(3);
+			this.tabSummary.Size = new System.Drawing.Size(984, 537);
+			this.tabSummary.TabIndex = 3;
+			this.tabSummary.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(84965);
+			this.tabSummary.UseVisualStyleBackColor = true;
 			// 
-			//lblSummaryInfo
+			//label8
 			// 
-			this.lblSummaryInfo.AutoSize = true;
-			this.lblSummaryInfo.Font = new System.Drawing.Font(StringTable.Get(49043), 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
-			this.lblSummaryInfo.Location = new System.Drawing.Point(514, 30);
-			this.lblSummaryInfo.Name = StringTable.Get(3246);
-			this.lblSummaryInfo.Size = new System.Drawing.Size(221, 15);
-			this.lblSummaryInfo.TabIndex = 328;
-			this.lblSummaryInfo.Text = StringTable.Get(85005);
+			this.label8.AutoSize = true;
+			this.label8.Font = new System.Drawing.Font(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49043), 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+			this.label8.Location = new System.Drawing.Point(514, 30);
+			this.label8.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3246);
+			this.label8.Size = new System.Drawing.Size(221, 15);
+			this.label8.TabIndex = 328;
+			this.label8.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(85005);
 			// 
-			//gbParticulars
+			//gbAssesment2
 			// 
-			this.gbParticulars.Controls.Add(this.lvParticulars);
-			this.gbParticulars.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.gbParticulars.Font = new System.Drawing.Font(StringTable.Get(82714), 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
-			this.gbParticulars.Location = new System.Drawing.Point(6, 148);
-			this.gbParticulars.Name = StringTable.Get(85090);
-			this.gbParticulars.Size = new System.Drawing.Size(972, 323);
-			this.gbParticulars.TabIndex = 7;
-			this.gbParticulars.TabStop = false;
-			this.gbParticulars.Text = StringTable.Get(85119);
+			this.gbAssesment2.Controls.Add(this.lvParticulars);
+			this.gbAssesment2.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.gbAssesment2.Font = new System.Drawing.Font(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(82714), 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+			this.gbAssesment2.Location = new System.Drawing.Point(6, 148);
+			this.gbAssesment2.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(85090);
+			this.gbAssesment2.Size = new System.Drawing.Size(972, 323);
+			this.gbAssesment2.TabIndex = 7;
+			this.gbAssesment2.TabStop = false;
+			this.gbAssesment2.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(85119);
 			// 
 			//lvParticulars
 			// 
-			this.lvParticulars.Font = new System.Drawing.Font(StringTable.Get(82714), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+			this.lvParticulars.Font = new System.Drawing.Font(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(82714), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
 			this.lvParticulars.FullRowSelect = true;
 			this.lvParticulars.GridLines = true;
 			this.lvParticulars.Location = new System.Drawing.Point(6, 20);
-			this.lvParticulars.Name = StringTable.Get(85146);
+			this.lvParticulars.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(85146);
 			this.lvParticulars.Size = new System.Drawing.Size(960, 296);
 			this.lvParticulars.TabIndex = 0;
 			this.lvParticulars.UseCompatibleStateImageBehavior = false;
 			this.lvParticulars.View = System.Windows.Forms.View.Details;
-			this.lvParticulars.DoubleClick += new System.EventHandler(this.lvParticulars_DoubleClick);
+			this.lvParticulars.DoubleClick += new System.EventHandler(this.GoToParticularRow);
 			// 
-			//gbSummary
+			//groupBox1
 			// 
-			this.gbSummary.Controls.Add(this.lvSummary);
-			this.gbSummary.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.gbSummary.Font = new System.Drawing.Font(StringTable.Get(82714), 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
-			this.gbSummary.Location = new System.Drawing.Point(6, 10);
-			this.gbSummary.Name = StringTable.Get(85173);
-			this.gbSummary.Size = new System.Drawing.Size(502, 124);
-			this.gbSummary.TabIndex = 6;
-			this.gbSummary.TabStop = false;
-			this.gbSummary.Text = StringTable.Get(85192);
+			this.groupBox1.Controls.Add(this.lvSummary);
+			this.groupBox1.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.groupBox1.Font = new System.Drawing.Font(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(82714), 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+			this.groupBox1.Location = new System.Drawing.Point(6, 10);
+			this.groupBox1.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(85173);
+			this.groupBox1.Size = new System.Drawing.Size(502, 124);
+			this.groupBox1.TabIndex = 6;
+			this.groupBox1.TabStop = false;
+			this.groupBox1.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(85192);
 			// 
 			//lvSummary
 			// 
 			this.lvSummary.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-		this.colSummary0,
-		this.colSummary1,
-		this.colSummary2
+		this.columnHeader1,
+		this.columnHeader2,
+		this.columnHeader3
 	});
-			this.lvSummary.Font = new System.Drawing.Font(StringTable.Get(82714), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+			this.lvSummary.Font = new System.Drawing.Font(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(82714), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
 			this.lvSummary.FullRowSelect = true;
 			this.lvSummary.GridLines = true;
 			this.lvSummary.Items.AddRange(new System.Windows.Forms.ListViewItem[] {
@@ -280,26 +280,26 @@ namespace RevisedReturn.ReturnForms
 		ListViewItem4
 	});
 			this.lvSummary.Location = new System.Drawing.Point(6, 20);
-			this.lvSummary.Name = StringTable.Get(85217);
+			this.lvSummary.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(85217);
 			this.lvSummary.Size = new System.Drawing.Size(490, 96);
 			this.lvSummary.TabIndex = 0;
 			this.lvSummary.UseCompatibleStateImageBehavior = false;
 			this.lvSummary.View = System.Windows.Forms.View.Details;
 			this.lvSummary.DoubleClick += new System.EventHandler(this.lvSummary_DoubleClick);
 			// 
-			//colSummary0
+			//columnHeader1
 			// 
-			this.colSummary0.Text = StringTable.Get(82827);
+			this.columnHeader1.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(82827);
 			// 
-			//colSummary1
+			//columnHeader2
 			// 
-			this.colSummary1.Text = StringTable.Get(85236);
-			this.colSummary1.Width = 359;
+			this.columnHeader2.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(85236);
+			this.columnHeader2.Width = 359;
 			// 
-			//colSummary2
+			//columnHeader3
 			// 
-			this.colSummary2.Text = StringTable.Get(85259);
-			this.colSummary2.Width = 59;
+			this.columnHeader3.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(85259);
+			this.columnHeader3.Width = 59;
 			// 
 			//tabDeductorDetails
 			// 
@@ -307,1116 +307,1116 @@ namespace RevisedReturn.ReturnForms
 			this.tabDeductorDetails.Controls.Add(this.ucDeducteeDetail1);
 			this.tabDeductorDetails.ImageIndex = 5;
 			this.tabDeductorDetails.Location = new System.Drawing.Point(4, 23);
-			this.tabDeductorDetails.Name = StringTable.Get(84853);
+			this.tabDeductorDetails.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(84853);
 			this.tabDeductorDetails.Padding = new System.Windows.Forms.Padding(3);
 			this.tabDeductorDetails.Size = new System.Drawing.Size(984, 537);
 			this.tabDeductorDetails.TabIndex = 0;
-			this.tabDeductorDetails.Text = StringTable.Get(75169);
+			this.tabDeductorDetails.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(75169);
 			this.tabDeductorDetails.UseVisualStyleBackColor = true;
 			// 
 			//ucDeducteeDetail1
 			// 
 			this.ucDeducteeDetail1.AutoScroll = true;
-			this.ucDeducteeDetail1.Font = new System.Drawing.Font(StringTable.Get(30914), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+			this.ucDeducteeDetail1.Font = new System.Drawing.Font(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(30914), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
 			this.ucDeducteeDetail1.Location = new System.Drawing.Point(7, 10);
 			this.ucDeducteeDetail1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-			this.ucDeducteeDetail1.Name = StringTable.Get(84890);
+			this.ucDeducteeDetail1.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(84890);
 			this.ucDeducteeDetail1.Size = new System.Drawing.Size(940, 678);
 			this.ucDeducteeDetail1.TabIndex = 0;
 			// 
 			//tabChallanDetails
 			// 
-			this.tabChallanDetails.Controls.Add(this.gbChallanDetails);
-			this.tabChallanDetails.Controls.Add(this.gbUnusedChallan);
+			this.tabChallanDetails.Controls.Add(this.groupBox2);
+			this.tabChallanDetails.Controls.Add(this.gbAssesment);
 			this.tabChallanDetails.ImageIndex = 4;
 			this.tabChallanDetails.Location = new System.Drawing.Point(4, 23);
-			this.tabChallanDetails.Name = StringTable.Get(82679);
+			this.tabChallanDetails.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(82679);
 			this.tabChallanDetails.Padding = new System.Windows.Forms.Padding(3);
 			this.tabChallanDetails.Size = new System.Drawing.Size(984, 537);
 			this.tabChallanDetails.TabIndex = 1;
-			this.tabChallanDetails.Text = StringTable.Get(75281);
+			this.tabChallanDetails.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(75281);
 			this.tabChallanDetails.UseVisualStyleBackColor = true;
 			// 
-			//gbChallanDetails
+			//groupBox2
 			// 
-			this.gbChallanDetails.Controls.Add(this.lvChallanDetail);
-			this.gbChallanDetails.Font = new System.Drawing.Font(StringTable.Get(82714), 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
-			this.gbChallanDetails.Location = new System.Drawing.Point(6, 6);
-			this.gbChallanDetails.Name = StringTable.Get(82918);
-			this.gbChallanDetails.Size = new System.Drawing.Size(672, 561);
-			this.gbChallanDetails.TabIndex = 5;
-			this.gbChallanDetails.TabStop = false;
-			this.gbChallanDetails.Text = StringTable.Get(75281);
+			this.groupBox2.Controls.Add(this.lvChallanDetail);
+			this.groupBox2.Font = new System.Drawing.Font(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(82714), 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+			this.groupBox2.Location = new System.Drawing.Point(6, 6);
+			this.groupBox2.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(82918);
+			this.groupBox2.Size = new System.Drawing.Size(672, 561);
+			this.groupBox2.TabIndex = 5;
+			this.groupBox2.TabStop = false;
+			this.groupBox2.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(75281);
 			// 
 			//lvChallanDetail
 			// 
 			this.lvChallanDetail.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-		this.colChallan0,
-		this.colChallan1,
-		this.colChallan2,
-		this.colChallan3,
-		this.colChallan4,
-		this.colChallan5,
-		this.colChallan6,
-		this.colChallan7,
-		this.colChallan8,
-		this.colChallan9,
-		this.colChallan10,
-		this.colChallan11,
-		this.colChallan12,
-		this.colChallan13,
-		this.colChallan14,
-		this.colChallan15,
-		this.colChallan16,
-		this.colChallan17,
-		this.colChallan18,
-		this.colChallan19,
-		this.colChallan20,
-		this.colChallan21,
-		this.colChallan22,
-		this.colChallan23,
-		this.colChallan24,
-		this.colChallan25,
-		this.colChallan26,
-		this.colChallan27,
-		this.colChallan28,
-		this.colChallan29,
-		this.colChallan30,
-		this.colChallan31,
-		this.colChallan32,
-		this.colChallan33,
-		this.colChallan34,
-		this.colChallan35,
-		this.colChallan36,
-		this.colChallan37
+		this.columnHeader4,
+		this.columnHeader5,
+		this.columnHeader6,
+		this.columnHeader7,
+		this.columnHeader8,
+		this.columnHeader9,
+		this.columnHeader10,
+		this.columnHeader11,
+		this.columnHeader12,
+		this.columnHeader13,
+		this.columnHeader14,
+		this.columnHeader15,
+		this.columnHeader16,
+		this.columnHeader17,
+		this.columnHeader18,
+		this.columnHeader19,
+		this.columnHeader20,
+		this.columnHeader21,
+		this.columnHeader22,
+		this.columnHeader23,
+		this.columnHeader24,
+		this.columnHeader25,
+		this.columnHeader26,
+		this.columnHeader27,
+		this.columnHeader28,
+		this.columnHeader29,
+		this.columnHeader30,
+		this.columnHeader31,
+		this.columnHeader32,
+		this.columnHeader33,
+		this.columnHeader34,
+		this.columnHeader35,
+		this.columnHeader36,
+		this.columnHeader37,
+		this.columnHeader38,
+		this.columnHeader39,
+		this.columnHeader40,
+		this.columnHeader41
 	});
-			this.lvChallanDetail.Font = new System.Drawing.Font(StringTable.Get(30914), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+			this.lvChallanDetail.Font = new System.Drawing.Font(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(30914), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
 			this.lvChallanDetail.FullRowSelect = true;
 			this.lvChallanDetail.GridLines = true;
 			this.lvChallanDetail.HideSelection = false;
 			this.lvChallanDetail.Location = new System.Drawing.Point(6, 20);
-			this.lvChallanDetail.Name = StringTable.Get(82937);
+			this.lvChallanDetail.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(82937);
 			this.lvChallanDetail.Size = new System.Drawing.Size(660, 461);
 			this.lvChallanDetail.TabIndex = 0;
 			this.lvChallanDetail.UseCompatibleStateImageBehavior = false;
 			this.lvChallanDetail.View = System.Windows.Forms.View.Details;
-			this.lvChallanDetail.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lvChallanDetail_MouseClick);
+			this.lvChallanDetail.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lvChallanDetail_MouseUp);
 			// 
-			//colChallan0
+			//columnHeader4
 			// 
-			this.colChallan0.Text = StringTable.Get(94140);
-			this.colChallan0.Width = 79;
+			this.columnHeader4.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(94140);
+			this.columnHeader4.Width = 79;
 			// 
-			//colChallan1
+			//columnHeader5
 			// 
-			this.colChallan1.Text = StringTable.Get(94167);
-			this.colChallan1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan1.Width = 79;
+			this.columnHeader5.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(94167);
+			this.columnHeader5.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader5.Width = 79;
 			// 
-			//colChallan2
+			//columnHeader6
 			// 
-			this.colChallan2.Text = StringTable.Get(94194);
-			this.colChallan2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan2.Width = 92;
+			this.columnHeader6.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(94194);
+			this.columnHeader6.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader6.Width = 92;
 			// 
-			//colChallan3
+			//columnHeader7
 			// 
-			this.colChallan3.Text = StringTable.Get(94213);
-			this.colChallan3.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan3.Width = 95;
+			this.columnHeader7.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(94213);
+			this.columnHeader7.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader7.Width = 95;
 			// 
-			//colChallan4
+			//columnHeader8
 			// 
-			this.colChallan4.Text = StringTable.Get(94244);
-			this.colChallan4.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan4.Width = 94;
+			this.columnHeader8.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(94244);
+			this.columnHeader8.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader8.Width = 94;
 			// 
-			//colChallan5
+			//columnHeader9
 			// 
-			this.colChallan5.Text = StringTable.Get(94275);
-			this.colChallan5.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan5.Width = 100;
+			this.columnHeader9.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(94275);
+			this.columnHeader9.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader9.Width = 100;
 			// 
-			//colChallan6
+			//columnHeader10
 			// 
-			this.colChallan6.Text = StringTable.Get(94304);
-			this.colChallan6.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan6.Width = 100;
+			this.columnHeader10.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(94304);
+			this.columnHeader10.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader10.Width = 100;
 			// 
-			//colChallan7
+			//columnHeader11
 			// 
-			this.colChallan7.Text = StringTable.Get(94335);
-			this.colChallan7.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan7.Width = 82;
+			this.columnHeader11.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(94335);
+			this.columnHeader11.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader11.Width = 82;
 			// 
-			//colChallan8
+			//columnHeader12
 			// 
-			this.colChallan8.Text = StringTable.Get(94364);
-			this.colChallan8.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan8.Width = 100;
+			this.columnHeader12.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(94364);
+			this.columnHeader12.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader12.Width = 100;
 			// 
-			//colChallan9
+			//columnHeader13
 			// 
-			this.colChallan9.Text = StringTable.Get(94496);
-			this.colChallan9.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan9.Width = 100;
+			this.columnHeader13.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(94496);
+			this.columnHeader13.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader13.Width = 100;
 			// 
-			//colChallan10
+			//columnHeader14
 			// 
-			this.colChallan10.Text = StringTable.Get(94557);
-			this.colChallan10.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan10.Width = 100;
+			this.columnHeader14.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(94557);
+			this.columnHeader14.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader14.Width = 100;
 			// 
-			//colChallan11
+			//columnHeader15
 			// 
-			this.colChallan11.Text = StringTable.Get(94622);
-			this.colChallan11.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan11.Width = 100;
+			this.columnHeader15.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(94622);
+			this.columnHeader15.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader15.Width = 100;
 			// 
-			//colChallan12
+			//columnHeader16
 			// 
-			this.colChallan12.Text = StringTable.Get(94689);
-			this.colChallan12.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan12.Width = 100;
+			this.columnHeader16.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(94689);
+			this.columnHeader16.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader16.Width = 100;
 			// 
-			//colChallan13
+			//columnHeader17
 			// 
-			this.colChallan13.Text = StringTable.Get(94776);
-			this.colChallan13.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan13.Width = 100;
+			this.columnHeader17.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(94776);
+			this.columnHeader17.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader17.Width = 100;
 			// 
-			//colChallan14
+			//columnHeader18
 			// 
-			this.colChallan14.Text = StringTable.Get(94823);
-			this.colChallan14.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan14.Width = 100;
+			this.columnHeader18.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(94823);
+			this.columnHeader18.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader18.Width = 100;
 			// 
-			//colChallan15
+			//columnHeader19
 			// 
-			this.colChallan15.Text = StringTable.Get(4104);
-			this.colChallan15.Width = 58;
+			this.columnHeader19.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4104);
+			this.columnHeader19.Width = 58;
 			// 
-			//colChallan16
+			//columnHeader20
 			// 
-			this.colChallan16.Text = StringTable.Get(83746);
-			this.colChallan16.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan16.Width = 71;
+			this.columnHeader20.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(83746);
+			this.columnHeader20.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader20.Width = 71;
 			// 
-			//colChallan17
+			//columnHeader21
 			// 
-			this.colChallan17.Text = StringTable.Get(92115);
-			this.colChallan17.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader21.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(92115);
+			this.columnHeader21.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			// 
-			//colChallan18
+			//columnHeader22
 			// 
-			this.colChallan18.Text = StringTable.Get(94955);
-			this.colChallan18.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan18.Width = 80;
+			this.columnHeader22.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(94955);
+			this.columnHeader22.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader22.Width = 80;
 			// 
-			//colChallan19
+			//columnHeader23
 			// 
-			this.colChallan19.Text = StringTable.Get(95058);
-			this.colChallan19.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan19.Width = 80;
+			this.columnHeader23.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(95058);
+			this.columnHeader23.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader23.Width = 80;
 			// 
-			//colChallan20
+			//columnHeader24
 			// 
-			this.colChallan20.Text = StringTable.Get(84058);
-			this.colChallan20.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan20.Width = 80;
+			this.columnHeader24.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(84058);
+			this.columnHeader24.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader24.Width = 80;
 			// 
-			//colChallan21
+			//columnHeader25
 			// 
-			this.colChallan21.Text = StringTable.Get(95171);
-			this.colChallan21.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan21.Width = 80;
+			this.columnHeader25.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(95171);
+			this.columnHeader25.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader25.Width = 80;
 			// 
-			//colChallan22
+			//columnHeader26
 			// 
-			this.colChallan22.Text = StringTable.Get(84228);
-			this.colChallan22.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan22.Width = 90;
+			this.columnHeader26.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(84228);
+			this.columnHeader26.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader26.Width = 90;
 			// 
-			//colChallan23
+			//columnHeader27
 			// 
-			this.colChallan23.Text = StringTable.Get(95216);
-			this.colChallan23.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan23.Width = 100;
+			this.columnHeader27.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(95216);
+			this.columnHeader27.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader27.Width = 100;
 			// 
-			//colChallan24
+			//columnHeader28
 			// 
-			this.colChallan24.Text = StringTable.Get(95350);
-			this.colChallan24.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan24.Width = 100;
+			this.columnHeader28.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(95350);
+			this.columnHeader28.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader28.Width = 100;
 			// 
-			//colChallan25
+			//columnHeader29
 			// 
-			this.colChallan25.Text = StringTable.Get(84506);
-			this.colChallan25.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan25.Width = 90;
+			this.columnHeader29.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(84506);
+			this.columnHeader29.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader29.Width = 90;
 			// 
-			//colChallan26
+			//columnHeader30
 			// 
-			this.colChallan26.Text = StringTable.Get(84555);
-			this.colChallan26.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan26.Width = 100;
+			this.columnHeader30.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(84555);
+			this.columnHeader30.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader30.Width = 100;
 			// 
-			//colChallan27
+			//columnHeader31
 			// 
-			this.colChallan27.Text = StringTable.Get(84582);
-			this.colChallan27.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan27.Width = 100;
+			this.columnHeader31.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(84582);
+			this.columnHeader31.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader31.Width = 100;
 			// 
-			//colChallan28
+			//columnHeader32
 			// 
-			this.colChallan28.Text = StringTable.Get(84647);
-			this.colChallan28.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan28.Width = 100;
+			this.columnHeader32.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(84647);
+			this.columnHeader32.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader32.Width = 100;
 			// 
-			//colChallan29
+			//columnHeader33
 			// 
-			this.colChallan29.Text = StringTable.Get(84708);
-			this.colChallan29.Width = 88;
+			this.columnHeader33.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(84708);
+			this.columnHeader33.Width = 88;
 			// 
-			//colChallan30
+			//columnHeader34
 			// 
-			this.colChallan30.Text = StringTable.Get(84737);
-			this.colChallan30.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colChallan30.Width = 100;
+			this.columnHeader34.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(84737);
+			this.columnHeader34.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader34.Width = 100;
 			// 
-			//colChallan31
+			//columnHeader35
 			// 
-			this.colChallan31.Text = StringTable.Get(95486);
-			this.colChallan31.Width = 110;
+			this.columnHeader35.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(95486);
+			this.columnHeader35.Width = 110;
 			// 
-			//colChallan32
+			//columnHeader36
 			// 
-			this.colChallan32.Text = StringTable.Get(95559);
-			this.colChallan32.Width = 0;
+			this.columnHeader36.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(95559);
+			this.columnHeader36.Width = 0;
 			// 
-			//colChallan33
+			//columnHeader37
 			// 
-			this.colChallan33.Text = StringTable.Get(95572);
-			this.colChallan33.Width = 0;
+			this.columnHeader37.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(95572);
+			this.columnHeader37.Width = 0;
 			// 
-			//colChallan34
+			//columnHeader38
 			// 
-			this.colChallan34.Text = StringTable.Get(95585);
-			this.colChallan34.Width = 0;
+			this.columnHeader38.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(95585);
+			this.columnHeader38.Width = 0;
 			// 
-			//colChallan35
+			//columnHeader39
 			// 
-			this.colChallan35.Text = StringTable.Get(95598);
-			this.colChallan35.Width = 0;
+			this.columnHeader39.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(95598);
+			this.columnHeader39.Width = 0;
 			// 
-			//colChallan36
+			//columnHeader40
 			// 
-			this.colChallan36.Text = StringTable.Get(95611);
-			this.colChallan36.Width = 0;
+			this.columnHeader40.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(95611);
+			this.columnHeader40.Width = 0;
 			// 
-			//colChallan37
+			//columnHeader41
 			// 
-			this.colChallan37.Text = StringTable.Get(95624);
-			this.colChallan37.Width = 0;
+			this.columnHeader41.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(95624);
+			this.columnHeader41.Width = 0;
 			// 
-			//gbUnusedChallan
+			//gbAssesment
 			// 
-			this.gbUnusedChallan.Controls.Add(this.LVUnutilisedChallan);
-			this.gbUnusedChallan.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.gbUnusedChallan.Font = new System.Drawing.Font(StringTable.Get(82714), 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
-			this.gbUnusedChallan.Location = new System.Drawing.Point(684, 6);
-			this.gbUnusedChallan.Name = StringTable.Get(33647);
-			this.gbUnusedChallan.Size = new System.Drawing.Size(294, 342);
-			this.gbUnusedChallan.TabIndex = 4;
-			this.gbUnusedChallan.TabStop = false;
-			this.gbUnusedChallan.Text = StringTable.Get(82745);
+			this.gbAssesment.Controls.Add(this.LVUnutilisedChallan);
+			this.gbAssesment.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.gbAssesment.Font = new System.Drawing.Font(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(82714), 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+			this.gbAssesment.Location = new System.Drawing.Point(684, 6);
+			this.gbAssesment.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(33647);
+			this.gbAssesment.Size = new System.Drawing.Size(294, 342);
+			this.gbAssesment.TabIndex = 4;
+			this.gbAssesment.TabStop = false;
+			this.gbAssesment.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(82745);
 			// 
 			//LVUnutilisedChallan
 			// 
 			this.LVUnutilisedChallan.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-		this.colUnutilised0,
-		this.colUnutilised1,
-		this.colUnutilised2,
-		this.colUnutilised3,
-		this.colUnutilised4,
-		this.colUnutilised5,
-		this.colUnutilised6
+		this.columnHeader42,
+		this.columnHeader43,
+		this.columnHeader44,
+		this.columnHeader45,
+		this.columnHeader46,
+		this.columnHeader47,
+		this.columnHeader48
 	});
-			this.LVUnutilisedChallan.Font = new System.Drawing.Font(StringTable.Get(82714), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+			this.LVUnutilisedChallan.Font = new System.Drawing.Font(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(82714), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
 			this.LVUnutilisedChallan.FullRowSelect = true;
 			this.LVUnutilisedChallan.GridLines = true;
 			this.LVUnutilisedChallan.Location = new System.Drawing.Point(8, 20);
-			this.LVUnutilisedChallan.Name = StringTable.Get(82788);
+			this.LVUnutilisedChallan.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(82788);
 			this.LVUnutilisedChallan.Size = new System.Drawing.Size(280, 309);
 			this.LVUnutilisedChallan.TabIndex = 0;
 			this.LVUnutilisedChallan.UseCompatibleStateImageBehavior = false;
 			this.LVUnutilisedChallan.View = System.Windows.Forms.View.Details;
-			this.LVUnutilisedChallan.DoubleClick += new System.EventHandler(this.LVUnutilisedChallan_DoubleClick);
+			this.LVUnutilisedChallan.DoubleClick += new System.EventHandler(this.selecttoolStripMenuItem_Click);
 			// 
-			//colUnutilised0
+			//columnHeader42
 			// 
-			this.colUnutilised0.Text = StringTable.Get(82827);
-			this.colUnutilised0.Width = 80;
+			this.columnHeader42.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(82827);
+			this.columnHeader42.Width = 80;
 			// 
-			//colUnutilised1
+			//columnHeader43
 			// 
-			this.colUnutilised1.Text = StringTable.Get(76826);
-			this.colUnutilised1.Width = 80;
+			this.columnHeader43.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(76826);
+			this.columnHeader43.Width = 80;
 			// 
-			//colUnutilised2
+			//columnHeader44
 			// 
-			this.colUnutilised2.Text = StringTable.Get(76685);
-			this.colUnutilised2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colUnutilised2.Width = 110;
+			this.columnHeader44.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(76685);
+			this.columnHeader44.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader44.Width = 110;
 			// 
-			//colUnutilised3
+			//columnHeader45
 			// 
-			this.colUnutilised3.Text = StringTable.Get(82846);
-			this.colUnutilised3.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colUnutilised3.Width = 0;
+			this.columnHeader45.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(82846);
+			this.columnHeader45.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader45.Width = 0;
 			// 
-			//colUnutilised4
+			//columnHeader46
 			// 
-			this.colUnutilised4.Text = StringTable.Get(82877);
-			this.colUnutilised4.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colUnutilised4.Width = 0;
+			this.columnHeader46.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(82877);
+			this.columnHeader46.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader46.Width = 0;
 			// 
-			//colUnutilised5
+			//columnHeader47
 			// 
-			this.colUnutilised5.Text = StringTable.Get(82892);
-			this.colUnutilised5.Width = 0;
+			this.columnHeader47.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(82892);
+			this.columnHeader47.Width = 0;
 			// 
-			//colUnutilised6
+			//columnHeader48
 			// 
-			this.colUnutilised6.Text = StringTable.Get(82905);
-			this.colUnutilised6.Width = 0;
+			this.columnHeader48.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(82905);
+			this.columnHeader48.Width = 0;
 			// 
 			//tabDeducteeDetails
 			// 
 			this.tabDeducteeDetails.Controls.Add(this.lvDeducteeDetail);
 			this.tabDeducteeDetails.ImageIndex = 18;
 			this.tabDeducteeDetails.Location = new System.Drawing.Point(4, 23);
-			this.tabDeducteeDetails.Name = StringTable.Get(82609);
+			this.tabDeducteeDetails.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(82609);
 			this.tabDeducteeDetails.Size = new System.Drawing.Size(984, 537);
 			this.tabDeducteeDetails.TabIndex = 2;
-			this.tabDeducteeDetails.Text = StringTable.Get(75411);
+			this.tabDeducteeDetails.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(75411);
 			this.tabDeducteeDetails.UseVisualStyleBackColor = true;
 			// 
 			//lvDeducteeDetail
 			// 
 			this.lvDeducteeDetail.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-		this.colDeductee0,
-		this.colDeductee1,
-		this.colDeductee2,
-		this.colDeductee3,
-		this.colDeductee4,
-		this.colDeductee5,
-		this.colDeductee6,
-		this.colDeductee7,
-		this.colDeductee8,
-		this.colDeductee9,
-		this.colDeductee10,
-		this.colDeductee11,
-		this.colDeductee12,
-		this.colDeductee13,
-		this.colDeductee14,
-		this.colDeductee15,
-		this.colDeductee16,
-		this.colDeductee17,
-		this.colDeductee18,
-		this.colDeductee19,
-		this.colDeductee20,
-		this.colDeductee21,
-		this.colDeductee22,
-		this.colDeductee23,
-		this.colDeductee24,
-		this.colDeductee25,
-		this.colDeductee26,
-		this.colDeductee27,
-		this.colDeductee28,
-		this.colDeductee29,
-		this.colDeductee30,
-		this.colDeductee31,
-		this.colDeductee32,
-		this.colDeductee33,
-		this.colDeductee34,
-		this.colDeductee35,
-		this.colDeductee36,
-		this.colDeductee37,
-		this.colDeductee38,
-		this.colDeductee39,
-		this.colDeductee40,
-		this.colDeductee41,
-		this.colDeductee42,
-		this.colDeductee43,
-		this.colDeductee44,
-		this.colDeductee45,
-		this.colDeductee46,
-		this.colDeductee47,
-		this.colDeductee48,
-		this.colDeductee49,
-		this.colDeductee50,
-		this.colDeductee51
+		this.columnHeader49,
+		this.columnHeader50,
+		this.columnHeader51,
+		this.columnHeader52,
+		this.columnHeader53,
+		this.columnHeader54,
+		this.columnHeader55,
+		this.columnHeader56,
+		this.columnHeader57,
+		this.columnHeader58,
+		this.columnHeader59,
+		this.columnHeader60,
+		this.columnHeader61,
+		this.columnHeader62,
+		this.columnHeader63,
+		this.columnHeader64,
+		this.columnHeader65,
+		this.columnHeader66,
+		this.columnHeader67,
+		this.columnHeader68,
+		this.columnHeader69,
+		this.columnHeader70,
+		this.columnHeader71,
+		this.columnHeader72,
+		this.columnHeader73,
+		this.columnHeader74,
+		this.columnHeader75,
+		this.columnHeader76,
+		this.columnHeader77,
+		this.columnHeader78,
+		this.columnHeader79,
+		this.columnHeader80,
+		this.columnHeader81,
+		this.columnHeader82,
+		this.columnHeader83,
+		this.columnHeader84,
+		this.columnHeader85,
+		this.columnHeader86,
+		this.columnHeader87,
+		this.columnHeader88,
+		this.columnHeader89,
+		this.columnHeader90,
+		this.columnHeader91,
+		this.columnHeader92,
+		this.columnHeader93,
+		this.columnHeader94,
+		this.columnHeader95,
+		this.columnHeader96,
+		this.columnHeader97,
+		this.columnHeader98,
+		this.columnHeader99,
+		this.columnHeader100
 	});
 			this.lvDeducteeDetail.FullRowSelect = true;
 			this.lvDeducteeDetail.GridLines = true;
 			this.lvDeducteeDetail.HideSelection = false;
 			this.lvDeducteeDetail.Location = new System.Drawing.Point(3, 3);
-			this.lvDeducteeDetail.Name = StringTable.Get(82646);
+			this.lvDeducteeDetail.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(82646);
 			this.lvDeducteeDetail.Size = new System.Drawing.Size(980, 484);
 			this.lvDeducteeDetail.TabIndex = 2;
 			this.lvDeducteeDetail.UseCompatibleStateImageBehavior = false;
 			this.lvDeducteeDetail.View = System.Windows.Forms.View.Details;
-			this.lvDeducteeDetail.Click += new System.EventHandler(this.lvDeducteeDetail_Click);
-			this.lvDeducteeDetail.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lvDeducteeDetail_MouseClick);
-			this.lvDeducteeDetail.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvDeducteeDetail_MouseDown);
+			this.lvDeducteeDetail.Click += new System.EventHandler(this.IgnoreEvent);
+			this.lvDeducteeDetail.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lvDeducteeDetail_MouseUp);
+			this.lvDeducteeDetail.MouseDown += new System.Windows.Forms.MouseEventHandler(this.IgnoreEvent);
 			// 
-			//colDeductee0
+			//columnHeader49
 			// 
-			this.colDeductee0.Text = StringTable.Get(76826);
-			this.colDeductee0.Width = 57;
+			this.columnHeader49.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(76826);
+			this.columnHeader49.Width = 57;
 			// 
-			//colDeductee1
+			//columnHeader50
 			// 
-			this.colDeductee1.Text = StringTable.Get(92746);
-			this.colDeductee1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colDeductee1.Width = 92;
+			this.columnHeader50.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(92746);
+			this.columnHeader50.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader50.Width = 92;
 			// 
-			//colDeductee2
+			//columnHeader51
 			// 
-			this.colDeductee2.Text = StringTable.Get(95637);
-			this.colDeductee2.Width = 100;
+			this.columnHeader51.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(95637);
+			this.columnHeader51.Width = 100;
 			// 
-			//colDeductee3
+			//columnHeader52
 			// 
-			this.colDeductee3.Text = StringTable.Get(92834);
-			this.colDeductee3.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colDeductee3.Width = 80;
+			this.columnHeader52.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(92834);
+			this.columnHeader52.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader52.Width = 80;
 			// 
-			//colDeductee4
+			//columnHeader53
 			// 
-			this.colDeductee4.Text = StringTable.Get(95656);
-			this.colDeductee4.Width = 178;
+			this.columnHeader53.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(95656);
+			this.columnHeader53.Width = 178;
 			// 
-			//colDeductee5
+			//columnHeader54
 			// 
-			this.colDeductee5.Text = StringTable.Get(95701);
-			this.colDeductee5.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colDeductee5.Width = 122;
+			this.columnHeader54.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(95701);
+			this.columnHeader54.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader54.Width = 122;
 			// 
-			//colDeductee6
+			//columnHeader55
 			// 
-			this.colDeductee6.Text = StringTable.Get(95778);
-			this.colDeductee6.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colDeductee6.Width = 77;
+			this.columnHeader55.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(95778);
+			this.columnHeader55.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader55.Width = 77;
 			// 
-			//colDeductee7
+			//columnHeader56
 			// 
-			this.colDeductee7.Text = StringTable.Get(95863);
-			this.colDeductee7.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colDeductee7.Width = 93;
+			this.columnHeader56.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(95863);
+			this.columnHeader56.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader56.Width = 93;
 			// 
-			//colDeductee8
+			//columnHeader57
 			// 
-			this.colDeductee8.Text = StringTable.Get(95912);
-			this.colDeductee8.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colDeductee8.Width = 71;
+			this.columnHeader57.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(95912);
+			this.columnHeader57.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader57.Width = 71;
 			// 
-			//colDeductee9
+			//columnHeader58
 			// 
-			this.colDeductee9.Text = StringTable.Get(93103);
-			this.colDeductee9.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colDeductee9.Width = 90;
+			this.columnHeader58.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(93103);
+			this.columnHeader58.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader58.Width = 90;
 			// 
-			//colDeductee10
+			//columnHeader59
 			// 
-			this.colDeductee10.Text = StringTable.Get(95977);
-			this.colDeductee10.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colDeductee10.Width = 66;
+			this.columnHeader59.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(95977);
+			this.columnHeader59.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader59.Width = 66;
 			// 
-			//colDeductee11
+			//columnHeader60
 			// 
-			this.colDeductee11.Text = StringTable.Get(95996);
-			this.colDeductee11.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colDeductee11.Width = 70;
+			this.columnHeader60.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(95996);
+			this.columnHeader60.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader60.Width = 70;
 			// 
-			//colDeductee12
+			//columnHeader61
 			// 
-			this.colDeductee12.Text = StringTable.Get(96027);
-			this.colDeductee12.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colDeductee12.Width = 80;
+			this.columnHeader61.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(96027);
+			this.columnHeader61.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader61.Width = 80;
 			// 
-			//colDeductee13
+			//columnHeader62
 			// 
-			this.colDeductee13.Text = StringTable.Get(96068);
-			this.colDeductee13.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colDeductee13.Width = 160;
+			this.columnHeader62.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(96068);
+			this.columnHeader62.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader62.Width = 160;
 			// 
-			//colDeductee14
+			//columnHeader63
 			// 
-			this.colDeductee14.Text = StringTable.Get(96177);
-			this.colDeductee14.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colDeductee14.Width = 140;
+			this.columnHeader63.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(96177);
+			this.columnHeader63.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader63.Width = 140;
 			// 
-			//colDeductee15
+			//columnHeader64
 			// 
-			this.colDeductee15.Text = StringTable.Get(96242);
-			this.colDeductee15.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colDeductee15.Width = 125;
+			this.columnHeader64.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(96242);
+			this.columnHeader64.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader64.Width = 125;
 			// 
-			//colDeductee16
+			//columnHeader65
 			// 
-			this.colDeductee16.Text = StringTable.Get(96305);
-			this.colDeductee16.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colDeductee16.Width = 135;
+			this.columnHeader65.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(96305);
+			this.columnHeader65.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader65.Width = 135;
 			// 
-			//colDeductee17
+			//columnHeader66
 			// 
-			this.colDeductee17.Text = StringTable.Get(96366);
-			this.colDeductee17.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colDeductee17.Width = 150;
+			this.columnHeader66.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(96366);
+			this.columnHeader66.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader66.Width = 150;
 			// 
-			//colDeductee18
+			//columnHeader67
 			// 
-			this.colDeductee18.Text = StringTable.Get(93409);
-			this.colDeductee18.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colDeductee18.Width = 150;
+			this.columnHeader67.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(93409);
+			this.columnHeader67.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader67.Width = 150;
 			// 
-			//colDeductee19
+			//columnHeader68
 			// 
-			this.colDeductee19.Text = StringTable.Get(96445);
-			this.colDeductee19.Width = 220;
+			this.columnHeader68.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(96445);
+			this.columnHeader68.Width = 220;
 			// 
-			//colDeductee20
+			//columnHeader69
 			// 
-			this.colDeductee20.Text = StringTable.Get(68211);
-			this.colDeductee20.Width = 90;
+			this.columnHeader69.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(68211);
+			this.columnHeader69.Width = 90;
 			// 
-			//colDeductee21
+			//columnHeader70
 			// 
-			this.colDeductee21.Text = StringTable.Get(68248);
-			this.colDeductee21.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colDeductee21.Width = 73;
+			this.columnHeader70.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(68248);
+			this.columnHeader70.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader70.Width = 73;
 			// 
-			//colDeductee22
+			//columnHeader71
 			// 
-			this.colDeductee22.Text = StringTable.Get(68267);
-			this.colDeductee22.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colDeductee22.Width = 50;
+			this.columnHeader71.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(68267);
+			this.columnHeader71.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader71.Width = 50;
 			// 
-			//colDeductee23
+			//columnHeader72
 			// 
-			this.colDeductee23.Text = StringTable.Get(68278);
-			this.colDeductee23.Width = 123;
+			this.columnHeader72.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(68278);
+			this.columnHeader72.Width = 123;
 			// 
-			//colDeductee24
+			//columnHeader73
 			// 
-			this.colDeductee24.Text = StringTable.Get(68319);
-			this.colDeductee24.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colDeductee24.Width = 100;
+			this.columnHeader73.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(68319);
+			this.columnHeader73.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader73.Width = 100;
 			// 
-			//colDeductee25
+			//columnHeader74
 			// 
-			this.colDeductee25.Text = StringTable.Get(68366);
-			this.colDeductee25.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colDeductee25.Width = 100;
+			this.columnHeader74.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(68366);
+			this.columnHeader74.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader74.Width = 100;
 			// 
-			//colDeductee26
+			//columnHeader75
 			// 
-			this.colDeductee26.Text = StringTable.Get(68474);
-			this.colDeductee26.Width = 90;
+			this.columnHeader75.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(68474);
+			this.columnHeader75.Width = 90;
 			// 
-			//colDeductee27
+			//columnHeader76
 			// 
-			this.colDeductee27.Text = StringTable.Get(97869);
-			this.colDeductee27.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.colDeductee27.Width = 130;
+			this.columnHeader76.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(97869);
+			this.columnHeader76.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.columnHeader76.Width = 130;
 			// 
-			//colDeductee28
+			//columnHeader77
 			// 
-			this.colDeductee28.Text = StringTable.Get(98222);
-			this.colDeductee28.Width = 121;
+			this.columnHeader77.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(98222);
+			this.columnHeader77.Width = 121;
 			// 
-			//colDeductee29
+			//columnHeader78
 			// 
-			this.colDeductee29.Text = StringTable.Get(98263);
-			this.colDeductee29.Width = 150;
+			this.columnHeader78.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(98263);
+			this.columnHeader78.Width = 150;
 			// 
-			//colDeductee30
+			//columnHeader79
 			// 
-			this.colDeductee30.Text = StringTable.Get(98022);
-			this.colDeductee30.Width = 70;
+			this.columnHeader79.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(98022);
+			this.columnHeader79.Width = 70;
 			// 
-			//colDeductee31
+			//columnHeader80
 			// 
-			this.colDeductee31.Text = StringTable.Get(98322);
-			this.colDeductee31.Width = 120;
+			this.columnHeader80.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(98322);
+			this.columnHeader80.Width = 120;
 			// 
-			//colDeductee32
+			//columnHeader81
 			// 
-			this.colDeductee32.Text = StringTable.Get(98361);
-			this.colDeductee32.Width = 80;
+			this.columnHeader81.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(98361);
+			this.columnHeader81.Width = 80;
 			// 
-			//colDeductee33
+			//columnHeader82
 			// 
-			this.colDeductee33.Text = StringTable.Get(98378);
-			this.colDeductee33.Width = 80;
+			this.columnHeader82.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(98378);
+			this.columnHeader82.Width = 80;
 			// 
-			//colDeductee34
+			//columnHeader83
 			// 
-			this.colDeductee34.Text = StringTable.Get(98399);
-			this.colDeductee34.Width = 130;
+			this.columnHeader83.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(98399);
+			this.columnHeader83.Width = 130;
 			// 
-			//colDeductee35
+			//columnHeader84
 			// 
-			this.colDeductee35.Text = StringTable.Get(98444);
-			this.colDeductee35.Width = 0;
+			this.columnHeader84.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(98444);
+			this.columnHeader84.Width = 0;
 			// 
-			//colDeductee36
+			//columnHeader85
 			// 
-			this.colDeductee36.Text = StringTable.Get(98459);
-			this.colDeductee36.Width = 0;
+			this.columnHeader85.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(98459);
+			this.columnHeader85.Width = 0;
 			// 
-			//colDeductee37
+			//columnHeader86
 			// 
-			this.colDeductee37.Text = StringTable.Get(98476);
-			this.colDeductee37.Width = 162;
+			this.columnHeader86.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(98476);
+			this.columnHeader86.Width = 162;
 			// 
-			//colDeductee38
+			//columnHeader87
 			// 
-			this.colDeductee38.Text = StringTable.Get(96577);
-			this.colDeductee38.Width = 0;
+			this.columnHeader87.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(96577);
+			this.columnHeader87.Width = 0;
 			// 
-			//colDeductee39
+			//columnHeader88
 			// 
-			this.colDeductee39.Text = StringTable.Get(96590);
-			this.colDeductee39.Width = 0;
+			this.columnHeader88.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(96590);
+			this.columnHeader88.Width = 0;
 			// 
-			//colDeductee40
+			//columnHeader89
 			// 
-			this.colDeductee40.Text = StringTable.Get(96603);
-			this.colDeductee40.Width = 0;
+			this.columnHeader89.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(96603);
+			this.columnHeader89.Width = 0;
 			// 
-			//colDeductee41
+			//columnHeader90
 			// 
-			this.colDeductee41.Text = StringTable.Get(96616);
-			this.colDeductee41.Width = 0;
+			this.columnHeader90.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(96616);
+			this.columnHeader90.Width = 0;
 			// 
-			//colDeductee42
+			//columnHeader91
 			// 
-			this.colDeductee42.Text = StringTable.Get(96629);
-			this.colDeductee42.Width = 0;
+			this.columnHeader91.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(96629);
+			this.columnHeader91.Width = 0;
 			// 
-			//colDeductee43
+			//columnHeader92
 			// 
-			this.colDeductee43.Text = StringTable.Get(96642);
-			this.colDeductee43.Width = 0;
+			this.columnHeader92.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(96642);
+			this.columnHeader92.Width = 0;
 			// 
-			//colDeductee44
+			//columnHeader93
 			// 
-			this.colDeductee44.Text = StringTable.Get(96655);
-			this.colDeductee44.Width = 0;
+			this.columnHeader93.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(96655);
+			this.columnHeader93.Width = 0;
 			// 
-			//colDeductee45
+			//columnHeader94
 			// 
-			this.colDeductee45.Text = StringTable.Get(96672);
-			this.colDeductee45.Width = 0;
+			this.columnHeader94.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(96672);
+			this.columnHeader94.Width = 0;
 			// 
-			//colDeductee46
+			//columnHeader95
 			// 
-			this.colDeductee46.Text = StringTable.Get(98535);
-			this.colDeductee46.Width = 0;
+			this.columnHeader95.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(98535);
+			this.columnHeader95.Width = 0;
 			// 
-			//colDeductee47
+			//columnHeader96
 			// 
-			this.colDeductee47.Text = StringTable.Get(68636);
-			this.colDeductee47.Width = 0;
+			this.columnHeader96.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(68636);
+			this.columnHeader96.Width = 0;
 			// 
-			//colDeductee48
+			//columnHeader97
 			// 
-			this.colDeductee48.Width = 0;
+			this.columnHeader97.Width = 0;
 			// 
-			//colDeductee49
+			//columnHeader98
 			// 
-			this.colDeductee49.Text = StringTable.Get(96826);
-			this.colDeductee49.Width = 130;
+			this.columnHeader98.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(96826);
+			this.columnHeader98.Width = 130;
 			// 
-			//colDeductee50
+			//columnHeader99
 			// 
-			this.colDeductee50.Text = StringTable.Get(96891);
-			this.colDeductee50.Width = 180;
+			this.columnHeader99.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(96891);
+			this.columnHeader99.Width = 180;
 			// 
-			//colDeductee51
+			//columnHeader100
 			// 
-			this.colDeductee51.Text = StringTable.Get(96976);
-			this.colDeductee51.Width = 130;
+			this.columnHeader100.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(96976);
+			this.columnHeader100.Width = 130;
 			// 
-			//imgTabs
+			//ImageList1
 			// 
-			this.imgTabs.ImageStream = (System.Windows.Forms.ImageListStreamer)resources.GetObject(StringTable.Get(49815));
-			this.imgTabs.TransparentColor = System.Drawing.Color.Transparent;
-			this.imgTabs.Images.SetKeyName(0, StringTable.Get(49860));
-			this.imgTabs.Images.SetKeyName(1, StringTable.Get(49875));
-			this.imgTabs.Images.SetKeyName(2, StringTable.Get(49904));
-			this.imgTabs.Images.SetKeyName(3, StringTable.Get(49931));
-			this.imgTabs.Images.SetKeyName(4, StringTable.Get(49952));
-			this.imgTabs.Images.SetKeyName(5, StringTable.Get(49975));
-			this.imgTabs.Images.SetKeyName(6, StringTable.Get(50000));
-			this.imgTabs.Images.SetKeyName(7, StringTable.Get(50021));
-			this.imgTabs.Images.SetKeyName(8, StringTable.Get(50048));
-			this.imgTabs.Images.SetKeyName(9, StringTable.Get(50065));
-			this.imgTabs.Images.SetKeyName(10, StringTable.Get(50092));
-			this.imgTabs.Images.SetKeyName(11, StringTable.Get(50109));
-			this.imgTabs.Images.SetKeyName(12, StringTable.Get(50142));
-			this.imgTabs.Images.SetKeyName(13, StringTable.Get(50159));
-			this.imgTabs.Images.SetKeyName(14, StringTable.Get(50180));
-			this.imgTabs.Images.SetKeyName(15, StringTable.Get(50203));
-			this.imgTabs.Images.SetKeyName(16, StringTable.Get(50226));
-			this.imgTabs.Images.SetKeyName(17, StringTable.Get(50243));
-			this.imgTabs.Images.SetKeyName(18, StringTable.Get(50270));
-			this.imgTabs.Images.SetKeyName(19, StringTable.Get(50289));
-			this.imgTabs.Images.SetKeyName(20, StringTable.Get(50308));
-			this.imgTabs.Images.SetKeyName(21, StringTable.Get(50329));
-			this.imgTabs.Images.SetKeyName(22, StringTable.Get(50352));
-			this.imgTabs.Images.SetKeyName(23, StringTable.Get(50383));
-			this.imgTabs.Images.SetKeyName(24, StringTable.Get(50400));
+			this.ImageList1.ImageStream = (System.Windows.Forms.ImageListStreamer)resources.GetObject(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49815));
+			this.ImageList1.TransparentColor = System.Drawing.Color.Transparent;
+			this.ImageList1.Images.SetKeyName(0, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49860));
+			this.ImageList1.Images.SetKeyName(1, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49875));
+			this.ImageList1.Images.SetKeyName(2, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49904));
+			this.ImageList1.Images.SetKeyName(3, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49931));
+			this.ImageList1.Images.SetKeyName(4, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49952));
+			this.ImageList1.Images.SetKeyName(5, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49975));
+			this.ImageList1.Images.SetKeyName(6, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50000));
+			this.ImageList1.Images.SetKeyName(7, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50021));
+			this.ImageList1.Images.SetKeyName(8, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50048));
+			this.ImageList1.Images.SetKeyName(9, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50065));
+			this.ImageList1.Images.SetKeyName(10, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50092));
+			this.ImageList1.Images.SetKeyName(11, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50109));
+			this.ImageList1.Images.SetKeyName(12, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50142));
+			this.ImageList1.Images.SetKeyName(13, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50159));
+			this.ImageList1.Images.SetKeyName(14, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50180));
+			this.ImageList1.Images.SetKeyName(15, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50203));
+			this.ImageList1.Images.SetKeyName(16, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50226));
+			this.ImageList1.Images.SetKeyName(17, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50243));
+			this.ImageList1.Images.SetKeyName(18, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50270));
+			this.ImageList1.Images.SetKeyName(19, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50289));
+			this.ImageList1.Images.SetKeyName(20, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50308));
+			this.ImageList1.Images.SetKeyName(21, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50329));
+			this.ImageList1.Images.SetKeyName(22, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50352));
+			this.ImageList1.Images.SetKeyName(23, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50383));
+			this.ImageList1.Images.SetKeyName(24, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50400));
 			// 
-			//contextMenu1
+			//ContextMenuStrip1
 			// 
-			this.contextMenu1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-		this.mnuMenu1Item1,
-		this.mnuMenu1Item2,
-		this.mnuMenu1Item3,
-		this.mnuMenu1Item4
+			this.ContextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+		this.ShowACSummary26,
+		this.Edit,
+		this.Delete,
+		this.toolStripMenuItem1
 	});
-			this.contextMenu1.Name = StringTable.Get(79000);
-			this.contextMenu1.Size = new System.Drawing.Size(227, 92);
-			this.contextMenu1.Text = StringTable.Get(39848);
+			this.ContextMenuStrip1.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(79000);
+			this.ContextMenuStrip1.Size = new System.Drawing.Size(227, 92);
+			this.ContextMenuStrip1.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(39848);
 			// 
-			//mnuMenu1Item1
+			//ShowACSummary26
 			// 
-			this.mnuMenu1Item1.Image = (System.Drawing.Image)resources.GetObject(StringTable.Get(79033));
-			this.mnuMenu1Item1.Name = StringTable.Get(79086);
-			this.mnuMenu1Item1.ShortcutKeyDisplayString = StringTable.Get(77877);
-			this.mnuMenu1Item1.Size = new System.Drawing.Size(226, 22);
-			this.mnuMenu1Item1.Text = StringTable.Get(66976);
-			this.mnuMenu1Item1.Click += new System.EventHandler(this.mnuMenu1Item1_Click);
+			this.ShowACSummary26.Image = (System.Drawing.Image)resources.GetObject(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(79033));
+			this.ShowACSummary26.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(79086);
+			this.ShowACSummary26.ShortcutKeyDisplayString = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(77877);
+			this.ShowACSummary26.Size = new System.Drawing.Size(226, 22);
+			this.ShowACSummary26.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(66976);
+			this.ShowACSummary26.Click += new System.EventHandler(this.ShowACSummary26_Click_1);
 			// 
-			//mnuMenu1Item2
+			//Edit
 			// 
-			this.mnuMenu1Item2.Image = (System.Drawing.Image)resources.GetObject(StringTable.Get(79127));
-			this.mnuMenu1Item2.Name = StringTable.Get(79182);
-			this.mnuMenu1Item2.ShortcutKeyDisplayString = StringTable.Get(77990);
-			this.mnuMenu1Item2.Size = new System.Drawing.Size(226, 22);
-			this.mnuMenu1Item2.Text = StringTable.Get(49760);
-			this.mnuMenu1Item2.Click += new System.EventHandler(this.mnuMenu1Item2_Click);
+			this.Edit.Image = (System.Drawing.Image)resources.GetObject(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(79127));
+			this.Edit.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(79182);
+			this.Edit.ShortcutKeyDisplayString = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(77990);
+			this.Edit.Size = new System.Drawing.Size(226, 22);
+			this.Edit.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49760);
+			this.Edit.Click += new System.EventHandler(this.Edit_Click);
 			// 
-			//mnuMenu1Item3
+			//Delete
 			// 
-			this.mnuMenu1Item3.Image = (System.Drawing.Image)resources.GetObject(StringTable.Get(79225));
-			this.mnuMenu1Item3.Name = StringTable.Get(79280);
-			this.mnuMenu1Item3.ShortcutKeyDisplayString = StringTable.Get(78631);
-			this.mnuMenu1Item3.Size = new System.Drawing.Size(226, 22);
-			this.mnuMenu1Item3.Text = StringTable.Get(78642);
-			this.mnuMenu1Item3.Click += new System.EventHandler(this.mnuMenu1Item3_Click);
+			this.Delete.Image = (System.Drawing.Image)resources.GetObject(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(79225));
+			this.Delete.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(79280);
+			this.Delete.ShortcutKeyDisplayString = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78631);
+			this.Delete.Size = new System.Drawing.Size(226, 22);
+			this.Delete.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78642);
+			this.Delete.Click += new System.EventHandler(this.Delete_Click);
 			// 
-			//mnuMenu1Item4
+			//toolStripMenuItem1
 			// 
-			this.mnuMenu1Item4.Image = (System.Drawing.Image)resources.GetObject(StringTable.Get(79323));
-			this.mnuMenu1Item4.Name = StringTable.Get(79382);
-			this.mnuMenu1Item4.ShortcutKeyDisplayString = StringTable.Get(78111);
-			this.mnuMenu1Item4.Size = new System.Drawing.Size(226, 22);
-			this.mnuMenu1Item4.Text = StringTable.Get(79429);
-			this.mnuMenu1Item4.Click += new System.EventHandler(this.mnuMenu1Item4_Click);
+			this.toolStripMenuItem1.Image = (System.Drawing.Image)resources.GetObject(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(79323));
+			this.toolStripMenuItem1.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(79382);
+			this.toolStripMenuItem1.ShortcutKeyDisplayString = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78111);
+			this.toolStripMenuItem1.Size = new System.Drawing.Size(226, 22);
+			this.toolStripMenuItem1.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(79429);
+			this.toolStripMenuItem1.Click += new System.EventHandler(this.btnRemoveChallan_Click);
 			// 
-			//contextMenu2
+			//ContextMenuStrip2
 			// 
-			this.contextMenu2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-		this.mnuMenu2Item1,
-		this.mnuMenu2Item2,
-		this.mnuMenu2Item3,
-		this.mnuMenu2Item4,
-		this.mnuMenu2Item5,
-		this.mnuMenu2Item6,
-		this.mnuMenu2Item7,
-		this.mnuMenu2Duplicate
+			this.ContextMenuStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+		this.ToggleShow,
+		this.EditAo,
+		this.ShoqACSummary,
+		this.PAN_Details,
+		this.toolStripMenuItem2,
+		this.toolStripMenuItem3,
+		this.ShowUnUtilisedChallan,
+		this.Move
 	});
-			this.contextMenu2.Name = StringTable.Get(77744);
-			this.contextMenu2.Size = new System.Drawing.Size(293, 180);
+			this.ContextMenuStrip2.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(77744);
+			this.ContextMenuStrip2.Size = new System.Drawing.Size(293, 180);
 			// 
-			//mnuMenu2Item1
+			//ToggleShow
 			// 
-			this.mnuMenu2Item1.Image = (System.Drawing.Image)resources.GetObject(StringTable.Get(77779));
-			this.mnuMenu2Item1.Name = StringTable.Get(77834);
-			this.mnuMenu2Item1.ShortcutKeyDisplayString = StringTable.Get(77877);
-			this.mnuMenu2Item1.Size = new System.Drawing.Size(292, 22);
-			this.mnuMenu2Item1.Text = StringTable.Get(66976);
-			this.mnuMenu2Item1.Click += new System.EventHandler(this.mnuMenu2Item1_Click);
+			this.ToggleShow.Image = (System.Drawing.Image)resources.GetObject(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(77779));
+			this.ToggleShow.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(77834);
+			this.ToggleShow.ShortcutKeyDisplayString = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(77877);
+			this.ToggleShow.Size = new System.Drawing.Size(292, 22);
+			this.ToggleShow.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(66976);
+			this.ToggleShow.Click += new System.EventHandler(this.btnAddNewDeductee_Click);
 			// 
-			//mnuMenu2Item2
+			//EditAo
 			// 
-			this.mnuMenu2Item2.Image = (System.Drawing.Image)resources.GetObject(StringTable.Get(77888));
-			this.mnuMenu2Item2.Name = StringTable.Get(77945);
-			this.mnuMenu2Item2.ShortcutKeyDisplayString = StringTable.Get(77990);
-			this.mnuMenu2Item2.Size = new System.Drawing.Size(292, 22);
-			this.mnuMenu2Item2.Text = StringTable.Get(49760);
-			this.mnuMenu2Item2.Click += new System.EventHandler(this.mnuMenu2Item2_Click);
+			this.EditAo.Image = (System.Drawing.Image)resources.GetObject(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(77888));
+			this.EditAo.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(77945);
+			this.EditAo.ShortcutKeyDisplayString = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(77990);
+			this.EditAo.Size = new System.Drawing.Size(292, 22);
+			this.EditAo.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49760);
+			this.EditAo.Click += new System.EventHandler(this.btnEditDeductee_Click);
 			// 
-			//mnuMenu2Item3
+			//ShoqACSummary
 			// 
-			this.mnuMenu2Item3.Image = (System.Drawing.Image)resources.GetObject(StringTable.Get(78001));
-			this.mnuMenu2Item3.Name = StringTable.Get(78062);
-			this.mnuMenu2Item3.ShortcutKeyDisplayString = StringTable.Get(78111);
-			this.mnuMenu2Item3.Size = new System.Drawing.Size(292, 22);
-			this.mnuMenu2Item3.Text = StringTable.Get(78122);
-			this.mnuMenu2Item3.Click += new System.EventHandler(this.mnuMenu2Item3_Click);
+			this.ShoqACSummary.Image = (System.Drawing.Image)resources.GetObject(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78001));
+			this.ShoqACSummary.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78062);
+			this.ShoqACSummary.ShortcutKeyDisplayString = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78111);
+			this.ShoqACSummary.Size = new System.Drawing.Size(292, 22);
+			this.ShoqACSummary.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78122);
+			this.ShoqACSummary.Click += new System.EventHandler(this.btnDeleteDeductee_Click);
 			// 
-			//mnuMenu2Item4
+			//PAN_Details
 			// 
-			this.mnuMenu2Item4.Image = (System.Drawing.Image)resources.GetObject(StringTable.Get(78161));
-			this.mnuMenu2Item4.Name = StringTable.Get(78250);
-			this.mnuMenu2Item4.ShortcutKeyDisplayString = StringTable.Get(78327);
-			this.mnuMenu2Item4.Size = new System.Drawing.Size(292, 22);
-			this.mnuMenu2Item4.Text = StringTable.Get(78338);
-			this.mnuMenu2Item4.Click += new System.EventHandler(this.mnuMenu2Item4_Click);
+			this.PAN_Details.Image = (System.Drawing.Image)resources.GetObject(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78161));
+			this.PAN_Details.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78250);
+			this.PAN_Details.ShortcutKeyDisplayString = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78327);
+			this.PAN_Details.Size = new System.Drawing.Size(292, 22);
+			this.PAN_Details.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78338);
+			this.PAN_Details.Click += new System.EventHandler(this.btnEditPAN_Click);
 			// 
-			//mnuMenu2Item5
+			//toolStripMenuItem2
 			// 
-			this.mnuMenu2Item5.Image = (System.Drawing.Image)resources.GetObject(StringTable.Get(78389));
-			this.mnuMenu2Item5.Name = StringTable.Get(78450);
-			this.mnuMenu2Item5.ShortcutKeyDisplayString = StringTable.Get(78499);
-			this.mnuMenu2Item5.Size = new System.Drawing.Size(292, 22);
-			this.mnuMenu2Item5.Text = StringTable.Get(78510);
-			this.mnuMenu2Item5.Click += new System.EventHandler(this.mnuMenu2Item5_Click);
+			this.toolStripMenuItem2.Image = (System.Drawing.Image)resources.GetObject(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78389));
+			this.toolStripMenuItem2.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78450);
+			this.toolStripMenuItem2.ShortcutKeyDisplayString = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78499);
+			this.toolStripMenuItem2.Size = new System.Drawing.Size(292, 22);
+			this.toolStripMenuItem2.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78510);
+			this.toolStripMenuItem2.Click += new System.EventHandler(this.btnRevertChange_Click);
 			// 
-			//mnuMenu2Item6
+			//toolStripMenuItem3
 			// 
-			this.mnuMenu2Item6.Image = (System.Drawing.Image)resources.GetObject(StringTable.Get(78529));
-			this.mnuMenu2Item6.Name = StringTable.Get(78586);
-			this.mnuMenu2Item6.ShortcutKeyDisplayString = StringTable.Get(78631);
-			this.mnuMenu2Item6.Size = new System.Drawing.Size(292, 22);
-			this.mnuMenu2Item6.Text = StringTable.Get(78642);
-			this.mnuMenu2Item6.Click += new System.EventHandler(this.mnuMenu2Item6_Click);
+			this.toolStripMenuItem3.Image = (System.Drawing.Image)resources.GetObject(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78529));
+			this.toolStripMenuItem3.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78586);
+			this.toolStripMenuItem3.ShortcutKeyDisplayString = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78631);
+			this.toolStripMenuItem3.Size = new System.Drawing.Size(292, 22);
+			this.toolStripMenuItem3.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78642);
+			this.toolStripMenuItem3.Click += new System.EventHandler(this.btnSingleUndoPAN_Click);
 			// 
-			//mnuMenu2Item7
+			//ShowUnUtilisedChallan
 			// 
-			this.mnuMenu2Item7.Image = (System.Drawing.Image)resources.GetObject(StringTable.Get(98554));
-			this.mnuMenu2Item7.Name = StringTable.Get(98635);
-			this.mnuMenu2Item7.ShortcutKeyDisplayString = StringTable.Get(78809);
-			this.mnuMenu2Item7.Size = new System.Drawing.Size(292, 22);
-			this.mnuMenu2Item7.Text = StringTable.Get(78820);
-			this.mnuMenu2Item7.Click += new System.EventHandler(this.mnuMenu2Item7_Click);
+			this.ShowUnUtilisedChallan.Image = (System.Drawing.Image)resources.GetObject(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(98554));
+			this.ShowUnUtilisedChallan.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(98635);
+			this.ShowUnUtilisedChallan.ShortcutKeyDisplayString = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78809);
+			this.ShowUnUtilisedChallan.Size = new System.Drawing.Size(292, 22);
+			this.ShowUnUtilisedChallan.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78820);
+			this.ShowUnUtilisedChallan.Click += new System.EventHandler(this.btnMultipleUndoPAN_Click);
 			// 
-			//mnuMenu2Duplicate
+			//Move
 			// 
-			this.mnuMenu2Duplicate.Image = (System.Drawing.Image)Properties.Resources.duplicate;
-			this.mnuMenu2Duplicate.Name = StringTable.Get(78865);
-			this.mnuMenu2Duplicate.ShortcutKeyDisplayString = StringTable.Get(78924);
-			this.mnuMenu2Duplicate.Size = new System.Drawing.Size(292, 22);
-			this.mnuMenu2Duplicate.Text = StringTable.Get(78935);
-			this.mnuMenu2Duplicate.Click += new System.EventHandler(this.mnuMenu2Duplicate_Click);
+			this.Move.Image = new System.Drawing.Bitmap(16, 16); // blank placeholder: the "duplicate" image is not in the tree
+			this.Move.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78865);
+			this.Move.ShortcutKeyDisplayString = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78924);
+			this.Move.Size = new System.Drawing.Size(292, 22);
+			this.Move.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(78935);
+			this.Move.Click += new System.EventHandler(this.Deduct_Click);
 
 			// 
-			//lblLegendPink
+			//lblSection80CSummary
 			// 
-			this.lblLegendPink.AutoSize = true;
-			this.lblLegendPink.Font = new System.Drawing.Font(StringTable.Get(49043), 11f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
-			this.lblLegendPink.Location = new System.Drawing.Point(387, 609);
-			this.lblLegendPink.Name = StringTable.Get(89039);
-			this.lblLegendPink.Size = new System.Drawing.Size(93, 18);
-			this.lblLegendPink.TabIndex = 329;
-			this.lblLegendPink.Text = StringTable.Get(89054);
+			this.lblSection80CSummary.AutoSize = true;
+			this.lblSection80CSummary.Font = new System.Drawing.Font(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49043), 11f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+			this.lblSection80CSummary.Location = new System.Drawing.Point(387, 609);
+			this.lblSection80CSummary.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89039);
+			this.lblSection80CSummary.Size = new System.Drawing.Size(93, 18);
+			this.lblSection80CSummary.TabIndex = 329;
+			this.lblSection80CSummary.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89054);
 			// 
-			//btnLegendPink
+			//btn270A
 			// 
-			this.btnLegendPink.BackColor = System.Drawing.Color.FromArgb((System.Byte)255, (System.Byte)192, (System.Byte)192);
-			this.btnLegendPink.Location = new System.Drawing.Point(366, 607);
-			this.btnLegendPink.Name = StringTable.Get(89081);
-			this.btnLegendPink.Size = new System.Drawing.Size(20, 20);
-			this.btnLegendPink.TabIndex = 328;
-			this.btnLegendPink.UseVisualStyleBackColor = false;
+			this.btn270A.BackColor = System.Drawing.Color.FromArgb((System.Byte)255, (System.Byte)192, (System.Byte)192);
+			this.btn270A.Location = new System.Drawing.Point(366, 607);
+			this.btn270A.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89081);
+			this.btn270A.Size = new System.Drawing.Size(20, 20);
+			this.btn270A.TabIndex = 328;
+			this.btn270A.UseVisualStyleBackColor = false;
 			// 
-			//lblLegendYellow
+			//label3
 			// 
-			this.lblLegendYellow.AutoSize = true;
-			this.lblLegendYellow.Font = new System.Drawing.Font(StringTable.Get(49043), 11f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
-			this.lblLegendYellow.Location = new System.Drawing.Point(115, 607);
-			this.lblLegendYellow.Name = StringTable.Get(89096);
-			this.lblLegendYellow.Size = new System.Drawing.Size(48, 18);
-			this.lblLegendYellow.TabIndex = 327;
-			this.lblLegendYellow.Text = StringTable.Get(89115);
+			this.label3.AutoSize = true;
+			this.label3.Font = new System.Drawing.Font(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49043), 11f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+			this.label3.Location = new System.Drawing.Point(115, 607);
+			this.label3.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89096);
+			this.label3.Size = new System.Drawing.Size(48, 18);
+			this.label3.TabIndex = 327;
+			this.label3.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89115);
 			// 
-			//btnLegendYellow
+			//btnDefaultDate
 			// 
-			this.btnLegendYellow.BackColor = System.Drawing.Color.Yellow;
-			this.btnLegendYellow.Location = new System.Drawing.Point(94, 605);
-			this.btnLegendYellow.Name = StringTable.Get(89128);
-			this.btnLegendYellow.Size = new System.Drawing.Size(20, 20);
-			this.btnLegendYellow.TabIndex = 326;
-			this.btnLegendYellow.UseVisualStyleBackColor = false;
+			this.btnDefaultDate.BackColor = System.Drawing.Color.Yellow;
+			this.btnDefaultDate.Location = new System.Drawing.Point(94, 605);
+			this.btnDefaultDate.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89128);
+			this.btnDefaultDate.Size = new System.Drawing.Size(20, 20);
+			this.btnDefaultDate.TabIndex = 326;
+			this.btnDefaultDate.UseVisualStyleBackColor = false;
 			// 
-			//lblLegendOrange
+			//lblSalarySection
 			// 
-			this.lblLegendOrange.AutoSize = true;
-			this.lblLegendOrange.Font = new System.Drawing.Font(StringTable.Get(49043), 11f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
-			this.lblLegendOrange.Location = new System.Drawing.Point(194, 607);
-			this.lblLegendOrange.Name = StringTable.Get(89147);
-			this.lblLegendOrange.Size = new System.Drawing.Size(77, 18);
-			this.lblLegendOrange.TabIndex = 325;
-			this.lblLegendOrange.Text = StringTable.Get(89172);
+			this.lblSalarySection.AutoSize = true;
+			this.lblSalarySection.Font = new System.Drawing.Font(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49043), 11f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+			this.lblSalarySection.Location = new System.Drawing.Point(194, 607);
+			this.lblSalarySection.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89147);
+			this.lblSalarySection.Size = new System.Drawing.Size(77, 18);
+			this.lblSalarySection.TabIndex = 325;
+			this.lblSalarySection.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89172);
 			// 
-			//btnLegendOrange
+			//btnSalary
 			// 
-			this.btnLegendOrange.BackColor = System.Drawing.Color.Orange;
-			this.btnLegendOrange.Location = new System.Drawing.Point(173, 605);
-			this.btnLegendOrange.Name = StringTable.Get(89193);
-			this.btnLegendOrange.Size = new System.Drawing.Size(20, 20);
-			this.btnLegendOrange.TabIndex = 324;
-			this.btnLegendOrange.UseVisualStyleBackColor = false;
+			this.btnSalary.BackColor = System.Drawing.Color.Orange;
+			this.btnSalary.Location = new System.Drawing.Point(173, 605);
+			this.btnSalary.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89193);
+			this.btnSalary.Size = new System.Drawing.Size(20, 20);
+			this.btnSalary.TabIndex = 324;
+			this.btnSalary.UseVisualStyleBackColor = false;
 			// 
-			//lblLegendGreen
+			//label5
 			// 
-			this.lblLegendGreen.AutoSize = true;
-			this.lblLegendGreen.Font = new System.Drawing.Font(StringTable.Get(49043), 11f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
-			this.lblLegendGreen.Location = new System.Drawing.Point(36, 606);
-			this.lblLegendGreen.Name = StringTable.Get(89218);
-			this.lblLegendGreen.Size = new System.Drawing.Size(49, 18);
-			this.lblLegendGreen.TabIndex = 323;
-			this.lblLegendGreen.Text = StringTable.Get(89235);
+			this.label5.AutoSize = true;
+			this.label5.Font = new System.Drawing.Font(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49043), 11f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+			this.label5.Location = new System.Drawing.Point(36, 606);
+			this.label5.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89218);
+			this.label5.Size = new System.Drawing.Size(49, 18);
+			this.label5.TabIndex = 323;
+			this.label5.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89235);
 			// 
-			//btnLegendGreen
+			//btnCount
 			// 
-			this.btnLegendGreen.BackColor = System.Drawing.Color.LightGreen;
-			this.btnLegendGreen.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btnLegendGreen.Location = new System.Drawing.Point(15, 605);
-			this.btnLegendGreen.Name = StringTable.Get(89246);
-			this.btnLegendGreen.Size = new System.Drawing.Size(20, 20);
-			this.btnLegendGreen.TabIndex = 322;
-			this.btnLegendGreen.UseVisualStyleBackColor = false;
+			this.btnCount.BackColor = System.Drawing.Color.LightGreen;
+			this.btnCount.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.btnCount.Location = new System.Drawing.Point(15, 605);
+			this.btnCount.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89246);
+			this.btnCount.Size = new System.Drawing.Size(20, 20);
+			this.btnCount.TabIndex = 322;
+			this.btnCount.UseVisualStyleBackColor = false;
 			// 
-			//lblLegendRed
+			//label9
 			// 
-			this.lblLegendRed.AutoSize = true;
-			this.lblLegendRed.Font = new System.Drawing.Font(StringTable.Get(49043), 11f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
-			this.lblLegendRed.Location = new System.Drawing.Point(299, 609);
-			this.lblLegendRed.Name = StringTable.Get(89263);
-			this.lblLegendRed.Size = new System.Drawing.Size(58, 18);
-			this.lblLegendRed.TabIndex = 321;
-			this.lblLegendRed.Text = StringTable.Get(89284);
+			this.label9.AutoSize = true;
+			this.label9.Font = new System.Drawing.Font(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49043), 11f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+			this.label9.Location = new System.Drawing.Point(299, 609);
+			this.label9.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89263);
+			this.label9.Size = new System.Drawing.Size(58, 18);
+			this.label9.TabIndex = 321;
+			this.label9.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89284);
 			// 
-			//btnLegendRed
+			//btn94d
 			// 
-			this.btnLegendRed.BackColor = System.Drawing.Color.Red;
-			this.btnLegendRed.Location = new System.Drawing.Point(278, 607);
-			this.btnLegendRed.Name = StringTable.Get(89299);
-			this.btnLegendRed.Size = new System.Drawing.Size(20, 20);
-			this.btnLegendRed.TabIndex = 320;
-			this.btnLegendRed.UseVisualStyleBackColor = false;
+			this.btn94d.BackColor = System.Drawing.Color.Red;
+			this.btn94d.Location = new System.Drawing.Point(278, 607);
+			this.btn94d.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89299);
+			this.btn94d.Size = new System.Drawing.Size(20, 20);
+			this.btn94d.TabIndex = 320;
+			this.btn94d.UseVisualStyleBackColor = false;
 			// 
-			//lblLegendBlue
+			//label6
 			// 
-			this.lblLegendBlue.AutoSize = true;
-			this.lblLegendBlue.Font = new System.Drawing.Font(StringTable.Get(49043), 11f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
-			this.lblLegendBlue.Location = new System.Drawing.Point(817, 602);
-			this.lblLegendBlue.Name = StringTable.Get(89423);
-			this.lblLegendBlue.Size = new System.Drawing.Size(119, 18);
-			this.lblLegendBlue.TabIndex = 341;
-			this.lblLegendBlue.Text = StringTable.Get(89448);
+			this.label6.AutoSize = true;
+			this.label6.Font = new System.Drawing.Font(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49043), 11f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+			this.label6.Location = new System.Drawing.Point(817, 602);
+			this.label6.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89423);
+			this.label6.Size = new System.Drawing.Size(119, 18);
+			this.label6.TabIndex = 341;
+			this.label6.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89448);
 			// 
-			//btnLegendBlue
+			//btnall
 			// 
-			this.btnLegendBlue.BackColor = System.Drawing.Color.CornflowerBlue;
-			this.btnLegendBlue.Location = new System.Drawing.Point(791, 603);
-			this.btnLegendBlue.Name = StringTable.Get(89483);
-			this.btnLegendBlue.Size = new System.Drawing.Size(20, 20);
-			this.btnLegendBlue.TabIndex = 340;
-			this.btnLegendBlue.UseVisualStyleBackColor = false;
+			this.btnall.BackColor = System.Drawing.Color.CornflowerBlue;
+			this.btnall.Location = new System.Drawing.Point(791, 603);
+			this.btnall.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89483);
+			this.btnall.Size = new System.Drawing.Size(20, 20);
+			this.btnall.TabIndex = 340;
+			this.btnall.UseVisualStyleBackColor = false;
 			// 
-			//lblLegendDarkOrange
+			//lblTotalUnutilisedAmtSummary
 			// 
-			this.lblLegendDarkOrange.AutoSize = true;
-			this.lblLegendDarkOrange.Font = new System.Drawing.Font(StringTable.Get(49043), 11f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
-			this.lblLegendDarkOrange.Location = new System.Drawing.Point(513, 608);
-			this.lblLegendDarkOrange.Name = StringTable.Get(89361);
-			this.lblLegendDarkOrange.Size = new System.Drawing.Size(127, 18);
-			this.lblLegendDarkOrange.TabIndex = 337;
-			this.lblLegendDarkOrange.Text = StringTable.Get(89388);
+			this.lblTotalUnutilisedAmtSummary.AutoSize = true;
+			this.lblTotalUnutilisedAmtSummary.Font = new System.Drawing.Font(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49043), 11f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+			this.lblTotalUnutilisedAmtSummary.Location = new System.Drawing.Point(513, 608);
+			this.lblTotalUnutilisedAmtSummary.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89361);
+			this.lblTotalUnutilisedAmtSummary.Size = new System.Drawing.Size(127, 18);
+			this.lblTotalUnutilisedAmtSummary.TabIndex = 337;
+			this.lblTotalUnutilisedAmtSummary.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89388);
 			// 
-			//btnLegendDarkOrange
+			//btn80CCC
 			// 
-			this.btnLegendDarkOrange.BackColor = System.Drawing.Color.FromArgb((System.Byte)255, (System.Byte)128, (System.Byte)0);
-			this.btnLegendDarkOrange.Location = new System.Drawing.Point(487, 608);
-			this.btnLegendDarkOrange.Name = StringTable.Get(89320);
-			this.btnLegendDarkOrange.Size = new System.Drawing.Size(20, 20);
-			this.btnLegendDarkOrange.TabIndex = 336;
-			this.btnLegendDarkOrange.UseVisualStyleBackColor = false;
+			this.btn80CCC.BackColor = System.Drawing.Color.FromArgb((System.Byte)255, (System.Byte)128, (System.Byte)0);
+			this.btn80CCC.Location = new System.Drawing.Point(487, 608);
+			this.btn80CCC.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89320);
+			this.btn80CCC.Size = new System.Drawing.Size(20, 20);
+			this.btn80CCC.TabIndex = 336;
+			this.btn80CCC.UseVisualStyleBackColor = false;
 			// 
-			//lblLegendOlive
+			//lblSectionCountSummary
 			// 
-			this.lblLegendOlive.AutoSize = true;
-			this.lblLegendOlive.Font = new System.Drawing.Font(StringTable.Get(49043), 11f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
-			this.lblLegendOlive.Location = new System.Drawing.Point(663, 605);
-			this.lblLegendOlive.Name = StringTable.Get(89508);
-			this.lblLegendOlive.Size = new System.Drawing.Size(120, 18);
-			this.lblLegendOlive.TabIndex = 339;
-			this.lblLegendOlive.Text = StringTable.Get(89533);
+			this.lblSectionCountSummary.AutoSize = true;
+			this.lblSectionCountSummary.Font = new System.Drawing.Font(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49043), 11f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+			this.lblSectionCountSummary.Location = new System.Drawing.Point(663, 605);
+			this.lblSectionCountSummary.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89508);
+			this.lblSectionCountSummary.Size = new System.Drawing.Size(120, 18);
+			this.lblSectionCountSummary.TabIndex = 339;
+			this.lblSectionCountSummary.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89533);
 			// 
-			//btnLegendOlive
+			//btnUnutilisedAmt
 			// 
-			this.btnLegendOlive.BackColor = System.Drawing.Color.FromArgb((System.Byte)192, (System.Byte)192, (System.Byte)0);
-			this.btnLegendOlive.Location = new System.Drawing.Point(640, 605);
-			this.btnLegendOlive.Name = StringTable.Get(89570);
-			this.btnLegendOlive.Size = new System.Drawing.Size(20, 20);
-			this.btnLegendOlive.TabIndex = 338;
-			this.btnLegendOlive.UseVisualStyleBackColor = false;
+			this.btnUnutilisedAmt.BackColor = System.Drawing.Color.FromArgb((System.Byte)192, (System.Byte)192, (System.Byte)0);
+			this.btnUnutilisedAmt.Location = new System.Drawing.Point(640, 605);
+			this.btnUnutilisedAmt.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(89570);
+			this.btnUnutilisedAmt.Size = new System.Drawing.Size(20, 20);
+			this.btnUnutilisedAmt.TabIndex = 338;
+			this.btnUnutilisedAmt.UseVisualStyleBackColor = false;
 			// 
 			//RevisedReturn27
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(1014, 634);
-			this.Controls.Add(this.lblLegendBlue);
-			this.Controls.Add(this.btnLegendBlue);
-			this.Controls.Add(this.lblLegendDarkOrange);
-			this.Controls.Add(this.btnLegendDarkOrange);
-			this.Controls.Add(this.lblLegendOlive);
-			this.Controls.Add(this.btnLegendOlive);
-			this.Controls.Add(this.lblLegendYellow);
-			this.Controls.Add(this.lblLegendPink);
-			this.Controls.Add(this.btnLegendYellow);
-			this.Controls.Add(this.btnLegendPink);
-			this.Controls.Add(this.lblLegendGreen);
-			this.Controls.Add(this.lblLegendOrange);
-			this.Controls.Add(this.btnLegendGreen);
-			this.Controls.Add(this.btnLegendOrange);
+			this.Controls.Add(this.label6);
+			this.Controls.Add(this.btnall);
+			this.Controls.Add(this.lblTotalUnutilisedAmtSummary);
+			this.Controls.Add(this.btn80CCC);
+			this.Controls.Add(this.lblSectionCountSummary);
+			this.Controls.Add(this.btnUnutilisedAmt);
+			this.Controls.Add(this.label3);
+			this.Controls.Add(this.lblSection80CSummary);
+			this.Controls.Add(this.btnDefaultDate);
+			this.Controls.Add(this.btn270A);
+			this.Controls.Add(this.label5);
+			this.Controls.Add(this.lblSalarySection);
+			this.Controls.Add(this.btnCount);
+			this.Controls.Add(this.btnSalary);
 			this.Controls.Add(this.tab27);
-			this.Controls.Add(this.lblLegendRed);
-			this.Controls.Add(this.btnLegendRed);
+			this.Controls.Add(this.label9);
+			this.Controls.Add(this.btn94d);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
 			this.KeyPreview = true;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
-			this.Name = StringTable.Get(97508);
+			this.Name = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(97508);
 			this.ShowIcon = false;
 			this.ShowInTaskbar = false;
 			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
-			this.Text = StringTable.Get(97508);
+			this.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(97508);
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.RevisedReturn27_FormClosing);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmRRpt15024c_FormClosing);
 			this.Load += new System.EventHandler(this.RevisedReturn27_Load);
-			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.RevisedReturn27_KeyDown);
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form27PreDataControl3_KeyDown);
 			this.tab27.ResumeLayout(false);
-			this.tabSummary27.ResumeLayout(false);
-			this.tabSummary27.PerformLayout();
-			this.gbParticulars.ResumeLayout(false);
-			this.gbSummary.ResumeLayout(false);
+			this.tabSummary.ResumeLayout(false);
+			this.tabSummary.PerformLayout();
+			this.gbAssesment2.ResumeLayout(false);
+			this.groupBox1.ResumeLayout(false);
 			this.tabDeductorDetails.ResumeLayout(false);
 			this.tabChallanDetails.ResumeLayout(false);
-			this.gbChallanDetails.ResumeLayout(false);
-			this.gbUnusedChallan.ResumeLayout(false);
+			this.groupBox2.ResumeLayout(false);
+			this.gbAssesment.ResumeLayout(false);
 			this.tabDeducteeDetails.ResumeLayout(false);
-			this.contextMenu1.ResumeLayout(false);
-			this.contextMenu2.ResumeLayout(false);
+			this.ContextMenuStrip1.ResumeLayout(false);
+			this.ContextMenuStrip2.ResumeLayout(false);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 

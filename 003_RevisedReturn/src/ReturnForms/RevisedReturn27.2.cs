@@ -6,11 +6,8 @@ using WebControl;
 using math = System.Math;
 using RevisedReturn.BLL;
 using unvell;
-using AxWMPLib;
 using Ionic.Zip;
-using csExWB;
 using unvell.ReoGrid.DataFormat;
-using Excel = Microsoft.Office.Interop.Excel;
 using MySql.Data.MySqlClient;
 using FormResizer;
 using System.Web;
@@ -26,7 +23,7 @@ namespace RevisedReturn.ReturnForms
             // The challan list is replaced with a new empty list at the start of every call, so
             // calling this twice rebuilds the records from the grid instead of adding to the
             // earlier ones.
-            c0d84518551fa9cbb436d6f27e4a052c5.ObservChalanDetails = new List<taxDeduction>();
+            objClassData.ObservChalanDetails = new List<taxDeduction>();
             string msg;
             for (int j = 0; j < lvChallanDetail.Items.Count; j++)
             {
@@ -40,33 +37,33 @@ namespace RevisedReturn.ReturnForms
                     // non-numeric text. A row with an empty serial number (column 0) or payment
                     // date (column 11) stops the whole loop, and the records added before it stay
                     // in the list.
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.SerialNo = Convert.ToInt32(lvChallanDetail.Items[j].SubItems[0].Text);
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TaxSection = lvChallanDetail.Items[j].SubItems[1].Text;
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.RateAmount = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[2].Text);
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.SurchargeAmount = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[3].Text);
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.CessAmount = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[4].Text);
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.InterestAmt = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[5].Text);
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.OtherAmtthisChallan = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[6].Text);
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.Latefee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[7].Text);
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalTaxAmt = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[8].Text);
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.OthChqno = lvChallanDetail.Items[j].SubItems[9].Text;
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.BranchCode = lvChallanDetail.Items[j].SubItems[10].Text;
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.dateOfPayment = Convert.ToDateTime(lvChallanDetail.Items[j].SubItems[11].Text);
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.BookEntry = lvChallanDetail.Items[j].SubItems[12].Text;
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.BranchChallanNo = lvChallanDetail.Items[j].SubItems[13].Text;
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.VoucherNo = lvChallanDetail.Items[j].SubItems[14].Text;
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.Remarks = lvChallanDetail.Items[j].SubItems[15].Text;
+                    objClassData.ChalanDetails.SerialNo = Convert.ToInt32(lvChallanDetail.Items[j].SubItems[0].Text);
+                    objClassData.ChalanDetails.TaxSection = lvChallanDetail.Items[j].SubItems[1].Text;
+                    objClassData.ChalanDetails.RateAmount = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[2].Text);
+                    objClassData.ChalanDetails.SurchargeAmount = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[3].Text);
+                    objClassData.ChalanDetails.CessAmount = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[4].Text);
+                    objClassData.ChalanDetails.InterestAmt = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[5].Text);
+                    objClassData.ChalanDetails.OtherAmtthisChallan = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[6].Text);
+                    objClassData.ChalanDetails.Latefee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[7].Text);
+                    objClassData.ChalanDetails.TotalTaxAmt = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[8].Text);
+                    objClassData.ChalanDetails.OthChqno = lvChallanDetail.Items[j].SubItems[9].Text;
+                    objClassData.ChalanDetails.BranchCode = lvChallanDetail.Items[j].SubItems[10].Text;
+                    objClassData.ChalanDetails.dateOfPayment = Convert.ToDateTime(lvChallanDetail.Items[j].SubItems[11].Text);
+                    objClassData.ChalanDetails.BookEntry = lvChallanDetail.Items[j].SubItems[12].Text;
+                    objClassData.ChalanDetails.BranchChallanNo = lvChallanDetail.Items[j].SubItems[13].Text;
+                    objClassData.ChalanDetails.VoucherNo = lvChallanDetail.Items[j].SubItems[14].Text;
+                    objClassData.ChalanDetails.Remarks = lvChallanDetail.Items[j].SubItems[15].Text;
                     // Only column 33 is trimmed before the blank check, so a blank or
                     // whitespace-only value gives 0. The other numeric columns are compared to ""
                     // without trimming, so a whitespace-only count in column 17 still reaches
                     // Convert.ToInt32 and throws.
                     if (lvChallanDetail.Items[j].SubItems[33].Text.Trim() == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.ExptDeducteeSrNo = 0;
+                        objClassData.ChalanDetails.ExptDeducteeSrNo = 0;
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.ExptDeducteeSrNo = Convert.ToInt32(lvChallanDetail.Items[j].SubItems[33].Text);
+                        objClassData.ChalanDetails.ExptDeducteeSrNo = Convert.ToInt32(lvChallanDetail.Items[j].SubItems[33].Text);
                     }
                     // The minor head in column 16 is read only when Finyear is after 2012. For
                     // example, Finyear 2013 parses the column and Finyear 2012 stores 0 without
@@ -74,255 +71,255 @@ namespace RevisedReturn.ReturnForms
                     // for later ones.
                     if (Finyear > 2012)
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.MinorHead = Convert.ToInt32(lvChallanDetail.Items[j].SubItems[16].Text);
+                        objClassData.ChalanDetails.MinorHead = Convert.ToInt32(lvChallanDetail.Items[j].SubItems[16].Text);
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.MinorHead = 0;
+                        objClassData.ChalanDetails.MinorHead = 0;
                     }
                     // A blank deductee count or blank deductee amount (columns 17 to 25) is stored
                     // as 0 rather than passed to the converters.
                     if (lvChallanDetail.Items[j].SubItems[17].Text == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.NoofDeductee = 0;
+                        objClassData.ChalanDetails.NoofDeductee = 0;
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.NoofDeductee = Convert.ToInt32(lvChallanDetail.Items[j].SubItems[17].Text);
+                        objClassData.ChalanDetails.NoofDeductee = Convert.ToInt32(lvChallanDetail.Items[j].SubItems[17].Text);
                     }
                     if (lvChallanDetail.Items[j].SubItems[18].Text == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalAmountofDeductee = 0;
+                        objClassData.ChalanDetails.TotalAmountofDeductee = 0;
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalAmountofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[18].Text);
+                        objClassData.ChalanDetails.TotalAmountofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[18].Text);
                     }
                     if (lvChallanDetail.Items[j].SubItems[19].Text == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.SurchargeofDeductee = 0;
+                        objClassData.ChalanDetails.SurchargeofDeductee = 0;
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.SurchargeofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[19].Text);
+                        objClassData.ChalanDetails.SurchargeofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[19].Text);
                     }
                     if (lvChallanDetail.Items[j].SubItems[20].Text == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.EducationCessofDeductee = 0;
+                        objClassData.ChalanDetails.EducationCessofDeductee = 0;
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.EducationCessofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[20].Text);
+                        objClassData.ChalanDetails.EducationCessofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[20].Text);
                     }
                     if (lvChallanDetail.Items[j].SubItems[21].Text == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IntrestAmountofDeductee = 0;
+                        objClassData.ChalanDetails.IntrestAmountofDeductee = 0;
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IntrestAmountofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[21].Text);
+                        objClassData.ChalanDetails.IntrestAmountofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[21].Text);
                     }
                     if (lvChallanDetail.Items[j].SubItems[22].Text == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.OtherAmountofDeductee = 0;
+                        objClassData.ChalanDetails.OtherAmountofDeductee = 0;
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.OtherAmountofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[22].Text);
+                        objClassData.ChalanDetails.OtherAmountofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[22].Text);
                     }
                     if (lvChallanDetail.Items[j].SubItems[23].Text == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalTaxDeductedofDeductee = 0;
+                        objClassData.ChalanDetails.TotalTaxDeductedofDeductee = 0;
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalTaxDeductedofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[23].Text);
+                        objClassData.ChalanDetails.TotalTaxDeductedofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[23].Text);
                     }
 
                     if (lvChallanDetail.Items[j].SubItems[24].Text == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalTaxDepositedofDeductee = 0;
+                        objClassData.ChalanDetails.TotalTaxDepositedofDeductee = 0;
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalTaxDepositedofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[24].Text);
+                        objClassData.ChalanDetails.TotalTaxDepositedofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[24].Text);
                     }
                     if (lvChallanDetail.Items[j].SubItems[25].Text == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastTotalTDSDeposit = 0;
+                        objClassData.ChalanDetails.LastTotalTDSDeposit = 0;
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastTotalTDSDeposit = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[25].Text);
+                        objClassData.ChalanDetails.LastTotalTDSDeposit = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[25].Text);
                     }
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastBranchCode = (lvChallanDetail.Items[j].SubItems[26].Text);
+                    objClassData.ChalanDetails.LastBranchCode = (lvChallanDetail.Items[j].SubItems[26].Text);
                     // When the previous deposit date in column 27 is blank, the challan's own
                     // payment date in column 11 is used instead. This means the stored date is
                     // never left unset, but column 11 must always parse.
                     if (lvChallanDetail.Items[j].SubItems[27].Text == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastDateOnWhichTaxDeposited = Convert.ToDateTime(lvChallanDetail.Items[j].SubItems[11].Text);
+                        objClassData.ChalanDetails.LastDateOnWhichTaxDeposited = Convert.ToDateTime(lvChallanDetail.Items[j].SubItems[11].Text);
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastDateOnWhichTaxDeposited = Convert.ToDateTime(lvChallanDetail.Items[j].SubItems[27].Text);
+                        objClassData.ChalanDetails.LastDateOnWhichTaxDeposited = Convert.ToDateTime(lvChallanDetail.Items[j].SubItems[27].Text);
                     }
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastVoucherNo = lvChallanDetail.Items[j].SubItems[28].Text;
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.BalanceChallanAmt = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[30].Text);
+                    objClassData.ChalanDetails.LastVoucherNo = lvChallanDetail.Items[j].SubItems[28].Text;
+                    objClassData.ChalanDetails.BalanceChallanAmt = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[30].Text);
 
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TypeofChange = lvChallanDetail.Items[j].SubItems[31].Text;
+                    objClassData.ChalanDetails.TypeofChange = lvChallanDetail.Items[j].SubItems[31].Text;
 
                     // The match is exact and case-sensitive. A change type other than "Update" or
                     // "Add New" sets neither flag nor Identifier in this branch. The Identifier
                     // strings are kept exactly as they are written here.
                     if (lvChallanDetail.Items[j].SubItems[31].Text == "Update")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.Identifier = "RegConove";
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IsUpdate = 1;
+                        objClassData.ChalanDetails.Identifier = "RegConove";
+                        objClassData.ChalanDetails.IsUpdate = 1;
                     }
                     else if (lvChallanDetail.Items[j].SubItems[31].Text == "Add New")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.Identifier = "DelRowSeries";
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IsAddNew = 1;
+                        objClassData.ChalanDetails.Identifier = "DelRowSeries";
+                        objClassData.ChalanDetails.IsAddNew = 1;
                     }
 
                     // The record is handed over only after every field and flag for this row has
                     // been set. Assignments placed after this call would not be part of this row's
                     // record.
-                    c0d84518551fa9cbb436d6f27e4a052c5.AddChalanDetails();
+                    objClassData.AddChalanDetails();
                 }
                 else
                 {
                     // Blank change type: the row is passed on unchanged, with the same column
                     // mapping as a changed row.
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.SerialNo = Convert.ToInt32(lvChallanDetail.Items[j].SubItems[0].Text);
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TaxSection = lvChallanDetail.Items[j].SubItems[1].Text;
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.RateAmount = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[2].Text);
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.SurchargeAmount = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[3].Text);
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.CessAmount = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[4].Text);
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.InterestAmt = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[5].Text);
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.OtherAmtthisChallan = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[6].Text);
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.Latefee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[7].Text);
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalTaxAmt = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[8].Text);
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.OthChqno = lvChallanDetail.Items[j].SubItems[9].Text;
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.BranchCode = lvChallanDetail.Items[j].SubItems[10].Text;
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.dateOfPayment = Convert.ToDateTime(lvChallanDetail.Items[j].SubItems[11].Text);
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.BookEntry = lvChallanDetail.Items[j].SubItems[12].Text;
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.BranchChallanNo = lvChallanDetail.Items[j].SubItems[13].Text;
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.VoucherNo = lvChallanDetail.Items[j].SubItems[14].Text;
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.Remarks = lvChallanDetail.Items[j].SubItems[15].Text;
+                    objClassData.ChalanDetails.SerialNo = Convert.ToInt32(lvChallanDetail.Items[j].SubItems[0].Text);
+                    objClassData.ChalanDetails.TaxSection = lvChallanDetail.Items[j].SubItems[1].Text;
+                    objClassData.ChalanDetails.RateAmount = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[2].Text);
+                    objClassData.ChalanDetails.SurchargeAmount = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[3].Text);
+                    objClassData.ChalanDetails.CessAmount = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[4].Text);
+                    objClassData.ChalanDetails.InterestAmt = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[5].Text);
+                    objClassData.ChalanDetails.OtherAmtthisChallan = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[6].Text);
+                    objClassData.ChalanDetails.Latefee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[7].Text);
+                    objClassData.ChalanDetails.TotalTaxAmt = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[8].Text);
+                    objClassData.ChalanDetails.OthChqno = lvChallanDetail.Items[j].SubItems[9].Text;
+                    objClassData.ChalanDetails.BranchCode = lvChallanDetail.Items[j].SubItems[10].Text;
+                    objClassData.ChalanDetails.dateOfPayment = Convert.ToDateTime(lvChallanDetail.Items[j].SubItems[11].Text);
+                    objClassData.ChalanDetails.BookEntry = lvChallanDetail.Items[j].SubItems[12].Text;
+                    objClassData.ChalanDetails.BranchChallanNo = lvChallanDetail.Items[j].SubItems[13].Text;
+                    objClassData.ChalanDetails.VoucherNo = lvChallanDetail.Items[j].SubItems[14].Text;
+                    objClassData.ChalanDetails.Remarks = lvChallanDetail.Items[j].SubItems[15].Text;
                     if (lvChallanDetail.Items[j].SubItems[33].Text.Trim() == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.ExptDeducteeSrNo = 0;
+                        objClassData.ChalanDetails.ExptDeducteeSrNo = 0;
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.ExptDeducteeSrNo = Convert.ToInt32(lvChallanDetail.Items[j].SubItems[33].Text);
+                        objClassData.ChalanDetails.ExptDeducteeSrNo = Convert.ToInt32(lvChallanDetail.Items[j].SubItems[33].Text);
                     }
 
                     // Same year rule as for changed rows: the minor head is parsed only after
                     // 2012, otherwise 0.
                     if (Finyear > 2012)
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.MinorHead = Convert.ToInt32(lvChallanDetail.Items[j].SubItems[16].Text);
+                        objClassData.ChalanDetails.MinorHead = Convert.ToInt32(lvChallanDetail.Items[j].SubItems[16].Text);
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.MinorHead = 0;
+                        objClassData.ChalanDetails.MinorHead = 0;
                     }
                     if (lvChallanDetail.Items[j].SubItems[17].Text == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.NoofDeductee = 0;
+                        objClassData.ChalanDetails.NoofDeductee = 0;
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.NoofDeductee = Convert.ToInt32(lvChallanDetail.Items[j].SubItems[17].Text);
+                        objClassData.ChalanDetails.NoofDeductee = Convert.ToInt32(lvChallanDetail.Items[j].SubItems[17].Text);
                     }
                     if (lvChallanDetail.Items[j].SubItems[18].Text == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalAmountofDeductee = 0;
+                        objClassData.ChalanDetails.TotalAmountofDeductee = 0;
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalAmountofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[18].Text);
+                        objClassData.ChalanDetails.TotalAmountofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[18].Text);
                     }
                     if (lvChallanDetail.Items[j].SubItems[19].Text == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.SurchargeofDeductee = 0;
+                        objClassData.ChalanDetails.SurchargeofDeductee = 0;
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.SurchargeofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[19].Text);
+                        objClassData.ChalanDetails.SurchargeofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[19].Text);
                     }
                     if (lvChallanDetail.Items[j].SubItems[20].Text == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.EducationCessofDeductee = 0;
+                        objClassData.ChalanDetails.EducationCessofDeductee = 0;
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.EducationCessofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[20].Text);
+                        objClassData.ChalanDetails.EducationCessofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[20].Text);
                     }
                     if (lvChallanDetail.Items[j].SubItems[21].Text == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IntrestAmountofDeductee = 0;
+                        objClassData.ChalanDetails.IntrestAmountofDeductee = 0;
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IntrestAmountofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[21].Text);
+                        objClassData.ChalanDetails.IntrestAmountofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[21].Text);
                     }
                     if (lvChallanDetail.Items[j].SubItems[22].Text == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.OtherAmountofDeductee = 0;
+                        objClassData.ChalanDetails.OtherAmountofDeductee = 0;
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.OtherAmountofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[22].Text);
+                        objClassData.ChalanDetails.OtherAmountofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[22].Text);
                     }
                     if (lvChallanDetail.Items[j].SubItems[23].Text == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalTaxDeductedofDeductee = 0;
+                        objClassData.ChalanDetails.TotalTaxDeductedofDeductee = 0;
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalTaxDeductedofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[23].Text);
+                        objClassData.ChalanDetails.TotalTaxDeductedofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[23].Text);
                     }
                     if (lvChallanDetail.Items[j].SubItems[24].Text == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalTaxDepositedofDeductee = 0;
+                        objClassData.ChalanDetails.TotalTaxDepositedofDeductee = 0;
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalTaxDepositedofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[24].Text);
+                        objClassData.ChalanDetails.TotalTaxDepositedofDeductee = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[24].Text);
                     }
                     if (lvChallanDetail.Items[j].SubItems[25].Text == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastTotalTDSDeposit = 0;
+                        objClassData.ChalanDetails.LastTotalTDSDeposit = 0;
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastTotalTDSDeposit = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[25].Text);
+                        objClassData.ChalanDetails.LastTotalTDSDeposit = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[25].Text);
                     }
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastBranchCode = (lvChallanDetail.Items[j].SubItems[26].Text);
+                    objClassData.ChalanDetails.LastBranchCode = (lvChallanDetail.Items[j].SubItems[26].Text);
                     // Same fallback as for changed rows: a blank column 27 takes the payment date
                     // from column 11.
                     if (lvChallanDetail.Items[j].SubItems[27].Text == "")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastDateOnWhichTaxDeposited = Convert.ToDateTime(lvChallanDetail.Items[j].SubItems[11].Text);
+                        objClassData.ChalanDetails.LastDateOnWhichTaxDeposited = Convert.ToDateTime(lvChallanDetail.Items[j].SubItems[11].Text);
                     }
                     else
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastDateOnWhichTaxDeposited = Convert.ToDateTime(lvChallanDetail.Items[j].SubItems[27].Text);
+                        objClassData.ChalanDetails.LastDateOnWhichTaxDeposited = Convert.ToDateTime(lvChallanDetail.Items[j].SubItems[27].Text);
                     }
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastVoucherNo = lvChallanDetail.Items[j].SubItems[28].Text;
+                    objClassData.ChalanDetails.LastVoucherNo = lvChallanDetail.Items[j].SubItems[28].Text;
 
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TypeofChange = lvChallanDetail.Items[j].SubItems[31].Text;
+                    objClassData.ChalanDetails.TypeofChange = lvChallanDetail.Items[j].SubItems[31].Text;
                     // Unchanged rows explicitly set IsUpdate and IsAddNew to 0 and Identifier to
                     // "", so this record never carries the update or add-new markers.
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IsUpdate = 0;
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.Identifier = "";
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IsAddNew = 0;
+                    objClassData.ChalanDetails.IsUpdate = 0;
+                    objClassData.ChalanDetails.Identifier = "";
+                    objClassData.ChalanDetails.IsAddNew = 0;
 
-                    c0d84518551fa9cbb436d6f27e4a052c5.AddChalanDetails();
+                    objClassData.AddChalanDetails();
                 }
             }
             // The message is always empty. Bad grid data surfaces as an exception from the
@@ -340,7 +337,7 @@ namespace RevisedReturn.ReturnForms
         {
             int sno = serialnum;
             // Where is deferred, so GetParty's entries are enumerated only when the foreach runs.
-            var items = c0d84518551fa9cbb436d6f27e4a052c5.GetParty().Where(s => s.SerialnoforChallan ==sno);
+            var items = objClassData.GetParty().Where(s => s.taxdepno ==sno);
             double Amount=0, updateAmount=0,LastAmount = 0;
             foreach(var s in items)
             {

@@ -5,15 +5,10 @@ using FormResizer;
 using BrasatiaDownload;
 
 using System.Data.OleDb;
-using Microsoft.Office.Interop.Excel;
-using ExcelApp = Microsoft.Office.Interop.Excel.Application;
 using unvell.ReoGrid;
-using DALC.Util;
 using System.Linq;
 using RevisedReturn.BLL;
-using RevisedReturn.DataAccess;
 using BrasatiaDownload.Ext;
-using RevisedReturn.Common;
 namespace RevisedReturn.ReturnForms
 {
     public partial class RevisedReturn27 : System.Windows.Forms.Form
@@ -28,8 +23,8 @@ namespace RevisedReturn.ReturnForms
         {
             // Only the first deductor record is read. If ObservDeductordetails is empty this
             // throws before any row is checked.
-            string FinYear = AppVariables.RevisedReturn.ObservDeductordetails[0].FFinYear;
-            string DeducteeType = AppVariables.RevisedReturn.ObservDeductordetails[0].DeductorType;
+            string FinYear = A.GlobalData.Data.ObservDeductordetails[0].FFinYear;
+            string DeducteeType = A.GlobalData.Data.ObservDeductordetails[0].DeductorType;
             for (int i = 0; i < lvChallanDetail.Items.Count; i++)
             {
                 #region Variable Declaration
@@ -46,7 +41,7 @@ namespace RevisedReturn.ReturnForms
 
                 if (Convert.ToDouble(lvChallanDetail.Items[i].SubItems[6].Text) > 0)
                 {
-                    if (CheckAddModifyDeductee(Class_Util.ConvertDecimal(lvChallanDetail.Items[i].SubItems[0].Text), c0d84518551fa9cbb436d6f27e4a052c5) == true)
+                    if (CheckAddModifyDeductee(Class_Util.ConvertDecimal(lvChallanDetail.Items[i].SubItems[0].Text), objClassData) == true)
                     {
                         // Column 0 is parsed here with Convert.ToInt32 but with ConvertDecimal on
                         // the line above. A non-integer value passes that check and then throws
@@ -107,7 +102,7 @@ namespace RevisedReturn.ReturnForms
                                     lvChallanDetail.Items[i].SubItems[22].BackColor = Color.Red;
                                     // The error row number is 1-based (i + 1), and column 0 is
                                     // passed as the reference.
-                                    c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "Selected minus(-) amount. Please correct it in AddNew.", "01 or 03");
+                                    objMainPage.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "Selected minus(-) amount. Please correct it in AddNew.", "01 or 03");
                                 }
                             }
                         }
@@ -194,12 +189,12 @@ namespace RevisedReturn.ReturnForms
                 // The linked deductee records are matched by challan number plus exact string
                 // equality on date and the three amounts. A formatting difference such as "100"
                 // against "100.00" drops the record from every total below.
-                var UtilisedDetails = from DecuteeInfo in c0d84518551fa9cbb436d6f27e4a052c5.GetParty()
-                                      where DecuteeInfo.ChallanNo == Convert.ToInt32(lvChallanDetail.Items[i].SubItems[0].Text) &&
-                                      DecuteeInfo.TransactionDate == lvChallanDetail.Items[i].SubItems[21].Text &&
-                                      DecuteeInfo.DeducteeAmount == lvChallanDetail.Items[i].SubItems[2].Text &&
-                                      DecuteeInfo.SurchargeAmount == lvChallanDetail.Items[i].SubItems[3].Text &&
-                                      DecuteeInfo.CessAmount == lvChallanDetail.Items[i].SubItems[4].Text
+                var UtilisedDetails = from DecuteeInfo in objClassData.GetParty()
+                                      where DecuteeInfo.taxdepno == Convert.ToInt32(lvChallanDetail.Items[i].SubItems[0].Text) &&
+                                      DecuteeInfo.DteOfDeduction.ToString("dd/MM/yyyy") == lvChallanDetail.Items[i].SubItems[21].Text &&
+                                      DecuteeInfo.RateAmount.ToString() == lvChallanDetail.Items[i].SubItems[2].Text &&
+                                      DecuteeInfo.SurchargeAmount.ToString() == lvChallanDetail.Items[i].SubItems[3].Text &&
+                                      DecuteeInfo.CessAmount.ToString() == lvChallanDetail.Items[i].SubItems[4].Text
                                       select DecuteeInfo;
                 foreach (var data in UtilisedDetails)
                 {
@@ -227,7 +222,7 @@ namespace RevisedReturn.ReturnForms
                 {
                     lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                     lvChallanDetail.Items[i].SubItems[0].BackColor = Color.Red;
-                    c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "Invalid Challan or Minimum no.", "0");
+                    objMainPage.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "Invalid Challan or Minimum no.", "0");
                 }
 
                 // The section check only runs for FinYear below 2013.
@@ -237,7 +232,7 @@ namespace RevisedReturn.ReturnForms
                     {
                         lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                         lvChallanDetail.Items[i].SubItems[1].BackColor = Color.Red;
-                        c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "Invalid Section for this financial year", "");
+                        objMainPage.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "Invalid Section for this financial year", "");
                     }
                 }
 
@@ -271,7 +266,7 @@ namespace RevisedReturn.ReturnForms
                                 {
                                     lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                                     lvChallanDetail.Items[i].SubItems[10].BackColor = Color.Red;
-                                    c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "BSR Code is Blank", "7 digit no");
+                                    objMainPage.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "BSR Code is Blank", "7 digit no");
                                 }
                             }
                             else if (lvChallanDetail.Items[i].SubItems[10].Text.Length > 7)
@@ -280,7 +275,7 @@ namespace RevisedReturn.ReturnForms
                                 {
                                     lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                                     lvChallanDetail.Items[i].SubItems[10].BackColor = Color.Red;
-                                    c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "BSR Code is Blank", "7 digit no");
+                                    objMainPage.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "BSR Code is Blank", "7 digit no");
                                 }
                             }
                         }
@@ -292,13 +287,13 @@ namespace RevisedReturn.ReturnForms
                         {
                             lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                             lvChallanDetail.Items[i].SubItems[10].BackColor = Color.Red;
-                            c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "BSR Code is Blank", "7 digit no");
+                            objMainPage.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "BSR Code is Blank", "7 digit no");
                         }
                         else if (lvChallanDetail.Items[i].SubItems[10].Text.Length > 7)
                         {
                             lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                             lvChallanDetail.Items[i].SubItems[10].BackColor = Color.Red;
-                            c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "BSR Code is Blank", "7 digit no");
+                            objMainPage.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "BSR Code is Blank", "7 digit no");
                         }
                     }
                     // For deductor types C or F, "270" currently triggers nothing.
@@ -317,7 +312,7 @@ namespace RevisedReturn.ReturnForms
                         {
                             lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                             lvChallanDetail.Items[i].SubItems[12].BackColor = Color.Red;
-                            c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "Interest cant be Normal.", "");
+                            objMainPage.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "Interest cant be Normal.", "");
                         }
                     }
 
@@ -330,13 +325,13 @@ namespace RevisedReturn.ReturnForms
                         {
                             lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                             lvChallanDetail.Items[i].SubItems[14].BackColor = Color.Red;
-                            c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "Sec20 (Concealment) is 1 so Sec21 (Concealed) Should Be Blank.", "");
+                            objMainPage.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "Sec20 (Concealment) is 1 so Sec21 (Concealed) Should Be Blank.", "");
                         }
                         else if (lvChallanDetail.Items[i].SubItems[14].Text == "" && lvChallanDetail.Items[i].SubItems[13].Text == "")
                         {
                             lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                             lvChallanDetail.Items[i].SubItems[14].BackColor = Color.Red;
-                            c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "Sec20 (Concealment) and Sec21 (Cconcealed) cant be Blank.", "");
+                            objMainPage.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "Sec20 (Concealment) and Sec21 (Cconcealed) cant be Blank.", "");
                         }
                     }
                     else
@@ -349,7 +344,7 @@ namespace RevisedReturn.ReturnForms
                             {
                                 lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                                 lvChallanDetail.Items[i].SubItems[14].BackColor = Color.Red;
-                                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "Sec20 (Concealment) is 1 so Sec21 (Concealed) Should Be Blank.", "");
+                                objMainPage.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "Sec20 (Concealment) is 1 so Sec21 (Concealed) Should Be Blank.", "");
                             }
                         }
                         else
@@ -376,7 +371,7 @@ namespace RevisedReturn.ReturnForms
                         {
                             lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                             lvChallanDetail.Items[i].SubItems[16].BackColor = Color.Red;
-                            c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "Invalid Type of Interest Calculation.", "01 or 03");
+                            objMainPage.AddErrorInList("Error", (i + 1), lvChallanDetail.Items[i].SubItems[0].Text, "Invalid Type of Interest Calculation.", "01 or 03");
                         }
                     }
                 }

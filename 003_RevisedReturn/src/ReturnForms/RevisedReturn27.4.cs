@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using RevisedReturn.Other;
 using System.Drawing;
 using DALC;
-using Microsoft.Office.Interop;
 
 namespace RevisedReturn.ReturnForms
 {
@@ -13,15 +12,15 @@ namespace RevisedReturn.ReturnForms
         {
             // Row 0 of ObservDeductordetails must exist. FFinYear must be a whole-number year,
             // because Convert.ToInt32 on it throws otherwise at the checks below.
-            string ss = ClsGlobalVariables.globalDSet.ObservDeductordetails[0].FFinYear;
-            string sss = ClsGlobalVariables.globalDSet.ObservDeductordetails[0].DeductorType;
+            string ss = A.GlobalData.Data.ObservDeductordetails[0].FFinYear;
+            string sss = A.GlobalData.Data.ObservDeductordetails[0].DeductorType;
             string strTANcase;
             strTANcase = "";
 
             bool blOneCheck = false;
             if (lvDeducteeDetail.Items.Count > 50000)
             {
-                blOneCheck = Class_Util.PostDeducteeDetails(ClsGlobalVariables.globalDSet.ObservDeductordetails[0].NameOFDeductor, ClsGlobalVariables.globalDSet.ObservDeductordetails[0].Period.Substring(1, 1), ResReturn27._strFVUVersion, lvDeducteeDetail.Items.Count);
+                blOneCheck = Class_Util.PostDeducteeDetails(A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor, A.GlobalData.Data.ObservDeductordetails[0].Period.Substring(1, 1), "RevisedReturn27", lvDeducteeDetail.Items.Count);
 
                 int a = 0;
                 blOneCheck = a != 0;
@@ -29,7 +28,7 @@ namespace RevisedReturn.ReturnForms
                 {
                     MessageBox.Show(@"This month Deductees count is more than 100000 in Deductee Details section. File may contain wrongly formatted data. Please correct it and check once again. You may not get the pdf also.", @"Deductees Count Error");
                     lvDeducteeDetail.Items[0].UseItemStyleForSubItems = false;
-                    k.AddErrorInList("R.D. Sec.: 27", 1, lvDeducteeDetail.Items[0].SubItems[0].Text, "More than 100000", "Fix it");
+                    objMainPage.AddErrorInList("R.D. Sec.: 27", 1, lvDeducteeDetail.Items[0].SubItems[0].Text, "More than 100000", "Fix it");
                 }
             }
 
@@ -39,7 +38,7 @@ namespace RevisedReturn.ReturnForms
                 // defaults.
                 if (lvDeducteeDetail.Items[lv1].SubItems[37].Text != "")
                 {
-                    if (!cf.CheckSection27(lvDeducteeDetail.Items[lv1].SubItems[0].Text, Class_Util.ConvertDate(lvDeducteeDetail.Items[lv1].SubItems[6].Text)))
+                    if (!objPG.CheckSection27(lvDeducteeDetail.Items[lv1].SubItems[0].Text, Class_Util.ConvertDate(lvDeducteeDetail.Items[lv1].SubItems[6].Text)))
                     {
                         // Per-cell BackColor only shows once UseItemStyleForSubItems is false.
                         // Every error branch therefore sets it before colouring its cell.
@@ -47,26 +46,26 @@ namespace RevisedReturn.ReturnForms
                         lvDeducteeDetail.Items[lv1].SubItems[0].BackColor = Color.Red;
                         // Errors give a one-based row number, lv1 + 1, and use the column 0 text
                         // as the row key.
-                        k.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "Invalid Section", "Change it to (193/194A/196B/196C/196D)");
+                        objMainPage.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "Invalid Section", "Change it to (193/194A/196B/196C/196D)");
                     }
                     // Deductee code validation:
                     if (lvDeducteeDetail.Items[lv1].SubItems[1].Text == "")
                     {
                         lvDeducteeDetail.Items[lv1].UseItemStyleForSubItems = false;
                         lvDeducteeDetail.Items[lv1].SubItems[1].BackColor = Color.Red;
-                        k.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "Deductee Code is empty", "Enter it");
+                        objMainPage.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "Deductee Code is empty", "Enter it");
                     } // PAN:
-                    if (!cf.CheckPAN(lvDeducteeDetail.Items[lv1].SubItems[2].Text))
+                    if (!objPG.CheckPAN(lvDeducteeDetail.Items[lv1].SubItems[2].Text))
                     {
                         lvDeducteeDetail.Items[lv1].UseItemStyleForSubItems = false;
                         lvDeducteeDetail.Items[lv1].SubItems[2].BackColor = Color.Red;
-                        k.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "Invalid PAN", "Change PAN format");
+                        objMainPage.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "Invalid PAN", "Change PAN format");
                     } // Payee's name should not be empty:
                     if (lvDeducteeDetail.Items[lv1].SubItems[4].Text == "")
                     {
                         lvDeducteeDetail.Items[lv1].UseItemStyleForSubItems = false;
                         lvDeducteeDetail.Items[lv1].SubItems[4].BackColor = Color.Red;
-                        k.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "Payees name is empty", "Enter it");
+                        objMainPage.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "Payees name is empty", "Enter it");
                     } // Gross amt should be greater than or equal to Amount Paid / Credited:
                     // Both amounts go through ConvertDouble, so the check only holds the column 5
                     // value to be at least the column 13 value.
@@ -75,7 +74,7 @@ namespace RevisedReturn.ReturnForms
                     {
                         lvDeducteeDetail.Items[lv1].UseItemStyleForSubItems = false;
                         lvDeducteeDetail.Items[lv1].SubItems[5].BackColor = Color.Red;
-                        k.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "GrossAmtPaid < AmtPaid", "Change it");
+                        objMainPage.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "GrossAmtPaid < AmtPaid", "Change it");
                     }
 
                     if (lvDeducteeDetail.Items[lv1].SubItems[7].Text == "")
@@ -107,7 +106,7 @@ namespace RevisedReturn.ReturnForms
                     {
                         lvDeducteeDetail.Items[lv1].UseItemStyleForSubItems = false;
                         lvDeducteeDetail.Items[lv1].SubItems[8].BackColor = Color.Red;
-                        k.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "Has consolidated word", "Remove it");
+                        objMainPage.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "Has consolidated word", "Remove it");
                     }
 
                     // Rows with type C keep column 9 as it stands. For other rows, anything other
@@ -137,7 +136,7 @@ namespace RevisedReturn.ReturnForms
                         {
                             lvDeducteeDetail.Items[lv1].UseItemStyleForSubItems = false;
                             lvDeducteeDetail.Items[lv1].SubItems[14].BackColor = Color.Red;
-                            k.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "Payees date of birth is empty", "Enter it");
+                            objMainPage.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "Payees date of birth is empty", "Enter it");
                         }
                     }
                     // Certificate number should not be empty:
@@ -149,7 +148,7 @@ namespace RevisedReturn.ReturnForms
                         {
                             lvDeducteeDetail.Items[lv1].UseItemStyleForSubItems = false;
                             lvDeducteeDetail.Items[lv1].SubItems[18].BackColor = Color.Red;
-                            k.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "Certificate number is empty", "Enter it");
+                            objMainPage.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "Certificate number is empty", "Enter it");
                         }
                     }
                     // For Financial year > 2009
@@ -178,7 +177,7 @@ namespace RevisedReturn.ReturnForms
                                         {
                                             lvDeducteeDetail.Items[lv1].UseItemStyleForSubItems = false;
                                             lvDeducteeDetail.Items[lv1].SubItems[19].BackColor = Color.Red;
-                                            k.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "Code should be CLC4", "Change it");
+                                            objMainPage.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "Code should be CLC4", "Change it");
                                         }
                                     }
                                 }
@@ -195,7 +194,7 @@ namespace RevisedReturn.ReturnForms
                                 {
                                     lvDeducteeDetail.Items[lv1].UseItemStyleForSubItems = false;
                                     lvDeducteeDetail.Items[lv1].SubItems[19].BackColor = Color.Red;
-                                    k.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "Code should be CLC4", "Change it");
+                                    objMainPage.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "Code should be CLC4", "Change it");
                                 }
                             }
                         }
@@ -210,7 +209,7 @@ namespace RevisedReturn.ReturnForms
                             {
                                 lvDeducteeDetail.Items[lv1].UseItemStyleForSubItems = false;
                                 lvDeducteeDetail.Items[lv1].SubItems[30].BackColor = Color.Red;
-                                k.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "Sec13B Empty", "Enter N, FY, F1, LR or F2");
+                                objMainPage.AddErrorInList("R.D. Sec.: 27", lv1 + 1, lvDeducteeDetail.Items[lv1].SubItems[0].Text, "Sec13B Empty", "Enter N, FY, F1, LR or F2");
                             }
                         }
                     }

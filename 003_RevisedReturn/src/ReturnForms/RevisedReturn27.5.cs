@@ -21,19 +21,19 @@ namespace RevisedReturn.ReturnForms
             double incomeTaxAnnexureultimate = 0;
             // Reads the first deductor record, so at least one must exist or this throws before
             // any total is shown.
-            string fyear = Class_ConnectionString.strReturnType.ObservDeductordetails[0].FFinYear;
-            string dType = Class_ConnectionString.strReturnType.ObservDeductordetails[0].DeductorType;
+            string fyear = A.GlobalData.Data.ObservDeductordetails[0].FFinYear;
+            string dType = A.GlobalData.Data.ObservDeductordetails[0].DeductorType;
 
             // Only parties with mindedu equal to 1 contribute to the amount-paid and tax-deducted
             // totals.
-            foreach (var rec in c0d84518551fa9cbb436d6f27e4a052c5.GetParty().Where(r => r.mindedu == 1))
+            foreach (var rec in objClassData.GetParty().Where(r => r.IsDelete == 0))
             {
                 grossSalary += Class_Util.ConvertDouble(rec.AmtOfTax.ToString());
                 incomeTaxAnnexureultimate += Class_Util.ConvertDouble(rec.TotalAmountOfTaxDeducted.ToString());
             }
 
             // The deposited total sums every challan, with no filter.
-            var TDS_Amt = c0d84518551fa9cbb436d6f27e4a052c5.GetChalanDetails().Select(ch => ch.AmtTax).Sum();
+            var TDS_Amt = objClassData.GetChalanDetails().Select(ch => ch.TotalTaxAmt).Sum();
 
             // Row counts pass through ConvertDouble only for display. A whole number prints
             // without decimals, for example "12".
@@ -50,17 +50,17 @@ namespace RevisedReturn.ReturnForms
 
             #region  Validations
 
-            if (!c25fa1a62ad6cc0fc13857e4bc3b901ab.CheckTAN(ucDeducteeDetail1.txtTANofDeductor.Text))
+            if (!objPG.CheckTAN(ucDeducteeDetail1.txtTANofDeductor.Text))
             {
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.txtTANofDeductor.TabIndex, "", "Invalid TAN.",
+                objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.txtTANofDeductor.TabIndex, "", "Invalid TAN.",
                     "FuncDeduct27_Add()");
             }
             // This one deductor PAN value is exempt from CheckPAN; any other value must pass it.
             if (ucDeducteeDetail1.txtPANofDeductor.Text.Trim() != "NAPPP7243J")
             {
-                if (!c25fa1a62ad6cc0fc13857e4bc3b901ab.CheckPAN(ucDeducteeDetail1.txtPANofDeductor.Text))
+                if (!objPG.CheckPAN(ucDeducteeDetail1.txtPANofDeductor.Text))
                 {
-                    c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.txtPANofDeductor.TabIndex, "",
+                    objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.txtPANofDeductor.TabIndex, "",
                                                "Invalid PAN.", "FuncDeduct27_Add()");
                 }
             }
@@ -69,94 +69,94 @@ namespace RevisedReturn.ReturnForms
             // after trimming pass.
             if (!(ucDeducteeDetail1.txtRespPan.Text.Trim().Length == 10))
             {
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.txtRespPan.TabIndex, "", "Invalid Responsible Person PAN.", "FuncDeduct27_Add()");
+                objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.txtRespPan.TabIndex, "", "Invalid Responsible Person PAN.", "FuncDeduct27_Add()");
             }
 
             // Lengths are measured after trimming, so surrounding spaces neither count toward the
             // 75 limit nor make a field non-blank.
             if (ucDeducteeDetail1.txtNameofDeductor.Text.Trim().Length > 75 || ucDeducteeDetail1.txtNameofDeductor.Text.Trim() == "")
             {
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.txtNameofDeductor.TabIndex, "", "Name of Deductor cannot be blank and maximum length is 75.",
+                objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.txtNameofDeductor.TabIndex, "", "Name of Deductor cannot be blank and maximum length is 75.",
                     "FuncDeduct27_Add()");
             }
             if (ucDeducteeDetail1.txtBranchDivision.Text.Trim().Length > 75 || ucDeducteeDetail1.txtBranchDivision.Text.Trim() == "")
             {
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.txtBranchDivision.TabIndex, "", "Branch / Division cannot be blank and maximum length is 75.",
+                objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.txtBranchDivision.TabIndex, "", "Branch / Division cannot be blank and maximum length is 75.",
                     "FuncDeduct27_Add()");
             }
             if (ucDeducteeDetail1.txtFlatDoor.Text.Trim().Length > 25 || ucDeducteeDetail1.txtFlatDoor.Text.Trim() == "")
             {
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.txtFlatDoor.TabIndex, "", "Flat / Door / Block cannot be blank and maximum length is 25.",
+                objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.txtFlatDoor.TabIndex, "", "Flat / Door / Block cannot be blank and maximum length is 25.",
                     "FuncDeduct27_Add()");
             }
             // SelectedIndex is -1 when nothing is chosen, which is the only case flagged.
             if (Convert.ToInt32(ucDeducteeDetail1.cboState.SelectedIndex) < 0)
             {
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.cboState.TabIndex, "", "Please select State.",
+                objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.cboState.TabIndex, "", "Please select State.",
                     "FuncDeduct27_Add()");
             }
             // Only blank and the 6-character maximum are checked. Shorter or non-digit PINs pass.
             if (ucDeducteeDetail1.txtPIN.Text.Trim().Length > 6 || ucDeducteeDetail1.txtPIN.Text.Trim() == "")
             {
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.txtPIN.TabIndex, "", "PIN cannot be blank and maximum length is 6.", "FuncDeduct27_Add()");
+                objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.txtPIN.TabIndex, "", "PIN cannot be blank and maximum length is 6.", "FuncDeduct27_Add()");
             }
 
             if (ucDeducteeDetail1.txtSTDCode.Text.Trim() == "")
             {
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.txtSTDCode.TabIndex, "", "STD code cannot be blank.", "FuncDeduct27_Add()");
+                objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.txtSTDCode.TabIndex, "", "STD code cannot be blank.", "FuncDeduct27_Add()");
             }
             if (ucDeducteeDetail1.txtTelephoneNo.Text.Trim() == "")
             {
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.txtTelephoneNo.TabIndex, "", "Telephone number cannot be blank.", "FuncDeduct27_Add()");
+                objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.txtTelephoneNo.TabIndex, "", "Telephone number cannot be blank.", "FuncDeduct27_Add()");
             }
             if (Convert.ToInt32(ucDeducteeDetail1.cboChangeofAddressDeductor.SelectedIndex) < 0)
             {
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.cboChangeofAddressDeductor.TabIndex, "", "Please Yes or No in Change  of address.", "FuncDeduct27_Add()");
+                objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.cboChangeofAddressDeductor.TabIndex, "", "Please Yes or No in Change  of address.", "FuncDeduct27_Add()");
             }
             if (ucDeducteeDetail1.txtRespPersonName.Text.Trim().Length > 75 || ucDeducteeDetail1.txtRespPersonName.Text.Trim() == "")
             {
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.txtRespPersonName.TabIndex, "", "Responsible person name cannot be blank and maximum length is 75.", "FuncDeduct27_Add()");
+                objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.txtRespPersonName.TabIndex, "", "Responsible person name cannot be blank and maximum length is 75.", "FuncDeduct27_Add()");
             }
             if (Convert.ToInt32(ucDeducteeDetail1.cboDeductorStatus.SelectedIndex) < 0)
             {
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.cboDeductorStatus.TabIndex, "", "Please select deductor status.", "FuncDeduct27_Add()");
+                objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.cboDeductorStatus.TabIndex, "", "Please select deductor status.", "FuncDeduct27_Add()");
             }
             if (ucDeducteeDetail1.txtRespDesignation.Text.Trim().Length > 75 || ucDeducteeDetail1.txtRespDesignation.Text.Trim() == "")
             {
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.txtRespDesignation.TabIndex, "", "Responisble office designtaion cannot be blank and maximum length is 75.", "FuncDeduct27_Add()");
+                objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.txtRespDesignation.TabIndex, "", "Responisble office designtaion cannot be blank and maximum length is 75.", "FuncDeduct27_Add()");
             }
 
             if (ucDeducteeDetail1.txtRespFlatDoor.Text.Trim().Length > 75 || ucDeducteeDetail1.txtRespFlatDoor.Text.Trim() == "")
             {
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.txtRespFlatDoor.TabIndex, "", "Responsible flat/door cannot be blank and maximum length is 75.", "FuncDeduct27_Add()");
+                objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.txtRespFlatDoor.TabIndex, "", "Responsible flat/door cannot be blank and maximum length is 75.", "FuncDeduct27_Add()");
             }
             if (Convert.ToInt32(ucDeducteeDetail1.cboRespState.SelectedIndex) < 0)
             {
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.cboRespState.TabIndex, "", "Please select State.",
+                objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.cboRespState.TabIndex, "", "Please select State.",
                     "FuncDeduct27_Add()");
             }
             if (ucDeducteeDetail1.txtRespPin.Text.Trim().Length > 6 || ucDeducteeDetail1.txtRespPin.Text.Trim() == "")
             {
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.txtRespPin.TabIndex, "", "Responsible person pin cannot be blanck and maximum lenght is 6.", "FuncDeduct27_Add()");
+                objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.txtRespPin.TabIndex, "", "Responsible person pin cannot be blanck and maximum lenght is 6.", "FuncDeduct27_Add()");
             }
             // Mobile number gets the same treatment: at most 10 characters after trimming, with
             // content not checked.
             if (ucDeducteeDetail1.txtRespMobileNo.Text.Trim().Length > 10 || ucDeducteeDetail1.txtRespMobileNo.Text.Trim() == "")
             {
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.txtRespMobileNo.TabIndex, "", "Mobile number cannot be blank and maximum length is 10.", "FuncDeduct27_Add()");
+                objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.txtRespMobileNo.TabIndex, "", "Mobile number cannot be blank and maximum length is 10.", "FuncDeduct27_Add()");
             }
             // A length below 2 already covers the blank case, so a 1-character STD code is
             // rejected too.
             if (ucDeducteeDetail1.txtRespSTDCode.Text.Trim().Length < 2 || ucDeducteeDetail1.txtRespSTDCode.Text.Trim() == "")
             {
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.txtRespSTDCode.TabIndex, "", "STD code cannot be blank.", "FuncDeduct27_Add()");
+                objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.txtRespSTDCode.TabIndex, "", "STD code cannot be blank.", "FuncDeduct27_Add()");
             }
 
             // GSTN is optional. A blank GSTN raises no error, and a GSTN with a blank PAN is
             // always rejected because there is nothing to match it against.
             if (ucDeducteeDetail1.txtGSTN_Deductor.Text.Trim() != "" && ucDeducteeDetail1.txtPANofDeductor.Text.Trim() == "")
             {
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.txtGSTN_Deductor.TabIndex, "",
+                objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.txtGSTN_Deductor.TabIndex, "",
                     "Invalid GSTN No.", "FuncDeduct27_Add()");
             }
             else if (ucDeducteeDetail1.txtGSTN_Deductor.Text.Trim() != "" && ucDeducteeDetail1.txtPANofDeductor.Text.Trim() != "")
@@ -170,11 +170,11 @@ namespace RevisedReturn.ReturnForms
                     // trimmed.
                     strFetchedPAN = ucDeducteeDetail1.txtGSTN_Deductor.Text.Trim().Substring(2, 10);
                     if (strFetchedPAN.Trim().ToUpper() != ucDeducteeDetail1.txtPANofDeductor.Text.Trim())
-                        c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.txtGSTN_Deductor.TabIndex, "",
+                        objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.txtGSTN_Deductor.TabIndex, "",
                             "Invalid GSTN No.", "FuncDeduct27_Add()");
                 }
                 else
-                    c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.txtGSTN_Deductor.TabIndex, "",
+                    objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.txtGSTN_Deductor.TabIndex, "",
                         "Invalid GSTN No.", "FuncDeduct27_Add()");
             }
             // AIN is required only when all three hold: the financial year parses above 2012, the
@@ -188,7 +188,7 @@ namespace RevisedReturn.ReturnForms
                     {
                         if (ucDeducteeDetail1.txtAINNo.Text.Trim() == "")
                         {
-                            c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Deductor", ucDeducteeDetail1.txtAINNo.TabIndex, "", "AIN, cannot be blank.", "FuncDeduct27_Add()");
+                            objMainPage.AddErrorInList("Deductor", ucDeducteeDetail1.txtAINNo.TabIndex, "", "AIN, cannot be blank.", "FuncDeduct27_Add()");
                         }
                     }
                 }
@@ -211,25 +211,25 @@ namespace RevisedReturn.ReturnForms
                 // enabled.
                 if (!Class_Util.IsEdited)
                 {
-                    c90f7365f0cb9b7f9b1218d752169bf47.LVErrorList.Items.Clear();
-                    c90f7365f0cb9b7f9b1218d752169bf47.pnlMain.Visible = true;
-                    c90f7365f0cb9b7f9b1218d752169bf47.pnlMain.BringToFront();
+                    objMainPage.LVErrorList.Items.Clear();
+                    objMainPage.pnlMain.Visible = true;
+                    objMainPage.pnlMain.BringToFront();
 
-                    c90f7365f0cb9b7f9b1218d752169bf47.FillListView();
+                    objMainPage.FillListView();
 
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsGenerate.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsValidate.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsSearch.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsseachDeductee.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsSave.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsImport.Enabled = true;
-                    c90f7365f0cb9b7f9b1218d752169bf47.validateToolStripMenuItem.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.generateToolStripMenuItem.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.saveToolStripMenuItem.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsExportToExcel.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsExcelExport.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.ModifiedExportToExcelMenuItem.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.newToolStripMenuItem.Enabled = true;
+                    objMainPage.tsGenerate.Enabled = false;
+                    objMainPage.tsValidate.Enabled = false;
+                    objMainPage.tsSearch.Enabled = false;
+                    objMainPage.tsseachDeductee.Enabled = false;
+                    objMainPage.tsSave.Enabled = false;
+                    objMainPage.tsImport.Enabled = true;
+                    objMainPage.validateToolStripMenuItem.Enabled = false;
+                    objMainPage.generateToolStripMenuItem.Enabled = false;
+                    objMainPage.saveToolStripMenuItem.Enabled = false;
+                    objMainPage.tsExportToExcel.Enabled = false;
+                    objMainPage.tsExcelExport.Enabled = false;
+                    objMainPage.ModifiedExportToExcelMenuItem.Enabled = false;
+                    objMainPage.newToolStripMenuItem.Enabled = true;
                 }
                 else
                 {
@@ -248,27 +248,27 @@ namespace RevisedReturn.ReturnForms
                     }
                     // The save runs through the main form's own Save handler, and then the same
                     // menu reset as the unedited branch follows.
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsSave_Click(sender, e);
-                    c90f7365f0cb9b7f9b1218d752169bf47.LVErrorList.Items.Clear();
-                    c90f7365f0cb9b7f9b1218d752169bf47.pnlMain.Visible = true;
-                    c90f7365f0cb9b7f9b1218d752169bf47.pnlMain.BringToFront();
+                    objMainPage.tsSave_Click(sender, e);
+                    objMainPage.LVErrorList.Items.Clear();
+                    objMainPage.pnlMain.Visible = true;
+                    objMainPage.pnlMain.BringToFront();
 
-                    c90f7365f0cb9b7f9b1218d752169bf47.FillListView();
+                    objMainPage.FillListView();
 
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsGenerate.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsValidate.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsSearch.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsseachDeductee.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsSave.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsImport.Enabled = true;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsExcelExport.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.validateToolStripMenuItem.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.generateToolStripMenuItem.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.saveToolStripMenuItem.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsExportToExcel.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsExcelExport.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.ModifiedExportToExcelMenuItem.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.newToolStripMenuItem.Enabled = true;
+                    objMainPage.tsGenerate.Enabled = false;
+                    objMainPage.tsValidate.Enabled = false;
+                    objMainPage.tsSearch.Enabled = false;
+                    objMainPage.tsseachDeductee.Enabled = false;
+                    objMainPage.tsSave.Enabled = false;
+                    objMainPage.tsImport.Enabled = true;
+                    objMainPage.tsExcelExport.Enabled = false;
+                    objMainPage.validateToolStripMenuItem.Enabled = false;
+                    objMainPage.generateToolStripMenuItem.Enabled = false;
+                    objMainPage.saveToolStripMenuItem.Enabled = false;
+                    objMainPage.tsExportToExcel.Enabled = false;
+                    objMainPage.tsExcelExport.Enabled = false;
+                    objMainPage.ModifiedExportToExcelMenuItem.Enabled = false;
+                    objMainPage.newToolStripMenuItem.Enabled = true;
                 }
             }
             catch (System.Exception Ex)
@@ -297,7 +297,7 @@ namespace RevisedReturn.ReturnForms
                 lvChallanDetail.Items[Index].EnsureVisible();
                 // Flashes the row 30 times (count as passed to flashingListviewItem) to draw
                 // attention to it.
-                Class_Util.flashingListviewItem(lvChallanDetail.Items[Index], 30);
+                objPG.MoveScaleDown(lvChallanDetail.Items[Index], 30);
             }
             catch (Exception ex)
             {

@@ -17,7 +17,7 @@ namespace RevisedReturn.ReturnForms
             // Picks the first payment record whose BarCode is one more than the largest BarCode in
             // the collection. When none matches, the focused row keeps its current text and
             // colours.
-            taxDeduction matchingChallanObj = _Class_Data.ObservChalanDetails.Where(p => p.BarCode == _Class_Data.ObservChalanDetails.Max(c => c.BarCode) + 1).FirstOrDefault();
+            taxDeduction matchingChallanObj = objCData.ObservChalanDetails.Where(p => p.BarCode == objCData.ObservChalanDetails.Max(c => c.BarCode) + 1).FirstOrDefault();
             if (matchingChallanObj != null)
             {
                 // FocusedItem must be non-null here and in every method below that reads it. The
@@ -69,7 +69,7 @@ namespace RevisedReturn.ReturnForms
         {
             // The payee row is chosen by matching ChallanNo against the slno field, and the first
             // match wins. With no match, nothing on the row changes.
-            mstParty matchingDCMObj = _Class_Data.ObservParty.Where(p => p.ChallanNo == slno).FirstOrDefault();
+            mstParty matchingDCMObj = objCData.ObservParty.Where(p => p.ChallanNo == slno).FirstOrDefault();
             if (matchingDCMObj != null)
             {
                 lvDeducteeDetail.FocusedItem.SubItems[0].Text = matchingDCMObj.TaxSectionGrid27.ToString();
@@ -156,7 +156,7 @@ namespace RevisedReturn.ReturnForms
                     {
                         try
                         {
-                            btn27Cancel_Click(sender, e);
+                            btnRemoveChallan_Click(sender, e);
                         }
                         catch { }
                     }
@@ -164,7 +164,7 @@ namespace RevisedReturn.ReturnForms
                     {
                         try
                         {
-                            btn27Save_Click(sender, e);
+                            ShowACSummary26_Click_1(sender, e);
                         }
                         catch { }
                     }
@@ -172,7 +172,7 @@ namespace RevisedReturn.ReturnForms
                     {
                         try
                         {
-                            btn27Search_Click(sender, e);
+                            Delete_Click(sender, e);
                         }
                         catch { }
                     }
@@ -180,7 +180,7 @@ namespace RevisedReturn.ReturnForms
                     {
                         try
                         {
-                            btn27Edit_Click(sender, e);
+                            Edit_Click(sender, e);
                         }
                         catch { }
                     }
@@ -197,7 +197,7 @@ namespace RevisedReturn.ReturnForms
                     {
                         try
                         {
-                            btn27DteCancel_Click(sender, e);
+                            btnDeleteDeductee_Click(sender, e);
                         }
                         catch { }
                     }
@@ -205,7 +205,7 @@ namespace RevisedReturn.ReturnForms
                     {
                         try
                         {
-                            btn27DteOk_Click(sender, e);
+                            btnAddNewDeductee_Click(sender, e);
                         }
                         catch { }
                     }
@@ -213,7 +213,7 @@ namespace RevisedReturn.ReturnForms
                     {
                         try
                         {
-                            btn27DteEdit_Click(sender, e);
+                            btnEditDeductee_Click(sender, e);
                         }
                         catch { }
                     }
@@ -221,7 +221,7 @@ namespace RevisedReturn.ReturnForms
                     {
                         try
                         {
-                            btnSumq1PAN_Click(sender, e);
+                            btnEditPAN_Click(sender, e);
                         }
                         catch { }
                     }
@@ -229,7 +229,7 @@ namespace RevisedReturn.ReturnForms
                     {
                         try
                         {
-                            btn27DteSearch_Click(sender, e);
+                            btnRevertChange_Click(sender, e);
                         }
                         catch { }
                     }
@@ -314,10 +314,10 @@ namespace RevisedReturn.ReturnForms
                 // The dialog opens only when the focused row's flag is exactly "E", compared
                 // without trimming. A new instance is created on every call. It receives the list
                 // by ref together with "Y", so it can change the rows directly.
-                objMultipleUndoPAN = new MultipleUndoPAN();
-                objMultipleUndoPAN.start(obclsMethods);
-                objMultipleUndoPAN.start1(ref lvDeducteeDetail, "Y");
-                var result = objMultipleUndoPAN.ShowDialog();
+                obMultipleUndoPAN = new MultipleUndoPAN();
+                obMultipleUndoPAN.start(objPG);
+                obMultipleUndoPAN.start1(ref lvDeducteeDetail, "Y");
+                var result = obMultipleUndoPAN.ShowDialog();
             }
             else
             {
@@ -329,9 +329,9 @@ namespace RevisedReturn.ReturnForms
         {
             // A fresh move dialog is built on each call and given this form, so it can act back on
             // it. It is shown modally, and its result is not read.
-            mv = new MoveDeductee27();
-            mv.start(ref lvDeducteeDetail, this);
-            var result = mv.ShowDialog();
+            objMoveDeductee27 = new MoveDeductee27();
+            objMoveDeductee27.start(ref lvDeducteeDetail, this);
+            var result = objMoveDeductee27.ShowDialog();
         }
 
         /// <summary>

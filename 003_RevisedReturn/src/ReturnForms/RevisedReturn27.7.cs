@@ -1,15 +1,9 @@
 using System;
 using System.Windows.Forms;
-using mshtml;
-using RevisedReturn.DAL;
 using RevisedReturn.ReturnForms;
-using RevisedReturn.Library;
 using RevisedReturn;
 using RevisedReturn.BLL;
-using BrasatiaSec;
 using WebControlCS;
-using RevisedReturn.Central;
-using Excel = Microsoft.Office.Interop.Excel;
 
 
 namespace RevisedReturn.ReturnForms
@@ -44,7 +38,7 @@ namespace RevisedReturn.ReturnForms
                     hAmtChln = lvParticulars.Columns.Add(lvParticulars_BRCD, 130);
                     hAmtDed = lvParticulars.Columns.Add(lvParticulars_NoCoupleMarried, 130, HorizontalAlignment.Right);
                     hChln = lvParticulars.Columns.Add(lvParticulars_Assessment, 150, HorizontalAlignment.Right);
-                    grpParticulars.Text = grpParticulars_SectionI;
+                    gbAssesment2.Text = grpParticulars_SectionI;
                     break;
                 case "II":
                     GroupISelected = true;
@@ -60,7 +54,7 @@ namespace RevisedReturn.ReturnForms
                     // Section II shares section I's layout plus one trailing column, giving 8.
                     // That matches the extra balance cell filled for II rows.
                     hAmtChln = lvParticulars.Columns.Add(lvParticulars_BalanceChallanAmt, 150, HorizontalAlignment.Right);
-                    grpParticulars.Text = grpParticulars_SectionII;
+                    gbAssesment2.Text = grpParticulars_SectionII;
                     break;
                 case "III":
                     GroupISelected = true;
@@ -73,7 +67,7 @@ namespace RevisedReturn.ReturnForms
                     hAmtChln = lvParticulars.Columns.Add(lvParticulars_BRCD, 130);
                     hAmtDed = lvParticulars.Columns.Add(lvParticulars_NoCoupleMarried, 130, HorizontalAlignment.Right);
                     hChln = lvParticulars.Columns.Add(lvParticulars_Assessment, 150, HorizontalAlignment.Right);
-                    grpParticulars.Text = grpParticulars_SectionIII;
+                    gbAssesment2.Text = grpParticulars_SectionIII;
                     break;
                 case "IV":
                     GroupISelected = false;
@@ -91,7 +85,7 @@ namespace RevisedReturn.ReturnForms
                     hAmtDed = lvParticulars.Columns.Add(lvParticulars_Assessment, 120, HorizontalAlignment.Right);
                     hChln = lvParticulars.Columns.Add(lvParticulars_NoCoupleMarried, 100, HorizontalAlignment.Right);
                     hChln = lvParticulars.Columns.Add(lvParticulars_TaxRefund, 100, HorizontalAlignment.Right);
-                    grpParticulars.Text = grpParticulars_SectionIV;
+                    gbAssesment2.Text = grpParticulars_SectionIV;
                     break;
             }
         }
@@ -126,7 +120,7 @@ namespace RevisedReturn.ReturnForms
                             lvItem.SubItems.Add(tbl.SerialNo.ToString());
                             lvItem.SubItems.Add(tbl.TotalTaxAmt.ToString());
                             lvItem.SubItems.Add(tbl.BranchCode.ToString());
-                            lvItem.SubItems.Add(tbl.dateOfPayment.ToString(ReturnPeriod.ShortDateFormat));
+                            lvItem.SubItems.Add(tbl.dateOfPayment.ToString("dd/MM/yyyy"));
                             lvItem.SubItems.Add(tbl.BranchChallanNo.ToString());
                             lvItem.SubItems.Add(tbl.AmountDeducted.ToString());
                         }
@@ -138,7 +132,7 @@ namespace RevisedReturn.ReturnForms
                             lvItem.SubItems.Add(tbl.SerialNo.ToString());
                             lvItem.SubItems.Add(tbl.TotalTaxAmt.ToString());
                             lvItem.SubItems.Add(tbl.BranchCode.ToString());
-                            lvItem.SubItems.Add(tbl.dateOfPayment.ToString(ReturnPeriod.ShortDateFormat));
+                            lvItem.SubItems.Add(tbl.dateOfPayment.ToString("dd/MM/yyyy"));
                             lvItem.SubItems.Add(tbl.BranchChallanNo.ToString());
                             lvItem.SubItems.Add(tbl.AmountDeducted.ToString());
                             lvItem.SubItems.Add(tbl.BalanceChallanAmt.ToString("####0.50"));
@@ -151,7 +145,7 @@ namespace RevisedReturn.ReturnForms
                             lvItem.SubItems.Add(tbl.SerialNo.ToString());
                             lvItem.SubItems.Add(tbl.TotalTaxAmt.ToString());
                             lvItem.SubItems.Add(tbl.BranchCode.ToString());
-                            lvItem.SubItems.Add(tbl.dateOfPayment.ToString(ReturnPeriod.ShortDateFormat));
+                            lvItem.SubItems.Add(tbl.dateOfPayment.ToString("dd/MM/yyyy"));
                             lvItem.SubItems.Add(tbl.BranchChallanNo.ToString());
                             lvItem.SubItems.Add(tbl.AmountDeducted.ToString());
                         }
@@ -167,7 +161,7 @@ namespace RevisedReturn.ReturnForms
                             lvItem.SubItems.Add(tbl.PANNo.ToString());
                             lvItem.SubItems.Add(tbl.pname.ToString());
                             lvItem.SubItems.Add(tbl.AmtOfTax.ToString());
-                            lvItem.SubItems.Add(tbl.DteAmountPaid.ToString(ReturnPeriod.ShortDateFormat));
+                            lvItem.SubItems.Add(tbl.DteAmountPaid.ToString("dd/MM/yyyy"));
                             lvItem.SubItems.Add(tbl.RateOfTax.ToString("####0.50"));
                             lvItem.SubItems.Add(tbl.TotalAmountoftax.ToString("####0.50"));
                             lvItem.SubItems.Add(tbl.ChallanNo.ToString());

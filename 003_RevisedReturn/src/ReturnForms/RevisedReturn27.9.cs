@@ -4,9 +4,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using RevisedReturn.AppCode;
-using RevisedReturn.Classes;
-using RevisedReturn.UserControls;
 using unvell.ReoGrid;
 using unvell.ReoGrid.IO;
 

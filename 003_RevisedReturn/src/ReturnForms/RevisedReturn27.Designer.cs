@@ -300,7 +300,7 @@ namespace RevisedReturn.ReturnForms
             objPG.FillDeducteeDetails(ref lvDeducteeDetail);
             objPG.FillUnUtilisedChallanDetails(ref LVUnutilisedChallan);
 
-            FillDataBothMonthly();
+            LoadArray();
             FillParticulars();
 
             tab27.SelectedTab = tabSummary;
@@ -313,13 +313,13 @@ namespace RevisedReturn.ReturnForms
         /// </summary>
         private void FillSACSummaryInformation()
         {
-            dstdchalan = objCData.GetChalanDetails().Where(c => c.formType == 27);
+            dstdchalan = objCData.GetChalanDetails().Where(c => (c.formType == "" || c.formType == "27"));
             chalancount = dstdchalan.Count();
-            dsdeductee = objCData.GetChalanDetails().Where(c => c.formType == 27);
+            dsdeductee = objCData.GetChalanDetails().Where(c => (c.formType == "" || c.formType == "27"));
             deducteecount = dsdeductee.Count();
-            dstdschalan = objCData.GetChalanDetails().Where(c => c.formType == 27 && c.ddct_ref_no != null);
+            dstdschalan = objCData.GetChalanDetails().Where(c => (c.formType == "" || c.formType == "27") && c.charDeducteeReferenceNumber != "");
             tdsdebitcount = dstdschalan.Count();
-            dsparty = objCData.GetParty().Where(c => c.formType == 27);
+            dsparty = objCData.GetParty().Where(c => (c.formType == "" || c.formType == "27"));
             partycount = dsparty.Count();
             lvSummary.Items[0].SubItems[2].Text = chalancount.ToString();
             lvSummary.Items[1].SubItems[2].Text = deducteecount.ToString();
@@ -372,9 +372,9 @@ namespace RevisedReturn.ReturnForms
             System.Windows.Forms.MessageBox.Show("In the form, if Challan is not matched with return then you can add challan detail." +
                  "This functionality is valid only for the Challan No in the format of Nine Numeral i.e. 0xxxyyzzz."
                  , "Information", System.Windows.Forms.MessageBoxButtons.OK);
-            if ((GlobalData.objCData.ObservDeductordetails[0].DeductorType == "S"
-                || GlobalData.objCData.ObservDeductordetails[0].DeductorType == "W")
-                && System.Convert.ToInt32(GlobalData.objCData.ObservDeductordetails[0].FFinYear) <= 2012)
+            if ((A.GlobalData.Data.ObservDeductordetails[0].DeductorType == "S"
+                || A.GlobalData.Data.ObservDeductordetails[0].DeductorType == "W")
+                && System.Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) <= 2012)
             {
                 achallen = new AddNewChallan27();
                 achallen.start(objPG);
@@ -415,7 +415,7 @@ namespace RevisedReturn.ReturnForms
         {
             if (lvChallanDetail.FocusedItem.SubItems[31].Text == "Unmatched")
             {
-                Undo_1();
+                ShowChallanDataOnlist();
             }
         }
         #endregion Challan Detail window

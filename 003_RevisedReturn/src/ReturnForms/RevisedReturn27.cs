@@ -45,10 +45,10 @@ namespace RevisedReturn.ReturnForms
 
         private void btnAddNewDeductee_Click(object sender, EventArgs e)
         {
-            c65ea457d8a45d42b891baff083a5a0b4 = new Return27.AddNewDeductee27();
-            c65ea457d8a45d42b891baff083a5a0b4.start(c25fa1a62ad6cc0fc13857e4bc3b901ab, c3872f61849244e6cb5c143b2f27efd93);
-            c65ea457d8a45d42b891baff083a5a0b4.start1(ref lvDeducteeDetail, this);
-            DialogResult d = c65ea457d8a45d42b891baff083a5a0b4.ShowDialog();
+            adeductee = new Return27.AddNewDeductee27();
+            adeductee.start(objPG, objCData);
+            adeductee.start1(ref lvDeducteeDetail, this);
+            DialogResult d = adeductee.ShowDialog();
 
         }
 
@@ -58,18 +58,18 @@ namespace RevisedReturn.ReturnForms
             // set. Rows marked "Modified" are refused by the last branch.
             if (lvDeducteeDetail.FocusedItem.SubItems[19].Text.Trim() == "PAN is verified" && (lvDeducteeDetail.FocusedItem.SubItems[37].Text.Trim() == "Original" || lvDeducteeDetail.FocusedItem.SubItems[37].Text.Trim() == ""))
             {
-                cc783c0a17b8b4d0cea81ae6d7954df00 = new Return27.EditDeducteeDetail27();
-                cc783c0a17b8b4d0cea81ae6d7954df00.start(c25fa1a62ad6cc0fc13857e4bc3b901ab, c3872f61849244e6cb5c143b2f27efd93);
-                cc783c0a17b8b4d0cea81ae6d7954df00.start1(ref lvDeducteeDetail, this);
-                cc783c0a17b8b4d0cea81ae6d7954df00.strReason = "PAN is verified";
-                DialogResult d = cc783c0a17b8b4d0cea81ae6d7954df00.ShowDialog();
+                EditDeducteeDetail1 = new Return27.EditDeducteeDetail27();
+                EditDeducteeDetail1.start(objPG, objCData);
+                EditDeducteeDetail1.start1(ref lvDeducteeDetail, this);
+                EditDeducteeDetail1.strReason = "PAN is verified";
+                DialogResult d = EditDeducteeDetail1.ShowDialog();
             }
             else if (lvDeducteeDetail.FocusedItem.SubItems[37].Text.Trim() != "Modified")
             {
-                cc783c0a17b8b4d0cea81ae6d7954df00 = new Return27.EditDeducteeDetail27();
-                cc783c0a17b8b4d0cea81ae6d7954df00.start(c25fa1a62ad6cc0fc13857e4bc3b901ab, c3872f61849244e6cb5c143b2f27efd93);
-                cc783c0a17b8b4d0cea81ae6d7954df00.start1(ref lvDeducteeDetail, this);
-                DialogResult d = cc783c0a17b8b4d0cea81ae6d7954df00.ShowDialog();
+                EditDeducteeDetail1 = new Return27.EditDeducteeDetail27();
+                EditDeducteeDetail1.start(objPG, objCData);
+                EditDeducteeDetail1.start1(ref lvDeducteeDetail, this);
+                DialogResult d = EditDeducteeDetail1.ShowDialog();
             }
             else
             {
@@ -113,10 +113,10 @@ namespace RevisedReturn.ReturnForms
             }
             else if (lvDeducteeDetail.FocusedItem.SubItems[37].Text != "Original")
             {
-                cab8f544320a0df65fa4a8e89c946380d = new Return26.EditPAN();
-                cab8f544320a0df65fa4a8e89c946380d.start(c25fa1a62ad6cc0fc13857e4bc3b901ab);
-                cab8f544320a0df65fa4a8e89c946380d.start1(ref lvDeducteeDetail, "");
-                DialogResult d = cab8f544320a0df65fa4a8e89c946380d.ShowDialog();
+                objeditPAN = new Return26.EditPAN();
+                objeditPAN.start(objPG);
+                objeditPAN.start1(ref lvDeducteeDetail, "");
+                DialogResult d = objeditPAN.ShowDialog();
 
             }
             else
@@ -197,7 +197,7 @@ namespace RevisedReturn.ReturnForms
         {
             // The linking below only runs for financial years after 2012. Earlier years leave
             // challan column 1 as it is.
-            if (Convert.ToInt32(GlobalData.cls1_MainMenu.ObservDeductordetails[0].FFinYear) > 2012)
+            if (Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) > 2012)
             {
                 for (int i = 0; i < lvChallanDetail.Items.Count; i++)
                 {
@@ -237,7 +237,7 @@ namespace RevisedReturn.ReturnForms
             bool result = true;
             // Returns false as soon as any challan has an empty book-entry value. With no challans
             // it returns true.
-            foreach (taxDeduction challan in c0d84518551fa9cbb436d6f27e4a052c5.GetChalanDetails())
+            foreach (taxDeduction challan in objClassData.GetChalanDetails())
             {
                 if (challan.BookEntry.ToString() == "")
                 {
@@ -250,17 +250,17 @@ namespace RevisedReturn.ReturnForms
 
         public void Validate27(MainPage mp)
         {
-            c90f7365f0cb9b7f9b1218d752169bf47 = mp;
+            objMainPage = mp;
             // A new data holder is created on each validation, so parties and challans gathered by
             // earlier runs are not carried over.
-            c0d84518551fa9cbb436d6f27e4a052c5 = new Class_Data();
+            objClassData = new Class_Data();
             // The challans are gathered before the deductees. The heading and detail checks that
             // follow run after both lists are filled.
-            GetChallanData27Q("", Convert.ToInt32(GlobalData.cls1_MainMenu.ObservDeductordetails[0].FFinYear));
-            string rData = GetDeducteeData27Q(Convert.ToInt32(GlobalData.cls1_MainMenu.ObservDeductordetails[0].FFinYear));
-            CheckDeducteeHeading();
-            CheckChallanHeading();
-            CheckChallanDetail();
+            GetChallanData27Q("", Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear));
+            string rData = GetDeducteeData27Q(Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear));
+            lvDeducteeDetailErrorReports();
+            assignDataList();
+            Validation_YTDAmount();
             return;
         }
 
@@ -271,104 +271,104 @@ namespace RevisedReturn.ReturnForms
         /// </summary>
         public string GetDeducteeData27Q(int Finyear)
         {
-            c0d84518551fa9cbb436d6f27e4a052c5.ObservParty = new List<mstParty>();
+            objClassData.ObservParty = new List<mstParty>();
             for (int i = 0; i < lvDeducteeDetail.Items.Count; i++)
             {
                 // The same Party object is reused for every row, so each flag is reset here. This
                 // stops one row's state from carrying into the next.
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.IsPANUpdate = 0;
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.IsUpdate = 0;
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.IsAddNew = 0;
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.SectionDetail = lvDeducteeDetail.Items[i].SubItems[0].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.DeducteeCode = lvDeducteeDetail.Items[i].SubItems[1].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.PANNo = lvDeducteeDetail.Items[i].SubItems[2].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.PANREFNO = lvDeducteeDetail.Items[i].SubItems[3].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.pname = lvDeducteeDetail.Items[i].SubItems[4].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.AmtOfTax = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[5].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.DteAmountPaid = Convert.ToDateTime(lvDeducteeDetail.Items[i].SubItems[6].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.PaidbyBookEntry = lvDeducteeDetail.Items[i].SubItems[7].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.RateOfTax = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[8].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.GrossUpIndicator = lvDeducteeDetail.Items[i].SubItems[9].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.Line27 = lvDeducteeDetail.Items[i].SubItems[9].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.RateAmount = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[10].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.SurchargeAmount = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[11].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.CessAmount = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[12].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.TotalAmountOfTaxDeducted = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[13].Text);
+                objClassData.Party.IsPANUpdate = 0;
+                objClassData.Party.IsUpdate = 0;
+                objClassData.Party.IsAddNew = 0;
+                objClassData.Party.SectionDetail = lvDeducteeDetail.Items[i].SubItems[0].Text;
+                objClassData.Party.DeducteeCode = lvDeducteeDetail.Items[i].SubItems[1].Text;
+                objClassData.Party.PANNo = lvDeducteeDetail.Items[i].SubItems[2].Text;
+                objClassData.Party.PANREFNO = lvDeducteeDetail.Items[i].SubItems[3].Text;
+                objClassData.Party.pname = lvDeducteeDetail.Items[i].SubItems[4].Text;
+                objClassData.Party.AmtOfTax = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[5].Text);
+                objClassData.Party.DteAmountPaid = Convert.ToDateTime(lvDeducteeDetail.Items[i].SubItems[6].Text);
+                objClassData.Party.PaidbyBookEntry = lvDeducteeDetail.Items[i].SubItems[7].Text;
+                objClassData.Party.RateOfTax = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[8].Text);
+                objClassData.Party.GrossUpIndicator = lvDeducteeDetail.Items[i].SubItems[9].Text;
+                objClassData.Party.Line27 = lvDeducteeDetail.Items[i].SubItems[9].Text;
+                objClassData.Party.RateAmount = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[10].Text);
+                objClassData.Party.SurchargeAmount = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[11].Text);
+                objClassData.Party.CessAmount = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[12].Text);
+                objClassData.Party.TotalAmountOfTaxDeducted = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[13].Text);
                 // An empty deduction date becomes 01/01/1900 in both date fields.
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.DteOfDeduction = lvDeducteeDetail.Items[i].SubItems[14].Text != "" ? Convert.ToDateTime(lvDeducteeDetail.Items[i].SubItems[14].Text) : Class_Util.ConvertDate("01/01/1900");
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.Dateonwhichtaxdeducted = lvDeducteeDetail.Items[i].SubItems[14].Text == "" ? Class_Util.ConvertDate("01/01/1900") : Convert.ToDateTime(lvDeducteeDetail.Items[i].SubItems[14].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.AmountPaid = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[15].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.BankBrCode = lvDeducteeDetail.Items[i].SubItems[16].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.ChallanNo = lvDeducteeDetail.Items[i].SubItems[17].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.taxdepno = Convert.ToInt32(lvDeducteeDetail.Items[i].SubItems[18].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.Reason = lvDeducteeDetail.Items[i].SubItems[19].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.CertificateNumber = lvDeducteeDetail.Items[i].SubItems[20].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.TDSCODE = lvDeducteeDetail.Items[i].SubItems[27].Text;  //For 27Q
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.NatureRemittance = lvDeducteeDetail.Items[i].SubItems[28].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.AckNoForm15CA = lvDeducteeDetail.Items[i].SubItems[29].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.CountryName = lvDeducteeDetail.Items[i].SubItems[30].Text;  //For 27Q
+                objClassData.Party.DteOfDeduction = lvDeducteeDetail.Items[i].SubItems[14].Text != "" ? Convert.ToDateTime(lvDeducteeDetail.Items[i].SubItems[14].Text) : Class_Util.ConvertDate("01/01/1900");
+                objClassData.Party.Dateonwhichtaxdeducted = lvDeducteeDetail.Items[i].SubItems[14].Text == "" ? Class_Util.ConvertDate("01/01/1900") : Convert.ToDateTime(lvDeducteeDetail.Items[i].SubItems[14].Text);
+                objClassData.Party.AmountPaid = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[15].Text);
+                objClassData.Party.BankBrCode = lvDeducteeDetail.Items[i].SubItems[16].Text;
+                objClassData.Party.ChallanNo = lvDeducteeDetail.Items[i].SubItems[17].Text;
+                objClassData.Party.taxdepno = Convert.ToInt32(lvDeducteeDetail.Items[i].SubItems[18].Text);
+                objClassData.Party.Reason = lvDeducteeDetail.Items[i].SubItems[19].Text;
+                objClassData.Party.CertificateNumber = lvDeducteeDetail.Items[i].SubItems[20].Text;
+                objClassData.Party.TDSCODE = lvDeducteeDetail.Items[i].SubItems[27].Text;  //For 27Q
+                objClassData.Party.NatureRemittance = lvDeducteeDetail.Items[i].SubItems[28].Text;
+                objClassData.Party.AckNoForm15CA = lvDeducteeDetail.Items[i].SubItems[29].Text;
+                objClassData.Party.CountryName = lvDeducteeDetail.Items[i].SubItems[30].Text;  //For 27Q
                 // Empty amount columns (21, 24 and 25) and an empty serial (22) become zero rather
                 // than going to the converters.
                 if (lvDeducteeDetail.Items[i].SubItems[21].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.Party.TotalTDS = 0.00M;
-                    c0d84518551fa9cbb436d6f27e4a052c5.Party.LastTDS = 0.00M;
+                    objClassData.Party.TotalTDS = 0.00M;
+                    objClassData.Party.LastTDS = 0.00M;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.Party.TotalTDS = (Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[21].Text));
-                    c0d84518551fa9cbb436d6f27e4a052c5.Party.LastTDS = (Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[21].Text));
+                    objClassData.Party.TotalTDS = (Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[21].Text));
+                    objClassData.Party.LastTDS = (Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[21].Text));
                 }
                 if (lvDeducteeDetail.Items[i].SubItems[22].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.Party.SrNo = 0;
+                    objClassData.Party.SrNo = 0;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.Party.SrNo = Convert.ToInt32(lvDeducteeDetail.Items[i].SubItems[22].Text);
+                    objClassData.Party.SrNo = Convert.ToInt32(lvDeducteeDetail.Items[i].SubItems[22].Text);
                 }
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.LstPartyEmpPANRefNo = lvDeducteeDetail.Items[i].SubItems[33].Text;
+                objClassData.Party.LstPartyEmpPANRefNo = lvDeducteeDetail.Items[i].SubItems[33].Text;
 
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.LastPANNo = lvDeducteeDetail.Items[i].SubItems[23].Text;
+                objClassData.Party.LastPANNo = lvDeducteeDetail.Items[i].SubItems[23].Text;
                 if (lvDeducteeDetail.Items[i].SubItems[24].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.Party.LastAmountPaid = 0.00M;
+                    objClassData.Party.LastAmountPaid = 0.00M;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.Party.LastAmountPaid = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[24].Text);
+                    objClassData.Party.LastAmountPaid = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[24].Text);
                 }
                 if (lvDeducteeDetail.Items[i].SubItems[25].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.Party.LastTotalAmountoftax = 0.00M;
+                    objClassData.Party.LastTotalAmountoftax = 0.00M;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.Party.LastTotalAmountoftax = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[25].Text);
+                    objClassData.Party.LastTotalAmountoftax = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[25].Text);
 
                 }
 
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.TypeofChange = lvDeducteeDetail.Items[i].SubItems[37].Text;
+                objClassData.Party.TypeofChange = lvDeducteeDetail.Items[i].SubItems[37].Text;
                 // "Original" and "Added New" both use identifier O and differ only in their update
                 // flags. "Modified" uses P. Any other text leaves the identifier unset here.
                 if (lvDeducteeDetail.Items[i].SubItems[37].Text == "Original")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.Party.Identifier = "O";
-                    c0d84518551fa9cbb436d6f27e4a052c5.Party.IsUpdate = 1;
+                    objClassData.Party.Identifier = "O";
+                    objClassData.Party.IsUpdate = 1;
                 }
                 else if (lvDeducteeDetail.Items[i].SubItems[37].Text == "Added New")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.Party.Identifier = "O";
-                    c0d84518551fa9cbb436d6f27e4a052c5.Party.IsAddNew = 1;
+                    objClassData.Party.Identifier = "O";
+                    objClassData.Party.IsAddNew = 1;
                 }
                 else if (lvDeducteeDetail.Items[i].SubItems[37].Text == "Modified")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.Party.Identifier = "P";
-                    c0d84518551fa9cbb436d6f27e4a052c5.Party.IsPANUpdate = 1;
+                    objClassData.Party.Identifier = "P";
+                    objClassData.Party.IsPANUpdate = 1;
                 }
-                c0d84518551fa9cbb436d6f27e4a052c5.Party.BaseIndexDD = Class_Util.ConvertInt(lvDeducteeDetail.Items[i].SubItems[43].Text);
+                objClassData.Party.BaseIndexDD = Class_Util.ConvertInt(lvDeducteeDetail.Items[i].SubItems[43].Text);
                 // AddParty is called once per row, after all of that row's fields are set.
-                c0d84518551fa9cbb436d6f27e4a052c5.AddParty();
+                objClassData.AddParty();
             }
             return "";
         }
@@ -379,7 +379,7 @@ namespace RevisedReturn.ReturnForms
             bool retch = false;
             // Returns true if any party with this unique id is flagged as updated, added or
             // deleted. With no match it returns false.
-            foreach (mstParty aParty in pCData_verify.GetParty().Where(c => c.uniqueid == serialnum))
+            foreach (mstParty aParty in pCData_verify.GetParty().Where(c => c.taxdepno == serialnum))
             {
                 if (aParty.IsUpdate == 1)
                 {

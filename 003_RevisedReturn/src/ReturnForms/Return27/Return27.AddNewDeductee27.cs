@@ -236,42 +236,42 @@ namespace RevisedReturn.ReturnForms.Return27
 
                 // The Party fields are filled first and AddParty runs last, so the record is added
                 // with all values set.
-                ClsReturnData.CurrentReturn.Party.SectionDetail = cmbSection.Text;
-                ClsReturnData.CurrentReturn.Party.DeducteeCode = cmbDeducteeType.Text;
-                ClsReturnData.CurrentReturn.Party.PANNo = txtPANno.Text;
-                ClsReturnData.CurrentReturn.Party.PANREFNO = txtPANRinNumber.Text;
-                ClsReturnData.CurrentReturn.Party.pname = cbxIndividual.Text;
+                A.GlobalData.Data.Party.SectionDetail = cmbSection.Text;
+                A.GlobalData.Data.Party.DeducteeCode = cmbDeducteeType.Text;
+                A.GlobalData.Data.Party.PANNo = txtPANno.Text;
+                A.GlobalData.Data.Party.PANREFNO = txtPANRinNumber.Text;
+                A.GlobalData.Data.Party.pname = cbxIndividual.Text;
                 // Numeric text goes through Class_Util.ConvertDecimal, while the list row keeps
                 // the raw text as typed.
-                ClsReturnData.CurrentReturn.Party.AmtOfTax = Class_Util.ConvertDecimal(txtDedamtcredit.Text);
-                ClsReturnData.CurrentReturn.Party.DteAmountPaid = dtpDeducitonDate.Value;
-                ClsReturnData.CurrentReturn.Party.PaidbyBookEntry = cmbBookEntry.Text;
-                ClsReturnData.CurrentReturn.Party.RateOfTax = Class_Util.ConvertDecimal(txtDedTaxRate.Text);
-                ClsReturnData.CurrentReturn.Party.RateAmount = Class_Util.ConvertDecimal(txtRateTax.Text);
-                ClsReturnData.CurrentReturn.Party.SurchargeAmount = Class_Util.ConvertDecimal(txtSurcharge.Text);
-                ClsReturnData.CurrentReturn.Party.CessAmount = Class_Util.ConvertDecimal(txtCessRate.Text);
+                A.GlobalData.Data.Party.AmtOfTax = Class_Util.ConvertDecimal(txtDedamtcredit.Text);
+                A.GlobalData.Data.Party.DteAmountPaid = dtpDeducitonDate.Value;
+                A.GlobalData.Data.Party.PaidbyBookEntry = cmbBookEntry.Text;
+                A.GlobalData.Data.Party.RateOfTax = Class_Util.ConvertDecimal(txtDedTaxRate.Text);
+                A.GlobalData.Data.Party.RateAmount = Class_Util.ConvertDecimal(txtRateTax.Text);
+                A.GlobalData.Data.Party.SurchargeAmount = Class_Util.ConvertDecimal(txtSurcharge.Text);
+                A.GlobalData.Data.Party.CessAmount = Class_Util.ConvertDecimal(txtCessRate.Text);
                 // The cheque date control feeds DteOfDeduction, while the deduction date control
                 // above feeds DteAmountPaid.
-                ClsReturnData.CurrentReturn.Party.DteOfDeduction = dtpChqDate.Value;
-                ClsReturnData.CurrentReturn.Party.AmountPaid = Class_Util.ConvertDecimal(txtChqdetails.Text);
-                ClsReturnData.CurrentReturn.Party.BankBrCode = txtBankcode.Text;
-                ClsReturnData.CurrentReturn.Party.ChallanNo = txtChallanNo.Text;
-                ClsReturnData.CurrentReturn.Party.taxdepno = Class_Util.ConvertInt(cmbEarlierSerialNo.SelectedValue.ToString());
-                ClsReturnData.CurrentReturn.Party.Reason = cmbReason.SelectedValue.ToString();
-                ClsReturnData.CurrentReturn.Party.CertificateNumber = txtCertificateNo.Text;
-                ClsReturnData.CurrentReturn.Party.AddressofDeductee = txtAddressDed.Text;
-                ClsReturnData.CurrentReturn.Party.Emailid_Deductee = txtEmailAdd.Text;
-                ClsReturnData.CurrentReturn.Party.ContactNo_Deductee = txtContactNo.Text;
-                ClsReturnData.CurrentReturn.Party.TaxIdentificationNo_Deductee = txtTANNo.Text;
-                ClsReturnData.CurrentReturn.Party.Amountwithdrawalsec194N = Class_Util.ConvertDecimal(txtAmtWithdrwal194N.Text);
-                ClsReturnData.CurrentReturn.Party.Amountwithdrawalsec194NF_20Lac = Class_Util.ConvertDecimal(txtAmtWithdrwalSec194NF20lac.Text);
-                ClsReturnData.CurrentReturn.Party.Amountwithdrawalsec194NF_1Crore = Class_Util.ConvertDecimal(txtAmtWithdrwal194NF.Text);
+                A.GlobalData.Data.Party.DteOfDeduction = dtpChqDate.Value;
+                A.GlobalData.Data.Party.AmountPaid = Class_Util.ConvertDecimal(txtChqdetails.Text);
+                A.GlobalData.Data.Party.BankBrCode = txtBankcode.Text;
+                A.GlobalData.Data.Party.ChallanNo = txtChallanNo.Text;
+                A.GlobalData.Data.Party.taxdepno = Class_Util.ConvertInt(cmbEarlierSerialNo.SelectedValue.ToString());
+                A.GlobalData.Data.Party.Reason = cmbReason.SelectedValue.ToString();
+                A.GlobalData.Data.Party.CertificateNumber = txtCertificateNo.Text;
+                A.GlobalData.Data.Party.AddressofDeductee = txtAddressDed.Text;
+                A.GlobalData.Data.Party.Emailid_Deductee = txtEmailAdd.Text;
+                A.GlobalData.Data.Party.ContactNo_Deductee = txtContactNo.Text;
+                A.GlobalData.Data.Party.TaxIdentificationNo_Deductee = txtTANNo.Text;
+                A.GlobalData.Data.Party.Amountwithdrawalsec194N = Class_Util.ConvertDecimal(txtAmtWithdrwal194N.Text);
+                A.GlobalData.Data.Party.Amountwithdrawalsec194NF_20Lac = Class_Util.ConvertDecimal(txtAmtWithdrwalSec194NF20lac.Text);
+                A.GlobalData.Data.Party.Amountwithdrawalsec194NF_1Crore = Class_Util.ConvertDecimal(txtAmtWithdrwal194NF.Text);
 
-                ClsReturnData.CurrentReturn.Party.BaseIndexDD = indx;
+                A.GlobalData.Data.Party.BaseIndexDD = indx;
                 // Together with BaseIndexDD, this flag marks the party as newly added, not one
                 // loaded with the return.
-                ClsReturnData.CurrentReturn.Party.IsAddNew = 1;
-                ClsReturnData.CurrentReturn.AddParty();
+                A.GlobalData.Data.Party.IsAddNew = 1;
+                A.GlobalData.Data.AddParty();
 
             }
             catch (Exception ex)
