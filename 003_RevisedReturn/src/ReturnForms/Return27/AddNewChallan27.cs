@@ -1,0 +1,35 @@
+using System.Windows.Forms;
+
+namespace RevisedReturn.ReturnForms.Return27
+{
+    /// <summary>
+    /// Adds a challan to the 27Q editor's challan list: the boxes of EditChallanDetail27, and OK
+    /// appends a full-width row numbered after the last one, marked "Added New" (the mark the
+    /// editor's Remove accepts).
+    /// </summary>
+    public class AddNewChallan27 : EditChallanDetail27
+    {
+        public AddNewChallan27() { Text = "Add New Challan"; }
+
+        public override void start1(ref ListView lv, RevisedReturn27 parent)
+        {
+            lvChallan = lv;
+            frmParent = parent;
+            foreach (TextBox box in boxes) box.Text = "";
+        }
+
+        protected override string ChangeType { get { return "Added New"; } }
+
+        protected override ListViewItem TargetRow()
+        {
+            int count = lvChallan.Items.Count;
+            ListViewItem row = lvChallan.Items.Add((count + 1).ToString());
+            while (row.SubItems.Count < lvChallan.Columns.Count || row.SubItems.Count < 38) row.SubItems.Add("");
+            row.SubItems[16].Text = "200";
+            row.SubItems[37].Text = count.ToString();
+            row.Focused = true;
+            row.Selected = true;
+            return row;
+        }
+    }
+}
