@@ -1053,7 +1053,7 @@ namespace RevisedReturn.ReturnForms
 			// 
 			//ImageList1
 			// 
-			this.ImageList1.ImageStream = (System.Windows.Forms.ImageListStreamer)resources.GetObject(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49815));
+			for (int img = 0; img < 25; img++) this.ImageList1.Images.Add(new System.Drawing.Bitmap(16, 16)); // blank placeholders: the image stream is not in the tree
 			this.ImageList1.TransparentColor = System.Drawing.Color.Transparent;
 			this.ImageList1.Images.SetKeyName(0, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49860));
 			this.ImageList1.Images.SetKeyName(1, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49875));
