@@ -501,5 +501,7 @@ namespace RevisedReturn
         // The usage report on statements with over 50,000 deductees went to the maker's server, which is not part of
         // this program or these machines: nothing is sent, and the answer says so (false).
         public static bool PostDeducteeDetails(string deductorName, string quarter, string formType, int deducteeCount) { return false; }
+        // True when the text parses as a date (dd/MM/yyyy first, then the current culture).
+        public static bool IsDateValid(string text) { DateTime d; return DateTime.TryParseExact(text, "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out d) || DateTime.TryParse(text, out d); }
     }
 }

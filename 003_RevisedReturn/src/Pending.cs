@@ -3,7 +3,6 @@
 namespace RevisedReturn.ReturnForms
 {
     public partial class RevisedReturn24 : System.Windows.Forms.Form { }
-    public partial class RevisedReturn27 : System.Windows.Forms.Form { }
     public partial class RevisedReturn27EQ : System.Windows.Forms.Form { }
 }
 namespace RevisedReturn.ReturnForms.Return26 { public partial class SearchDeductee : System.Windows.Forms.Form { } }
