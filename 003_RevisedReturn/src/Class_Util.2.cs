@@ -480,5 +480,20 @@ namespace RevisedReturn
         public static string DefaultValue() { return "01/01/1900"; }
         // Country code of a country name as the country list holds it (Other/CountryData); other text comes back as given.
         public static string GetCountryCode(string countryName) { foreach (RevisedReturn.Other.Country c in RevisedReturn.Other.CountryData.GetCountryData()) if (c.CName == countryName) return c.CCode; return countryName; }
-    }
+            // Set when the open return has unsaved edits; the editors' close prompt asks to save while it is set.
+        public static bool IsEdited;
+        // Name of a state code as the state list holds it (Other/StateData); other text comes back as given.
+        public static string GetStateName(string stateCode) { foreach (RevisedReturn.Other.cls_State st in RevisedReturn.Other.StateData.GetStateData()) if (st.StateCode == stateCode) return st.StateName; return stateCode; }
+        // The vendor's usage report for returns over 50,000 deductees: not sent from this build, so nothing is posted.
+        public static bool PostDeducteeDetails(string deductorName, string quarter, string source, int deducteeCount) { return false; }
+        // Values the 27EQ add-collectee dialog (AddNewDeductee27EQ.2) writes into a new row; their first-commit
+        // values are not in the tree. SubAmt_Salaries lands in column 30, where the editor allows deleting "Add New" rows.
+        public static string SelectText = "--Select--";
+        public static string SubAmt_Salaries = "Add New";
+        public static string TCS_Details = "";
+        public static string TCS_Details6 = "Y";
+        public static string TCS_Details12 = "2020-10-01";
+        public static string FormAddEdit27EQ = "AddNewDeductee27EQ";
+        public static string ExtraLogFile = "AddDeductee";
+}
 }

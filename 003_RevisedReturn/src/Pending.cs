@@ -6,5 +6,4 @@ namespace RevisedReturn.ReturnForms
     public partial class RevisedReturn24 : System.Windows.Forms.Form { }
     public partial class RevisedReturn26 : System.Windows.Forms.Form { }
     public partial class RevisedReturn27 : System.Windows.Forms.Form { }
-    public partial class RevisedReturn27EQ : System.Windows.Forms.Form { }
 }

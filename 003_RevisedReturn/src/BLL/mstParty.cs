@@ -70,6 +70,8 @@ namespace RevisedReturn.BLL
         public int PANStatus { get; set; }
         public string PaidbyBookEntry { get; set; } = "";
         public int? PartyType { get; set; }
+        // Matching of the collectee with the bank's records (27EQ editor summary); unmatched until set.
+        public bool PartyMatchStatus { get; set; }
         public string Permanent_Establishment_India { get; set; } = "";
         public string Quatertype { get; set; } = "";
         public decimal RateAmount { get; set; }

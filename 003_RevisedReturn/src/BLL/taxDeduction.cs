@@ -15,6 +15,9 @@ namespace RevisedReturn.BLL
         public string BranchChallanNo { get; set; } = "";
         public string BranchCode { get; set; } = "";
         public decimal CessAmount { get; set; }
+        // Matching of the challan with the bank's records (27EQ editor summary); unmatched until set.
+        public string ChallanMatchCategory { get; set; } = "";
+        public bool ChallanMatchStatus { get; set; }
         public string ChallanNo { get; set; } = "";
         public string ChallanStatus { get; set; } = "";
         public decimal EducationCessofDeductee { get; set; }

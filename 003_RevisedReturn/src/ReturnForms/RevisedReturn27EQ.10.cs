@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
 using Ionic.Zip;
-using RevisedReturn.Entity;
 using RevisedReturn.ReturnForms;
 using RevisedReturn.BLL;
 using System.Xml.Serialization;
-using DALC.BLL.ReturnPreparation;
 
 namespace RevisedReturn.ReturnForms
 {

@@ -3,12 +3,8 @@ using System.Windows.Forms;
 using RevisedReturn.BLL;
 using RevisedReturn.Other;
 using System.Collections.Generic;
-using RevisedReturn.ReturnForms.CalculationForm;
-using Microsoft.Office.Interop.Excel;
 using Font = System.Drawing.Font;
-using Excel = Microsoft.Office.Interop.Excel;
 using RevisedReturn.ReturnForms.Return27EQ;
-using RevisedReturn.ReturnForms.Return26;
 using Ionic.Zip;
 
 namespace RevisedReturn.ReturnForms
@@ -47,10 +43,10 @@ namespace RevisedReturn.ReturnForms
         {
             // A new dialog is built on every click. start and start1 run before ShowDialog so the
             // dialog has its data and the collectee grid before it is displayed.
-            c23cfd95599344ac308857ef42a7e574c = new AddNewDeductee27EQ();
-            c23cfd95599344ac308857ef42a7e574c.start(c25fa1a62ad6cc0fc13857e4bc3b901ab, c3872f61849244e6cb5c143b2f27efd93);
-            c23cfd95599344ac308857ef42a7e574c.start1(ref lvCollecteeDetails,this);
-            DialogResult dr = c23cfd95599344ac308857ef42a7e574c.ShowDialog();
+            AddNewDeductee27EQ = new AddNewDeductee27EQ();
+            AddNewDeductee27EQ.start(objClsMethods, objClass_Data);
+            AddNewDeductee27EQ.start1(ref lvCollecteeDetails,this);
+            DialogResult dr = AddNewDeductee27EQ.ShowDialog();
         }
 
         void lvCollecteeDetails_Edit_Click(object sender, EventArgs e)
@@ -62,19 +58,19 @@ namespace RevisedReturn.ReturnForms
                 DialogResult drlowerdeduction = MessageBox.Show("Cannot Update Records Of Lower Deduction As Urgent Demand Is Colleceted From Deductor", "Confirmation", MessageBoxButtons.OKCancel);
                 if (drlowerdeduction == DialogResult.OK)
                 {
-                    c5058bb1c29c4b7015277c2b268fabb02 = new EditDeducteeDetail27EQ();
-                    c5058bb1c29c4b7015277c2b268fabb02.start(c25fa1a62ad6cc0fc13857e4bc3b901ab, c3872f61849244e6cb5c143b2f27efd93);
-                    c5058bb1c29c4b7015277c2b268fabb02.start1(ref lvCollecteeDetails,this);
-                    c5058bb1c29c4b7015277c2b268fabb02.strReason = "Lower Deduction";                    
-                    DialogResult dr = c5058bb1c29c4b7015277c2b268fabb02.ShowDialog();
+                    EditDeducteeDetail27EQ = new EditDeducteeDetail27EQ();
+                    EditDeducteeDetail27EQ.start(objClsMethods, objClass_Data);
+                    EditDeducteeDetail27EQ.start1(ref lvCollecteeDetails,this);
+                    EditDeducteeDetail27EQ.strReason = "Lower Deduction";                    
+                    DialogResult dr = EditDeducteeDetail27EQ.ShowDialog();
                 }
             }
             else if (lvCollecteeDetails.FocusedItem.SubItems[28].Text.Trim() != "Add New")
             {
-                c5058bb1c29c4b7015277c2b268fabb02 = new EditDeducteeDetail27EQ();
-                c5058bb1c29c4b7015277c2b268fabb02.start(c25fa1a62ad6cc0fc13857e4bc3b901ab, c3872f61849244e6cb5c143b2f27efd93);
-                c5058bb1c29c4b7015277c2b268fabb02.start1(ref lvCollecteeDetails, this);
-                DialogResult dr = c5058bb1c29c4b7015277c2b268fabb02.ShowDialog();
+                EditDeducteeDetail27EQ = new EditDeducteeDetail27EQ();
+                EditDeducteeDetail27EQ.start(objClsMethods, objClass_Data);
+                EditDeducteeDetail27EQ.start1(ref lvCollecteeDetails, this);
+                DialogResult dr = EditDeducteeDetail27EQ.ShowDialog();
             }
             else
             {
@@ -116,12 +112,12 @@ namespace RevisedReturn.ReturnForms
             }
             else if (lvCollecteeDetails.FocusedItem.SubItems[28].Text != "Update")
             {
-                cab8f544320a0df65fa4a8e89c946380d = new EditPAN();
-                cab8f544320a0df65fa4a8e89c946380d.start(c25fa1a62ad6cc0fc13857e4bc3b901ab);
+                EditPAN = new Return26.EditPAN();
+                EditPAN.start(objClsMethods);
                 // The caller name passed here tells the PAN dialog which grid layout it is
                 // editing.
-                cab8f544320a0df65fa4a8e89c946380d.start1(ref lvCollecteeDetails, "EditDeducteeDetail27EQ");
-                DialogResult dr = cab8f544320a0df65fa4a8e89c946380d.ShowDialog();
+                EditPAN.start1(ref lvCollecteeDetails, "EditDeducteeDetail27EQ");
+                DialogResult dr = EditPAN.ShowDialog();
             }
             else
             {
@@ -133,7 +129,7 @@ namespace RevisedReturn.ReturnForms
         {
             // Section back-filling applies only to financial years after 2012; earlier years leave
             // columns 1 and 25 as they are.
-            if (Convert.ToInt32(Class_Data.ObservDeductordetails[0].FFinYear) > 2012)
+            if (Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) > 2012)
             {
                 int i;
                 for (i = 0; i < lvChallanDetail.Items.Count; i++)
@@ -172,185 +168,185 @@ namespace RevisedReturn.ReturnForms
         public void Validate27EQ(MainPage mp)
         {
             // The form is kept in a field so later validation steps can report back to it.
-            c90f7365f0cb9b7f9b1218d752169bf47 = mp;
+            MainPage1 = mp;
             // A fresh Class_Data on every run drops the lists built by any earlier validation.
-            c0d84518551fa9cbb436d6f27e4a052c5 = new Class_Data();
+            objClass_Data2 = new Class_Data();
             //1 . To get the challan data from the form & send to new Class_Data
-            string strValidate_ChallanDetails = GetChallanData27EQ("", Convert.ToInt32(Class_Data.ObservDeductordetails[0].FFinYear));
+            string strValidate_ChallanDetails = GetChallanData27EQ("", Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear));
             
             //2 . Validate Deductee Details & put the data into list  
-            string strValidate_DeducteeDetails = GetDeducteeData27EQ(Convert.ToInt32(Class_Data.ObservDeductordetails[0].FFinYear));
+            string strValidate_DeducteeDetails = GetDeducteeData27EQ(Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear));
 
             //3.  PAN should not repeat (has to be perfomed at the Form end itself)
-            Validate_PAN();
+            PanCountMessageBox();
 
             //4 . Final Check: All challan data must match all the deductees being associated
-            Validate_ChallanData_With_DeducteeDetails_EQ();
+            validationOf27EQ();
 
             //5. Validate UPLOAD data with EQ DATA
-            Validate_ChallanNoAndBalanceAmt_BetweenUploadAndFinalList();
+            Generatebutton_Click();
         }
         public string GetChallanData27EQ(string strType, int Finyear)
         {
 
             // Start an empty challan list so repeated calls do not append rows twice.
-            c0d84518551fa9cbb436d6f27e4a052c5.ObservChalanDetails = new List<taxDeduction>();
+            objClass_Data2.ObservChalanDetails = new List<taxDeduction>();
 
             for (int i = 0; i < lvChallanDetail.Items.Count; i++)
             {
                 // Convert throws FormatException on empty or non-numeric text, so the serial and
                 // the amount columns 2 to 8 must hold numbers.
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.SerialNo = Convert.ToInt32(lvChallanDetail.Items[i].SubItems[0].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TaxSection = lvChallanDetail.Items[i].SubItems[25].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.RateAmount = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[2].Text);
+                objClass_Data2.ChalanDetails.SerialNo = Convert.ToInt32(lvChallanDetail.Items[i].SubItems[0].Text);
+                objClass_Data2.ChalanDetails.TaxSection = lvChallanDetail.Items[i].SubItems[25].Text;
+                objClass_Data2.ChalanDetails.RateAmount = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[2].Text);
 
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.SurchargeAmount = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[3].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.CessAmount = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[4].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.InterestAmt = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[5].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.OtherAmtthisChallan = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[6].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.Latefee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[7].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalTaxAmt = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[8].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.OthChqno = lvChallanDetail.Items[i].SubItems[9].Text;
+                objClass_Data2.ChalanDetails.SurchargeAmount = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[3].Text);
+                objClass_Data2.ChalanDetails.CessAmount = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[4].Text);
+                objClass_Data2.ChalanDetails.InterestAmt = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[5].Text);
+                objClass_Data2.ChalanDetails.OtherAmtthisChallan = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[6].Text);
+                objClass_Data2.ChalanDetails.Latefee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[7].Text);
+                objClass_Data2.ChalanDetails.TotalTaxAmt = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[8].Text);
+                objClass_Data2.ChalanDetails.OthChqno = lvChallanDetail.Items[i].SubItems[9].Text;
 
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.BranchCode = lvChallanDetail.Items[i].SubItems[10].Text;
+                objClass_Data2.ChalanDetails.BranchCode = lvChallanDetail.Items[i].SubItems[10].Text;
                 // The payment date must parse as a date in the current culture, or Convert throws.
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.dateOfPayment = Convert.ToDateTime(lvChallanDetail.Items[i].SubItems[11].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.BookEntry = lvChallanDetail.Items[i].SubItems[12].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.BranchChallanNo = lvChallanDetail.Items[i].SubItems[13].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.VoucherNo = lvChallanDetail.Items[i].SubItems[14].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.Remarks = lvChallanDetail.Items[i].SubItems[15].Text;
+                objClass_Data2.ChalanDetails.dateOfPayment = Convert.ToDateTime(lvChallanDetail.Items[i].SubItems[11].Text);
+                objClass_Data2.ChalanDetails.BookEntry = lvChallanDetail.Items[i].SubItems[12].Text;
+                objClass_Data2.ChalanDetails.BranchChallanNo = lvChallanDetail.Items[i].SubItems[13].Text;
+                objClass_Data2.ChalanDetails.VoucherNo = lvChallanDetail.Items[i].SubItems[14].Text;
+                objClass_Data2.ChalanDetails.Remarks = lvChallanDetail.Items[i].SubItems[15].Text;
                 // Only this column is trimmed before the empty check. The other optional columns
                 // count as empty only when the text is exactly "", so a space would reach Convert
                 // and throw.
                 if (lvChallanDetail.Items[i].SubItems[34].Text.Trim() == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.ExptDeducteeSrNo = 0;
+                    objClass_Data2.ChalanDetails.ExptDeducteeSrNo = 0;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.ExptDeducteeSrNo = Convert.ToInt32(lvChallanDetail.Items[i].SubItems[34].Text);
+                    objClass_Data2.ChalanDetails.ExptDeducteeSrNo = Convert.ToInt32(lvChallanDetail.Items[i].SubItems[34].Text);
                 }
                 // The minor head is read only for years after 2012; earlier years always get 0.
                 if (Finyear > 2012)
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.MinorHead = Convert.ToInt32(lvChallanDetail.Items[i].SubItems[16].Text);
+                    objClass_Data2.ChalanDetails.MinorHead = Convert.ToInt32(lvChallanDetail.Items[i].SubItems[16].Text);
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.MinorHead = 0;
+                    objClass_Data2.ChalanDetails.MinorHead = 0;
                 }
                 // Empty optional totals in columns 17 to 24 and 26 become 0 instead of failing
                 // conversion.
                 if (lvChallanDetail.Items[i].SubItems[17].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.NoofDeductee = 0;
+                    objClass_Data2.ChalanDetails.NoofDeductee = 0;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.NoofDeductee = Convert.ToInt32(lvChallanDetail.Items[i].SubItems[17].Text);
+                    objClass_Data2.ChalanDetails.NoofDeductee = Convert.ToInt32(lvChallanDetail.Items[i].SubItems[17].Text);
                 }
                 if (lvChallanDetail.Items[i].SubItems[18].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalAmountofDeductee = 0;
+                    objClass_Data2.ChalanDetails.TotalAmountofDeductee = 0;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalAmountofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[18].Text);
+                    objClass_Data2.ChalanDetails.TotalAmountofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[18].Text);
                 }
                 if (lvChallanDetail.Items[i].SubItems[19].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.SurchargeofDeductee = 0;
+                    objClass_Data2.ChalanDetails.SurchargeofDeductee = 0;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.SurchargeofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[19].Text);
+                    objClass_Data2.ChalanDetails.SurchargeofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[19].Text);
                 }
                 if (lvChallanDetail.Items[i].SubItems[20].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.EducationCessofDeductee = 0;
+                    objClass_Data2.ChalanDetails.EducationCessofDeductee = 0;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.EducationCessofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[20].Text);
+                    objClass_Data2.ChalanDetails.EducationCessofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[20].Text);
                 }
                 if (lvChallanDetail.Items[i].SubItems[21].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IntrestAmountofDeductee = 0;
+                    objClass_Data2.ChalanDetails.IntrestAmountofDeductee = 0;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IntrestAmountofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[21].Text);
+                    objClass_Data2.ChalanDetails.IntrestAmountofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[21].Text);
                 }
                 if (lvChallanDetail.Items[i].SubItems[22].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.OtherAmountofDeductee = 0;
+                    objClass_Data2.ChalanDetails.OtherAmountofDeductee = 0;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.OtherAmountofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[22].Text);
+                    objClass_Data2.ChalanDetails.OtherAmountofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[22].Text);
                 }
                 if (lvChallanDetail.Items[i].SubItems[23].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalTaxDeductedofDeductee = 0;
+                    objClass_Data2.ChalanDetails.TotalTaxDeductedofDeductee = 0;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalTaxDeductedofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[23].Text);
+                    objClass_Data2.ChalanDetails.TotalTaxDeductedofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[23].Text);
                 }
                 if (lvChallanDetail.Items[i].SubItems[24].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalTaxDepositedofDeductee = 0;
+                    objClass_Data2.ChalanDetails.TotalTaxDepositedofDeductee = 0;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalTaxDepositedofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[24].Text);
+                    objClass_Data2.ChalanDetails.TotalTaxDepositedofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[24].Text);
                 }
                 if (lvChallanDetail.Items[i].SubItems[26].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastTotalTDSDeposit = 0;
+                    objClass_Data2.ChalanDetails.LastTotalTDSDeposit = 0;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastTotalTDSDeposit = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[26].Text);
+                    objClass_Data2.ChalanDetails.LastTotalTDSDeposit = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[26].Text);
                 }
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastBranchCode = lvChallanDetail.Items[i].SubItems[27].Text;
+                objClass_Data2.ChalanDetails.LastBranchCode = lvChallanDetail.Items[i].SubItems[27].Text;
                 // When no earlier deposit date is recorded, the payment date from column 11 is
                 // used.
                 if (lvChallanDetail.Items[i].SubItems[28].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastDateOnWhichTaxDeposited = Convert.ToDateTime(lvChallanDetail.Items[i].SubItems[11].Text);
+                    objClass_Data2.ChalanDetails.LastDateOnWhichTaxDeposited = Convert.ToDateTime(lvChallanDetail.Items[i].SubItems[11].Text);
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastDateOnWhichTaxDeposited = Convert.ToDateTime(lvChallanDetail.Items[i].SubItems[28].Text);
+                    objClass_Data2.ChalanDetails.LastDateOnWhichTaxDeposited = Convert.ToDateTime(lvChallanDetail.Items[i].SubItems[28].Text);
                 }
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastVoucherNo = lvChallanDetail.Items[i].SubItems[29].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.BalanceChallanAmt = Class_Util.ConvertDecimal(lvChallanDetail.Items[i].SubItems[31].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TypeofChange = lvChallanDetail.Items[i].SubItems[32].Text;
+                objClass_Data2.ChalanDetails.LastVoucherNo = lvChallanDetail.Items[i].SubItems[29].Text;
+                objClass_Data2.ChalanDetails.BalanceChallanAmt = Class_Util.ConvertDecimal(lvChallanDetail.Items[i].SubItems[31].Text);
+                objClass_Data2.ChalanDetails.TypeofChange = lvChallanDetail.Items[i].SubItems[32].Text;
                 // "Update" maps to identifier "Upd" with IsUpdate 1, and "Add New" maps to "Add"
                 // with IsAddNew 1. A blank type clears the identifier and both flags.
                 if (lvChallanDetail.Items[i].SubItems[32].Text != "")
                 {
                     if (lvChallanDetail.Items[i].SubItems[32].Text == "Update")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.Identifier = "Upd";
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IsUpdate = 1;
+                        objClass_Data2.ChalanDetails.Identifier = "Upd";
+                        objClass_Data2.ChalanDetails.IsUpdate = 1;
                     }
                     else if (lvChallanDetail.Items[i].SubItems[32].Text == "Add New")
                     {
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.Identifier = "Add";
-                        c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IsAddNew = 1;
+                        objClass_Data2.ChalanDetails.Identifier = "Add";
+                        objClass_Data2.ChalanDetails.IsAddNew = 1;
 
                     }
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IsUpdate = 0;
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.Identifier = "";
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IsAddNew = 0;
+                    objClass_Data2.ChalanDetails.IsUpdate = 0;
+                    objClass_Data2.ChalanDetails.Identifier = "";
+                    objClass_Data2.ChalanDetails.IsAddNew = 0;
                 }
                 // Add the row only after every field above has been set for it.
-                c0d84518551fa9cbb436d6f27e4a052c5.AddChalanDetails();
+                objClass_Data2.AddChalanDetails();
             }
             return "";
         }
@@ -361,7 +357,7 @@ namespace RevisedReturn.ReturnForms
         private bool Validate_PANEq()
         {
             bool success = true;
-            IEnumerable<taxDeduction> chl = c0d84518551fa9cbb436d6f27e4a052c5.GetChalanDetails();
+            IEnumerable<taxDeduction> chl = objClass_Data2.GetChalanDetails();
             foreach (taxDeduction chk in chl)
                 if (chk.BookEntry.ToString() == "N")
                 {

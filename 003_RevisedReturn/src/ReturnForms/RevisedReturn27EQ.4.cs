@@ -5,8 +5,6 @@ using System.Media;
 using System.Windows.Forms;
 using System.Linq;
 using RevisedReturn.Other;
-using RevisedReturn.DAL;
-using Microsoft.Office.Interop.Excel;
 
 namespace RevisedReturn.ReturnForms
 {
@@ -19,7 +17,7 @@ namespace RevisedReturn.ReturnForms
         public double getRevisedDeducted(int serialnum)
         {
             double rev = 0, result=0, org = 0;
-            foreach (RevisedReturn.BLL.mstParty recs in from recs in c0d84518551fa9cbb436d6f27e4a052c5.GetParty() where recs.SerialNumber == serialnum select recs)
+            foreach (RevisedReturn.BLL.mstParty recs in from recs in objClass_Data2.GetParty() where recs.taxdepno == serialnum select recs)
             {
                 // The flags are checked in order, so a row with IsUpdate set never also counts as
                 // added or deleted.
@@ -56,15 +54,15 @@ namespace RevisedReturn.ReturnForms
         {
       
 
-            string sfinyear = PubVar.ObservDeductordetails[0].FFinYear;
-            string sDeductorCategory = PubVar.ObservDeductordetails[0].DeductorType;
+            string sfinyear = A.GlobalData.Data.ObservDeductordetails[0].FFinYear;
+            string sDeductorCategory = A.GlobalData.Data.ObservDeductordetails[0].DeductorType;
             bool isPosted = false;
 
             // Returns with more than 50000 rows are reported before validation starts; the result
             // is kept in isPosted.
             if (this.lvCollecteeDetails.Items.Count > 50000)
             {
-                isPosted = Class_Util.PostDeducteeDetails(PubVar.ObservDeductordetails[0].NameOFDeductor, PubVar.ObservDeductordetails[0].Period.Substring(1, 1), MainPage.letMachineName,this.lvCollecteeDetails.Items.Count);
+                isPosted = Class_Util.PostDeducteeDetails(A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor, A.GlobalData.Data.ObservDeductordetails[0].Period.Substring(1, 1), MainPage.letMachineName,this.lvCollecteeDetails.Items.Count);
             }
 
             for (int i = 0; i < this.lvCollecteeDetails.Items.Count; i++)
@@ -73,13 +71,13 @@ namespace RevisedReturn.ReturnForms
                 // apply to them.
                 if (lvCollecteeDetails.Items[i].SubItems[30].Text != "")
                 {
-                    if (!c25fa1a62ad6cc0fc13857e4bc3b901ab.CheckSection27EQ(lvCollecteeDetails.Items[i].SubItems[0].Text))
+                    if (!objClsMethods.CheckSection27EQ(lvCollecteeDetails.Items[i].SubItems[0].Text))
                     {
                         // Without turning off item style the cell's BackColor would not show,
                         // since the row style would override it.
                         lvCollecteeDetails.Items[i].UseItemStyleForSubItems = false;
                         lvCollecteeDetails.Items[i].SubItems[0].BackColor = Color.Red;
-                        c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Validations", i + 1, lvCollecteeDetails.Items[i].SubItems[0].Text, ">>In valid Section", "Validations");
+                        MainPage1.AddErrorInList("Validations", i + 1, lvCollecteeDetails.Items[i].SubItems[0].Text, ">>In valid Section", "Validations");
                     }
 
                     if (sDeductorCategory == "Person (other than Individual or HUF)")
@@ -88,15 +86,15 @@ namespace RevisedReturn.ReturnForms
                         {
                             lvCollecteeDetails.Items[i].UseItemStyleForSubItems = false;
                             lvCollecteeDetails.Items[i].SubItems[1].BackColor = Color.Red;
-                            c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Validations", i + 1, lvCollecteeDetails.Items[i].SubItems[0].Text, ">>Deductee branch/division should not be blank.", "Validations");
+                            MainPage1.AddErrorInList("Validations", i + 1, lvCollecteeDetails.Items[i].SubItems[0].Text, ">>Deductee branch/division should not be blank.", "Validations");
                         }
                     }
 
-                    if (!c25fa1a62ad6cc0fc13857e4bc3b901ab.CheckPAN(this.lvCollecteeDetails.Items[i].SubItems[2].Text))
+                    if (!objClsMethods.CheckPAN(this.lvCollecteeDetails.Items[i].SubItems[2].Text))
                     {
                         lvCollecteeDetails.Items[i].UseItemStyleForSubItems = false;
                         lvCollecteeDetails.Items[i].SubItems[2].BackColor = Color.Red;
-                        c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Validations", i + 1, lvCollecteeDetails.Items[i].SubItems[0].Text, ">>Invalid PAN. It should be in the format 'AAAAAAAAAA' or 'AAANNNNAAA'", "Validations");
+                        MainPage1.AddErrorInList("Validations", i + 1, lvCollecteeDetails.Items[i].SubItems[0].Text, ">>Invalid PAN. It should be in the format 'AAAAAAAAAA' or 'AAANNNNAAA'", "Validations");
                     }
                     // These PAN placeholders are accepted only together with a reference number in
                     // column 3.
@@ -106,7 +104,7 @@ namespace RevisedReturn.ReturnForms
                         {
                             lvCollecteeDetails.Items[i].UseItemStyleForSubItems = false;
                             lvCollecteeDetails.Items[i].SubItems[3].BackColor = Color.Red;
-                            c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Validations", i + 1, lvCollecteeDetails.Items[i].SubItems[0].Text, ">> reference No should not be blank", "Validations");
+                            MainPage1.AddErrorInList("Validations", i + 1, lvCollecteeDetails.Items[i].SubItems[0].Text, ">> reference No should not be blank", "Validations");
                         }
                     }
 
@@ -114,7 +112,7 @@ namespace RevisedReturn.ReturnForms
                     {
                         lvCollecteeDetails.Items[i].UseItemStyleForSubItems = false;
                         lvCollecteeDetails.Items[i].SubItems[4].BackColor = Color.Red;
-                        c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Validations", i + 1, lvCollecteeDetails.Items[i].SubItems[0].Text, ">>Deductee Name should not be blank", "Validations");
+                        MainPage1.AddErrorInList("Validations", i + 1, lvCollecteeDetails.Items[i].SubItems[0].Text, ">>Deductee Name should not be blank", "Validations");
                     }
 
                   
@@ -142,7 +140,7 @@ namespace RevisedReturn.ReturnForms
                     {
                         lvCollecteeDetails.Items[i].UseItemStyleForSubItems = false;
                         lvCollecteeDetails.Items[i].SubItems[9].BackColor = Color.Red;
-                        c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Validations", i + 1, lvCollecteeDetails.Items[i].SubItems[0].Text, ">>Please enter valid cheque/ddNumber", "Validations");
+                        MainPage1.AddErrorInList("Validations", i + 1, lvCollecteeDetails.Items[i].SubItems[0].Text, ">>Please enter valid cheque/ddNumber", "Validations");
                     }
                     
                     // The Section-10 check runs only for financial years after 2012;
@@ -155,7 +153,7 @@ namespace RevisedReturn.ReturnForms
                             {
                                 lvCollecteeDetails.Items[i].UseItemStyleForSubItems = false;
                                 lvCollecteeDetails.Items[i].SubItems[21].BackColor = Color.Red;
-                                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Validations", i + 1, lvCollecteeDetails.Items[i].SubItems[0].Text, ">> Section-10 shared should not be blank", "Validations");
+                                MainPage1.AddErrorInList("Validations", i + 1, lvCollecteeDetails.Items[i].SubItems[0].Text, ">> Section-10 shared should not be blank", "Validations");
                             } 
                         }
                         else if (lvCollecteeDetails.Items[i].SubItems[20].Text == "Yes")

@@ -5,25 +5,18 @@ using System.Windows.Forms;
 using RevisedReturn.Controls;
 using System.Drawing;
 using WebControl;
-using RevisedReturn.Util;
 using RevisedReturn.Other;
 using System.Collections;
 using System.Xml.Linq;
-using Microsoft.Office.Interop.Excel;
-using csExWB;
-using RevisedReturn.Forms;
 using RevisedReturn.BLL;
 using BrasatiaDownload;
 using unvell.ReoGrid;
 using unvell.ReoGrid.DataFormat;
 using MySql.Data.MySqlClient;
-using RevisedReturn.DAL;
-using Excel = Microsoft.Office.Interop.Excel;
 using Ionic.Zip;
 using System.Data;
 using System.Data.SqlClient;
 using System.Web;
-using System.Web.Services.Configuration;
 using System.Data.Odbc;
 using System.Diagnostics.Eventing;
 
@@ -43,11 +36,11 @@ namespace RevisedReturn.ReturnForms
             double AmountCredited = 0;
             decimal? TotalChallanTaxDeposited = 0; double ChallanRecordCount = 0;
             double DeducteeRecordCount = 0;
-            string FinYear = DeductorSession.Current.ObservDeductordetails[0].FFinYear;
-            string DeductorType = DeductorSession.Current.ObservDeductordetails[0].DeductorType;
+            string FinYear = A.GlobalData.Data.ObservDeductordetails[0].FFinYear;
+            string DeductorType = A.GlobalData.Data.ObservDeductordetails[0].DeductorType;
 
             // Only deductee rows not flagged deleted go into the amount totals.
-            IEnumerable<mstParty> ser = c0d84518551fa9cbb436d6f27e4a052c5.GetParty().Where(ss => ss.IsDelete == 0);
+            IEnumerable<mstParty> ser = objClass_Data2.GetParty().Where(ss => ss.IsDelete == 0);
             foreach (mstParty oRecord in ser)
             {
                 // Despite its name, PanCount accumulates AmtOfTax. For example, 1234.5 and 100
@@ -57,9 +50,9 @@ namespace RevisedReturn.ReturnForms
 
             }
 
-            var tax = c0d84518551fa9cbb436d6f27e4a052c5.GetChalanDetails();
+            var tax = objClass_Data2.GetChalanDetails();
             // A challan with a null AmtOfTax adds 0. An empty challan list gives 0, not null.
-            TotalChallanTaxDeposited = tax.Sum(x => (decimal?)x.AmtOfTax ?? 0);
+            TotalChallanTaxDeposited = tax.Sum(x => (decimal?)x.TotalTaxAmt ?? 0);
             // The record counts come from the list views, so they include every row shown,
             // deleted-marked ones too. The deductee amount totals above skip those rows.
             ChallanRecordCount = Class_Util.ConvertDouble(this.lvChallanDetail.Items.Count.ToString());
@@ -74,60 +67,60 @@ namespace RevisedReturn.ReturnForms
             ucDeducteeDetail1.txtTotalDeducteeRecords.Text = DeducteeRecordCount.ToString();
             // The deductor's TAN is always checked. The deductor's PAN is optional and is checked
             // only when filled in.
-            if (!c25fa1a62ad6cc0fc13857e4bc3b901ab.CheckTAN(ucDeducteeDetail1.txtTANofDeductor.Text))
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.txtTANofDeductor.TabIndex, "", "TAN", "InValid (TAN) No.");
+            if (!objClsMethods.CheckTAN(ucDeducteeDetail1.txtTANofDeductor.Text))
+                MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.txtTANofDeductor.TabIndex, "", "TAN", "InValid (TAN) No.");
             if (ucDeducteeDetail1.txtPANofDeductor.Text.Trim() != "")
             {
-                if (!c25fa1a62ad6cc0fc13857e4bc3b901ab.CheckPAN(ucDeducteeDetail1.txtPANofDeductor.Text))
-                    c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.txtPANofDeductor.TabIndex, "", "PAN", "InValid (PAN) No.");
+                if (!objClsMethods.CheckPAN(ucDeducteeDetail1.txtPANofDeductor.Text))
+                    MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.txtPANofDeductor.TabIndex, "", "PAN", "InValid (PAN) No.");
             }
             // Only the length of the responsible person's PAN is checked here. Any 10 characters
             // pass.
             if (ucDeducteeDetail1.txtRespPan.Text.Trim().Length != 10)
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.txtRespPan.TabIndex, "", "RespPAN", "InValid (Resp_PAN) No.");
+                MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.txtRespPan.TabIndex, "", "RespPAN", "InValid (Resp_PAN) No.");
 
             // Each text rule rejects both blank input and input longer than the stated limit. The
             // name, branch and designation fields allow 75 characters, the deductor's flat/door
             // field 25, PIN codes 6 and the mobile number 10.
             if (ucDeducteeDetail1.txtNameofDeductor.Text.Trim().Length > 75 || ucDeducteeDetail1.txtNameofDeductor.Text.Trim() == "")
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.txtNameofDeductor.TabIndex, "", "NameOfDeductor", "Please Enter Name Of Deductor");
+                MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.txtNameofDeductor.TabIndex, "", "NameOfDeductor", "Please Enter Name Of Deductor");
             if (ucDeducteeDetail1.txtBranchDivision.Text.Trim().Length > 75 || ucDeducteeDetail1.txtBranchDivision.Text.Trim() == "")
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.txtBranchDivision.TabIndex, "", "DeductorBranch", "Please Enter Branch Division");
+                MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.txtBranchDivision.TabIndex, "", "DeductorBranch", "Please Enter Branch Division");
             if (ucDeducteeDetail1.txtFlatDoor.Text.Trim().Length > 25 || ucDeducteeDetail1.txtFlatDoor.Text.Trim() == "")
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.txtFlatDoor.TabIndex, "", "FlatDoorNo", "Please Enter Flat/Door No");
+                MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.txtFlatDoor.TabIndex, "", "FlatDoorNo", "Please Enter Flat/Door No");
             // A combo box with no selection has SelectedIndex -1, which fails these checks.
             if (Convert.ToInt32(ucDeducteeDetail1.cboState.SelectedIndex) < 0)
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.cboState.TabIndex, "", "drpState", "Please Select State");
+                MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.cboState.TabIndex, "", "drpState", "Please Select State");
             if (ucDeducteeDetail1.txtPIN.Text.Trim().Length > 6 || ucDeducteeDetail1.txtPIN.Text.Trim() == "")
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.txtPIN.TabIndex, "", "DedPINCode", "Please Enter PIN Code");
+                MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.txtPIN.TabIndex, "", "DedPINCode", "Please Enter PIN Code");
             if (ucDeducteeDetail1.txtSTDCode.Text.Trim() == "")
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.txtSTDCode.TabIndex, "", "DedSTD", "Please Enter STD");
+                MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.txtSTDCode.TabIndex, "", "DedSTD", "Please Enter STD");
             if (ucDeducteeDetail1.txtTelephoneNo.Text.Trim() == "")
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.txtTelephoneNo.TabIndex, "", "ContactNumber", "Please Enter Contact Number");
+                MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.txtTelephoneNo.TabIndex, "", "ContactNumber", "Please Enter Contact Number");
             if (Convert.ToInt32(ucDeducteeDetail1.cboChangeofAddressDeductor.SelectedIndex) < 0)
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.cboChangeofAddressDeductor.TabIndex, "", "cboChangeOfAddress", "Please Select Change Of Address");
+                MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.cboChangeofAddressDeductor.TabIndex, "", "cboChangeOfAddress", "Please Select Change Of Address");
             if (ucDeducteeDetail1.txtRespPersonName.Text.Trim().Length > 75 || ucDeducteeDetail1.txtRespPersonName.Text.Trim() == "")
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.txtRespPersonName.TabIndex, "", "RespPersonName", "Please Enter Responsible Person Name");
+                MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.txtRespPersonName.TabIndex, "", "RespPersonName", "Please Enter Responsible Person Name");
             if (Convert.ToInt32(ucDeducteeDetail1.cboDeductorStatus.SelectedIndex) < 0)
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.cboDeductorStatus.TabIndex, "", "drpChangeAddress", "Please Select Deductor Status");
+                MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.cboDeductorStatus.TabIndex, "", "drpChangeAddress", "Please Select Deductor Status");
 
             if (ucDeducteeDetail1.txtRespDesignation.Text.Trim().Length > 75 || ucDeducteeDetail1.txtRespDesignation.Text.Trim() == "")
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.txtRespDesignation.TabIndex, "", "RespDesignation", "Please Enter Responsible Person Designation");
+                MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.txtRespDesignation.TabIndex, "", "RespDesignation", "Please Enter Responsible Person Designation");
 
             if (ucDeducteeDetail1.txtRespFlatDoor.Text.Trim().Length > 75 || ucDeducteeDetail1.txtRespFlatDoor.Text.Trim() == "")
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.txtRespFlatDoor.TabIndex, "", "RespFlatDoorBlock", "Please Enter Resp Flat/Door/Block");
+                MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.txtRespFlatDoor.TabIndex, "", "RespFlatDoorBlock", "Please Enter Resp Flat/Door/Block");
 
             if (Convert.ToInt32(ucDeducteeDetail1.cboRespState.SelectedIndex) < 0)
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.cboRespState.TabIndex, "", "RespState", "Please Select Resp  State");
+                MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.cboRespState.TabIndex, "", "RespState", "Please Select Resp  State");
             if (ucDeducteeDetail1.txtRespPin.Text.Trim().Length > 6 || ucDeducteeDetail1.txtRespPin.Text.Trim() == "")
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.txtRespPin.TabIndex, "", "RespPin", "Please Enter Resp PIN Code");
+                MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.txtRespPin.TabIndex, "", "RespPin", "Please Enter Resp PIN Code");
             if (ucDeducteeDetail1.txtRespMobileNo.Text.Trim().Length > 10 || ucDeducteeDetail1.txtRespMobileNo.Text.Trim() == "")
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.txtRespMobileNo.TabIndex, "", "RespMobileNo", "Please Enter Resp Mobile No");
+                MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.txtRespMobileNo.TabIndex, "", "RespMobileNo", "Please Enter Resp Mobile No");
 
             // A responsible person's STD code shorter than 2 characters is rejected. This length
             // test already covers the blank case.
             if (ucDeducteeDetail1.txtRespSTDCode.Text.Trim().Length < 2 || ucDeducteeDetail1.txtRespSTDCode.Text.Trim() == "")
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.txtRespSTDCode.TabIndex, "", "RespSTD", "Please Enter Resp STD");
+                MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.txtRespSTDCode.TabIndex, "", "RespSTD", "Please Enter Resp STD");
 
 
                        
@@ -136,7 +129,7 @@ namespace RevisedReturn.ReturnForms
             // by the ten PAN characters and three more characters passes. Any other GSTN length is
             // reported as the PAN not found.
             if (ucDeducteeDetail1.txtGSTN_Deductor.Text.Trim() != "" && ucDeducteeDetail1.txtPANofDeductor.Text.Trim() == "")
-                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.txtGSTN_Deductor.TabIndex, "", "DeductorGSTN", "PAN No Must be non blank. Validation Failed Status..");
+                MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.txtGSTN_Deductor.TabIndex, "", "DeductorGSTN", "PAN No Must be non blank. Validation Failed Status..");
             else if (ucDeducteeDetail1.txtGSTN_Deductor.Text.Trim() != "" && ucDeducteeDetail1.txtPANofDeductor.Text.Trim() != "")
             {
                 if (ucDeducteeDetail1.txtGSTN_Deductor.Text.Trim().Length == 15)
@@ -146,26 +139,26 @@ namespace RevisedReturn.ReturnForms
                     // Only the extracted part is upper-cased. The PAN text box value is compared
                     // as typed.
                     if (strExtractedPAN.Trim().ToUpper() != ucDeducteeDetail1.txtPANofDeductor.Text.Trim())
-                        c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.txtGSTN_Deductor.TabIndex, "", "DeductorGSTN", "PAN Not Found in GSTN. Validation Failed Status..");
+                        MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.txtGSTN_Deductor.TabIndex, "", "DeductorGSTN", "PAN Not Found in GSTN. Validation Failed Status..");
 
 
                 }
                 else
-                    c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.txtGSTN_Deductor.TabIndex, "", "DeductorGSTN", "PAN Not Found in GSTN. Validation Failed Status..");
+                    MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.txtGSTN_Deductor.TabIndex, "", "DeductorGSTN", "PAN Not Found in GSTN. Validation Failed Status..");
 
 
             }
                 // The AIN check applies only when the financial year parses above 2012, the
                 // deductor type is DDO or MCO, and IsAINRequired returns true. A FinYear that does
                 // not parse as a number fails the year test, so no AIN error is raised.
-                if (Util.Class_Util.ConvertInt(FinYear) > 2012)
+                if (Class_Util.ConvertInt(FinYear) > 2012)
             {
                 if (DeductorType == "DDO" || DeductorType == "MCO")
                 {                    
                     if (IsAINRequired())
                     {
                         if (ucDeducteeDetail1.txtAINNo.Text.Trim() == "")
-                            c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList(BLogic.ValidationCheck, ucDeducteeDetail1.txtAINNo.TabIndex, "", "txtAINNo", "Area Identification Number is Required when State Is ODisha/Jharkhand.");
+                            MainPage1.AddErrorInList("Deductor", ucDeducteeDetail1.txtAINNo.TabIndex, "", "txtAINNo", "Area Identification Number is Required when State Is ODisha/Jharkhand.");
                     }                    
                    
                 }
@@ -183,7 +176,7 @@ namespace RevisedReturn.ReturnForms
         {
 
             var mstPartyy = pCData_verify.GetParty()
-                .Where(ss => ss.SerialNoChallan == serialnum);
+                .Where(ss => ss.taxdepno == serialnum);
             bool f = false;
             foreach (mstParty oParty in mstPartyy)
             {
@@ -215,23 +208,23 @@ namespace RevisedReturn.ReturnForms
                 Class_Util.IsInvalidPan = false;
                 if (Class_Util.IsEdited == false)
                 {
-                    c90f7365f0cb9b7f9b1218d752169bf47.LVErrorList.Items.Clear();
-                    c90f7365f0cb9b7f9b1218d752169bf47.pnlMain.Visible = true;
-                    c90f7365f0cb9b7f9b1218d752169bf47.pnlMain.BringToFront();
-                    c90f7365f0cb9b7f9b1218d752169bf47.FillListView();
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsGenerate.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsValidate.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsSearch.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsseachDeductee.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsSave.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsImport.Enabled = true;
-                    c90f7365f0cb9b7f9b1218d752169bf47.validateToolStripMenuItem.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.generateToolStripMenuItem.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.saveToolStripMenuItem.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsExportToExcel.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsExcelExport.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.ModifiedExportToExcelMenuItem.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.newToolStripMenuItem.Enabled = true;
+                    MainPage1.LVErrorList.Items.Clear();
+                    MainPage1.pnlMain.Visible = true;
+                    MainPage1.pnlMain.BringToFront();
+                    MainPage1.FillListView();
+                    MainPage1.tsGenerate.Enabled = false;
+                    MainPage1.tsValidate.Enabled = false;
+                    MainPage1.tsSearch.Enabled = false;
+                    MainPage1.tsseachDeductee.Enabled = false;
+                    MainPage1.tsSave.Enabled = false;
+                    MainPage1.tsImport.Enabled = true;
+                    MainPage1.validateToolStripMenuItem.Enabled = false;
+                    MainPage1.generateToolStripMenuItem.Enabled = false;
+                    MainPage1.saveToolStripMenuItem.Enabled = false;
+                    MainPage1.tsExportToExcel.Enabled = false;
+                    MainPage1.tsExcelExport.Enabled = false;
+                    MainPage1.ModifiedExportToExcelMenuItem.Enabled = false;
+                    MainPage1.newToolStripMenuItem.Enabled = true;
 
                 }
                 else
@@ -250,24 +243,24 @@ namespace RevisedReturn.ReturnForms
                         // Saving runs before the error list is cleared and the main list refilled,
                         // so the refreshed list reflects the saved state. Both branches leave only
                         // Import and New enabled on the main toolbar.
-                        c90f7365f0cb9b7f9b1218d752169bf47.tsSave_Click(sender, e);
-                        c90f7365f0cb9b7f9b1218d752169bf47.LVErrorList.Items.Clear();
-                        c90f7365f0cb9b7f9b1218d752169bf47.pnlMain.Visible = true;
-                        c90f7365f0cb9b7f9b1218d752169bf47.pnlMain.BringToFront();
-                        c90f7365f0cb9b7f9b1218d752169bf47.FillListView();
-                        c90f7365f0cb9b7f9b1218d752169bf47.tsGenerate.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.tsValidate.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.tsSearch.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.tsseachDeductee.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.tsSave.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.tsExportToExcel.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.tsExcelExport.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.ModifiedExportToExcelMenuItem.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.tsImport.Enabled = true;
-                        c90f7365f0cb9b7f9b1218d752169bf47.validateToolStripMenuItem.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.generateToolStripMenuItem.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.saveToolStripMenuItem.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.newToolStripMenuItem.Enabled = true;
+                        MainPage1.tsSave_Click(sender, e);
+                        MainPage1.LVErrorList.Items.Clear();
+                        MainPage1.pnlMain.Visible = true;
+                        MainPage1.pnlMain.BringToFront();
+                        MainPage1.FillListView();
+                        MainPage1.tsGenerate.Enabled = false;
+                        MainPage1.tsValidate.Enabled = false;
+                        MainPage1.tsSearch.Enabled = false;
+                        MainPage1.tsseachDeductee.Enabled = false;
+                        MainPage1.tsSave.Enabled = false;
+                        MainPage1.tsExportToExcel.Enabled = false;
+                        MainPage1.tsExcelExport.Enabled = false;
+                        MainPage1.ModifiedExportToExcelMenuItem.Enabled = false;
+                        MainPage1.tsImport.Enabled = true;
+                        MainPage1.validateToolStripMenuItem.Enabled = false;
+                        MainPage1.generateToolStripMenuItem.Enabled = false;
+                        MainPage1.saveToolStripMenuItem.Enabled = false;
+                        MainPage1.newToolStripMenuItem.Enabled = true;
                     }
                 }
             }
@@ -308,7 +301,7 @@ namespace RevisedReturn.ReturnForms
                 
             }
             else if(lvCollecteeDetails.FocusedItem.SubItems[28].Text == "Deleted" 
-                && Util.Class_Util.ConvertDouble(lvCollecteeDetails.FocusedItem.SubItems[31].Text) > 0)
+                && Class_Util.ConvertDouble(lvCollecteeDetails.FocusedItem.SubItems[31].Text) > 0)
             {
                 DialogResult DR = MessageBox.Show("This Row Is corresponding to deleted Challan. Do You wish to replace Challan as well?", "Confirm Save", MessageBoxButtons.YesNo);
                 if (DR == DialogResult.Yes)

@@ -17,14 +17,14 @@ namespace RevisedReturn.ReturnForms
             // Finds the stored payment-slip record whose serial number matches the hidden key in
             // column 37 of the focused row. Does nothing when no record matches, so the row keeps
             // its edited text and colour.
-            taxDeduction obj27EQChallan = objBllClsData.ObservChalanDetails.Where(taxDeductionId => taxDeductionId.TaxDeductionSlNo == Class_Util.ConvertInt(lvChallanDetail.FocusedItem.SubItems[37].Text)).FirstOrDefault();
+            taxDeduction obj27EQChallan = objClass_Data.ObservChalanDetails.Where(taxDeductionId => taxDeductionId.BaseIndexCD == Class_Util.ConvertInt(lvChallanDetail.FocusedItem.SubItems[38].Text)).FirstOrDefault();
             if (obj27EQChallan != null)
             {
                 lvChallanDetail.FocusedItem.SubItems[0].Text = (obj27EQChallan.SerialNo).ToString();
                 // The assessment text comes from the snapshot built by ExtractChallanDetails,
                 // indexed by the column 37 key rather than by row position. That key must be a
                 // valid index into the snapshot, or this line throws.
-                lvChallanDetail.FocusedItem.SubItems[1].Text = this.gstrChallanAssesm[Class_Util.ConvertInt(lvChallanDetail.FocusedItem.SubItems[37].Text)].ToString();
+                lvChallanDetail.FocusedItem.SubItems[1].Text = this.gstrChallanAssesm[Class_Util.ConvertInt(lvChallanDetail.FocusedItem.SubItems[38].Text)].ToString();
                 lvChallanDetail.FocusedItem.SubItems[2].Text = obj27EQChallan.RateAmount.ToString(A.Data.strIN2MaskAmt);
                 lvChallanDetail.FocusedItem.SubItems[3].Text = obj27EQChallan.SurchargeAmount.ToString(A.Data.strIN2MaskAmt);
                 lvChallanDetail.FocusedItem.SubItems[4].Text = obj27EQChallan.CessAmount.ToString(A.Data.strIN2MaskAmt);
@@ -45,7 +45,7 @@ namespace RevisedReturn.ReturnForms
                 lvChallanDetail.FocusedItem.SubItems[22].Text = obj27EQChallan.OtherAmtthisChallan.ToString(A.Data.strIN2MaskAmt);
                 // Restores the minor-head text from the same snapshot and the same key as column
                 // 1, so both columns return to the values captured at extraction time.
-                lvChallanDetail.FocusedItem.SubItems[25].Text = this.gstrChallanMinorHead[Class_Util.ConvertInt(lvChallanDetail.FocusedItem.SubItems[37].Text)].ToString();
+                lvChallanDetail.FocusedItem.SubItems[25].Text = this.gstrChallanMinorHead[Class_Util.ConvertInt(lvChallanDetail.FocusedItem.SubItems[38].Text)].ToString();
                 // Clears column 32, the column that LVUnutilisedChallan_DoubleClick passes to the
                 // red highlight, so the refreshed row carries no leftover mark.
                 lvChallanDetail.FocusedItem.SubItems[32].Text = "";
@@ -95,7 +95,7 @@ namespace RevisedReturn.ReturnForms
         /// </summary>
         private void fillCollectee()
         {
-            mstParty obj27EQCollectee = objBllClsData.ObservParty.Where(PartyId=>PartyId.PartyId == Class_Util.ConvertInt(lvCollecteeDetails.FocusedItem.SubItems[30].Text)).FirstOrDefault();
+            mstParty obj27EQCollectee = objClass_Data.ObservParty.Where(PartyId=>PartyId.BaseIndexDD == Class_Util.ConvertInt(lvCollecteeDetails.FocusedItem.SubItems[36].Text)).FirstOrDefault();
             if (obj27EQCollectee != null)
             {
                 lvCollecteeDetails.FocusedItem.SubItems[0].Text = obj27EQCollectee.TaxSectionGrid27EQ.ToString();
@@ -162,7 +162,7 @@ namespace RevisedReturn.ReturnForms
 
                 // Marks the target row red using column 32. fillChallan clears that column again
                 // when the row is refreshed.
-                objclsM.pRedHighLightBackColor(lvChallanDetail.Items[indexNo], 32);
+                objClsMethods.MoveScaleDown(lvChallanDetail.Items[indexNo], 32);
             }
             catch (Exception exp)
             {
@@ -356,11 +356,11 @@ namespace RevisedReturn.ReturnForms
             else if (lvCollecteeDetails.FocusedItem.SubItems[28].Text == A.Data.strUnSkipedDeductee)
             {
                 // A new dialog is made on each call. start must run before start1, so the dialog
-                // has objclsM before it reads the list.
-                obj27RedUndoPan = new Return26.MultipleUndoPAN();
-                obj27RedUndoPan.start(objclsM);
-                obj27RedUndoPan.start1(ref lvCollecteeDetails, A.Data.strUndilutedMsg);
-                DialogResult dlgUndilutedMsg = obj27RedUndoPan.ShowDialog();
+                // has objClsMethods before it reads the list.
+                multipleUndoPAN = new Return26.MultipleUndoPAN();
+                multipleUndoPAN.start(objClsMethods);
+                multipleUndoPAN.start1(ref lvCollecteeDetails, A.Data.strUndilutedMsg);
+                DialogResult dlgUndilutedMsg = multipleUndoPAN.ShowDialog();
             }
             else
             {
@@ -372,9 +372,9 @@ namespace RevisedReturn.ReturnForms
         {
             // The move dialog gets the payer list by ref along with this form, so it can change
             // the rows and call back into the form.
-            objR27EQ = new Return27EQ.MoveDeductee27EQ();
-            objR27EQ.start(ref lvCollecteeDetails,this);
-            DialogResult dButton = objR27EQ.ShowDialog();
+            moveDeductee27EQ = new Return27EQ.MoveDeductee27EQ();
+            moveDeductee27EQ.start(ref lvCollecteeDetails,this);
+            DialogResult dButton = moveDeductee27EQ.ShowDialog();
         }
 
         private void tab27EQ_SelectedIndexChanged(object sender, EventArgs e)

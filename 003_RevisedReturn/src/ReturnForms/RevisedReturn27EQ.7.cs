@@ -21,8 +21,8 @@ namespace RevisedReturn.ReturnForms
 				case "Other":
 					// The three challan categories set this flag true and the other false.
 					// "Detailed" reverses both.
-					c7942758eae028035f58a01d26aae214e = true;
-					cf2025084a7b7021533bf8445ce9c9427 = false;
+					IsTraced = true;
+					IsChecked = false;
 					lvParticulars.Columns.Clear();
 					// The zero-width first column holds the base index code as the item text, so
 					// it is kept per row but hidden. Each case adds it first.
@@ -33,12 +33,12 @@ namespace RevisedReturn.ReturnForms
 					var depDate = lvParticulars.Columns.Add("Deposit Date", 130);
 					var chalNo = lvParticulars.Columns.Add("Challan No.", 130, HorizontalAlignment.Right);
 					var amt1 = lvParticulars.Columns.Add("Challan Amount", 150, HorizontalAlignment.Right);
-					c8a18d0d8ccea531f9bc1f5d2b222d2dc.Text = "Form27EQ-Other Details";
+					groupBox1.Text = "Form27EQ-Other Details";
 
 					break;
 				case "Interest":
-					c7942758eae028035f58a01d26aae214e = true;
-					cf2025084a7b7021533bf8445ce9c9427 = false;
+					IsTraced = true;
+					IsChecked = false;
 					lvParticulars.Columns.Clear();
 					var challanDes1 = lvParticulars.Columns.Add("Base Index Code", 0);
 					lvParticulars.Columns.Add("Sr. No", 80);
@@ -50,12 +50,12 @@ namespace RevisedReturn.ReturnForms
 					// Only "Interest" has this eighth column. It is filled by the
 					// BalanceChallanAmt sub-item.
 					lvParticulars.Columns.Add("Challan Balance", 150, HorizontalAlignment.Right);
-					c8a18d0d8ccea531f9bc1f5d2b222d2dc.Text = "Form27EQ-Interest Details";
+					groupBox1.Text = "Form27EQ-Interest Details";
 					break;
 
 				case "Penalty":
-					c7942758eae028035f58a01d26aae214e = true;
-					cf2025084a7b7021533bf8445ce9c9427 = false;
+					IsTraced = true;
+					IsChecked = false;
 					lvParticulars.Columns.Clear();
 					var challanDes2 = lvParticulars.Columns.Add("Base Index Code", 0);
 					var serialNo1 = lvParticulars.Columns.Add("Sr. No", 80);
@@ -64,12 +64,12 @@ namespace RevisedReturn.ReturnForms
 					var depDate2 = lvParticulars.Columns.Add("Deposit Date", 130);
 					var chalNo2 = lvParticulars.Columns.Add("Challan No.", 130, HorizontalAlignment.Right);
 					var amt5 = lvParticulars.Columns.Add("Challan Amount", 150, HorizontalAlignment.Right);
-					c8a18d0d8ccea531f9bc1f5d2b222d2dc.Text = "Form27EQ-Penalty Details";
+					groupBox1.Text = "Form27EQ-Penalty Details";
 					break;
                 
 				case "Detailed":
-					c7942758eae028035f58a01d26aae214e = false;
-					cf2025084a7b7021533bf8445ce9c9427 = true;
+					IsTraced = false;
+					IsChecked = true;
 					lvParticulars.Columns.Clear();
 					lvParticulars.Columns.Add("Base Index Code", 0);
 					// The Detailed layout has ten columns, all with narrower widths than the
@@ -83,7 +83,7 @@ namespace RevisedReturn.ReturnForms
 					var chalNoD = lvParticulars.Columns.Add("Challan Amount", 120, HorizontalAlignment.Right);
 					var totalTaxD = lvParticulars.Columns.Add("Challan No.", 100, HorizontalAlignment.Right);
 					lvParticulars.Columns.Add("Section Code", 100, HorizontalAlignment.Right);
-					c8a18d0d8ccea531f9bc1f5d2b222d2dc.Text = "Form27EQ-Deatailed Details";
+					groupBox1.Text = "Form27EQ-Deatailed Details";
 					break;
 			}
 		}
@@ -110,78 +110,78 @@ namespace RevisedReturn.ReturnForms
 					{
 						#region Other Details
 						case "Other":
-							var ds27EQ = from s27EQ in ccb27f41ac7beb04f90e722d23d4109f5
+							var ds27EQ = from s27EQ in dttaxpaid
 								   select s27EQ;
 							foreach (var other27EQ in ds27EQ)
 							{
 								// The field ends up holding the last row added. It stays unchanged
 								// when the source has no rows.
-								c7f31752c02e6734a20b00b2c5f14f14a = lvParticulars.Items.Add(other27EQ.BaseIndexCD.ToString());
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.SerialNo.ToString());
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.TotalTaxAmt.ToString());
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.BranchCode.ToString());
+								ListViewItem1 = lvParticulars.Items.Add(other27EQ.BaseIndexCD.ToString());
+								ListViewItem1.SubItems.Add(other27EQ.SerialNo.ToString());
+								ListViewItem1.SubItems.Add(other27EQ.TotalTaxAmt.ToString());
+								ListViewItem1.SubItems.Add(other27EQ.BranchCode.ToString());
 								// A date such as 5 March 2024 becomes "05/03/2024". The "/" is
 								// replaced by the current culture's date separator.
-								var depdate = c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.dateOfPayment.ToString("dd/MM/yyyy"));
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.BranchChallanNo.ToString());
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.AmountDeducted.ToString());
+								var depdate = ListViewItem1.SubItems.Add(other27EQ.dateOfPayment.ToString("dd/MM/yyyy"));
+								ListViewItem1.SubItems.Add(other27EQ.BranchChallanNo.ToString());
+								ListViewItem1.SubItems.Add(other27EQ.AmountDeducted.ToString());
 							}
 							break;
                             #endregion
 
 						#region Interest Details
 						case "Interest":
-							var interest27EQ = from s27EQ in c4fb5e9e53c8b247560b71e1571719533 
+							var interest27EQ = from s27EQ in dttaxpaid_certificate 
 												   select s27EQ;
 							foreach (var other27EQ in interest27EQ)
 							{
-								c7f31752c02e6734a20b00b2c5f14f14a = lvParticulars.Items.Add(other27EQ.BaseIndexCD.ToString());
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.SerialNo.ToString());
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.TotalTaxAmt.ToString());
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.BranchCode.ToString());
-								var depDate = c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.dateOfPayment.ToString("dd/MM/yyyy"));
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.BranchChallanNo.ToString());
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.AmountDeducted.ToString());
-								var chalbal = c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.BalanceChallanAmt.ToString("'00.00'"));
+								ListViewItem1 = lvParticulars.Items.Add(other27EQ.BaseIndexCD.ToString());
+								ListViewItem1.SubItems.Add(other27EQ.SerialNo.ToString());
+								ListViewItem1.SubItems.Add(other27EQ.TotalTaxAmt.ToString());
+								ListViewItem1.SubItems.Add(other27EQ.BranchCode.ToString());
+								var depDate = ListViewItem1.SubItems.Add(other27EQ.dateOfPayment.ToString("dd/MM/yyyy"));
+								ListViewItem1.SubItems.Add(other27EQ.BranchChallanNo.ToString());
+								ListViewItem1.SubItems.Add(other27EQ.AmountDeducted.ToString());
+								var chalbal = ListViewItem1.SubItems.Add(other27EQ.BalanceChallanAmt.ToString("'00.00'"));
 							}
 							break;
                             #endregion
 
 						#region Penalty
 						case "Penalty":
-							var interest27EQ1 = from s27EQ in cab532345830a75dd6fb7edc0c418fcb8
+							var interest27EQ1 = from s27EQ in dttaxpaid_nocertificate
 										 select s27EQ;
 							foreach (var other27EQ in interest27EQ1)
 							{
-								c7f31752c02e6734a20b00b2c5f14f14a = lvParticulars.Items.Add(other27EQ.BaseIndexCD.ToString());
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.SerialNo.ToString());
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.TotalTaxAmt.ToString());
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.BranchCode.ToString());
-								var depDate1 = c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.dateOfPayment.ToString("dd/MM/yyyy"));
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.BranchChallanNo.ToString());
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.AmountDeducted.ToString());
+								ListViewItem1 = lvParticulars.Items.Add(other27EQ.BaseIndexCD.ToString());
+								ListViewItem1.SubItems.Add(other27EQ.SerialNo.ToString());
+								ListViewItem1.SubItems.Add(other27EQ.TotalTaxAmt.ToString());
+								ListViewItem1.SubItems.Add(other27EQ.BranchCode.ToString());
+								var depDate1 = ListViewItem1.SubItems.Add(other27EQ.dateOfPayment.ToString("dd/MM/yyyy"));
+								ListViewItem1.SubItems.Add(other27EQ.BranchChallanNo.ToString());
+								ListViewItem1.SubItems.Add(other27EQ.AmountDeducted.ToString());
 							}
 							break;
                             #endregion
                         #region Details
 						case "Detailed":
-							var detailed1 = from s27EQ in c8b028997734b6138e07708543cf022b8
+							var detailed1 = from s27EQ in dttaxpaid_party
 											select s27EQ;
 							foreach (var other27EQ in detailed1)
 							{
 								// The first value is the hidden zero-width column. The sub-items
 								// that follow fill the visible Detailed columns from left to
 								// right, so each one must stay in the same position as its header.
-								c7f31752c02e6734a20b00b2c5f14f14a = lvParticulars.Items.Add(other27EQ.BaseIndexDD.ToString());
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.TaxSectionGrid27EQ.ToString());
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.PANNo.ToString());
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.pname.ToString());
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.AmtOfTax.ToString());
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.DteAmountPaid.ToString("dd/MM/yyyy"));
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.RateOfTax.ToString("'00.00'"));
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.TotalAmountoftax.ToString("'00.00'"));
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.ChallanNo.ToString());
-								c7f31752c02e6734a20b00b2c5f14f14a.SubItems.Add(other27EQ.taxdepno.ToString());
+								ListViewItem1 = lvParticulars.Items.Add(other27EQ.BaseIndexDD.ToString());
+								ListViewItem1.SubItems.Add(other27EQ.TaxSectionGrid27EQ.ToString());
+								ListViewItem1.SubItems.Add(other27EQ.PANNo.ToString());
+								ListViewItem1.SubItems.Add(other27EQ.pname.ToString());
+								ListViewItem1.SubItems.Add(other27EQ.AmtOfTax.ToString());
+								ListViewItem1.SubItems.Add(other27EQ.DteAmountPaid.ToString("dd/MM/yyyy"));
+								ListViewItem1.SubItems.Add(other27EQ.RateOfTax.ToString("'00.00'"));
+								ListViewItem1.SubItems.Add(other27EQ.TotalAmountoftax.ToString("'00.00'"));
+								ListViewItem1.SubItems.Add(other27EQ.ChallanNo.ToString());
+								ListViewItem1.SubItems.Add(other27EQ.taxdepno.ToString());
 							}
 							break;
 						#endregion

@@ -36,8 +36,8 @@ namespace RevisedReturn.ReturnForms
             int colCnt = 0;
 
             // The wait form is closed in the no-record branch and after a confirmed save.
-            objWait = new Frm_Wait();
-            objWait.Show();
+            frmWait = new Frm_Wait();
+            frmWait.Show();
 
             // The header cell beside "Parameter Name" reads "Correction" only when the
             // type-of-change dropdown value is "C". Any other value writes "Regular filing".
@@ -617,7 +617,7 @@ namespace RevisedReturn.ReturnForms
             // exported.
             if (!isDeducteeRecord && !isChallanRecord)
             {
-                objWait.Close();
+                frmWait.Close();
                 DialogResult msgNorecord = MessageBox.Show("No Record Found in Challan or Deductee Tab to export in Excel");
             }
             else
@@ -635,7 +635,7 @@ namespace RevisedReturn.ReturnForms
                     // Saves all three sheets of the control in one file.
                     gvChallan27Q_Excel_New.Save(saveFilLocation.FileName, ReoGrid.IO.FileFormat.Excel2007);
                     DialogResult msgOpenExcelFile = MessageBox.Show("Click 'Yes' to Open Excel file");
-                    objWait.Close();
+                    frmWait.Close();
                 }
             }
         }

@@ -5,9 +5,7 @@ using System.Linq;
 using System.Web;
 using System.Windows.Forms;
 
-using Microsoft.Office.Interop.Excel;
 
-using WebtelDownload.ExtendedControls;
 
 using A;
 
@@ -57,7 +55,7 @@ namespace RevisedReturn.ReturnForms
 				index = -1
 				;
 
-			if(c7942758eae028035f58a01d26aae214e)
+			if(IsTraced)
 			{
 				tab27EQ.SelectedTab = 
 					tabChallanDetails
@@ -82,12 +80,12 @@ namespace RevisedReturn.ReturnForms
 				lvChallanDetail.Select();
 				lvChallanDetail.Items[index].EnsureVisible();
 
-				A.c6b96c09706b246b9459a232922e63573.c29c3bb03cd16404e0173c34d3b5d440d(
+				objClsMethods.MoveScaleDown(
 					lvChallanDetail.Items[index],
 					32
 					);
 			}
-			else if(cf2025084a7b7021533bf8445ce9c9427)
+			else if(IsChecked)
 			{
 				tab27EQ.SelectedTab = 
 					tabCollecteeDetails
@@ -114,9 +112,9 @@ namespace RevisedReturn.ReturnForms
 		{
 			// Only managed components are released when disposing; base.Dispose must still run in
 			// both cases.
-			if (disposing && (c57b87a8910e9bd540bec5944ae31e2da != null))
+			if (disposing && (components != null))
 			{
-				c57b87a8910e9bd540bec5944ae31e2da.Dispose();
+				components.Dispose();
 			}
 
 			base.Dispose(disposing);

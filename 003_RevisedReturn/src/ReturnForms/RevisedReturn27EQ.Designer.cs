@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Linq;
-using Microsoft.Office.Interop.Excel;
 using RevisedReturn.BLL;
-using csExWB;
 using Ionic.Zip;
 namespace RevisedReturn.ReturnForms
 {
@@ -33,9 +31,9 @@ namespace RevisedReturn.ReturnForms
 
             double RemainingtotalamtinCa = 0;
 
-            string FinYear = Globals.stuObserv.ObservDeductordetails[0].FFinYear;
+            string FinYear = A.GlobalData.Data.ObservDeductordetails[0].FFinYear;
 
-            string DeducteeType = Globals.stuObserv.ObservDeductordetails[0].DeductorType;
+            string DeducteeType = A.GlobalData.Data.ObservDeductordetails[0].DeductorType;
 
             int i;
 
@@ -44,7 +42,7 @@ namespace RevisedReturn.ReturnForms
                 totalcount = totaltax = totalsur = totalamountofTax = totalinttax = totalamtdepo = RemainingtotalamtinCa = revisedDeducted = challanTax = oldTDSonMaterialwithIT = 0;
                 if (Convert.ToDouble(this.lvChallanDetail.Items[i].SubItems[6].Text) > 0.00)
                 {
-                    if (this.CheckAddModifyDeductee(Convert.ToDecimal(this.lvChallanDetail.Items[i].SubItems[0].Text), this.c0d84518551fa9cbb436d6f27e4a052c5))
+                    if (this.CheckAddModifyDeductee(Convert.ToDecimal(this.lvChallanDetail.Items[i].SubItems[0].Text), this.objClass_Data2))
                     {
                         revisedDeducted = getRevisedDeducted(Convert.ToInt32(this.lvChallanDetail.Items[i].SubItems[0].Text));
                         RemainingtotalamtinCa = Convert.ToDouble(this.lvChallanDetail.Items[i].SubItems[2].Text) + Convert.ToDouble(this.lvChallanDetail.Items[i].SubItems[3].Text) + Convert.ToDouble(this.lvChallanDetail.Items[i].SubItems[4].Text);
@@ -80,7 +78,7 @@ namespace RevisedReturn.ReturnForms
                                     {
                                         this.lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                                         this.lvChallanDetail.Items[i].SubItems[22].BackColor = Color.Red;
-                                        c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Tax deposited more than amount deposit", "else with (+) sign");
+                                        MainPage1.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Tax deposited more than amount deposit", "else with (+) sign");
                                     }
                                 }
                             }
@@ -144,8 +142,8 @@ namespace RevisedReturn.ReturnForms
 
 
 
-                IEnumerable<mstParty> a1 = from elements in c0d84518551fa9cbb436d6f27e4a052c5.GetParty() where
-                                                          elements.AccountCode == Convert.ToInt32(this.lvChallanDetail.Items[i].SubItems[0].Text) + Localization.AccountCodIncreaseBy && elements.Mode == Convert.ToInt32(lvChallanDetail.Items[i].SubItems[4].Text) && elements.FFinYear == FinYear && elements.Branch == Convert.ToInt32(lvChallanDetail.Items[i].SubItems[7].Text) && elements.BSRCode == lvChallanDetail.Items[i].SubItems[17].Text && elements.Date == lvChallanDetail.Items[i].Tag.ToString() && elements.Challan == lvChallanDetail.Items[i].SubItems[18].Text
+                IEnumerable<mstParty> a1 = from elements in objClass_Data2.GetParty() where
+                                                          TaxDeductionNoAtChallanRow(elements, i)
                                                       select elements;
                 using (IEnumerator<mstParty> enumerator = a1.GetEnumerator())
                 {
@@ -171,7 +169,7 @@ namespace RevisedReturn.ReturnForms
                 {
                     this.lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                     this.lvChallanDetail.Items[i].SubItems[0].BackColor = Color.Red;
-                    c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Account code", ".");
+                    MainPage1.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Account code", ".");
                 }
 
                 if (Convert.ToInt32(FinYear) < 2013)
@@ -180,7 +178,7 @@ namespace RevisedReturn.ReturnForms
                     {
                         this.lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                         this.lvChallanDetail.Items[i].SubItems[1].BackColor = Color.Red;
-                        c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Section", "other than 192(2),194A,194H,194C,194B,194BB,195,194J,194DA,194I or 194IA");
+                        MainPage1.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Section", "other than 192(2),194A,194H,194C,194B,194BB,195,194J,194DA,194I or 194IA");
                     }
                 }
 
@@ -208,7 +206,7 @@ namespace RevisedReturn.ReturnForms
                                 {
                                     this.lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                                     this.lvChallanDetail.Items[i].SubItems[10].BackColor = Color.Red;
-                                    c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Invest./Loan/Deposit Code Blank", "else value required");
+                                    MainPage1.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Invest./Loan/Deposit Code Blank", "else value required");
                                 }
                             }
                             else if (lvChallanDetail.Items[i].SubItems[10].Text.Length > 7)
@@ -217,7 +215,7 @@ namespace RevisedReturn.ReturnForms
                                 {
                                     this.lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                                     this.lvChallanDetail.Items[i].SubItems[10].BackColor = Color.Red;
-                                    c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Invest./Loan/Deposit Code Blank", "else value required");
+                                    MainPage1.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Invest./Loan/Deposit Code Blank", "else value required");
                                 }
                             }
                         }
@@ -228,13 +226,13 @@ namespace RevisedReturn.ReturnForms
                         {
                             this.lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                             this.lvChallanDetail.Items[i].SubItems[10].BackColor = Color.Red;
-                            c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Invest./Loan/Deposit Code Blank", "else value required");
+                            MainPage1.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Invest./Loan/Deposit Code Blank", "else value required");
                         }
                         else if (lvChallanDetail.Items[i].SubItems[10].Text.Length > 7)
                         {
                             this.lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                             this.lvChallanDetail.Items[i].SubItems[10].BackColor = Color.Red;
-                            c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Invest./Loan/Deposit Code Blank", "else value required");
+                            MainPage1.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Invest./Loan/Deposit Code Blank", "else value required");
                         }
                     }
 
@@ -244,7 +242,7 @@ namespace RevisedReturn.ReturnForms
                         {
                             this.lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                             this.lvChallanDetail.Items[i].SubItems[12].BackColor = Color.Red;
-                            c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Nature of payment in challan", "‘Others’ in case of Principal and Nature of Payment can not be Interest as Deductor type 2,3");
+                            MainPage1.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Nature of payment in challan", "‘Others’ in case of Principal and Nature of Payment can not be Interest as Deductor type 2,3");
                         }
                     }
 
@@ -256,19 +254,19 @@ namespace RevisedReturn.ReturnForms
                             {
                                 this.lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                                 this.lvChallanDetail.Items[i].SubItems[14].BackColor = Color.Red;
-                                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Fin.Year of Tax deposited", "else it must have value");
+                                MainPage1.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Fin.Year of Tax deposited", "else it must have value");
                             }
                             else if (lvChallanDetail.Items[i].SubItems[14].Text == "" && lvChallanDetail.Items[i].SubItems[13].Text == "")
                             {
                                 this.lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                                 this.lvChallanDetail.Items[i].SubItems[14].BackColor = Color.Red;
-                                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Both Fin.Year of Tax deposited", "and Base financial year both blank must have value in at least one");
+                                MainPage1.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Both Fin.Year of Tax deposited", "and Base financial year both blank must have value in at least one");
                             }
                             else if (lvChallanDetail.Items[i].SubItems[13].Text.Length == 0 && lvChallanDetail.Items[i].SubItems[14].Text.Length > 5)
                             {
                                 this.lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                                 this.lvChallanDetail.Items[i].SubItems[13].BackColor = Color.Red;
-                                c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Both Fin.Year of Tax deposited", "and Base financial year both blank must have value in at least one");
+                                MainPage1.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Both Fin.Year of Tax deposited", "and Base financial year both blank must have value in at least one");
                             }
                         }
                         else
@@ -279,13 +277,13 @@ namespace RevisedReturn.ReturnForms
                                 {
                                     this.lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                                     this.lvChallanDetail.Items[i].SubItems[14].BackColor = Color.Red;
-                                    c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Fin.Year of Tax deposited", "else it must have value");
+                                    MainPage1.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Fin.Year of Tax deposited", "else it must have value");
                                 }
                                 else if (lvChallanDetail.Items[i].SubItems[14].Text.Length == 0 && lvChallanDetail.Items[i].SubItems[13].Text.Length > 0)
                                 {
                                     this.lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                                     this.lvChallanDetail.Items[i].SubItems[14].BackColor = Color.Red;
-                                    c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Fin.Year of Tax deposited", "else it must have value");
+                                    MainPage1.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Fin.Year of Tax deposited", "else it must have value");
                                 }
                             }
                         }
@@ -305,7 +303,7 @@ namespace RevisedReturn.ReturnForms
                         {
                             this.lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                             this.lvChallanDetail.Items[i].SubItems[16].BackColor = Color.Red;
-                            c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Deemed tax paid u/s 206C(1H)", "else with (+) sign");
+                            MainPage1.AddErrorInList("Challan#:", i + 1, lvChallanDetail.Items[i].SubItems[0].Text, "Deemed tax paid u/s 206C(1H)", "else with (+) sign");
                         }
                     }
                 }

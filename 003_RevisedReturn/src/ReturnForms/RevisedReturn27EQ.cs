@@ -200,7 +200,7 @@ namespace RevisedReturn.ReturnForms
         /// </summary>
         public void Start(MainPage pMainPage, Class_Data obj_CData)
         {
-            FormResizer.FormResizer _FormResizer = new FormResizer.FormResizer();
+            global::FormResizer.FormResizer _FormResizer = new global::FormResizer.FormResizer();
             _FormResizer.ResizeForm(this, this.Height, this.Width);
             // The tab control takes the form height minus 170 pixels, leaving a strip at the
             // bottom for the buttons and labels.
@@ -325,7 +325,7 @@ namespace RevisedReturn.ReturnForms
             // ObservDeductordetails must contain at least one entry. FFinYear must parse as an
             // integer, or Convert.ToInt32 throws. A null value converts to 0, which passes the
             // year check.
-            if (((RevisedReturn.A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ObservDeductordetails[0].DeductorType == "1") || (A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ObservDeductordetails[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164))) && (Convert.ToInt32(A.c066d23bf9aeabb13b847dd7923d25dec.cc489ccec9500840162882f9522590e65.ObservDeductordetails[0].FFinYear) <= 2012))
+            if (((A.GlobalData.Data.ObservDeductordetails[0].DeductorType == "1") || (A.GlobalData.Data.ObservDeductordetails[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164))) && (Convert.ToInt32(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) <= 2012))
             {
                 AddNewChallan27EQ = new AddNewChallan27EQ();
                 AddNewChallan27EQ.start(objClsMethods);

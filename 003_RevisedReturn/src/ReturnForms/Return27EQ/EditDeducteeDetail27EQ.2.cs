@@ -6,13 +6,9 @@ using System.Windows.Forms;
 using WebControl;
 
 using RevisedReturn.BLL;
-using DLL;
-using FrmValidations;
 using Ionic.Zip;
 using System.Drawing;
-using Microsoft.Office.Interop.Excel;
 using System.Data.SqlClient;
-using DataBaseLogic;
 
 namespace RevisedReturn.ReturnForms.Return27EQ
 {
@@ -301,7 +297,7 @@ namespace RevisedReturn.ReturnForms.Return27EQ
             IEnumerable<mstParty> dtPartys = obj_mparty.GetParty();
 
             // Only master rows with rno 0 are searched.
-            IEnumerable<mstParty> dtPartyFilter = dtPartys.Where(x => x.rno == 0);
+            IEnumerable<mstParty> dtPartyFilter = dtPartys.Where(x => x.IsDelete == 0);
 
             foreach (var item in dtPartyFilter)
             {
