@@ -3,7 +3,8 @@ namespace A
     /// <summary>
     /// Keys, formats, row markers and messages of the 27EQ collectee list (RevisedReturn27EQ.6).
     /// Their first-commit values are not in the tree: the keys follow the comments beside their
-    /// uses, the formats are the ones ClsMethods fills the lists with, the rest are plain text.
+    /// uses, the two masks serve both as number formats and as the zero text of the
+    /// zero-payment view, so they are "0.00"; the rest are plain text.
     /// </summary>
     internal static class Data
     {
@@ -16,8 +17,8 @@ namespace A
         public static string strUndo = "F8";
         public static string strGoTOLatefee = "L";
         public static string strGoToInterest = "I";
-        public static string strIN2MaskAmt = "##########.00";
-        public static string strMaskConstTDSRate = "########0.00";
+        public static string strIN2MaskAmt = "0.00";
+        public static string strMaskConstTDSRate = "0.00";
         public static string strNoValueDateCode = "B";
         public static string strNoTDSDeductedRowBackColorFlag = "Zero Payment";
         public static string strSkipDeductee = "Skipped";

@@ -26,7 +26,7 @@ namespace RevisedReturn.ReturnForms.Return27EQ
         public AddNewDeductee27EQ()
         {
             Text = "Add New Collectee (27EQ)";
-            cmbSection = Combo("Section", null); cmbDeducteeType = Combo("Collectee Code", new[] { "01", "02" });
+            cmbSection = Combo("Section", null); cmbDeducteeType = Combo("Collectee Code", null);
             cmbDeducteeName = new ComboBox(); Place("Name", cmbDeducteeName);
             txtPan = Field("PAN"); txtPanRef = Field("PAN Ref No"); txtTaxAmt = Field("Total Value of Purchase");
             txtRateTax = Field("Amount Received"); dtpAmtPaid = Date("Date of Receipt"); txtPayBy = Field("Paid by Book Entry"); txtPayBy.Text = "N";
@@ -81,6 +81,7 @@ namespace RevisedReturn.ReturnForms.Return27EQ
             mCommon27EQ = data;
             if (data != null && data.ObservDeductordetails.Count > 0) CurrentYear = data.ObservDeductordetails[0].FFinYear;
             methods.FillCombo(ref cmbSection, (int)Class_Variable.enumComboType.Section27EQ);
+            methods.FillCombo(ref cmbDeducteeType, (int)Class_Variable.enumComboType.DeducteeCode);
             FillDeducteeNames();
         }
 
