@@ -503,5 +503,14 @@ namespace RevisedReturn
         public static bool PostDeducteeDetails(string deductorName, string quarter, string formType, int deducteeCount) { return false; }
         // True when the text parses as a date (dd/MM/yyyy first, then the current culture).
         public static bool IsDateValid(string text) { DateTime d; return DateTime.TryParseExact(text, "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out d) || DateTime.TryParse(text, out d); }
+        // Values the 27EQ add-collectee dialog (AddNewDeductee27EQ.2) writes into a new row; their first-commit
+        // values are not in the tree. SubAmt_Salaries lands in column 30, where the editor allows deleting "Add New" rows.
+        public static string SelectText = "--Select--";
+        public static string SubAmt_Salaries = "Add New";
+        public static string TCS_Details = "";
+        public static string TCS_Details6 = "Y";
+        public static string TCS_Details12 = "2020-10-01";
+        public static string FormAddEdit27EQ = "AddNewDeductee27EQ";
+        public static string ExtraLogFile = "AddDeductee";
     }
 }

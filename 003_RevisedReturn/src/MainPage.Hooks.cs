@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using RevisedReturn.BLL;
+using RevisedReturn.ReturnForms.Return26;
 
 namespace RevisedReturn
 {
@@ -12,9 +13,23 @@ namespace RevisedReturn
     /// </summary>
     public partial class MainPage
     {
+        // The name of this computer, sent with the usage report.
+        public static string letMachineName = Environment.MachineName;
+
         private void tsImport_Click(object sender, EventArgs e)
         {
             OpenFile();
+        }
+
+        // Search Deductee: looks in the open editor's deductee list.
+        private void tsSearch_Click(object sender, EventArgs e)
+        {
+            if (SearchDedtr != null)
+                SearchDedtr.Close();
+            SearchDedtr = new SearchDeductee();
+            SearchDedtr.start(fomr24q, fomr26q, fomr27, fomr27EQ);
+            SearchDedtr.start1(A.GlobalData.Data.FormType);
+            SearchDedtr.Show(this);
         }
 
         private void tsRefresh_Click(object sender, EventArgs e)
