@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using RevisedReturn;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("db")]
+    public class MainPageTests
+    {
+        public MainPageTests() { Db.UseMySql(); }
+
+        static readonly string ReviseInc = Path.Combine(Application.StartupPath, "revise.inc");
+
+        // Runs the start; a timer closes the main window once it is up and answers message boxes.
+        static void RunMain(params string[] args)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    f.Close();
+            };
+            timer.Start();
+            try { typeof(MainPage).Assembly.GetType("RevisedReturn.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { args }); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        [Fact]
+        public void StartArgumentsSetTheCompanyDatabaseAndYear()
+        {
+            File.WriteAllText(ReviseInc, "1");
+            RunMain("5", "1", "2024", "2025");
+            Assert.Equal(5, Class_Util.Global_CompID);
+            Assert.Equal(1, Class_Util.Global_DBType);
+            Assert.Equal("2024", Class_Util.Global_FinYear);
+            Assert.Equal("2025", Class_Util.RegUptoYear);
+            Assert.Equal("TDSMain", Class_Util.DBMain);
+        }
+
+        [Fact]
+        public void AWrongArgumentSetFailsRegistrationAndRewritesReviseInc()
+        {
+            File.Delete(ReviseInc);
+            RunMain("x");
+            Assert.Equal("1", File.ReadAllText(ReviseInc));
+        }
+
+        [Fact]
+        public void LoadFillsTheCompanyPanelFromMstCompany()
+        {
+            Db.Run("DELETE FROM mstCompany WHERE TANNO LIKE 'TEST%'");
+            Db.Run("INSERT INTO mstCompany (displayname, TANNO, PANNO, financialyear, IsCompDel) VALUES ('Alpha', 'TEST00001A', 'AAAPA1111A', 2024, 0), ('Beta', 'TEST00002B', 'BBBPB2222B', 2024, 0), ('Gone', 'TEST00003C', 'AAAPA1111A', 2024, 1)");
+            using (var page = new MainPage())
+            {
+                page.Show();
+                var list = (ListView)page.pnlMain.Controls["LVCompList"];
+                var rows = list.Items.Cast<ListViewItem>().Where(i => i.SubItems[3].Text.StartsWith("TEST")).ToList();
+                Assert.Equal(new[] { "Alpha", "Beta" }, rows.Select(i => i.SubItems[2].Text));
+                var pan = (ComboBox)page.pnlMain.Controls["comboPAN"];
+                var tan = (ComboBox)page.pnlMain.Controls["comboTAN"];
+                pan.SelectedIndex = pan.FindStringExact("BBBPB2222B");
+                Assert.Equal(1, tan.Items.Count);
+                Assert.Equal("TEST00002B", tan.Text);
+                Assert.Equal(Class_Util.ConvertInt(rows[1].SubItems[1].Text), Class_Util.Global_CompID);
+            }
+        }
+    }
+}
