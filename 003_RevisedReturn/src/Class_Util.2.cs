@@ -480,5 +480,11 @@ namespace RevisedReturn
         public static string DefaultValue() { return "01/01/1900"; }
         // Country code of a country name as the country list holds it (Other/CountryData); other text comes back as given.
         public static string GetCountryCode(string countryName) { foreach (RevisedReturn.Other.Country c in RevisedReturn.Other.CountryData.GetCountryData()) if (c.CName == countryName) return c.CCode; return countryName; }
+        // Set by an editor when a list row is changed and not yet saved; the editor's close prompt reads it.
+        public static bool IsEdited;
+        // A text with the characters a file name cannot hold taken out (used to build export file names).
+        public static string RemoveInvalidChar(string text) { foreach (char c in System.IO.Path.GetInvalidFileNameChars()) text = text.Replace(c.ToString(), ""); return text; }
+        // The name of a state code as the state list holds it (Other/StateData); other text comes back as given.
+        public static string GetStateName(string stateCode) { foreach (RevisedReturn.Other.cls_State s in RevisedReturn.Other.StateData.GetStateData()) if (s.StateCode == stateCode) return s.StateName; return stateCode; }
     }
 }

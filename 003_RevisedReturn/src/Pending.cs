@@ -3,7 +3,6 @@
 namespace RevisedReturn { public partial class MainPage : System.Windows.Forms.Form { } }
 namespace RevisedReturn.ReturnForms
 {
-    public partial class RevisedReturn24 : System.Windows.Forms.Form { }
     public partial class RevisedReturn26 : System.Windows.Forms.Form { }
     public partial class RevisedReturn27 : System.Windows.Forms.Form { }
     public partial class RevisedReturn27EQ : System.Windows.Forms.Form { }

@@ -8,22 +8,6 @@ namespace RevisedReturn.ReturnForms
 {
     public partial class RevisedReturn24 : Form
     {
-        ReturnForms.Return26.MultipleUndoPAN F15_26;
-        MoveDeductee24 F13;
-        EditNewSalaryDetails F12New;
-        EditSalaryDetails F12;
-
-        public TabPage tabSalaryDetails;
-        public ListView lvSalDet;
-        public TabPage tabSalaryDetailNew;
-        public ListView lvSalDetNew;
-        public TabPage tabDeducteeDetails;
-        public ListView lvDeducteeDetail;
-        public TabPage tabChallanDetails;
-        public TabControl tab24;
-
-        Other.ClsMethods ObjClsMeths;
-        BLL.Class_Data ObjClass;
 
         private void lvSalDet_ItemActivate(object sender, EventArgs e)
         {
@@ -41,14 +25,14 @@ namespace RevisedReturn.ReturnForms
             {
                 // A new editor is created on every activation, and start must run before start1 so
                 // the editor has the helpers before it reads the focused row of lvSalDet.
-                F12 = new EditSalaryDetails();
-                F12.start(this.ObjClsMeths,ObjClass);                
-                F12.start1(ref lvSalDet, this);
+                oEditSalaryDetails = new EditSalaryDetails();
+                oEditSalaryDetails.start(this.objClsMethods,objClass_Data);                
+                oEditSalaryDetails.start1(ref lvSalDet, this);
                 // PAN and employee name are locked, so this dialog edits only the other fields of
                 // an existing employee row.
-                F12.txtEmpPAN.Enabled = false;
-                F12.txtNameofEmployee.Enabled = false;
-                DialogResult R = F12.ShowDialog();
+                oEditSalaryDetails.txtEmpPAN.Enabled = false;
+                oEditSalaryDetails.txtNameofEmployee.Enabled = false;
+                DialogResult R = oEditSalaryDetails.ShowDialog();
             }
         }
 
@@ -57,7 +41,7 @@ namespace RevisedReturn.ReturnForms
         /// one handler can serve lists on every tab. Each action sits in its own empty catch, so a
         /// failing action is silently ignored and the key press does nothing.
         /// </summary>
-        private void lvSalDet_KeyDown(object sender, KeyEventArgs e)
+        private void RevisedReturn24_KeyDown(object sender, KeyEventArgs e)
         {
             // On the challan tab, Alt+A, D, C and G run add, delete, copy and the fourth button.
             // The tab checks are separate ifs, but only one tab can be selected, so at most one
@@ -327,10 +311,10 @@ namespace RevisedReturn.ReturnForms
             {
                 // The undo dialog is shared with the Return26 form. "Return24" tells it which
                 // layout lvDeducteeDetail has, and start1 runs before start.
-                F15_26 = new ReturnForms.Return26.MultipleUndoPAN();
-                F15_26.start1(ref lvDeducteeDetail, "Return24");
-                F15_26.start(ObjClsMeths);
-                F15_26.ShowDialog();
+                MultipleUndoPAN1 = new ReturnForms.Return26.MultipleUndoPAN();
+                MultipleUndoPAN1.start1(ref lvDeducteeDetail, "Return24");
+                MultipleUndoPAN1.start(objClsMethods);
+                MultipleUndoPAN1.ShowDialog();
             }
             else
             {
@@ -342,9 +326,9 @@ namespace RevisedReturn.ReturnForms
         {
             // The list is passed by ref together with this form, so the move dialog can change the
             // rows in place.
-            F13 = new MoveDeductee24();
-            F13.start(ref lvDeducteeDetail, this);
-            DialogResult R = F13.ShowDialog();
+            movedeductee = new MoveDeductee24();
+            movedeductee.start(ref lvDeducteeDetail, this);
+            DialogResult R = movedeductee.ShowDialog();
         }
 
         private void lvSalDetNew_ItemActivate(object sender, EventArgs e)
@@ -361,12 +345,12 @@ namespace RevisedReturn.ReturnForms
             }
             else
             {
-                F12New = new EditNewSalaryDetails();
-                F12New.start(this.ObjClsMeths, ObjClass);
-                F12New.start1(ref lvSalDetNew, this);
-                F12New.txtEmpPAN.Enabled = false;
-                F12New.txtNameofEmployee.Enabled = false;
-                DialogResult R = F12New.ShowDialog();
+                oEditNewSalaryDetails = new EditNewSalaryDetails();
+                oEditNewSalaryDetails.start(this.objClsMethods, objClass_Data);
+                oEditNewSalaryDetails.start1(ref lvSalDetNew, this);
+                oEditNewSalaryDetails.txtEmpPAN.Enabled = false;
+                oEditNewSalaryDetails.txtNameofEmployee.Enabled = false;
+                DialogResult R = oEditNewSalaryDetails.ShowDialog();
             }
         }
 

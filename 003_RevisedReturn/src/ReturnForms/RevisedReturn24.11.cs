@@ -5,12 +5,7 @@ using System.Drawing;
 using System.Security.Cryptography.X509Certificates;
 using WebControlCS;
 
-using DALC.Bll;
-using Microsoft.Office.Interop.Excel;
-using RevisedReturn.DALC;
 using FormResizer;
-using RevisedReturn.ValidateTDSMain;
-using RevisedReturn.ValidateTDSutility;
 using System.Linq;
 
 using System.Net.NetworkInformation;
@@ -243,7 +238,7 @@ namespace RevisedReturn.ReturnForms
                 lvChallanDetail.Items[Index].EnsureVisible();
                 // Only the challan jump adds a timed highlight. The deductee and salary jumps just
                 // select and scroll the row.
-                Utilities.HighlightListViewItem(lvChallanDetail.Items[Index], 30);
+                objClsMethods.MoveScaleDown(lvChallanDetail.Items[Index], 30);
             }
             else if(isDedDetNew)
             {
@@ -301,36 +296,10 @@ namespace RevisedReturn.ReturnForms
         #region "Right Menu creatio for  Challan Detail/Deductee Detail/Salary Detail tabs"
 
         #region Deductee Details 
-        private void lvDeducteeDetail_MouseClick(object sender, MouseEventArgs e)
-        {
-            ListViewHitTestInfo info = lvDeducteeDetail.HitTest(e.Location);
-            if (e.Button == System.Windows.Forms.MouseButtons.Right)
-            {
-                // The menu opens at the screen cursor position, not at e.Location, which is
-                // relative to the list.
-                mnuDedDetail.Show(System.Windows.Forms.Cursor.Position);                
-            }
-        }
         #endregion
 
         #region Salary Detail
-        private void lvSalDet_MouseClick(object sender, MouseEventArgs e)
-        {
-            ListViewHitTestInfo info = lvSalDet.HitTest(e.Location);
-            if (e.Button == System.Windows.Forms.MouseButtons.Right)
-            {
-                mnuSalaryDetail.Show(System.Windows.Forms.Cursor.Position);                
-            }
-        }
 
-        private void lvSalDetNew_MouseClick(object sender, MouseEventArgs e)
-        {
-            ListViewHitTestInfo info = lvSalDetNew.HitTest(e.Location);
-            if (e.Button == System.Windows.Forms.MouseButtons.Right)
-            {
-                mnuSalDetailNew.Show(System.Windows.Forms.Cursor.Position);
-            }
-        }
 
         #endregion
 
@@ -345,7 +314,7 @@ namespace RevisedReturn.ReturnForms
                 if (selectedItemBounds.Contains(e.Location))                
                 {
                     // This list sits under the challan region and uses the challan context menu.
-                    mnuChallanDetail.Show(System.Windows.Forms.Cursor.Position);
+                    contextMenuStrip2018.Show(System.Windows.Forms.Cursor.Position);
                 }
             }
         }
@@ -356,14 +325,14 @@ namespace RevisedReturn.ReturnForms
         {            
             // A new dialog instance is created on every click, so no state carries over from an
             // earlier opening.
-            objAddSalaryDetails = new Return24.AddSalaryDetailsNew();
+            ADDSALNew1 = new Return24.AddSalaryDetailsNew();
             // start is called before start1, so the dialog receives the form id and code before it
             // gets the target list and the owning form.
-            objAddSalaryDetails.start(intForm, strCode);
+            ADDSALNew1.start(objClsMethods, objClass_Data);
             // The salary list is passed by ref together with this form, so the dialog can work on
             // the list shown here.
-            objAddSalaryDetails.start1(ref lvSalarydetailnew,this);
-            DialogResult dr= objAddSalaryDetails.ShowDialog();
+            ADDSALNew1.start1(ref lvSalarydetailnew,this);
+            DialogResult dr= ADDSALNew1.ShowDialog();
         }
     }
 }

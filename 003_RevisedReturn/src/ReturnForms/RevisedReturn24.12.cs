@@ -19,10 +19,10 @@ namespace RevisedReturn.ReturnForms
 			}
 			else
 			{
-				c08dc764a06b130ef1388887c4c543c79 = new EditSalaryDetailsNew2018();
-				c08dc764a06b130ef1388887c4c543c79.start(c25fa1a62ad6cc0fc13857e4bc3b901ab, c3872f61849244e6cb5c143b2f27efd93);
-				c08dc764a06b130ef1388887c4c543c79.start1(ref lvSalarydetailnew, this);
-				c08dc764a06b130ef1388887c4c543c79.ShowDialog();
+				oEditSalaryDetails2018 = new EditSalaryDetailsNew2018();
+				oEditSalaryDetails2018.start(objClsMethods, objClass_Data);
+				oEditSalaryDetails2018.start1(ref lvSalarydetailnew, this);
+				oEditSalaryDetails2018.ShowDialog();
 			}
 		}
 
@@ -80,13 +80,13 @@ namespace RevisedReturn.ReturnForms
 			}
 			else
 			{
-				c08dc764a06b130ef1388887c4c543c79 = new EditSalaryDetailsNew2018();
-				c08dc764a06b130ef1388887c4c543c79.start(c25fa1a62ad6cc0fc13857e4bc3b901ab, c3872f61849244e6cb5c143b2f27efd93);
-				c08dc764a06b130ef1388887c4c543c79.start1(ref lvSalarydetailnew, this);
+				oEditSalaryDetails2018 = new EditSalaryDetailsNew2018();
+				oEditSalaryDetails2018.start(objClsMethods, objClass_Data);
+				oEditSalaryDetails2018.start1(ref lvSalarydetailnew, this);
 				// PAN and employee name are locked so this opens as a view.
-				c08dc764a06b130ef1388887c4c543c79.txtEmpPAN.Enabled = false;
-				c08dc764a06b130ef1388887c4c543c79.txtNameofEmployee.Enabled = false;
-				c08dc764a06b130ef1388887c4c543c79.ShowDialog();
+				oEditSalaryDetails2018.txtEmpPAN.Enabled = false;
+				oEditSalaryDetails2018.txtNameofEmployee.Enabled = false;
+				oEditSalaryDetails2018.ShowDialog();
 			}
 		}
 
@@ -137,9 +137,9 @@ namespace RevisedReturn.ReturnForms
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && c57b87a8910e9bd540bec5944ae31e2da != null)
+			if (disposing && components != null)
 			{
-				c57b87a8910e9bd540bec5944ae31e2da.Dispose();
+				components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

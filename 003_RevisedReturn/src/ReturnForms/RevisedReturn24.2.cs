@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using RevisedReturn.ReturnForms.Return24;
 using RevisedReturn.Controls;
 using System.Linq;
-using Microsoft.Office.Interop.Excel;
 
 
 namespace RevisedReturn.ReturnForms
@@ -45,6 +44,7 @@ namespace RevisedReturn.ReturnForms
         public RevisedReturn24()
         {
             this.InitializeComponent();
+            JoinControls();
         }
 
         private void RevisedReturn24_Load(object sender, EventArgs e)
@@ -64,7 +64,7 @@ namespace RevisedReturn.ReturnForms
             objClsMethods.FillSalaryDetails(ref lvSalDet);
             objClsMethods.FillUnUtilisedChallanDetails(ref LVUnutilisedChallan);
             chklliteye();
-            tab24.SelectedTab = this.tabDeductee;
+            tab24.SelectedTab = this.tabDeducteeDetails;
             ChkValidation();
             // Before 2020 the party check box is hidden by setting its width to 0. It stays on the
             // form.
@@ -98,19 +98,19 @@ namespace RevisedReturn.ReturnForms
             this.objHUFTudDed = objClass_Data.GetChalanDetails().Where(u => u.chvChallanTyp == "700");
             iHUFTrustDeduction = this.objHUFTudDed.Count();
 
-            this.objDetee = objClass_Data.GetParty().Where(u => u.chvDeducteeCode == "1");
+            this.objDetee = objClass_Data.GetParty().Where(u => u.DeducteeCode == "1");
             iDeductee = this.objDetee.Count();
 
             // From 2013 on, the count comes from the newer salary table. Up to 2012 it comes from
             // the older one.
             if (Class_Util.ConvertDouble(this.objClass_Data.ObservDeductordetails[0].FFinYear) > 2012)
             {
-                this.objSalaryDetail = objClass_Data.GetSalaryDetailsNew().Where(u => u.charDeducteeReferenceNumber == "1");
+                this.objSalaryDetail = objClass_Data.GetSalaryDetailsNew().Where(u => u.PANRef == "1");
                 iSalaryDetail = this.objSalaryDetail.Count();
             }
             else
             {
-                this.objSalaryDetail = objClass_Data.GetSalaryDetails().Where(u => u.charDeducteeReferenceNumber == "1");
+                this.objSalaryDetail = objClass_Data.GetSalaryDetails().Where(u => u.PANRef == "1");
                 iSalaryDetail = this.objSalaryDetail.Count();
             }
 
@@ -199,11 +199,11 @@ namespace RevisedReturn.ReturnForms
         /// </summary>
         private void chklliteye()
         {
-            if (Class_Global.objClass_Data.ObservDeductordetails[0].Period == "LastQuarter")
+            if (A.GlobalData.Data.ObservDeductordetails[0].Period == "LastQuarter")
             {
-                if (Class_Util.ConvertInt(Class_Global.objClass_Data.ObservDeductordetails[0].FFinYear) > 2012)
+                if (Class_Util.ConvertInt(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) > 2012)
                 {
-                    if (Class_Util.ConvertInt(Class_Global.objClass_Data.ObservDeductordetails[0].FFinYear) > 2017)
+                    if (Class_Util.ConvertInt(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) > 2017)
                     {
                         tab24.TabPages.Remove(tabSalaryDetails);
                         tab24.TabPages.Remove(tabSalaryDetailNew);
@@ -221,7 +221,7 @@ namespace RevisedReturn.ReturnForms
                 }
                 // This applies only within the last quarter. Before 2016 the columns of the newer
                 // salary list are hidden by zero width, but their data stays.
-                if (Class_Util.ConvertInt(Class_Global.objClass_Data.ObservDeductordetails[0].FFinYear) < 2016)
+                if (Class_Util.ConvertInt(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) < 2016)
                 {
                     colSalDetNew1.Width = 0;
                     colSalDetNew2.Width = 0;
@@ -318,15 +318,15 @@ namespace RevisedReturn.ReturnForms
             MessageBox.Show("Add challan message", "Add Challan", MessageBoxButtons.OK);
             // Adding is allowed only for the two deductor types named here, and only for years up
             // to 2012.
-            bool bCanAdd = (Class_Global.objClass_Data.ObservDeductordetails[0].DeductorType == "DeductorTypeA"
-                || Class_Global.objClass_Data.ObservDeductordetails[0].DeductorType == "DeductorTypeB")
-                && Class_Util.ConvertInt(Class_Global.objClass_Data.ObservDeductordetails[0].FFinYear) <= 2012;
+            bool bCanAdd = (A.GlobalData.Data.ObservDeductordetails[0].DeductorType == "DeductorTypeA"
+                || A.GlobalData.Data.ObservDeductordetails[0].DeductorType == "DeductorTypeB")
+                && Class_Util.ConvertInt(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) <= 2012;
             if (bCanAdd)
             {
-                objAddNewChallan24 = new AddNewChallan24();
-                objAddNewChallan24.start(objClsMethods);
-                objAddNewChallan24.start1(ref lvChallanDetail, this);
-                objAddNewChallan24.ShowDialog();
+                ADDnewChallan24 = new AddNewChallan24();
+                ADDnewChallan24.start(objClsMethods);
+                ADDnewChallan24.start1(ref lvChallanDetail, this);
+                ADDnewChallan24.ShowDialog();
             }
         }
 
@@ -338,22 +338,22 @@ namespace RevisedReturn.ReturnForms
             // user must confirm, and then the matched-challan editor opens.
             if (lvChallanDetail.FocusedItem.SubItems[28].Text == "ChallanStatus" || lvChallanDetail.FocusedItem.SubItems[28].Text == "")
             {
-                objEditChallanDetail24 = new EditChallanDetail24();
-                objEditChallanDetail24.start(objClsMethods);
-                objEditChallanDetail24.start1(ref lvChallanDetail, this);
-                objEditChallanDetail24.ShowDialog();
+                editChallanDetail1 = new EditChallanDetail24();
+                editChallanDetail1.start(objClsMethods);
+                editChallanDetail1.start1(ref lvChallanDetail, this);
+                editChallanDetail1.ShowDialog();
             }
             else
             {
                 DialogResult dr = MessageBox.Show("Edit matched challan message", "Edit Challan", MessageBoxButtons.OKCancel);
                 if (dr == DialogResult.OK)
                 {
-                    objEditChallanMatched = new Return26.EditChallanMatched();
-                    objEditChallanMatched.start(objClsMethods);
+                    EditNewChallMatched1 = new Return26.EditChallanMatched();
+                    EditNewChallMatched1.start(objClsMethods);
                     // The matched editor gets a return code string, not this form, so it cannot
                     // call back into this screen.
-                    objEditChallanMatched.start1(ref lvChallanDetail, "ReturnCode");
-                    objEditChallanMatched.ShowDialog();
+                    EditNewChallMatched1.start1(ref lvChallanDetail, "ReturnCode");
+                    EditNewChallMatched1.ShowDialog();
                 }
             }
         }

@@ -5,10 +5,6 @@ using System.Windows.Forms;
 using Ionic.Zip;
 using MySql.Data.MySqlClient;
 using RevisedReturn.BLL;
-using RevisedReturn.ChallanForms24;
-using RevisedReturn.DLL;
-using RevisedReturn.DLL.ControlBO;
-using RevisedReturn.Extras;
 using RevisedReturn.Other;
 using RevisedReturn.ReturnForms.Return24;
 using RevisedReturn.ReturnForms.Return26;
@@ -27,7 +23,7 @@ namespace RevisedReturn.ReturnForms
         {
             if (lvChallanDetail.FocusedItem.SubItems[30].Text == "Imported")
             {
-                c013ecea43e3d493e5ad3a341579e95fb();
+                editChallanToolStripMenuItem_Click(sender, e);
             }
         }
         /// <summary>
@@ -66,10 +62,10 @@ namespace RevisedReturn.ReturnForms
         /// </summary>
         private void addNewToolStripMenuItem5_Click(object sender, EventArgs e)
         {
-            cb567c22a9672503ac72a97b53d1fb631 = new AddNewDeductee24();
-            cb567c22a9672503ac72a97b53d1fb631.start(c25fa1a62ad6cc0fc13857e4bc3b901ab, c3872f61849244e6cb5c143b2f27efd93);
-            cb567c22a9672503ac72a97b53d1fb631.start1(ref lvDeducteeDetail, this);
-            DialogResult dr = cb567c22a9672503ac72a97b53d1fb631.ShowDialog();
+            ADDnewDeductee24 = new AddNewDeductee24();
+            ADDnewDeductee24.start(objClsMethods, objClass_Data);
+            ADDnewDeductee24.start1(ref lvDeducteeDetail, this);
+            DialogResult dr = ADDnewDeductee24.ShowDialog();
         }
         /// <summary>
         /// Column 15 and column 22 both carry origin marks. A row is treated as imported when
@@ -83,19 +79,19 @@ namespace RevisedReturn.ReturnForms
                 DialogResult dialogResult = MessageBox.Show("This factor is imported from e-return file. It will be updatable and mismatching data will be modified. Suggested for PAN of deductee and Invalid BSR Code of deductee", "Information", MessageBoxButtons.OKCancel);
                 if (dialogResult == DialogResult.OK)
                 {
-                    c098b2c971d1fdd2c434a37fbe0b600d1 = new EditDeducteeDetail24();
-                    c098b2c971d1fdd2c434a37fbe0b600d1.start(c25fa1a62ad6cc0fc13857e4bc3b901ab, c3872f61849244e6cb5c143b2f27efd93);
-                    c098b2c971d1fdd2c434a37fbe0b600d1.start1(ref lvDeducteeDetail, this);
-                    c098b2c971d1fdd2c434a37fbe0b600d1.strReason = "Imported";
-                    DialogResult dr = c098b2c971d1fdd2c434a37fbe0b600d1.ShowDialog();
+                    oEditDeducteeDetail = new EditDeducteeDetail24();
+                    oEditDeducteeDetail.start(objClsMethods, objClass_Data);
+                    oEditDeducteeDetail.start1(ref lvDeducteeDetail, this);
+                    oEditDeducteeDetail.strReason = "Imported";
+                    DialogResult dr = oEditDeducteeDetail.ShowDialog();
                 }
             }
             else if (lvDeducteeDetail.FocusedItem.SubItems[22].Text.Trim() != "Imported")
             {
-                c098b2c971d1fdd2c434a37fbe0b600d1 = new EditDeducteeDetail24();
-                c098b2c971d1fdd2c434a37fbe0b600d1.start(c25fa1a62ad6cc0fc13857e4bc3b901ab, c3872f61849244e6cb5c143b2f27efd93);
-                c098b2c971d1fdd2c434a37fbe0b600d1.start1(ref lvDeducteeDetail, this);
-                DialogResult dr = c098b2c971d1fdd2c434a37fbe0b600d1.ShowDialog();
+                oEditDeducteeDetail = new EditDeducteeDetail24();
+                oEditDeducteeDetail.start(objClsMethods, objClass_Data);
+                oEditDeducteeDetail.start1(ref lvDeducteeDetail, this);
+                DialogResult dr = oEditDeducteeDetail.ShowDialog();
             }
             else
             {
@@ -144,10 +140,10 @@ namespace RevisedReturn.ReturnForms
             }
             else if (lvDeducteeDetail.FocusedItem.SubItems[22].Text != "Imported")
             {
-                cab8f544320a0df65fa4a8e89c946380d = new EditPAN();
-                cab8f544320a0df65fa4a8e89c946380d.start1(ref lvDeducteeDetail, "RevisedReturn24");
-                cab8f544320a0df65fa4a8e89c946380d.start(c25fa1a62ad6cc0fc13857e4bc3b901ab);
-                DialogResult dr = cab8f544320a0df65fa4a8e89c946380d.ShowDialog();
+                oEditStaffPan = new EditPAN();
+                oEditStaffPan.start1(ref lvDeducteeDetail, "RevisedReturn24");
+                oEditStaffPan.start(objClsMethods);
+                DialogResult dr = oEditStaffPan.ShowDialog();
             }
             else
             {
@@ -161,10 +157,10 @@ namespace RevisedReturn.ReturnForms
         /// </summary>
         private void addNewToolStripMenuItem7_Click(object sender, EventArgs e)
         {
-            c285ff6997aea1df18215ffe46fa3ad5d = new AddNewSalaryDetails();
-            c285ff6997aea1df18215ffe46fa3ad5d.start(c25fa1a62ad6cc0fc13857e4bc3b901ab, c3872f61849244e6cb5c143b2f27efd93);
-            c285ff6997aea1df18215ffe46fa3ad5d.start1(ref lvSalDetNew, this);
-            DialogResult dr = c285ff6997aea1df18215ffe46fa3ad5d.ShowDialog();
+            addNewSalaryDetails1 = new AddNewSalaryDetails();
+            addNewSalaryDetails1.start(objClsMethods, objClass_Data);
+            addNewSalaryDetails1.start1(ref lvSalDetNew, this);
+            DialogResult dr = addNewSalaryDetails1.ShowDialog();
         }
 
         /// <summary>
@@ -178,10 +174,10 @@ namespace RevisedReturn.ReturnForms
             }
             else
             {
-                c583088a59025600548c61561fa8277bc = new EditNewSalaryDetails();
-                c583088a59025600548c61561fa8277bc.start(c25fa1a62ad6cc0fc13857e4bc3b901ab, c3872f61849244e6cb5c143b2f27efd93);
-                c583088a59025600548c61561fa8277bc.start1(ref lvSalDetNew, this);
-                DialogResult dr = c583088a59025600548c61561fa8277bc.ShowDialog();
+                oEditNewSalaryDetails = new EditNewSalaryDetails();
+                oEditNewSalaryDetails.start(objClsMethods, objClass_Data);
+                oEditNewSalaryDetails.start1(ref lvSalDetNew, this);
+                DialogResult dr = oEditNewSalaryDetails.ShowDialog();
             }
         }
 
@@ -242,10 +238,10 @@ namespace RevisedReturn.ReturnForms
         /// </summary>
         private void addNewEmployeeDetailsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ce88d5d3b5dd71d6e094fe43f1347c1b0 = new AddSalaryDetails();
-            ce88d5d3b5dd71d6e094fe43f1347c1b0.start(c25fa1a62ad6cc0fc13857e4bc3b901ab, c3872f61849244e6cb5c143b2f27efd93);
-            ce88d5d3b5dd71d6e094fe43f1347c1b0.start1(ref lvSalDet, this);
-            ce88d5d3b5dd71d6e094fe43f1347c1b0.ShowDialog();
+            addSalaryDetails1 = new AddSalaryDetails();
+            addSalaryDetails1.start(objClsMethods, objClass_Data);
+            addSalaryDetails1.start1(ref lvSalDet, this);
+            addSalaryDetails1.ShowDialog();
         }
 
         /// <summary>
@@ -259,10 +255,10 @@ namespace RevisedReturn.ReturnForms
             }
             else
             {
-                c5b8819fdd1ab7e3a2dc2c3034b1dfd12 = new EditSalaryDetails();
-                c5b8819fdd1ab7e3a2dc2c3034b1dfd12.start(c25fa1a62ad6cc0fc13857e4bc3b901ab, c3872f61849244e6cb5c143b2f27efd93);
-                c5b8819fdd1ab7e3a2dc2c3034b1dfd12.start1(ref lvSalDet, this);
-                DialogResult dr = c5b8819fdd1ab7e3a2dc2c3034b1dfd12.ShowDialog();
+                oEditSalaryDetails = new EditSalaryDetails();
+                oEditSalaryDetails.start(objClsMethods, objClass_Data);
+                oEditSalaryDetails.start1(ref lvSalDet, this);
+                DialogResult dr = oEditSalaryDetails.ShowDialog();
             }
         }
 
@@ -322,170 +318,170 @@ namespace RevisedReturn.ReturnForms
         {
             // A fresh list on each call keeps repeated calls from piling up rows from earlier
             // calls.
-            c0d84518551fa9cbb436d6f27e4a052c5.ObservChalanDetails = new System.Collections.Generic.List<taxDeduction>();
+            objclsdata.ObservChalanDetails = new System.Collections.Generic.List<taxDeduction>();
             string str;
             for (int i = 0; i < lvChallanDetail.Items.Count; i++)
             {
                 // ChalanDetails is one object refilled for every row. Each field must be assigned
                 // on every pass, or a value from the previous row would carry over.
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.SerialNo = Convert.ToInt32(lvChallanDetail.Items[i].SubItems[0].Text);
+                objclsdata.ChalanDetails.SerialNo = Convert.ToInt32(lvChallanDetail.Items[i].SubItems[0].Text);
                 if (lvChallanDetail.Items[i].SubItems[33].Text.Trim() == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.RateAmount = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[1].Text);
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TaxSection = lvChallanDetail.Items[0].SubItems[33].Text;
+                    objclsdata.ChalanDetails.RateAmount = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[1].Text);
+                    objclsdata.ChalanDetails.TaxSection = lvChallanDetail.Items[0].SubItems[33].Text;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.RateAmount = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[1].Text);
+                    objclsdata.ChalanDetails.RateAmount = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[1].Text);
                 }
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.SurchargeAmount = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[2].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.CessAmount = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[3].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.InterestAmt = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[4].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.OtherAmtthisChallan = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[5].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.Latefee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[6].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalTaxAmt = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[7].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.OthChqno = lvChallanDetail.Items[i].SubItems[8].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.BranchCode = lvChallanDetail.Items[i].SubItems[9].Text;
+                objclsdata.ChalanDetails.SurchargeAmount = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[2].Text);
+                objclsdata.ChalanDetails.CessAmount = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[3].Text);
+                objclsdata.ChalanDetails.InterestAmt = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[4].Text);
+                objclsdata.ChalanDetails.OtherAmtthisChallan = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[5].Text);
+                objclsdata.ChalanDetails.Latefee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[6].Text);
+                objclsdata.ChalanDetails.TotalTaxAmt = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[7].Text);
+                objclsdata.ChalanDetails.OthChqno = lvChallanDetail.Items[i].SubItems[8].Text;
+                objclsdata.ChalanDetails.BranchCode = lvChallanDetail.Items[i].SubItems[9].Text;
                 // Column 10 must parse as a date. It is also the fallback for the last deposit
                 // date further down.
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.dateOfPayment = Convert.ToDateTime(lvChallanDetail.Items[i].SubItems[10].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.BookEntry = lvChallanDetail.Items[i].SubItems[11].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.BranchChallanNo = lvChallanDetail.Items[i].SubItems[12].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.VoucherNo = lvChallanDetail.Items[i].SubItems[13].Text;
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.Remarks = lvChallanDetail.Items[i].SubItems[14].Text;
+                objclsdata.ChalanDetails.dateOfPayment = Convert.ToDateTime(lvChallanDetail.Items[i].SubItems[10].Text);
+                objclsdata.ChalanDetails.BookEntry = lvChallanDetail.Items[i].SubItems[11].Text;
+                objclsdata.ChalanDetails.BranchChallanNo = lvChallanDetail.Items[i].SubItems[12].Text;
+                objclsdata.ChalanDetails.VoucherNo = lvChallanDetail.Items[i].SubItems[13].Text;
+                objclsdata.ChalanDetails.Remarks = lvChallanDetail.Items[i].SubItems[14].Text;
                 // Minor head is read from column 15 only when Finyear is above 2012. For 2012 and
                 // earlier the column is ignored and 0 is stored. For example, Finyear 2013 parses
                 // the column, while 2012 stores 0.
                 if (Finyear > 2012)
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.MinorHead = Convert.ToInt32(lvChallanDetail.Items[i].SubItems[15].Text);
+                    objclsdata.ChalanDetails.MinorHead = Convert.ToInt32(lvChallanDetail.Items[i].SubItems[15].Text);
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.MinorHead = 0;
+                    objclsdata.ChalanDetails.MinorHead = 0;
                 }
                 // Columns 16 to 24 may be blank. A blank is stored as 0 because Convert.ToInt32
                 // and Convert.ToDecimal throw FormatException on an empty string. Non-blank text
                 // must still parse.
                 if (lvChallanDetail.Items[i].SubItems[16].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.NoofDeductee = 0;
+                    objclsdata.ChalanDetails.NoofDeductee = 0;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.NoofDeductee = Convert.ToInt32(lvChallanDetail.Items[i].SubItems[16].Text);
+                    objclsdata.ChalanDetails.NoofDeductee = Convert.ToInt32(lvChallanDetail.Items[i].SubItems[16].Text);
                 }
                 if (lvChallanDetail.Items[i].SubItems[17].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalAmountofDeductee = 0;
+                    objclsdata.ChalanDetails.TotalAmountofDeductee = 0;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalAmountofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[17].Text);
+                    objclsdata.ChalanDetails.TotalAmountofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[17].Text);
                 }
                 if (lvChallanDetail.Items[i].SubItems[18].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.SurchargeofDeductee = 0;
+                    objclsdata.ChalanDetails.SurchargeofDeductee = 0;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.SurchargeofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[18].Text);
+                    objclsdata.ChalanDetails.SurchargeofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[18].Text);
                 }
                 if (lvChallanDetail.Items[i].SubItems[19].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.EducationCessofDeductee = 0;
+                    objclsdata.ChalanDetails.EducationCessofDeductee = 0;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.EducationCessofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[19].Text);
+                    objclsdata.ChalanDetails.EducationCessofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[19].Text);
                 }
                 if (lvChallanDetail.Items[i].SubItems[20].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IntrestAmountofDeductee = 0;
+                    objclsdata.ChalanDetails.IntrestAmountofDeductee = 0;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IntrestAmountofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[20].Text);
+                    objclsdata.ChalanDetails.IntrestAmountofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[20].Text);
                 }
                 if (lvChallanDetail.Items[i].SubItems[21].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.OtherAmountofDeductee = 0;
+                    objclsdata.ChalanDetails.OtherAmountofDeductee = 0;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.OtherAmountofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[21].Text);
+                    objclsdata.ChalanDetails.OtherAmountofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[21].Text);
                 }
                 if (lvChallanDetail.Items[i].SubItems[22].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalTaxDeductedofDeductee = 0;
+                    objclsdata.ChalanDetails.TotalTaxDeductedofDeductee = 0;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalTaxDeductedofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[22].Text);
+                    objclsdata.ChalanDetails.TotalTaxDeductedofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[22].Text);
                 }
                 if (lvChallanDetail.Items[i].SubItems[23].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalTaxDepositedofDeductee = 0;
+                    objclsdata.ChalanDetails.TotalTaxDepositedofDeductee = 0;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TotalTaxDepositedofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[23].Text);
+                    objclsdata.ChalanDetails.TotalTaxDepositedofDeductee = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[23].Text);
                 }
                 if (lvChallanDetail.Items[i].SubItems[24].Text == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastTotalTDSDeposit = 0;
+                    objclsdata.ChalanDetails.LastTotalTDSDeposit = 0;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastTotalTDSDeposit = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[24].Text);
+                    objclsdata.ChalanDetails.LastTotalTDSDeposit = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[24].Text);
                 }
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastBranchCode = lvChallanDetail.Items[i].SubItems[25].Text;
+                objclsdata.ChalanDetails.LastBranchCode = lvChallanDetail.Items[i].SubItems[25].Text;
                 if (lvChallanDetail.Items[i].SubItems[26].Text == "")
                 {
                     // When the last deposit date in column 26 is blank, the payment date from
                     // column 10 is used instead.
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastDateOnWhichTaxDeposited = Convert.ToDateTime(lvChallanDetail.Items[i].SubItems[10].Text);
+                    objclsdata.ChalanDetails.LastDateOnWhichTaxDeposited = Convert.ToDateTime(lvChallanDetail.Items[i].SubItems[10].Text);
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastDateOnWhichTaxDeposited = Convert.ToDateTime(lvChallanDetail.Items[i].SubItems[26].Text);
+                    objclsdata.ChalanDetails.LastDateOnWhichTaxDeposited = Convert.ToDateTime(lvChallanDetail.Items[i].SubItems[26].Text);
                 }
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastVoucherNo = lvChallanDetail.Items[i].SubItems[27].Text;
+                objclsdata.ChalanDetails.LastVoucherNo = lvChallanDetail.Items[i].SubItems[27].Text;
                 // Balance goes through Class_Util.ConvertDecimal rather than Convert.ToDecimal.
                 // Column 29 is not checked for blank here.
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.BalanceChallanAmt = Class_Util.ConvertDecimal(lvChallanDetail.Items[i].SubItems[29].Text);
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TypeofChange = lvChallanDetail.Items[i].SubItems[30].Text;
+                objclsdata.ChalanDetails.BalanceChallanAmt = Class_Util.ConvertDecimal(lvChallanDetail.Items[i].SubItems[29].Text);
+                objclsdata.ChalanDetails.TypeofChange = lvChallanDetail.Items[i].SubItems[30].Text;
                 // A blank or whitespace-only column 32 gives serial 0. Here the text is trimmed
                 // before the blank check, unlike columns 16 to 24.
                 if (lvChallanDetail.Items[i].SubItems[32].Text.Trim() == "")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.ExptDeducteeSrNo = 0;
+                    objclsdata.ChalanDetails.ExptDeducteeSrNo = 0;
                 }
                 else
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.ExptDeducteeSrNo = Convert.ToInt32(lvChallanDetail.Items[i].SubItems[32].Text);
+                    objclsdata.ChalanDetails.ExptDeducteeSrNo = Convert.ToInt32(lvChallanDetail.Items[i].SubItems[32].Text);
                 }
                 // The flags are reset on every row because the object is reused. A row whose
                 // column 30 is neither "Imported" nor "Added", such as an unlocked blank, leaves
                 // with an empty Identifier and both flags 0.
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.Identifier = "";
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IsUpdate = 0;
-                c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IsAddNew = 0;
+                objclsdata.ChalanDetails.Identifier = "";
+                objclsdata.ChalanDetails.IsUpdate = 0;
+                objclsdata.ChalanDetails.IsAddNew = 0;
                 // Imported rows are sent as updates and added rows as new entries, and each row
                 // sets only one of the two flags.
                 if (lvChallanDetail.Items[i].SubItems[30].Text == "Imported")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.Identifier = "Update";
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IsUpdate = 1;
+                    objclsdata.ChalanDetails.Identifier = "Update";
+                    objclsdata.ChalanDetails.IsUpdate = 1;
                 }
                 else if (lvChallanDetail.Items[i].SubItems[30].Text == "Added")
                 {
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.Identifier = "AddNew";
-                    c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IsAddNew = 1;
+                    objclsdata.ChalanDetails.Identifier = "AddNew";
+                    objclsdata.ChalanDetails.IsAddNew = 1;
                 }
                 // Runs once per row after all fields are set, handing the current state of
                 // ChalanDetails to the collection.
-                c0d84518551fa9cbb436d6f27e4a052c5.AddChalanDetails();
+                objclsdata.AddChalanDetails();
             }
             str = "";
             return str;
@@ -497,7 +493,7 @@ namespace RevisedReturn.ReturnForms
         private Boolean IsZero()
         {
             Boolean IsZero = true;
-            IEnumerable<taxDeduction> EnumC = c0d84518551fa9cbb436d6f27e4a052c5.GetChalanDetails();
+            IEnumerable<taxDeduction> EnumC = objclsdata.GetChalanDetails();
 
             foreach (taxDeduction objchln in EnumC)
             {

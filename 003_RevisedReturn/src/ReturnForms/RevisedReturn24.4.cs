@@ -13,12 +13,12 @@ namespace RevisedReturn.ReturnForms
         {
             try
             {
-                Class_RR_Main = mp;
-                Class_TextFile = new Class_TextFile(Class_DataLayer);
-                Class_Attribute = new BLL.Class_Data();
+                mainpage = mp;
+                objText = new Class_TextFile(objClass_Data);
+                objclsdata = new BLL.Class_Data();
                 // The returned string is not used further in this method.
-                string strValidateChallanData = GetChallanData24Q(Class_Util.ConvertInt(G.MainData.ObservDeductordetails[0].FFinYear));
-                GetDeducteeData24Q(Class_Util.ConvertInt(G.MainData.ObservDeductordetails[0].FFinYear));
+                string strValidateChallanData = GetChallanData24Q(Class_Util.ConvertInt(A.GlobalData.Data.ObservDeductordetails[0].FFinYear));
+                GetDeducteeData24Q(Class_Util.ConvertInt(A.GlobalData.Data.ObservDeductordetails[0].FFinYear));
                 corporateDeducteeData24();
                 DeducteeDocInfoData24();
                 RemarkData24();
@@ -27,7 +27,7 @@ namespace RevisedReturn.ReturnForms
             }
             catch (Exception ex)
             {
-                Class_Util.CreateLog(ref ex, G.File["TD42"], G.File["HLMSG010"]);
+                Class_Util.CreateLog(ref ex, "RevisedReturn24", "Validate24");
             }
         }
 
@@ -35,91 +35,91 @@ namespace RevisedReturn.ReturnForms
         {
             // Starts a fresh party list on each call, so rows from a previous run are not carried
             // over.
-            Class_Attribute.ObservParty = new System.Collections.Generic.List<BLL.mstParty>();
+            objclsdata.ObservParty = new System.Collections.Generic.List<BLL.mstParty>();
 
             for (int i = 0; i < lvDeducteeDetail.Items.Count; i++)
             {
                 // The three flags are reset on every row because the same Party object is reused;
                 // without this a row would keep the flag set by an earlier row whose change type
                 // matched.
-                Class_Attribute.Party.IsPANUpdate = 0;
-                Class_Attribute.Party.IsUpdate = 0;
-                Class_Attribute.Party.IsAddNew = 0;
-                Class_Attribute.Party.DDSerialNum = Class_Util.ConvertInt(lvDeducteeDetail.Items[i].SubItems[1].Text);
-                Class_Attribute.Party.PANREFNO = lvDeducteeDetail.Items[i].SubItems[2].Text;
-                Class_Attribute.Party.PANNo = lvDeducteeDetail.Items[i].SubItems[3].Text;
-                Class_Attribute.Party.pname = lvDeducteeDetail.Items[i].SubItems[4].Text;
-                Class_Attribute.Party.DteAmountPaid = Class_Util.ConvertDate(lvDeducteeDetail.Items[i].SubItems[5].Text);
-                Class_Attribute.Party.AmtOfTax = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[6].Text);
-                Class_Attribute.Party.RateAmount = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[7].Text);
-                Class_Attribute.Party.SurchargeAmount = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[8].Text);
-                Class_Attribute.Party.CessAmount = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[9].Text);
-                Class_Attribute.Party.TotalAmountOfTaxDeducted = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[10].Text);
-                Class_Attribute.Party.taxdepno = Class_Util.ConvertInt(lvDeducteeDetail.Items[i].SubItems[11].Text);
-                Class_Attribute.Party.AmountPaid = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[12].Text);
+                objclsdata.Party.IsPANUpdate = 0;
+                objclsdata.Party.IsUpdate = 0;
+                objclsdata.Party.IsAddNew = 0;
+                objclsdata.Party.DDSerialNum = Class_Util.ConvertInt(lvDeducteeDetail.Items[i].SubItems[1].Text);
+                objclsdata.Party.PANREFNO = lvDeducteeDetail.Items[i].SubItems[2].Text;
+                objclsdata.Party.PANNo = lvDeducteeDetail.Items[i].SubItems[3].Text;
+                objclsdata.Party.pname = lvDeducteeDetail.Items[i].SubItems[4].Text;
+                objclsdata.Party.DteAmountPaid = Class_Util.ConvertDate(lvDeducteeDetail.Items[i].SubItems[5].Text);
+                objclsdata.Party.AmtOfTax = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[6].Text);
+                objclsdata.Party.RateAmount = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[7].Text);
+                objclsdata.Party.SurchargeAmount = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[8].Text);
+                objclsdata.Party.CessAmount = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[9].Text);
+                objclsdata.Party.TotalAmountOfTaxDeducted = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[10].Text);
+                objclsdata.Party.taxdepno = Class_Util.ConvertInt(lvDeducteeDetail.Items[i].SubItems[11].Text);
+                objclsdata.Party.AmountPaid = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[12].Text);
                 // An empty deduction date falls back to the date held under the BLFMT403 key; a
                 // non-empty value goes through Convert.ToDateTime, which throws on text it cannot
                 // parse, and the exception reaches the catch in Validate24.
-                Class_Attribute.Party.DteOfDeduction = lvDeducteeDetail.Items[i].SubItems[13].Text == "" ? Class_Util.ConvertDate(G.File["BLFMT403"]) : Convert.ToDateTime(lvDeducteeDetail.Items[i].SubItems[13].Text);
+                objclsdata.Party.DteOfDeduction = lvDeducteeDetail.Items[i].SubItems[13].Text == "" ? Class_Util.ConvertDate(Class_Util.DefaultValue()) : Convert.ToDateTime(lvDeducteeDetail.Items[i].SubItems[13].Text);
                 // Reads the same column as the deduction date, so both fields always hold the same
                 // value.
-                Class_Attribute.Party.Dateonwhichtaxdeducted = lvDeducteeDetail.Items[i].SubItems[13].Text == "" ? Class_Util.ConvertDate(G.File["BLFMT403"]) : Convert.ToDateTime(lvDeducteeDetail.Items[i].SubItems[13].Text);
-                Class_Attribute.Party.dteofdeposit = Class_Util.ConvertDate(lvDeducteeDetail.Items[i].SubItems[14].Text);
-                Class_Attribute.Party.Reason = lvDeducteeDetail.Items[i].SubItems[15].Text;
-                Class_Attribute.Party.CertificateNumber = lvDeducteeDetail.Items[i].SubItems[16].Text;
+                objclsdata.Party.Dateonwhichtaxdeducted = lvDeducteeDetail.Items[i].SubItems[13].Text == "" ? Class_Util.ConvertDate(Class_Util.DefaultValue()) : Convert.ToDateTime(lvDeducteeDetail.Items[i].SubItems[13].Text);
+                objclsdata.Party.dteofdeposit = Class_Util.ConvertDate(lvDeducteeDetail.Items[i].SubItems[14].Text);
+                objclsdata.Party.Reason = lvDeducteeDetail.Items[i].SubItems[15].Text;
+                objclsdata.Party.CertificateNumber = lvDeducteeDetail.Items[i].SubItems[16].Text;
                 if (lvDeducteeDetail.Items[i].SubItems[17].Text == "")
-                    Class_Attribute.Party.TotalTDS = 0;
+                    objclsdata.Party.TotalTDS = 0;
                 else
-                    Class_Attribute.Party.TotalTDS = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[17].Text);
+                    objclsdata.Party.TotalTDS = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[17].Text);
 
                 // LastTDS reads column 17, the same column as TotalTDS, so the two always match
                 // for a row.
                 if (lvDeducteeDetail.Items[i].SubItems[17].Text == "")
-                    Class_Attribute.Party.LastTDS = 0;
+                    objclsdata.Party.LastTDS = 0;
                 else
-                    Class_Attribute.Party.LastTDS = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[17].Text);
+                    objclsdata.Party.LastTDS = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[17].Text);
 
                 if (lvDeducteeDetail.Items[i].SubItems[18].Text == "")
-                    Class_Attribute.Party.SrNo = 0;
+                    objclsdata.Party.SrNo = 0;
                 else
-                    Class_Attribute.Party.SrNo = Class_Util.ConvertInt(lvDeducteeDetail.Items[i].SubItems[18].Text);
+                    objclsdata.Party.SrNo = Class_Util.ConvertInt(lvDeducteeDetail.Items[i].SubItems[18].Text);
 
                 // Column 25 is read here, out of sequence with columns 19 to 22 that follow.
-                Class_Attribute.Party.LstPartyEmpPANRefNo = lvDeducteeDetail.Items[i].SubItems[25].Text;
-                Class_Attribute.Party.LastPANNo = lvDeducteeDetail.Items[i].SubItems[19].Text;
+                objclsdata.Party.LstPartyEmpPANRefNo = lvDeducteeDetail.Items[i].SubItems[25].Text;
+                objclsdata.Party.LastPANNo = lvDeducteeDetail.Items[i].SubItems[19].Text;
                 if (lvDeducteeDetail.Items[i].SubItems[20].Text == "")
-                    Class_Attribute.Party.LastAmountPaid = 0;
+                    objclsdata.Party.LastAmountPaid = 0;
                 else
-                    Class_Attribute.Party.LastAmountPaid = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[20].Text);
+                    objclsdata.Party.LastAmountPaid = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[20].Text);
 
                 if (lvDeducteeDetail.Items[i].SubItems[21].Text == "")
-                    Class_Attribute.Party.LastTotalAmountoftax = 0;
+                    objclsdata.Party.LastTotalAmountoftax = 0;
                 else
-                    Class_Attribute.Party.LastTotalAmountoftax = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[21].Text);
+                    objclsdata.Party.LastTotalAmountoftax = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[21].Text);
 
                 // Only "U", "N" and "PU" set an identifier and a flag; any other value leaves all
                 // three flags at zero and Identifier as the previous row left it.
-                Class_Attribute.Party.TypeofChange = lvDeducteeDetail.Items[i].SubItems[22].Text;
+                objclsdata.Party.TypeofChange = lvDeducteeDetail.Items[i].SubItems[22].Text;
                 if (lvDeducteeDetail.Items[i].SubItems[22].Text == "U")
                 {
-                    Class_Attribute.Party.Identifier = "E";
-                    Class_Attribute.Party.IsUpdate = 1;
+                    objclsdata.Party.Identifier = "E";
+                    objclsdata.Party.IsUpdate = 1;
                 }
-                else if (lvDeducteeDetail.Items[i].SubItems[22].Text == "N")
+                else if (lvDeducteeDetail.Items[i].SubItems[22].Text == "N" || lvDeducteeDetail.Items[i].SubItems[22].Text == "Added")
                 {
-                    Class_Attribute.Party.Identifier = "E";
-                    Class_Attribute.Party.IsAddNew = 1;
+                    objclsdata.Party.Identifier = "E";
+                    objclsdata.Party.IsAddNew = 1;
                 }
                 else if (lvDeducteeDetail.Items[i].SubItems[22].Text == "PU")
                 {
-                    Class_Attribute.Party.Identifier = "P";
-                    Class_Attribute.Party.IsPANUpdate = 1;
+                    objclsdata.Party.Identifier = "P";
+                    objclsdata.Party.IsPANUpdate = 1;
                 }
 
-                Class_Attribute.Party.BaseIndexDD = Class_Util.ConvertInt(lvDeducteeDetail.Items[i].SubItems[29].Text);
+                objclsdata.Party.BaseIndexDD = Class_Util.ConvertInt(lvDeducteeDetail.Items[i].SubItems[29].Text);
                 // Called once per list row, so the number of rows in the list sets the number of
                 // calls.
-                Class_Attribute.AddParty();
+                objclsdata.AddParty();
             }
             return "";
         }

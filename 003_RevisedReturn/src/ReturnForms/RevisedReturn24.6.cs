@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DALCEx;
 using RevisedReturn.Other;
 using MySql.Data.MySqlClient;
 using unvell.ReoGrid;

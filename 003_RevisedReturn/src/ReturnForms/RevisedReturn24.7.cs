@@ -29,7 +29,7 @@ namespace RevisedReturn.ReturnForms
             string DedType=saveDetails._.ObservDeductordetails[0].DeductorType;
 
             // To Calculate Total Amount Paid.
-            foreach (var objDeductDetail in c0d84518551fa9cbb436d6f27e4a052c5.GetParty().Where(x => x.tan == ucDeducteeDetail1.txtTANofDeductor.Text))
+            foreach (var objDeductDetail in objclsdata.GetParty().Where(x => x.tan == ucDeducteeDetail1.txtTANofDeductor.Text))
             {
                 // Only parties whose tan equals the TAN text box are totalled. Amounts go through
                 // ToString and Class_Util.ConvertDouble, so an entry under another TAN adds
@@ -39,7 +39,7 @@ namespace RevisedReturn.ReturnForms
             }
             // Tax deposited is summed as decimal across every challan returned, with no TAN
             // filter, unlike the paid and deducted totals above.
-            dblTaxDeposited = c3872f61849244e6cb5c143b2f27efd93.GetChalanDetails().Select(y => y.TaxDeposited).Sum();
+            dblTaxDeposited = objClass_Data.GetChalanDetails().Select(y => y.TaxDeposited).Sum();
             // Challan and deductee counts come from the rows shown in the list views, not from the
             // data sources used for the amounts.
             dblChallanCount = Class_Util.ConvertDouble(lvChallanDetail.Items.Count.ToString());
@@ -58,12 +58,12 @@ namespace RevisedReturn.ReturnForms
             // HEADER
             #region DEDUCTOR DETAILS
             
-             if (c25fa1a62ad6cc0fc13857e4bc3b901ab.CheckTAN(ucDeducteeDetail1.txtTANofDeductor.Text) == false)
+             if (objClsMethods.CheckTAN(ucDeducteeDetail1.txtTANofDeductor.Text) == false)
              {
                  // Each failed check adds one entry to the error list under the "tbDebutor" tab,
                  // keyed by the control's TabIndex. Validation continues, so one call can collect
                  // many errors.
-                 c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtTANofDeductor.TabIndex, "", "Incorrect TAN of Deductor. The TAN must be alpha-numeric & contain  10 digit.AAAA99999A", "lblTANofDeductor");
+                 mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtTANofDeductor.TabIndex, "", "Incorrect TAN of Deductor. The TAN must be alpha-numeric & contain  10 digit.AAAA99999A", "lblTANofDeductor");
              }
 
 
@@ -71,9 +71,9 @@ namespace RevisedReturn.ReturnForms
              // whitespace was entered.
              if (ucDeducteeDetail1.txtPANofDeductor.Text.Trim() != "")
              {
-                 if (c25fa1a62ad6cc0fc13857e4bc3b901ab.CheckPAN(ucDeducteeDetail1.txtPANofDeductor.Text) == false)
+                 if (objClsMethods.CheckPAN(ucDeducteeDetail1.txtPANofDeductor.Text) == false)
                  {
-                     c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtPANofDeductor.TabIndex, "", "Incorrect Pan Of Deductor. The PAN must be alpha-numeric & contain  10 digit.AAAAA9999A", "lblPANofDeductor");
+                     mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtPANofDeductor.TabIndex, "", "Incorrect Pan Of Deductor. The PAN must be alpha-numeric & contain  10 digit.AAAAA9999A", "lblPANofDeductor");
                  }
              }
             
@@ -82,7 +82,7 @@ namespace RevisedReturn.ReturnForms
             if (ucDeducteeDetail1.txtRespPan.Text.Trim().Length != 10)
              {
 
-                 c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtRespPan.TabIndex, "", "Incorrect Pan Of Responsibale Person.Pan no should be 10 digit.", "");
+                 mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtRespPan.TabIndex, "", "Incorrect Pan Of Responsibale Person.Pan no should be 10 digit.", "");
              }
             
 
@@ -90,13 +90,13 @@ namespace RevisedReturn.ReturnForms
              // Leading and trailing spaces therefore count toward neither limit.
              if (ucDeducteeDetail1.txtNameofDeductor.Text.Trim().Length > 75 || ucDeducteeDetail1.txtNameofDeductor.Text.Trim() == "")
              {
-                 c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtNameofDeductor.TabIndex, "", "Incorrect Name of Deductor. It must not be left blank and must contain not more than 75 characters.", "lblNameofDeductor");
+                 mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtNameofDeductor.TabIndex, "", "Incorrect Name of Deductor. It must not be left blank and must contain not more than 75 characters.", "lblNameofDeductor");
              }
 
 
              if (ucDeducteeDetail1.txtBranchDivision.Text.Trim().Length > 75 || ucDeducteeDetail1.txtBranchDivision.Text.Trim()=="")
              {
-                 c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtBranchDivision.TabIndex, "", "Incorrect Branch / Division. It must not be left blank and must contain not more than 75 characters.","");
+                 mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtBranchDivision.TabIndex, "", "Incorrect Branch / Division. It must not be left blank and must contain not more than 75 characters.","");
              }
 
 
@@ -104,7 +104,7 @@ namespace RevisedReturn.ReturnForms
             // person's flat/door field further down allows 75.
             if (ucDeducteeDetail1.txtFlatDoor.Text.Trim().Length > 25 || ucDeducteeDetail1.txtFlatDoor.Text.Trim() == "")
              {
-                 c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtFlatDoor.TabIndex, "", "Incorrect Flat/Door/Block No of Deductor. It must not be left blank and must contain not more than 25 characters.", "lblFlatDoor");
+                 mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtFlatDoor.TabIndex, "", "Incorrect Flat/Door/Block No of Deductor. It must not be left blank and must contain not more than 25 characters.", "lblFlatDoor");
              }
 
             // SelectedIndex is -1 when nothing is chosen, so any negative value means the combo
@@ -112,7 +112,7 @@ namespace RevisedReturn.ReturnForms
             if (Convert.ToInt32(ucDeducteeDetail1.cboState.SelectedIndex )< 0)
              {
                  
-                         c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.cboState.TabIndex, "", "Please Select a State.", "lblState");
+                         mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.cboState.TabIndex, "", "Please Select a State.", "lblState");
                      
                  
              }
@@ -122,25 +122,25 @@ namespace RevisedReturn.ReturnForms
             // shorter values pass.
             if (ucDeducteeDetail1.txtPIN.Text.Trim().Length > 6 || ucDeducteeDetail1.txtPIN.Text.Trim() == "")
              {
-                 c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtPIN.TabIndex, "", "Incorrect Pin Code of Deductor. It must not be left blank and must contain not more than 6 digits.", "lblPIN");
+                 mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtPIN.TabIndex, "", "Incorrect Pin Code of Deductor. It must not be left blank and must contain not more than 6 digits.", "lblPIN");
              }
          
 
              if (ucDeducteeDetail1.txtSTDCode.Text.Trim() == "")
              {
-                 c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtSTDCode.TabIndex, "", "Incorrect Std Code. It must not be left blank.", "lblTelephoneNo");
+                 mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtSTDCode.TabIndex, "", "Incorrect Std Code. It must not be left blank.", "lblTelephoneNo");
              }
             
 
             if (ucDeducteeDetail1.txtTelephoneNo.Text.Trim() == "")
              {
-                 c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtTelephoneNo.TabIndex, "", "Incorrect Phone No. It must not be left blank.", "lblTelephoneNo");
+                 mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtTelephoneNo.TabIndex, "", "Incorrect Phone No. It must not be left blank.", "lblTelephoneNo");
              }
             
 
             if (Convert.ToInt32(ucDeducteeDetail1.cboChangeofAddressDeductor.SelectedIndex) <0)
             {
-                 c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.cboChangeofAddressDeductor.TabIndex, "", "Please select the Change of Address of Deductor.", "lblChangeofAddressDeductor");
+                 mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.cboChangeofAddressDeductor.TabIndex, "", "Please select the Change of Address of Deductor.", "lblChangeofAddressDeductor");
              }
             
              #endregion
@@ -149,37 +149,37 @@ namespace RevisedReturn.ReturnForms
 
             if (ucDeducteeDetail1.txtRespPersonName.Text.Trim().Length > 75 || ucDeducteeDetail1.txtRespPersonName.Text.Trim() == "")
              {
-                 c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtRespPersonName.TabIndex, "", "Incorrect Name of Responsible Person. It must not be left blank and must contain not more than 75 characters.", "lblRespPersonName");
+                 mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtRespPersonName.TabIndex, "", "Incorrect Name of Responsible Person. It must not be left blank and must contain not more than 75 characters.", "lblRespPersonName");
              }
             
             if (Convert.ToInt32(ucDeducteeDetail1.cboDeductorStatus.SelectedIndex) <0)
             {
-                 c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.cboDeductorStatus.TabIndex, "", "Please select a Status.", "lblDeductorStatus");
+                 mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.cboDeductorStatus.TabIndex, "", "Please select a Status.", "lblDeductorStatus");
              }
             
 
             if (ucDeducteeDetail1.txtRespDesignation.Text.Trim().Length > 75 || ucDeducteeDetail1.txtRespDesignation.Text.Trim()=="")
              {
-                 c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtRespDesignation.TabIndex, "", "Incorrect Designation of Responsible Person.It must not be left blank and must contain not more than 75 characters.", "lblRespDesignation");
+                 mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtRespDesignation.TabIndex, "", "Incorrect Designation of Responsible Person.It must not be left blank and must contain not more than 75 characters.", "lblRespDesignation");
              }
 
 
             if (ucDeducteeDetail1.txtRespFlatDoor.Text.Trim().Length > 75 || ucDeducteeDetail1.txtRespFlatDoor.Text.Trim()=="")
              {
-                 c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtRespFlatDoor.TabIndex, "", "Incorrect Flat/Door/Block No of Responsible Person. It must not be left blank and must contain not more than 75 characters.", "lblRespFlatDoor");
+                 mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtRespFlatDoor.TabIndex, "", "Incorrect Flat/Door/Block No of Responsible Person. It must not be left blank and must contain not more than 75 characters.", "lblRespFlatDoor");
              }
             
 
             if (Convert.ToInt32(ucDeducteeDetail1.cboRespState.SelectedIndex) <0 )
              {
-                 c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.cboRespState.TabIndex, "", "Please Select a State.", "lblRespState");
+                 mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.cboRespState.TabIndex, "", "Please Select a State.", "lblRespState");
              }
            
 
 
             if (ucDeducteeDetail1.txtRespPin.Text.Trim().Length > 6 || ucDeducteeDetail1.txtRespPin.Text.Trim()=="")
              {
-                 c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtRespPin.TabIndex, "", "Incorrect Pin Code of Responsible Person. It must not be left blank and must contain not more than 6 digits.", "lblRespPin");
+                 mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtRespPin.TabIndex, "", "Incorrect Pin Code of Responsible Person. It must not be left blank and must contain not more than 6 digits.", "lblRespPin");
              }
              
 
@@ -188,7 +188,7 @@ namespace RevisedReturn.ReturnForms
             // number still passes.
             if (ucDeducteeDetail1.txtRespMobileNo.Text.Trim().Length > 10 || ucDeducteeDetail1.txtRespMobileNo.Text.Trim()=="")
              {
-                 c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtRespMobileNo.TabIndex, "", "Incorrect Phone No. It must not be left blank and must contain not more than 10 digits.", "lblRespMobileNo");
+                 mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtRespMobileNo.TabIndex, "", "Incorrect Phone No. It must not be left blank and must contain not more than 10 digits.", "lblRespMobileNo");
              }
              
 
@@ -197,7 +197,7 @@ namespace RevisedReturn.ReturnForms
             // the blank case. There is no upper bound in the condition.
             if (ucDeducteeDetail1.txtRespSTDCode.Text.Trim().Length < 2 || ucDeducteeDetail1.txtRespSTDCode.Text.Trim()=="")
              {
-                 c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtRespSTDCode.TabIndex, "", "Incorrect STD Code of Responsible Person. It must not be left blank and must contain not more than 6 characters.", "lblRespSTDCode");
+                 mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtRespSTDCode.TabIndex, "", "Incorrect STD Code of Responsible Person. It must not be left blank and must contain not more than 6 characters.", "lblRespSTDCode");
              }
              
 
@@ -209,7 +209,7 @@ namespace RevisedReturn.ReturnForms
              // error, while a blank GSTN is never checked at all.
              if (ucDeducteeDetail1.txtGSTN_Deductor.Text.Trim() != "" && ucDeducteeDetail1.txtPANofDeductor.Text.Trim() == "")
              {
-                 c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtGSTN_Deductor.TabIndex, "", "Incorrect GSTN. Please Enter PAN of Deductor", "lblGSTN_Deductor");
+                 mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtGSTN_Deductor.TabIndex, "", "Incorrect GSTN. Please Enter PAN of Deductor", "lblGSTN_Deductor");
              }
              else if (ucDeducteeDetail1.txtGSTN_Deductor.Text.Trim() != "" && ucDeducteeDetail1.txtPANofDeductor.Text.Trim()!="")
              {
@@ -225,13 +225,13 @@ namespace RevisedReturn.ReturnForms
                      // PAN typed in lower case therefore never matches and is reported.
                      if (PANGSTN.Trim().ToUpper() != ucDeducteeDetail1.txtPANofDeductor.Text.Trim())
                      {
-                         c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtGSTN_Deductor.TabIndex, "", "Incorrect GSTN. Please Enter PAN of Deductor", "lblGSTN_Deductor");
+                         mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtGSTN_Deductor.TabIndex, "", "Incorrect GSTN. Please Enter PAN of Deductor", "lblGSTN_Deductor");
 
                      } 
                  }
                  else
                  {
-                          c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtGSTN_Deductor.TabIndex, "", "Incorrect GSTN. Please Enter PAN of Deductor", "lblGSTN_Deductor");
+                          mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtGSTN_Deductor.TabIndex, "", "Incorrect GSTN. Please Enter PAN of Deductor", "lblGSTN_Deductor");
 
                  }
              }
@@ -251,7 +251,7 @@ namespace RevisedReturn.ReturnForms
                      {
                          if (ucDeducteeDetail1.txtAINNo.Text.Trim() == "")
                          {
-                             c90f7365f0cb9b7f9b1218d752169bf47.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtAINNo.TabIndex, "", "Incorrect AIN No. It must not be left blank.", "");
+                             mainpage.AddErrorInList("tbDebutor", ucDeducteeDetail1.txtAINNo.TabIndex, "", "Incorrect AIN No. It must not be left blank.", "");
                          }
                      }
                  }

@@ -2,11 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using Excel = Microsoft.Office.Interop.Excel;
 using MySql.Data.MySqlClient;
 using MySql.Data.Common;
 using System.Runtime.InteropServices;
-using Microsoft.Office.Interop.Excel;
 using System.Xml.Serialization;
 using System.Net.Mail;
 
@@ -329,7 +327,7 @@ namespace RevisedReturn.ReturnForms
                     // layout: above 2012 and below 2018 uses lvSalDetNew, 2018 or later uses
                     // lvSalarydetailnew, and anything else uses lvSalDet. This entry must exist,
                     // or the index throws.
-                    if ((Class_Util.ConvertDouble(Class_Util.ObservDeductordetails[0].FFinYear) > 2012) && (Class_Util.ConvertDouble(Class_Util.ObservDeductordetails[0].FFinYear) < 2018))
+                    if ((Class_Util.ConvertDouble(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) > 2012) && (Class_Util.ConvertDouble(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) < 2018))
                     {
                         // Salary Details
                         newWorksheet = r_grid.NewWorksheet();
@@ -367,7 +365,7 @@ namespace RevisedReturn.ReturnForms
                         }
                         newWorksheet.Name = "Salary Details";
                     }
-                    else if (Class_Util.ConvertDouble(Class_Util.ObservDeductordetails[0].FFinYear) >= 2018)
+                    else if (Class_Util.ConvertDouble(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) >= 2018)
                     {
                         newWorksheet = r_grid.NewWorksheet();
 
@@ -566,7 +564,7 @@ namespace RevisedReturn.ReturnForms
                     newWorksheet.Name = "CD Details";
 
 
-                    if ((Class_Util.ConvertDouble(Class_Util.ObservDeductordetails[0].FFinYear) > 2012) && (Class_Util.ConvertDouble(Class_Util.ObservDeductordetails[0].FFinYear) < 2018))
+                    if ((Class_Util.ConvertDouble(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) > 2012) && (Class_Util.ConvertDouble(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) < 2018))
                     {
                         // Salary Details
                         newWorksheet = r_grid.NewWorksheet();
@@ -608,7 +606,7 @@ namespace RevisedReturn.ReturnForms
                         }
                         newWorksheet.Name = "Salary Details";
                     }
-                    else if (Class_Util.ConvertDouble(Class_Util.ObservDeductordetails[0].FFinYear) >= 2018)
+                    else if (Class_Util.ConvertDouble(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) >= 2018)
                     {
                         newWorksheet = r_grid.NewWorksheet();
                         newWorksheet.SetRows(lvSalarydetailnew.Items.Count + 10);
@@ -774,13 +772,13 @@ namespace RevisedReturn.ReturnForms
                 // only runs when the length is at least six. Invalid file-name characters are
                 // removed after cutting, so the prefix can end up shorter than six. The resulting
                 // name has the form prefix_period_date.
-                if (Class_Util.ObservDeductordetails[0].NameOFDeductor.ToString().Length < 6)
+                if (A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor.ToString().Length < 6)
                 {
-                    dialog.FileName = (Class_Util.RemoveInvalidChar(Class_Util.ObservDeductordetails[0].NameOFDeductor.ToString()) + "_" + Class_Util.ObservDeductordetails[0].Period.ToString() + "_" + DateTime.Today.ToString("dd_MM_yyyyy")); // rev 6.6
+                    dialog.FileName = (Class_Util.RemoveInvalidChar(A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor.ToString()) + "_" + A.GlobalData.Data.ObservDeductordetails[0].Period.ToString() + "_" + DateTime.Today.ToString("dd_MM_yyyyy")); // rev 6.6
                 }
                 else
                 {
-                    dialog.FileName = (Class_Util.RemoveInvalidChar(Class_Util.ObservDeductordetails[0].NameOFDeductor.Substring(0, 6)) + "_" + Class_Util.ObservDeductordetails[0].Period.ToString() + "_" + DateTime.Today.ToString("dd_MM_yyyyy")); // rev 6.6
+                    dialog.FileName = (Class_Util.RemoveInvalidChar(A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor.Substring(0, 6)) + "_" + A.GlobalData.Data.ObservDeductordetails[0].Period.ToString() + "_" + DateTime.Today.ToString("dd_MM_yyyyy")); // rev 6.6
                 }
 
                 // If the user cancels the dialog, nothing is saved, yet the success message below

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Linq;
 using System.Data.SqlClient;
-using csExWB;
 using RevisedReturn.BLL;
 using RevisedReturn;
 
@@ -48,7 +47,7 @@ namespace RevisedReturn.ReturnForms
             Double dedTax = 0;
             // The flags are tested in the order update, add, delete. A row carrying more than one
             // flag counts only under the first, and rows with no flag add nothing.
-            var deductee = c0d84518551fa9cbb436d6f27e4a052c5.GetParty().Where(s => s.SerialNo == serialnum).ToList();
+            var deductee = objclsdata.GetParty().Where(s => s.SerialNo == serialnum).ToList();
             foreach (mstParty d in deductee)
             {
                 if (d.IsUpdate == 1)
@@ -77,7 +76,7 @@ namespace RevisedReturn.ReturnForms
             Double eTax = 0;
             Double mTax = 0;
             Double dedTax = 0;
-            var deductee = c0d84518551fa9cbb436d6f27e4a052c5.GetParty().Where(s => s.SerialNo == serialnum).ToList();
+            var deductee = objclsdata.GetParty().Where(s => s.SerialNo == serialnum).ToList();
             foreach (mstParty d in deductee)
             {
                 if (d.IsUpdate == 1)
@@ -111,7 +110,7 @@ namespace RevisedReturn.ReturnForms
             Double eTax = 0;
             Double mTax = 0;
             Double dedTax = 0;
-            var deductee = c0d84518551fa9cbb436d6f27e4a052c5.GetParty().Where(s => s.SerialNo == serialnum).ToList();
+            var deductee = objclsdata.GetParty().Where(s => s.SerialNo == serialnum).ToList();
             foreach (mstParty d in deductee)
             {
                 if (d.IsUpdate == 1)
@@ -140,7 +139,7 @@ namespace RevisedReturn.ReturnForms
             Double eTax = 0;
             Double mTax = 0;
             Double dedTax = 0;
-            var deductee = c0d84518551fa9cbb436d6f27e4a052c5.GetParty().Where(s => s.SerialNo == serialnum).ToList();
+            var deductee = objclsdata.GetParty().Where(s => s.SerialNo == serialnum).ToList();
             foreach (mstParty d in deductee)
             {
                 if (d.IsUpdate == 1)
@@ -163,7 +162,7 @@ namespace RevisedReturn.ReturnForms
 
             return eTax + mTax - dedTax;
         }
-        private void Rev24_FormClosing(object sender, FormClosingEventArgs e)
+        private void RevisedReturn24_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
@@ -174,23 +173,23 @@ namespace RevisedReturn.ReturnForms
 
                     // The main window is put back to its start state. Its list is refilled, and
                     // only Import and New stay enabled until another return is loaded.
-                    c90f7365f0cb9b7f9b1218d752169bf47.LVErrorList.Items.Clear();
-                    c90f7365f0cb9b7f9b1218d752169bf47.pnlMain.Visible = true;
-                    c90f7365f0cb9b7f9b1218d752169bf47.pnlMain.BringToFront();
-                    c90f7365f0cb9b7f9b1218d752169bf47.FillListView();
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsGenerate.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsValidate.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsSearch.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsseachDeductee.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsSave.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsExportToExcel.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsExcelExport.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.ModifiedExportToExcelMenuItem.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.tsImport.Enabled = true;
-                    c90f7365f0cb9b7f9b1218d752169bf47.validateToolStripMenuItem.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.generateToolStripMenuItem.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.saveToolStripMenuItem.Enabled = false;
-                    c90f7365f0cb9b7f9b1218d752169bf47.newToolStripMenuItem.Enabled = true;
+                    mainpage.LVErrorList.Items.Clear();
+                    mainpage.pnlMain.Visible = true;
+                    mainpage.pnlMain.BringToFront();
+                    mainpage.FillListView();
+                    mainpage.tsGenerate.Enabled = false;
+                    mainpage.tsValidate.Enabled = false;
+                    mainpage.tsSearch.Enabled = false;
+                    mainpage.tsseachDeductee.Enabled = false;
+                    mainpage.tsSave.Enabled = false;
+                    mainpage.tsExportToExcel.Enabled = false;
+                    mainpage.tsExcelExport.Enabled = false;
+                    mainpage.ModifiedExportToExcelMenuItem.Enabled = false;
+                    mainpage.tsImport.Enabled = true;
+                    mainpage.validateToolStripMenuItem.Enabled = false;
+                    mainpage.generateToolStripMenuItem.Enabled = false;
+                    mainpage.saveToolStripMenuItem.Enabled = false;
+                    mainpage.newToolStripMenuItem.Enabled = true;
 
                 }
                 else
@@ -207,25 +206,25 @@ namespace RevisedReturn.ReturnForms
                     }
                     else
                     {
-                        c90f7365f0cb9b7f9b1218d752169bf47.tsSave_Click(sender, e);
-                        c90f7365f0cb9b7f9b1218d752169bf47.LVErrorList.Items.Clear();
-                        c90f7365f0cb9b7f9b1218d752169bf47.pnlMain.Visible = true;
-                        c90f7365f0cb9b7f9b1218d752169bf47.pnlMain.BringToFront();
-                        c90f7365f0cb9b7f9b1218d752169bf47.FillListView();
-                        c90f7365f0cb9b7f9b1218d752169bf47.tsGenerate.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.tsValidate.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.tsSearch.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.tsseachDeductee.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.tsSearch.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.tsSave.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.tsImport.Enabled = true;
-                        c90f7365f0cb9b7f9b1218d752169bf47.tsExportToExcel.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.tsExcelExport.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.ModifiedExportToExcelMenuItem.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.validateToolStripMenuItem.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.generateToolStripMenuItem.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.saveToolStripMenuItem.Enabled = false;
-                        c90f7365f0cb9b7f9b1218d752169bf47.newToolStripMenuItem.Enabled = true;
+                        mainpage.tsSave_Click(sender, e);
+                        mainpage.LVErrorList.Items.Clear();
+                        mainpage.pnlMain.Visible = true;
+                        mainpage.pnlMain.BringToFront();
+                        mainpage.FillListView();
+                        mainpage.tsGenerate.Enabled = false;
+                        mainpage.tsValidate.Enabled = false;
+                        mainpage.tsSearch.Enabled = false;
+                        mainpage.tsseachDeductee.Enabled = false;
+                        mainpage.tsSearch.Enabled = false;
+                        mainpage.tsSave.Enabled = false;
+                        mainpage.tsImport.Enabled = true;
+                        mainpage.tsExportToExcel.Enabled = false;
+                        mainpage.tsExcelExport.Enabled = false;
+                        mainpage.ModifiedExportToExcelMenuItem.Enabled = false;
+                        mainpage.validateToolStripMenuItem.Enabled = false;
+                        mainpage.generateToolStripMenuItem.Enabled = false;
+                        mainpage.saveToolStripMenuItem.Enabled = false;
+                        mainpage.newToolStripMenuItem.Enabled = true;
                     }
 
                 }
@@ -265,7 +264,7 @@ namespace RevisedReturn.ReturnForms
                     }
                 }
             }
-            else if (lvDeducteeDetail.FocusedItem.SubItems[22].Text == "")
+            else if (lvDeducteeDetail.FocusedItem.SubItems[22].Text == "" || lvDeducteeDetail.FocusedItem.SubItems[22].Text == "U")
             {
                 // A positive number in column 26 marks the deductee as repeated. Restoring it
                 // first removes the matching duplicate, and only if the user answers Yes.
@@ -308,7 +307,7 @@ namespace RevisedReturn.ReturnForms
         {
             // The row is looked up by the serial in column 0. A non-numeric value throws, and if
             // no challan matches, the row is left as it is.
-            var result = c3872f61849244e6cb5c143b2f27efd93.ObservChalanDetails.Where(s => s.SerialNo == Convert.ToInt32(lvChallanDetail.FocusedItem.SubItems[0].Text)).FirstOrDefault();
+            var result = objClass_Data.ObservChalanDetails.Where(s => s.SerialNo == Convert.ToInt32(lvChallanDetail.FocusedItem.SubItems[0].Text)).FirstOrDefault();
             if (result != null)
             {
                 lvChallanDetail.FocusedItem.SubItems[0].Text = result.SerialNo.ToString();
@@ -352,7 +351,7 @@ namespace RevisedReturn.ReturnForms
         {
             // The deductee is restored from the list keyed by column 0's serial. If no entry
             // matches, nothing changes, including the marker in column 22.
-            var result = c3872f61849244e6cb5c143b2f27efd93.ObservParty.Where(s => s.SerialNo == Convert.ToInt32(lvDeducteeDetail.FocusedItem.SubItems[0].Text)).FirstOrDefault();
+            var result = objClass_Data.ObservParty.Where(s => s.SerialNo == Convert.ToInt32(lvDeducteeDetail.FocusedItem.SubItems[0].Text)).FirstOrDefault();
             if (result != null)
             {
                 lvDeducteeDetail.FocusedItem.SubItems[0].Text = result.SerialNo.ToString();
@@ -394,7 +393,7 @@ namespace RevisedReturn.ReturnForms
             }
         }
 
-        private void LVUnutilisedChallan_Click(object sender, EventArgs e)
+        private void LVUnutilisedChallan_DoubleClick(object sender, EventArgs e)
         {
             try
             {
@@ -410,7 +409,7 @@ namespace RevisedReturn.ReturnForms
                 lvChallanDetail.Select();
 
                 lvChallanDetail.Items[k].EnsureVisible();
-                Class_Util.SetBackColor(lvChallanDetail.Items[k], 30);
+                objClsMethods.MoveScaleDown(lvChallanDetail.Items[k], 30);
             }
             catch (Exception ex)
             {

@@ -415,7 +415,7 @@ namespace RevisedReturn.ReturnForms
             this.mnuFullExcel.ShortcutKeyDisplayString = "Alt+E";
             this.mnuFullExcel.Size = new System.Drawing.Size(292, 22);
             this.mnuFullExcel.Text = "Excel";
-            this.mnuFullExcel.Click += new System.EventHandler(this.mnuFullExcel_Click);
+            this.mnuFullExcel.Click += new System.EventHandler(this.mnuExcel_Click);
             // 
             // mnuFullCsv
             // 
@@ -424,7 +424,6 @@ namespace RevisedReturn.ReturnForms
             this.mnuFullCsv.ShortcutKeyDisplayString = "Alt+C";
             this.mnuFullCsv.Size = new System.Drawing.Size(292, 22);
             this.mnuFullCsv.Text = "CSV";
-            this.mnuFullCsv.Click += new System.EventHandler(this.mnuFullCsv_Click);
             // 
             // mnuFullPrint
             // 
@@ -433,7 +432,6 @@ namespace RevisedReturn.ReturnForms
             this.mnuFullPrint.ShortcutKeyDisplayString = "Alt+P";
             this.mnuFullPrint.Size = new System.Drawing.Size(292, 22);
             this.mnuFullPrint.Text = "Print";
-            this.mnuFullPrint.Click += new System.EventHandler(this.mnuFullPrint_Click);
             // 
             // mnuFullPreview
             // 
@@ -442,7 +440,6 @@ namespace RevisedReturn.ReturnForms
             this.mnuFullPreview.ShortcutKeyDisplayString = "Alt+O";
             this.mnuFullPreview.Size = new System.Drawing.Size(292, 22);
             this.mnuFullPreview.Text = "Preview";
-            this.mnuFullPreview.Click += new System.EventHandler(this.mnuFullPreview_Click);
             // 
             // mnuFullWord
             // 
@@ -451,7 +448,6 @@ namespace RevisedReturn.ReturnForms
             this.mnuFullWord.ShortcutKeyDisplayString = "Alt+W";
             this.mnuFullWord.Size = new System.Drawing.Size(292, 22);
             this.mnuFullWord.Text = "Word";
-            this.mnuFullWord.Click += new System.EventHandler(this.mnuFullWord_Click);
             // 
             // mnuFullZip
             // 
@@ -460,7 +456,6 @@ namespace RevisedReturn.ReturnForms
             this.mnuFullZip.ShortcutKeyDisplayString = "Alt+Z";
             this.mnuFullZip.Size = new System.Drawing.Size(292, 22);
             this.mnuFullZip.Text = "Zip";
-            this.mnuFullZip.Click += new System.EventHandler(this.mnuFullZip_Click);
             // 
             // mnuFullUpdateDeductor
             // 
@@ -469,7 +464,6 @@ namespace RevisedReturn.ReturnForms
             this.mnuFullUpdateDeductor.ShortcutKeyDisplayString = "Alt+U";
             this.mnuFullUpdateDeductor.Size = new System.Drawing.Size(292, 22);
             this.mnuFullUpdateDeductor.Text = "Update Deductor Details";
-            this.mnuFullUpdateDeductor.Click += new System.EventHandler(this.mnuFullUpdateDeductor_Click);
             // 
             // mnuFullDuplicate
             // 
@@ -478,7 +472,6 @@ namespace RevisedReturn.ReturnForms
             this.mnuFullDuplicate.ShortcutKeyDisplayString = "Alt+Y";
             this.mnuFullDuplicate.Size = new System.Drawing.Size(292, 22);
             this.mnuFullDuplicate.Text = "Duplicate";
-            this.mnuFullDuplicate.Click += new System.EventHandler(this.mnuFullDuplicate_Click);
             // 
             // cmsExport
             // 
@@ -498,7 +491,7 @@ namespace RevisedReturn.ReturnForms
             this.mnuExportExcel.ShortcutKeyDisplayString = "Alt+E";
             this.mnuExportExcel.Size = new System.Drawing.Size(226, 22);
             this.mnuExportExcel.Text = "Excel";
-            this.mnuExportExcel.Click += new System.EventHandler(this.mnuExportExcel_Click);
+            this.mnuExportExcel.Click += new System.EventHandler(this.mnuExcel_Click);
             // 
             // mnuExportCsv
             // 
@@ -507,7 +500,6 @@ namespace RevisedReturn.ReturnForms
             this.mnuExportCsv.ShortcutKeyDisplayString = "Alt+C";
             this.mnuExportCsv.Size = new System.Drawing.Size(226, 22);
             this.mnuExportCsv.Text = "CSV";
-            this.mnuExportCsv.Click += new System.EventHandler(this.mnuExportCsv_Click);
             // 
             // mnuExportZip
             // 
@@ -516,7 +508,6 @@ namespace RevisedReturn.ReturnForms
             this.mnuExportZip.ShortcutKeyDisplayString = "Alt+Z";
             this.mnuExportZip.Size = new System.Drawing.Size(226, 22);
             this.mnuExportZip.Text = "Zip";
-            this.mnuExportZip.Click += new System.EventHandler(this.mnuExportZip_Click);
             // 
             // mnuExportPrint
             // 
@@ -525,7 +516,6 @@ namespace RevisedReturn.ReturnForms
             this.mnuExportPrint.ShortcutKeyDisplayString = "Alt+P";
             this.mnuExportPrint.Size = new System.Drawing.Size(226, 22);
             this.mnuExportPrint.Text = "Print";
-            this.mnuExportPrint.Click += new System.EventHandler(this.mnuExportPrint_Click);
             // 
             // cmsEdit1
             // 
@@ -545,7 +535,7 @@ namespace RevisedReturn.ReturnForms
             this.mnuEdit1Excel.ShortcutKeyDisplayString = "Alt+E";
             this.mnuEdit1Excel.Size = new System.Drawing.Size(192, 22);
             this.mnuEdit1Excel.Text = "Excel";
-            this.mnuEdit1Excel.Click += new System.EventHandler(this.mnuEdit1Excel_Click);
+            this.mnuEdit1Excel.Click += new System.EventHandler(this.mnuExcel_Click);
             // 
             // mnuEdit1Csv
             // 
@@ -554,7 +544,6 @@ namespace RevisedReturn.ReturnForms
             this.mnuEdit1Csv.ShortcutKeyDisplayString = "Alt+C";
             this.mnuEdit1Csv.Size = new System.Drawing.Size(192, 22);
             this.mnuEdit1Csv.Text = "CSV";
-            this.mnuEdit1Csv.Click += new System.EventHandler(this.mnuEdit1Csv_Click);
             // 
             // mnuEdit1Print
             // 
@@ -563,7 +552,6 @@ namespace RevisedReturn.ReturnForms
             this.mnuEdit1Print.ShortcutKeyDisplayString = "Alt+P";
             this.mnuEdit1Print.Size = new System.Drawing.Size(192, 22);
             this.mnuEdit1Print.Text = "Print";
-            this.mnuEdit1Print.Click += new System.EventHandler(this.mnuEdit1Print_Click);
             // 
             // mnuEdit1Zip
             // 
@@ -572,7 +560,6 @@ namespace RevisedReturn.ReturnForms
             this.mnuEdit1Zip.ShortcutKeyDisplayString = "Alt+Z";
             this.mnuEdit1Zip.Size = new System.Drawing.Size(192, 22);
             this.mnuEdit1Zip.Text = "Zip";
-            this.mnuEdit1Zip.Click += new System.EventHandler(this.mnuEdit1Zip_Click);
             // 
             // mnuEdit1Delete
             // 
@@ -581,7 +568,7 @@ namespace RevisedReturn.ReturnForms
             this.mnuEdit1Delete.ShortcutKeys = System.Windows.Forms.Keys.X | System.Windows.Forms.Keys.Alt;
             this.mnuEdit1Delete.Size = new System.Drawing.Size(192, 22);
             this.mnuEdit1Delete.Text = "Delete";
-            this.mnuEdit1Delete.Click += new System.EventHandler(this.mnuEdit1Delete_Click);
+            this.mnuEdit1Delete.Click += new System.EventHandler(this.mnuDelete_Click);
             // 
             // cmsEdit2
             // 
@@ -601,7 +588,7 @@ namespace RevisedReturn.ReturnForms
             this.mnuEdit2Excel.ShortcutKeyDisplayString = "Alt+E";
             this.mnuEdit2Excel.Size = new System.Drawing.Size(192, 22);
             this.mnuEdit2Excel.Text = "Excel";
-            this.mnuEdit2Excel.Click += new System.EventHandler(this.mnuEdit2Excel_Click);
+            this.mnuEdit2Excel.Click += new System.EventHandler(this.mnuExcel_Click);
             // 
             // mnuEdit2Csv
             // 
@@ -610,7 +597,6 @@ namespace RevisedReturn.ReturnForms
             this.mnuEdit2Csv.ShortcutKeyDisplayString = "Alt+C";
             this.mnuEdit2Csv.Size = new System.Drawing.Size(192, 22);
             this.mnuEdit2Csv.Text = "CSV";
-            this.mnuEdit2Csv.Click += new System.EventHandler(this.mnuEdit2Csv_Click);
             // 
             // mnuEdit2Print
             // 
@@ -619,7 +605,6 @@ namespace RevisedReturn.ReturnForms
             this.mnuEdit2Print.ShortcutKeyDisplayString = "Alt+P";
             this.mnuEdit2Print.Size = new System.Drawing.Size(192, 22);
             this.mnuEdit2Print.Text = "Print";
-            this.mnuEdit2Print.Click += new System.EventHandler(this.mnuEdit2Print_Click);
             // 
             // mnuEdit2Zip
             // 
@@ -628,7 +613,6 @@ namespace RevisedReturn.ReturnForms
             this.mnuEdit2Zip.ShortcutKeyDisplayString = "Alt+Z";
             this.mnuEdit2Zip.Size = new System.Drawing.Size(192, 22);
             this.mnuEdit2Zip.Text = "Zip";
-            this.mnuEdit2Zip.Click += new System.EventHandler(this.mnuEdit2Zip_Click);
             // 
             // mnuEdit2Delete
             // 
@@ -637,7 +621,7 @@ namespace RevisedReturn.ReturnForms
             this.mnuEdit2Delete.ShortcutKeys = System.Windows.Forms.Keys.X | System.Windows.Forms.Keys.Alt;
             this.mnuEdit2Delete.Size = new System.Drawing.Size(192, 22);
             this.mnuEdit2Delete.Text = "Delete";
-            this.mnuEdit2Delete.Click += new System.EventHandler(this.mnuEdit2Delete_Click);
+            this.mnuEdit2Delete.Click += new System.EventHandler(this.mnuDelete_Click);
             // 
             // tabSalaryDetails
             // 
@@ -693,7 +677,6 @@ namespace RevisedReturn.ReturnForms
             this.lvSalDet.TabIndex = 1;
             this.lvSalDet.UseCompatibleStateImageBehavior = false;
             this.lvSalDet.View = System.Windows.Forms.View.Details;
-            this.lvSalDet.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lvSalDet_MouseClick);
             this.lvSalDet.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvSalDet_MouseDown);
             // 
             // colSdSNo
@@ -969,7 +952,6 @@ namespace RevisedReturn.ReturnForms
             this.lvSalDetNew.TabIndex = 1;
             this.lvSalDetNew.UseCompatibleStateImageBehavior = false;
             this.lvSalDetNew.View = System.Windows.Forms.View.Details;
-            this.lvSalDetNew.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lvSalDetNew_MouseClick);
             this.lvSalDetNew.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvSalDetNew_MouseDown);
             // 
             // colSdnSNo
@@ -1344,7 +1326,6 @@ namespace RevisedReturn.ReturnForms
             this.lvDeducteeDetail.TabIndex = 2;
             this.lvDeducteeDetail.UseCompatibleStateImageBehavior = false;
             this.lvDeducteeDetail.View = System.Windows.Forms.View.Details;
-            this.lvDeducteeDetail.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lvDeducteeDetail_MouseClick);
             this.lvDeducteeDetail.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvDeducteeDetail_MouseDown);
             // 
             // tabChallanDetails
@@ -1491,7 +1472,7 @@ namespace RevisedReturn.ReturnForms
             this.lvChallanDetail.TabIndex = 0;
             this.lvChallanDetail.UseCompatibleStateImageBehavior = false;
             this.lvChallanDetail.View = System.Windows.Forms.View.Details;
-            this.lvChallanDetail.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lvChallanDetail_MouseClick);
+            this.lvChallanDetail.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvChallanDetail_MouseDown);
             // 
             // colCdSNo
             // 
@@ -2666,7 +2647,7 @@ namespace RevisedReturn.ReturnForms
             this.mnuEdit3Excel.ShortcutKeyDisplayString = "Alt+E";
             this.mnuEdit3Excel.Size = new System.Drawing.Size(192, 22);
             this.mnuEdit3Excel.Text = "Excel";
-            this.mnuEdit3Excel.Click += new System.EventHandler(this.mnuEdit3Excel_Click);
+            this.mnuEdit3Excel.Click += new System.EventHandler(this.mnuExcel_Click);
             // 
             // mnuEdit3Csv
             // 
@@ -2675,7 +2656,6 @@ namespace RevisedReturn.ReturnForms
             this.mnuEdit3Csv.ShortcutKeyDisplayString = "Alt+C";
             this.mnuEdit3Csv.Size = new System.Drawing.Size(192, 22);
             this.mnuEdit3Csv.Text = "CSV";
-            this.mnuEdit3Csv.Click += new System.EventHandler(this.mnuEdit3Csv_Click);
             // 
             // mnuEdit3Print
             // 
@@ -2684,7 +2664,6 @@ namespace RevisedReturn.ReturnForms
             this.mnuEdit3Print.ShortcutKeyDisplayString = "Alt+P";
             this.mnuEdit3Print.Size = new System.Drawing.Size(192, 22);
             this.mnuEdit3Print.Text = "Print";
-            this.mnuEdit3Print.Click += new System.EventHandler(this.mnuEdit3Print_Click);
             // 
             // mnuEdit3Zip
             // 
@@ -2693,7 +2672,6 @@ namespace RevisedReturn.ReturnForms
             this.mnuEdit3Zip.ShortcutKeyDisplayString = "Alt+Z";
             this.mnuEdit3Zip.Size = new System.Drawing.Size(192, 22);
             this.mnuEdit3Zip.Text = "Zip";
-            this.mnuEdit3Zip.Click += new System.EventHandler(this.mnuEdit3Zip_Click);
             // 
             // mnuEdit3Delete
             // 
@@ -2702,7 +2680,7 @@ namespace RevisedReturn.ReturnForms
             this.mnuEdit3Delete.ShortcutKeys = System.Windows.Forms.Keys.X | System.Windows.Forms.Keys.Alt;
             this.mnuEdit3Delete.Size = new System.Drawing.Size(192, 22);
             this.mnuEdit3Delete.Text = "Delete";
-            this.mnuEdit3Delete.Click += new System.EventHandler(this.mnuEdit3Delete_Click);
+            this.mnuEdit3Delete.Click += new System.EventHandler(this.mnuDelete_Click);
             // 
             // RevisedReturn24
             // 
@@ -2761,5 +2739,305 @@ namespace RevisedReturn.ReturnForms
         }
 
         #endregion
+
+        // The controls the layout creates (declared nowhere else).
+        private System.Windows.Forms.ImageList imgTabs;
+        private System.Windows.Forms.ContextMenuStrip cmsFull;
+        private System.Windows.Forms.ToolStripMenuItem mnuFullExcel;
+        private System.Windows.Forms.ToolStripMenuItem mnuFullCsv;
+        private System.Windows.Forms.ToolStripMenuItem mnuFullPrint;
+        private System.Windows.Forms.ToolStripMenuItem mnuFullPreview;
+        private System.Windows.Forms.ToolStripMenuItem mnuFullWord;
+        private System.Windows.Forms.ToolStripMenuItem mnuFullZip;
+        private System.Windows.Forms.ToolStripMenuItem mnuFullUpdateDeductor;
+        private System.Windows.Forms.ToolStripMenuItem mnuFullDuplicate;
+        private System.Windows.Forms.ContextMenuStrip cmsExport;
+        private System.Windows.Forms.ToolStripMenuItem mnuExportExcel;
+        private System.Windows.Forms.ToolStripMenuItem mnuExportCsv;
+        private System.Windows.Forms.ToolStripMenuItem mnuExportZip;
+        private System.Windows.Forms.ToolStripMenuItem mnuExportPrint;
+        private System.Windows.Forms.ContextMenuStrip cmsEdit1;
+        private System.Windows.Forms.ToolStripMenuItem mnuEdit1Excel;
+        private System.Windows.Forms.ToolStripMenuItem mnuEdit1Csv;
+        private System.Windows.Forms.ToolStripMenuItem mnuEdit1Print;
+        private System.Windows.Forms.ToolStripMenuItem mnuEdit1Zip;
+        private System.Windows.Forms.ToolStripMenuItem mnuEdit1Delete;
+        private System.Windows.Forms.ContextMenuStrip cmsEdit2;
+        private System.Windows.Forms.ToolStripMenuItem mnuEdit2Excel;
+        private System.Windows.Forms.ToolStripMenuItem mnuEdit2Csv;
+        private System.Windows.Forms.ToolStripMenuItem mnuEdit2Print;
+        private System.Windows.Forms.ToolStripMenuItem mnuEdit2Zip;
+        private System.Windows.Forms.ToolStripMenuItem mnuEdit2Delete;
+        private System.Windows.Forms.ColumnHeader colSdSNo;
+        private System.Windows.Forms.ColumnHeader colSdName;
+        private System.Windows.Forms.ColumnHeader colSdPan;
+        private System.Windows.Forms.ColumnHeader colSdAdd1;
+        private System.Windows.Forms.ColumnHeader colSdAdd2;
+        private System.Windows.Forms.ColumnHeader colSdAdd3;
+        private System.Windows.Forms.ColumnHeader colSdAdd4;
+        private System.Windows.Forms.ColumnHeader colSdAdd5;
+        private System.Windows.Forms.ColumnHeader colSdCity;
+        private System.Windows.Forms.ColumnHeader colSdState;
+        private System.Windows.Forms.ColumnHeader colSdPin;
+        private System.Windows.Forms.ColumnHeader colSdMobileNo;
+        private System.Windows.Forms.ColumnHeader colSdEmail;
+        private System.Windows.Forms.ColumnHeader colSdDeducteeId;
+        private System.Windows.Forms.ColumnHeader colSdAy;
+        private System.Windows.Forms.ColumnHeader colSdEligibleForAddl;
+        private System.Windows.Forms.ColumnHeader colSdForm16Received;
+        private System.Windows.Forms.ColumnHeader colSdTdsReceived;
+        private System.Windows.Forms.ColumnHeader colSdPreviousEmployer;
+        private System.Windows.Forms.ColumnHeader colSdDateOfJoining;
+        private System.Windows.Forms.ColumnHeader colSdDateOfLeaving;
+        private System.Windows.Forms.ColumnHeader colSdTotalIncome;
+        private System.Windows.Forms.ColumnHeader colSdTaxOnTotalIncome;
+        private System.Windows.Forms.ColumnHeader colSdEducationalCess;
+        private System.Windows.Forms.ColumnHeader colSdTaxesPaid;
+        private System.Windows.Forms.ColumnHeader colSdTaxDue;
+        private System.Windows.Forms.ColumnHeader colSdTaxPayableRefundable;
+        private System.Windows.Forms.ColumnHeader colSdTaxDifference;
+        private System.Windows.Forms.ColumnHeader colSdBranchCode;
+        private System.Windows.Forms.ColumnHeader colSdGroupCode;
+        private System.Windows.Forms.ColumnHeader colSdNoOfMonths;
+        private System.Windows.Forms.ColumnHeader colSdQtrStartDate;
+        private System.Windows.Forms.ColumnHeader colSdQtrEndDate;
+        private System.Windows.Forms.ColumnHeader colSdnSNo;
+        private System.Windows.Forms.ColumnHeader colSdnPan;
+        private System.Windows.Forms.ColumnHeader colSdnName;
+        private System.Windows.Forms.ColumnHeader colSdnAdd1;
+        private System.Windows.Forms.ColumnHeader colSdnAdd2;
+        private System.Windows.Forms.ColumnHeader colSdnAdd3;
+        private System.Windows.Forms.ColumnHeader colSdnSalary171;
+        private System.Windows.Forms.ColumnHeader colSdnPerquisites172;
+        private System.Windows.Forms.ColumnHeader colSdnAdd4;
+        private System.Windows.Forms.ColumnHeader colSdnAdd5;
+        private System.Windows.Forms.ColumnHeader colSdnAdd6;
+        private System.Windows.Forms.ColumnHeader colSdnAdd7;
+        private System.Windows.Forms.ColumnHeader colSdnAdd8;
+        private System.Windows.Forms.ColumnHeader colSdnCity;
+        private System.Windows.Forms.ColumnHeader colSdnState;
+        private System.Windows.Forms.ColumnHeader colSdnPin;
+        private System.Windows.Forms.ColumnHeader colSdnMobileNo;
+        private System.Windows.Forms.ColumnHeader colSdnEmail;
+        private System.Windows.Forms.ColumnHeader colSdnDeducteeId;
+        private System.Windows.Forms.ColumnHeader colSdnAy;
+        private System.Windows.Forms.ColumnHeader colSdnEligibleForAddl;
+        private System.Windows.Forms.ColumnHeader colSdnForm16Recd;
+        private System.Windows.Forms.ColumnHeader colSdnForm16BRecd;
+        private System.Windows.Forms.ColumnHeader colSdnTdsRecd;
+        private System.Windows.Forms.ColumnHeader colSdnPreviousEmployer;
+        private System.Windows.Forms.ColumnHeader colSdnDateOfJoining;
+        private System.Windows.Forms.ColumnHeader colSdnDateOfLeaving;
+        private System.Windows.Forms.ColumnHeader colSdnDateOfJoining171iv;
+        private System.Windows.Forms.ColumnHeader colSdnSec171v;
+        private System.Windows.Forms.ColumnHeader colSdnTaxOnTotalIncome;
+        private System.Windows.Forms.ColumnHeader colSdnTotalIncome;
+        private System.Windows.Forms.ColumnHeader colSdnEducationCess;
+        private System.Windows.Forms.ColumnHeader colSdnTaxOnOtherIncome;
+        private System.Windows.Forms.ColumnHeader colSdnEducationCess2;
+        private System.Windows.Forms.ColumnHeader colSdnTaxPayableRefundable;
+        private System.Windows.Forms.ColumnHeader colSdnTaxPayableRefundable2;
+        private System.Windows.Forms.ColumnHeader colSdnSecTaxPayableRefund;
+        private System.Windows.Forms.ColumnHeader colSdnSecEduCess;
+        private System.Windows.Forms.ColumnHeader colSdnTotalTax;
+        private System.Windows.Forms.ColumnHeader colSdnTaxesPaid;
+        private System.Windows.Forms.ColumnHeader colSdnTotalTaxPayableRefund;
+        private System.Windows.Forms.ColumnHeader colSdnTaxOnTotalOtherInc;
+        private System.Windows.Forms.ColumnHeader colSdnTaxDifference;
+        private System.Windows.Forms.ColumnHeader colSdnBranchCode;
+        private System.Windows.Forms.ColumnHeader colSdnGroupCode;
+        private System.Windows.Forms.ColumnHeader colSdnNoOfMonths;
+        private System.Windows.Forms.ColumnHeader colSdnQtrStartDate;
+        private System.Windows.Forms.ColumnHeader colSdnQtrEndDate;
+        private System.Windows.Forms.ColumnHeader colSdnRecipientStatus;
+        private System.Windows.Forms.ColumnHeader colSdnAssesseeCode;
+        private System.Windows.Forms.ColumnHeader colSdnResidentialStatus;
+        private System.Windows.Forms.ColumnHeader colSdnTotalDaysInIndia;
+        private System.Windows.Forms.ColumnHeader colSdnTaxAsPerRateInForce;
+        private System.Windows.Forms.ColumnHeader colSdnTaxRelief;
+        private System.Windows.Forms.ColumnHeader colSdnTaxOnAvgRate;
+        private System.Windows.Forms.ColumnHeader colSdnReliefSection;
+        private System.Windows.Forms.ColumnHeader colSdnSolutionIncRelief;
+        private System.Windows.Forms.ColumnHeader colSdnTaxableIncome;
+        private System.Windows.Forms.ColumnHeader colSdnDed80G;
+        private System.Windows.Forms.ColumnHeader colSdnSheetType;
+        private System.Windows.Forms.ColumnHeader colSdnRowId;
+        private System.Windows.Forms.ColumnHeader colSdnChallanNo;
+        private System.Windows.Forms.ColumnHeader colSdnDedSect;
+        private System.Windows.Forms.ColumnHeader colSdnBsrCode;
+        private System.Windows.Forms.ColumnHeader colSdnChallanDate;
+        private System.Windows.Forms.GroupBox grpUnutilisedChallan;
+        private System.Windows.Forms.ColumnHeader colUcChallanNo;
+        private System.Windows.Forms.ColumnHeader colUcId;
+        private System.Windows.Forms.ColumnHeader colUcTotalTax;
+        private System.Windows.Forms.ColumnHeader colUcSurcharge;
+        private System.Windows.Forms.ColumnHeader colUcEduCess;
+        private System.Windows.Forms.ColumnHeader colUcInterest;
+        private System.Windows.Forms.ColumnHeader colUcFee;
+        private System.Windows.Forms.GroupBox grpChallanDetails;
+        private System.Windows.Forms.ColumnHeader colCdSNo;
+        private System.Windows.Forms.ColumnHeader colCdChallanNo;
+        private System.Windows.Forms.ColumnHeader colCdChallanDate;
+        private System.Windows.Forms.ColumnHeader colCdBsrCode;
+        private System.Windows.Forms.ColumnHeader colCdTenderDate;
+        private System.Windows.Forms.ColumnHeader colCdTotalTax;
+        private System.Windows.Forms.ColumnHeader colCdSurcharge;
+        private System.Windows.Forms.ColumnHeader colCdEduCess;
+        private System.Windows.Forms.ColumnHeader colCdInterest;
+        private System.Windows.Forms.ColumnHeader colCdFee;
+        private System.Windows.Forms.ColumnHeader colCdOtherPayment;
+        private System.Windows.Forms.ColumnHeader colCdTaxInterestPayment;
+        private System.Windows.Forms.ColumnHeader colCdPaymentMode;
+        private System.Windows.Forms.ColumnHeader colCdBankReferenceNo;
+        private System.Windows.Forms.ColumnHeader colCdStatus;
+        private System.Windows.Forms.ColumnHeader colCdQuarter;
+        private System.Windows.Forms.ColumnHeader colCdDepositedBy;
+        private System.Windows.Forms.ColumnHeader colCdDepositedOnBehalfOf;
+        private System.Windows.Forms.ColumnHeader colCdBankBranch;
+        private System.Windows.Forms.ColumnHeader colCdBankBranchAddress;
+        private System.Windows.Forms.ColumnHeader colCdBankBranchCity;
+        private System.Windows.Forms.ColumnHeader colCdBankBranchZip;
+        private System.Windows.Forms.ColumnHeader colCdAssessingOfficerCode;
+        private System.Windows.Forms.ColumnHeader colCdAssessmentYear;
+        private System.Windows.Forms.ColumnHeader colCdMinorHeadCode;
+        private System.Windows.Forms.ColumnHeader colCdTaxDepositBy;
+        private System.Windows.Forms.ColumnHeader colCdTaxDepositedOnBehalfOf;
+        private System.Windows.Forms.ColumnHeader colCdBankBranchState;
+        private System.Windows.Forms.ColumnHeader colCdFiller;
+        private System.Windows.Forms.ColumnHeader colCdMajorHeadCode;
+        private System.Windows.Forms.ColumnHeader colCdFormWithoutTaxChallan;
+        private System.Windows.Forms.ColumnHeader colCdHiddenChallanNo;
+        private System.Windows.Forms.ColumnHeader colCdHiddenChallanDate;
+        private System.Windows.Forms.ColumnHeader colCdHiddenBsrCode;
+        private System.Windows.Forms.ColumnHeader colCdChallanSerialNo;
+        private System.Windows.Forms.ColumnHeader colCdRowId;
+        private System.Windows.Forms.ColumnHeader colCdSection;
+        private System.Windows.Forms.TabPage tabSummary;
+        private System.Windows.Forms.Button Button1;
+        private System.Windows.Forms.Label lblAmountsInRupees;
+        private System.Windows.Forms.GroupBox grpParticulars;
+        private System.Windows.Forms.GroupBox grpTotalSummary;
+        private System.Windows.Forms.ColumnHeader colSumNature;
+        private System.Windows.Forms.ColumnHeader colSumAmount;
+        private System.Windows.Forms.ColumnHeader colSumBlank;
+        private System.Windows.Forms.ColumnHeader colSd18SNo;
+        private System.Windows.Forms.ColumnHeader colSd18Pan;
+        private System.Windows.Forms.ColumnHeader colSd18Name;
+        private System.Windows.Forms.ColumnHeader colSd18Add1;
+        private System.Windows.Forms.ColumnHeader colSd18Add2;
+        private System.Windows.Forms.ColumnHeader colSd18Add3;
+        private System.Windows.Forms.ColumnHeader colSd18Salary171;
+        private System.Windows.Forms.ColumnHeader colSd18Perquisites172;
+        private System.Windows.Forms.ColumnHeader colSd18ProfitsInLieu;
+        private System.Windows.Forms.ColumnHeader colSd18Balance;
+        private System.Windows.Forms.ColumnHeader colSd18ExemptionSec10;
+        private System.Windows.Forms.ColumnHeader colSd18Sec89WrongRelief;
+        private System.Windows.Forms.ColumnHeader colSd18Total;
+        private System.Windows.Forms.ColumnHeader colSd18EntertainmentAllowance;
+        private System.Windows.Forms.ColumnHeader colSd18TaxOnEmployment;
+        private System.Windows.Forms.ColumnHeader colSd18IncomeUnderSalary;
+        private System.Windows.Forms.ColumnHeader colSd18HouseProperty;
+        private System.Windows.Forms.ColumnHeader colSd18ChapterVIADeductions;
+        private System.Windows.Forms.ColumnHeader colSd18GrossTotalIncome;
+        private System.Windows.Forms.ColumnHeader colSd18TotalIncomeIncluded;
+        private System.Windows.Forms.ColumnHeader colSd18IncomeUnderSalary2;
+        private System.Windows.Forms.ColumnHeader colSd18TaxableIncome;
+        private System.Windows.Forms.ColumnHeader colSd18SheetType;
+        private System.Windows.Forms.ColumnHeader colSd18IncomeTax;
+        private System.Windows.Forms.ColumnHeader colSd18Surcharge;
+        private System.Windows.Forms.ColumnHeader colSd18EducationCess;
+        private System.Windows.Forms.ColumnHeader colSd18TaxPayableRefundable;
+        private System.Windows.Forms.ColumnHeader colSd18SectionIncomeTax;
+        private System.Windows.Forms.ColumnHeader colSd18SectionCess;
+        private System.Windows.Forms.ColumnHeader colSd18SectionGrossTotal;
+        private System.Windows.Forms.ColumnHeader colSd18OtherIncome;
+        private System.Windows.Forms.ColumnHeader colSd18NetAgricultureIncome;
+        private System.Windows.Forms.ColumnHeader colSd18TaxOnAvgRate;
+        private System.Windows.Forms.ColumnHeader colSd18Sec89Relief;
+        private System.Windows.Forms.ColumnHeader colSd18ReliefSection;
+        private System.Windows.Forms.ColumnHeader colSd18SolutionIncRelief;
+        private System.Windows.Forms.ColumnHeader colSd18DedSec24Ineligible;
+        private System.Windows.Forms.ColumnHeader colSd18Ded80G;
+        private System.Windows.Forms.ColumnHeader colSd18DatasetVersion;
+        private System.Windows.Forms.ColumnHeader colSd18TaxableIncome2;
+        private System.Windows.Forms.ColumnHeader colSd18TotalTaxOtherThanSpecialRate;
+        private System.Windows.Forms.ColumnHeader colSd18ReliefThird;
+        private System.Windows.Forms.ColumnHeader colSd18SolutionIncRelief2;
+        private System.Windows.Forms.ColumnHeader colSd18ReliefSectionSecond;
+        private System.Windows.Forms.ColumnHeader colSd18SolutionIncReliefSecond;
+        private System.Windows.Forms.ColumnHeader colSd18ReliefSectionThird;
+        private System.Windows.Forms.ColumnHeader colSd18SolutionIncReliefThird;
+        private System.Windows.Forms.ColumnHeader colSd18SheetTransactionType;
+        private System.Windows.Forms.ColumnHeader colSd18EduCessForeignTaxCredit;
+        private System.Windows.Forms.ColumnHeader colSd18TotalChapterVIA;
+        private System.Windows.Forms.ColumnHeader colSd18ReliefSec2nd;
+        private System.Windows.Forms.ColumnHeader colSd18ReliefSection3rd;
+        private System.Windows.Forms.ColumnHeader colSd18RefundOrTaxPayable;
+        private System.Windows.Forms.ColumnHeader colSd18TaxAsPerRateInForce;
+        private System.Windows.Forms.ColumnHeader colSd18GeneratedOn;
+        private System.Windows.Forms.ColumnHeader colSd18TenderDate;
+        private System.Windows.Forms.ColumnHeader colSd18TaxOnAvgRateNewRegime;
+        private System.Windows.Forms.ColumnHeader colSd18BasicSalary;
+        private System.Windows.Forms.ColumnHeader colSd18PerquisitesValue;
+        private System.Windows.Forms.ColumnHeader colSd18DateOfSalary;
+        private System.Windows.Forms.ColumnHeader colSd18GrossSalary;
+        private System.Windows.Forms.ColumnHeader colSd18AmountAsPerSchDeduction1;
+        private System.Windows.Forms.ColumnHeader colSd18Sec10Sec16TotalDeduction;
+        private System.Windows.Forms.ColumnHeader colSd18MedsEmpExcsDons;
+        private System.Windows.Forms.ColumnHeader colSd18DescriptionProfTax;
+        private System.Windows.Forms.ColumnHeader colSd18AnnChargeableOtherSrc89A;
+        private System.Windows.Forms.ColumnHeader colSd18HousePropOccupied;
+        private System.Windows.Forms.ColumnHeader colSd18DescriptionHousePropLoss1;
+        private System.Windows.Forms.ColumnHeader colSd18InternalRevRoundOffUsa;
+        private System.Windows.Forms.ColumnHeader colSd18OpeningBalanceDtaa;
+        private System.Windows.Forms.ColumnHeader colSd18DescriptionOtherSource;
+        private System.Windows.Forms.ColumnHeader colSd18LocalTaxTaxableLiab;
+        private System.Windows.Forms.ColumnHeader colSd18UnexemptedSec16EmpBonus;
+        private System.Windows.Forms.ColumnHeader colSd18BalanceSetOffAllowedAy;
+        private System.Windows.Forms.ColumnHeader colSd18RecipientStatus;
+        private System.Windows.Forms.ColumnHeader colSd18AssesseeCode;
+        private System.Windows.Forms.ColumnHeader colSd18ResidentialStatus;
+        private System.Windows.Forms.ColumnHeader colSd18TotalDaysInIndia;
+        private System.Windows.Forms.ColumnHeader colSd18OpeningBalSec89;
+        private System.Windows.Forms.ColumnHeader colSd18AgrIncomeMinAlter;
+        private System.Windows.Forms.ColumnHeader colSd18OpeningBalSec24;
+        private System.Windows.Forms.ColumnHeader colSd18DueDateOfReturn;
+        private System.Windows.Forms.ColumnHeader colSd18ImageDate24;
+        private System.Windows.Forms.ColumnHeader colSd18Contractor;
+        private System.Windows.Forms.ColumnHeader colSd18CarryForwardType;
+        private System.Windows.Forms.ColumnHeader colSd18TaxOnAvgRate2nd;
+        private System.Windows.Forms.ColumnHeader colSd18AssetCodeSec89;
+        private System.Windows.Forms.ColumnHeader colSd18TaxableIncome89;
+        private System.Windows.Forms.ColumnHeader colSd18TotalTaxBeforeRebate;
+        private System.Windows.Forms.ColumnHeader colSd18TaxPayable112A;
+        private System.Windows.Forms.ColumnHeader colSd18Sec89ExemptionNepal;
+        private System.Windows.Forms.ColumnHeader colSd18Blank1;
+        private System.Windows.Forms.ColumnHeader colSd18Blank2;
+        private System.Windows.Forms.ColumnHeader colSd18CfwTypZ;
+        private System.Windows.Forms.ColumnHeader colSd18ImgDtExp;
+        private System.Windows.Forms.ColumnHeader colSd18Blank3;
+        private System.Windows.Forms.ColumnHeader colSd18RowId;
+        private System.Windows.Forms.Label lblAlreadyFiled;
+        private System.Windows.Forms.Button btnAlreadyFiledColor;
+        private System.Windows.Forms.Label lblFiled;
+        private System.Windows.Forms.Button btnFiledColor;
+        private System.Windows.Forms.Label lblModified;
+        private System.Windows.Forms.Button btnModifiedColor;
+        private System.Windows.Forms.Label lblSaved;
+        private System.Windows.Forms.Button btnSavedColor;
+        private System.Windows.Forms.Label lblNoTax;
+        private System.Windows.Forms.Button btnNoTaxColor;
+        private System.Windows.Forms.Button btnTaxOnRupee2Color;
+        private System.Windows.Forms.Label lblTaxOnRupee2;
+        private System.Windows.Forms.Label lblTaxOnRupee1;
+        private System.Windows.Forms.Button btnTaxOnRupee1Color;
+        private System.Windows.Forms.Label lblConsolidated;
+        private System.Windows.Forms.Button btnConsolidatedColor;
+        private System.Windows.Forms.ContextMenuStrip cmsEdit3;
+        private System.Windows.Forms.ToolStripMenuItem mnuEdit3Excel;
+        private System.Windows.Forms.ToolStripMenuItem mnuEdit3Csv;
+        private System.Windows.Forms.ToolStripMenuItem mnuEdit3Print;
+        private System.Windows.Forms.ToolStripMenuItem mnuEdit3Zip;
+        private System.Windows.Forms.ToolStripMenuItem mnuEdit3Delete;
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using unvell.ReoGrid;
-using ReguHelper;
 
 namespace RevisedReturn.ReturnForms.Return24
 {
