@@ -486,5 +486,13 @@ namespace RevisedReturn
         public static string RemoveInvalidChar(string text) { foreach (char c in System.IO.Path.GetInvalidFileNameChars()) text = text.Replace(c.ToString(), ""); return text; }
         // The name of a state code as the state list holds it (Other/StateData); other text comes back as given.
         public static string GetStateName(string stateCode) { foreach (RevisedReturn.Other.cls_State s in RevisedReturn.Other.StateData.GetStateData()) if (s.StateCode == stateCode) return s.StateName; return stateCode; }
+        // True when the text is a date written dd/MM/yyyy.
+        public static bool IsDateValid(string text) { DateTime d; return DateTime.TryParseExact((text ?? "").Trim(), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out d); }
+        // Stand-in for the vendor's usage report (a server this machine does not reach): the report goes to a local file.
+        public static void PostDeducteeDetails(string deductorName, string quarter, string formName, int deducteeCount)
+        {
+            System.IO.File.AppendAllText(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "DeducteeReport.log"),
+                string.Join("\t", DateTime.Now.ToString("s"), deductorName, quarter, formName, deducteeCount.ToString()) + Environment.NewLine);
+        }
     }
 }

@@ -19,11 +19,11 @@ namespace RevisedReturn.ReturnForms
                 // The returned string is not used further in this method.
                 string strValidateChallanData = GetChallanData24Q(Class_Util.ConvertInt(A.GlobalData.Data.ObservDeductordetails[0].FFinYear));
                 GetDeducteeData24Q(Class_Util.ConvertInt(A.GlobalData.Data.ObservDeductordetails[0].FFinYear));
-                corporateDeducteeData24();
-                DeducteeDocInfoData24();
-                RemarkData24();
-                TdsDtlsForSelfDeductionData24();
-                DetailsofInterDriverDtData24();
+                ValidateData();
+                BalanceSheetInfo();
+                ValidateForm27Q();
+                ValidateForm27EQ();
+                // DeductionDate() (challan checks, RevisedReturn24.5.cs) is out of the build: its constraint table is missing.
             }
             catch (Exception ex)
             {

@@ -25,7 +25,7 @@ namespace RevisedReturn.ReturnForms
         {
             // Only the first deductor entry is used. The year text must parse as an integer,
             // otherwise Convert.ToInt32 throws inside the loop and the remaining rows are skipped.
-            string year = A.FormData.ObservDeductordetails[0].FFinYear;
+            string year = A.GlobalData.Data.ObservDeductordetails[0].FFinYear;
 
             // Rows are counted before any validation. Only counts above 50000 trigger this call,
             // and the count is passed along with the deductor name and one character of the
@@ -34,7 +34,7 @@ namespace RevisedReturn.ReturnForms
             {
                 // Substring(1, 1) takes the second character of the period, so the period must
                 // have at least two characters or this throws outside the try block.
-                Class_Util.PostDeducteeDetails(A.FormData.ObservDeductordetails[0].NameOFDeductor, A.FormData.ObservDeductordetails[0].Period.Substring(1, 1), "RevisedReturn24",
+                Class_Util.PostDeducteeDetails(A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor, A.GlobalData.Data.ObservDeductordetails[0].Period.Substring(1, 1), "RevisedReturn24",
                         lvDeducteeDetail.Items.Count);
             }
 
@@ -48,7 +48,7 @@ namespace RevisedReturn.ReturnForms
                     // are skipped without any check.
                     if (lvDeducteeDetail.Items[i].SubItems[22].Text != "")
                     {
-                        if (!clsMethods.CheckPAN(lvDeducteeDetail.Items[i].SubItems[3].Text))
+                        if (!objClsMethods.CheckPAN(lvDeducteeDetail.Items[i].SubItems[3].Text))
                         {
                             // Turning off item styling is needed before setting a sub-item colour.
                             // Without it the red background on the single cell would not show.
@@ -56,13 +56,13 @@ namespace RevisedReturn.ReturnForms
                             lvDeducteeDetail.Items[i].SubItems[3].BackColor = Color.Red;
                             // The reported row number is one-based, so the first list row is
                             // reported as 1.
-                            main.AddErrorInList("BalancSheetDA-1", (i + 1), lvDeducteeDetail.Items[i].SubItems[0].Text, "Invalid PAN of Employee.", "Refer.Err.Code.'197'");
+                            mainpage.AddErrorInList("BalancSheetDA-1", (i + 1), lvDeducteeDetail.Items[i].SubItems[0].Text, "Invalid PAN of Employee.", "Refer.Err.Code.'197'");
                         }
                         if (lvDeducteeDetail.Items[i].SubItems[4].Text == "")
                         {
                             lvDeducteeDetail.Items[i].UseItemStyleForSubItems = false;
                             lvDeducteeDetail.Items[i].SubItems[4].BackColor = Color.Red;
-                            main.AddErrorInList("BalancSheetDA-1", (i + 1), lvDeducteeDetail.Items[i].SubItems[0].Text, "Empty or Invalid state code for Employee/Deductee.", "Refer.Err.Code.'173'");
+                            mainpage.AddErrorInList("BalancSheetDA-1", (i + 1), lvDeducteeDetail.Items[i].SubItems[0].Text, "Empty or Invalid state code for Employee/Deductee.", "Refer.Err.Code.'173'");
                         }
                         if (Convert.ToDouble(lvDeducteeDetail.Items[i].SubItems[10].Text) <= 0 && !Class_Util.IsDateValid(lvDeducteeDetail.Items[i].SubItems[13].Text))
                         {
@@ -72,7 +72,7 @@ namespace RevisedReturn.ReturnForms
                         {
                             lvDeducteeDetail.Items[i].UseItemStyleForSubItems = false;
                             lvDeducteeDetail.Items[i].SubItems[13].BackColor = Color.Red;
-                            main.AddErrorInList("BalancSheetDA-1", (i + 1), lvDeducteeDetail.Items[i].SubItems[0].Text, "Empty or Invalid Date of Payment/Credit.", "Refer.Err.Code.'155'");
+                            mainpage.AddErrorInList("BalancSheetDA-1", (i + 1), lvDeducteeDetail.Items[i].SubItems[0].Text, "Empty or Invalid Date of Payment/Credit.", "Refer.Err.Code.'155'");
                         }
                         // The financial year is compared as a whole number. Above 2009 the spaced
                         // and unspaced "not available" PAN forms are both accepted; from 2009 down
@@ -88,7 +88,7 @@ namespace RevisedReturn.ReturnForms
                                 {
                                     lvDeducteeDetail.Items[i].UseItemStyleForSubItems = false;
                                     lvDeducteeDetail.Items[i].SubItems[15].BackColor = Color.Red;
-                                    main.AddErrorInList("BalancSheetDA-1", (i + 1), lvDeducteeDetail.Items[i].SubItems[0].Text, "Empty AO type code for Deductee or invalid PAN.", "Refer.Err.Code.'130'");
+                                    mainpage.AddErrorInList("BalancSheetDA-1", (i + 1), lvDeducteeDetail.Items[i].SubItems[0].Text, "Empty AO type code for Deductee or invalid PAN.", "Refer.Err.Code.'130'");
                                 }
                                 else
                                 {
@@ -96,7 +96,7 @@ namespace RevisedReturn.ReturnForms
                                     {
                                         lvDeducteeDetail.Items[i].UseItemStyleForSubItems = false;
                                         lvDeducteeDetail.Items[i].SubItems[15].BackColor = Color.Red;
-                                        main.AddErrorInList("BalancSheetDA-1", (i + 1), lvDeducteeDetail.Items[i].SubItems[0].Text, "Empty AO type code for Deductee or invalid PAN.", "Refer.Err.Code.'130'");
+                                        mainpage.AddErrorInList("BalancSheetDA-1", (i + 1), lvDeducteeDetail.Items[i].SubItems[0].Text, "Empty AO type code for Deductee or invalid PAN.", "Refer.Err.Code.'130'");
                                     }
                                 }
                             }
@@ -109,7 +109,7 @@ namespace RevisedReturn.ReturnForms
                                 {
                                     lvDeducteeDetail.Items[i].UseItemStyleForSubItems = false;
                                     lvDeducteeDetail.Items[i].SubItems[15].BackColor = Color.Red;
-                                    main.AddErrorInList("BalancSheetDA-1", (i + 1), lvDeducteeDetail.Items[i].SubItems[0].Text, "Empty AO type code for Deductee or invalid PAN.", "Refer.Err.Code.'130'");
+                                    mainpage.AddErrorInList("BalancSheetDA-1", (i + 1), lvDeducteeDetail.Items[i].SubItems[0].Text, "Empty AO type code for Deductee or invalid PAN.", "Refer.Err.Code.'130'");
                                 }
                                 else
                                 {
@@ -117,7 +117,7 @@ namespace RevisedReturn.ReturnForms
                                     {
                                         lvDeducteeDetail.Items[i].UseItemStyleForSubItems = false;
                                         lvDeducteeDetail.Items[i].SubItems[15].BackColor = Color.Red;
-                                        main.AddErrorInList("BalancSheetDA-1", (i + 1), lvDeducteeDetail.Items[i].SubItems[0].Text, "Empty AO type code for Deductee or invalid PAN.", "Refer.Err.Code.'130'");
+                                        mainpage.AddErrorInList("BalancSheetDA-1", (i + 1), lvDeducteeDetail.Items[i].SubItems[0].Text, "Empty AO type code for Deductee or invalid PAN.", "Refer.Err.Code.'130'");
                                     }
                                 }
                             }
@@ -147,17 +147,17 @@ namespace RevisedReturn.ReturnForms
                     // Rows with a blank column 27 are treated as not in scope and get no check.
                     if (lvSalDet.Items[i].SubItems[27].Text != "")
                     {
-                        if (!clsMethods.CheckPAN(lvSalDet.Items[i].SubItems[1].Text))
+                        if (!objClsMethods.CheckPAN(lvSalDet.Items[i].SubItems[1].Text))
                         {
                             lvSalDet.Items[i].UseItemStyleForSubItems = false;
                             lvSalDet.Items[i].SubItems[1].BackColor = Color.Red;
-                            main.AddErrorInList("27Q", (i + 1), lvSalDet.Items[i].SubItems[0].Text, "Invalid PAN of Employee.", "Refer.Err.Code.'197'");
+                            mainpage.AddErrorInList("27Q", (i + 1), lvSalDet.Items[i].SubItems[0].Text, "Invalid PAN of Employee.", "Refer.Err.Code.'197'");
                         }
                         if (lvSalDet.Items[i].SubItems[3].Text == "")
                         {
                             lvSalDet.Items[i].UseItemStyleForSubItems = false;
                             lvSalDet.Items[i].SubItems[3].BackColor = Color.Red;
-                            main.AddErrorInList("27Q", (i + 1), lvSalDet.Items[i].SubItems[0].Text, "Empty or Invalid state code for Employee/Deductee.", "Refer.Err.Code.'197'");
+                            mainpage.AddErrorInList("27Q", (i + 1), lvSalDet.Items[i].SubItems[0].Text, "Empty or Invalid state code for Employee/Deductee.", "Refer.Err.Code.'197'");
                         }
                     }
                 }
@@ -179,17 +179,17 @@ namespace RevisedReturn.ReturnForms
                 {
                     if (lvSalDetNew.Items[i].SubItems[59].Text != "")
                     {
-                        if (!clsMethods.CheckPAN(lvSalDetNew.Items[i].SubItems[1].Text))
+                        if (!objClsMethods.CheckPAN(lvSalDetNew.Items[i].SubItems[1].Text))
                         {
                             lvSalDetNew.Items[i].UseItemStyleForSubItems = false;
                             lvSalDetNew.Items[i].SubItems[1].BackColor = Color.Red;
-                            main.AddErrorInList("27EQ", (i + 1), lvSalDetNew.Items[i].SubItems[0].Text, "Invalid PAN of Employee.", "Refer.Err.Code.'197'");
+                            mainpage.AddErrorInList("27EQ", (i + 1), lvSalDetNew.Items[i].SubItems[0].Text, "Invalid PAN of Employee.", "Refer.Err.Code.'197'");
                         }
                         if (lvSalDetNew.Items[i].SubItems[2].Text == "")
                         {
                             lvSalDetNew.Items[i].UseItemStyleForSubItems = false;
                             lvSalDetNew.Items[i].SubItems[2].BackColor = Color.Red;
-                            main.AddErrorInList("27EQ", (i + 1), lvSalDetNew.Items[i].SubItems[0].Text, "Empty or Invalid state code for Employee/Deductee.", "Refer.Err.Code.'173'");
+                            mainpage.AddErrorInList("27EQ", (i + 1), lvSalDetNew.Items[i].SubItems[0].Text, "Empty or Invalid state code for Employee/Deductee.", "Refer.Err.Code.'173'");
                         }
                     }
                 }

@@ -25,11 +25,11 @@ namespace RevisedReturn.ReturnForms
 
             // Reads the first deductor-details entry without a count check, so an empty collection
             // throws here before any validation runs.
-            string finYear = saveDetails._.ObservDeductordetails[0].FFinYear;
-            string DedType=saveDetails._.ObservDeductordetails[0].DeductorType;
+            string finYear = A.GlobalData.Data.ObservDeductordetails[0].FFinYear;
+            string DedType=A.GlobalData.Data.ObservDeductordetails[0].DeductorType;
 
             // To Calculate Total Amount Paid.
-            foreach (var objDeductDetail in objclsdata.GetParty().Where(x => x.tan == ucDeducteeDetail1.txtTANofDeductor.Text))
+            foreach (var objDeductDetail in objclsdata.GetParty().Where(x => x.TAN == ucDeducteeDetail1.txtTANofDeductor.Text))
             {
                 // Only parties whose tan equals the TAN text box are totalled. Amounts go through
                 // ToString and Class_Util.ConvertDouble, so an entry under another TAN adds
@@ -39,7 +39,7 @@ namespace RevisedReturn.ReturnForms
             }
             // Tax deposited is summed as decimal across every challan returned, with no TAN
             // filter, unlike the paid and deducted totals above.
-            dblTaxDeposited = objClass_Data.GetChalanDetails().Select(y => y.TaxDeposited).Sum();
+            dblTaxDeposited = objClass_Data.GetChalanDetails().Select(y => y.TotalTaxAmt).Sum();
             // Challan and deductee counts come from the rows shown in the list views, not from the
             // data sources used for the amounts.
             dblChallanCount = Class_Util.ConvertDouble(lvChallanDetail.Items.Count.ToString());

@@ -174,5 +174,13 @@ namespace RevisedReturn.ReturnForms
                         : li.Index % 2 == 0 ? Color.FromArgb(219, 229, 241) : Color.FromArgb(242, 242, 242);
                 }
         }
+
+        /// <summary>An AIN is asked for when a challan of the return was paid by book entry (column 11).</summary>
+        bool ChkBudgetChange()
+        {
+            foreach (ListViewItem li in lvChallanDetail.Items)
+                if (li.SubItems[11].Text.Trim().ToUpper() == "TRUE" || li.SubItems[11].Text.Trim().ToUpper() == "Y") return true;
+            return false;
+        }
     }
 }
