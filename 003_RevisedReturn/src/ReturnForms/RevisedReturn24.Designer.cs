@@ -366,7 +366,7 @@ namespace RevisedReturn.ReturnForms
             // 
             // imgTabs
             // 
-            this.imgTabs.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("cc6435bbdb000ea2d6f3a89fb26eae2c9.ImageStream")));
+            for (int img = 0; img < 25; img++) this.imgTabs.Images.Add(new System.Drawing.Bitmap(16, 16)); // blank placeholders: the image stream is not in the tree
             this.imgTabs.TransparentColor = System.Drawing.Color.Transparent;
             this.imgTabs.Images.SetKeyName(0, "IMG00D7.ICO");
             this.imgTabs.Images.SetKeyName(1, "IMG00D8.ICO");
