@@ -45,6 +45,8 @@ namespace RevisedReturn.ReturnForms
                 objclsdata.Party.IsPANUpdate = 0;
                 objclsdata.Party.IsUpdate = 0;
                 objclsdata.Party.IsAddNew = 0;
+                // Column 0 is the serial of the deductee's challan: the getRevised* amounts look deductees up by it.
+                objclsdata.Party.SerialNo = Class_Util.ConvertInt(lvDeducteeDetail.Items[i].SubItems[0].Text);
                 objclsdata.Party.DDSerialNum = Class_Util.ConvertInt(lvDeducteeDetail.Items[i].SubItems[1].Text);
                 objclsdata.Party.PANREFNO = lvDeducteeDetail.Items[i].SubItems[2].Text;
                 objclsdata.Party.PANNo = lvDeducteeDetail.Items[i].SubItems[3].Text;

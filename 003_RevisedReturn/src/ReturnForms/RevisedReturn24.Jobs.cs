@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using RevisedReturn.BLL;
+using RevisedReturn.ReturnForms.Return24;
 
 namespace RevisedReturn.ReturnForms
 {
@@ -98,7 +99,14 @@ namespace RevisedReturn.ReturnForms
         }
 
         // Alt-key jobs of each tab (the form's KeyDown dispatcher).
-        void btnAdd3_Click(object sender, EventArgs e) { addNewChallanToolStripMenuItem_Click(sender, e); }
+        // The Add button / Alt+A opens the challan dialog for every return (the right-click item asks its own deductor-type rule).
+        void btnAdd3_Click(object sender, EventArgs e)
+        {
+            ADDnewChallan24 = new AddNewChallan24();
+            ADDnewChallan24.start(objClsMethods);
+            ADDnewChallan24.start1(ref lvChallanDetail, this);
+            ADDnewChallan24.ShowDialog();
+        }
         void btnDelete3_Click(object sender, EventArgs e) { deleteToolStripMenuItem3_Click(sender, e); }
         void btnCopy3_Click(object sender, EventArgs e) { editChallanToolStripMenuItem_Click(sender, e); }
         void button4_Click(object sender, EventArgs e) { btnRefresh_Click(sender, e); }
