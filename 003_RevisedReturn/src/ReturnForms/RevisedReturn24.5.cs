@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Xml.XPath;
 using RevisedReturn.BLL;
+using System.Ext;
 
 using Ionic.Zip;
 using RevisedReturn.ReturnForms;

@@ -3,6 +3,18 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
+using Microsoft.Office.Interop.Excel;
+using RevisedReturn.ExportToExcel;
+using RevisedReturn.Test;
+using RevisedReturn.Reports;
+using RevisedReturn.Rent;
+using RevisedReturn.Forms.ROI_Allocation_Criteria;
+using RevisedReturn.ProvisionalFilling;
+using RevisedReturn.Auditor;
+using RevisedReturn.Forms.Return24;
+using RevisedReturn.Quarter;
+using RevisedReturn.ProvisionalFilling.GST;
+using RevisedReturn.BilldeskPayments;
 using RevisedReturn;
 using BrasatiaDownload;
 
@@ -92,7 +104,7 @@ namespace RevisedReturn.ReturnForms.Return24
             // selected, so the column is never skipped and later indexes stay aligned.
             if (cmbEmpFilling.SelectedValue == null)
             {
-                salaryItem.SubItems.Add(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189));
+                salaryItem.SubItems.Add(Decrypt.GetString(189));
             }
             else
             {
@@ -100,7 +112,7 @@ namespace RevisedReturn.ReturnForms.Return24
             }
             if (cmbempFillingPropertyReal.SelectedValue == null)
             {
-                salaryItem.SubItems.Add(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189));
+                salaryItem.SubItems.Add(Decrypt.GetString(189));
             }
             else
             {
@@ -110,7 +122,7 @@ namespace RevisedReturn.ReturnForms.Return24
             // keeps its own empty marker.
             if (cmbtypeEmployee.SelectedValue == null)
             {
-                salaryItem.SubItems.Add(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35732));
+                salaryItem.SubItems.Add(Decrypt.GetString(35732));
             }
             else
             {
@@ -126,7 +138,7 @@ namespace RevisedReturn.ReturnForms.Return24
             salaryItem.SubItems.Add(txtafterdedsec54ff.Text);
             if (cmbnrvtype.SelectedValue == null)
             {
-                salaryItem.SubItems.Add(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189));
+                salaryItem.SubItems.Add(Decrypt.GetString(189));
             }
             else
             {
@@ -134,7 +146,7 @@ namespace RevisedReturn.ReturnForms.Return24
             }
             if (cmbDec10A.SelectedValue == null)
             {
-                salaryItem.SubItems.Add(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35732));
+                salaryItem.SubItems.Add(Decrypt.GetString(35732));
             }
             else
             {
@@ -150,7 +162,7 @@ namespace RevisedReturn.ReturnForms.Return24
             salaryItem.SubItems.Add(txtcarallw.Text);
             if (cmbWorkedFrom.SelectedValue == null)
             {
-                salaryItem.SubItems.Add(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189));
+                salaryItem.SubItems.Add(Decrypt.GetString(189));
             }
             else
             {
@@ -160,15 +172,15 @@ namespace RevisedReturn.ReturnForms.Return24
             // From selection equals one specific value; otherwise, including when nothing is
             // selected, all seven get the same placeholder. Either branch adds exactly seven
             // columns.
-            if (cmbWorkedFrom.SelectedValue == null || cmbWorkedFrom.SelectedValue.ToString() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167))
+            if (cmbWorkedFrom.SelectedValue == null || cmbWorkedFrom.SelectedValue.ToString() != Decrypt.GetString(25167))
             {
-                salaryItem.SubItems.Add(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35732));
-                salaryItem.SubItems.Add(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35732));
-                salaryItem.SubItems.Add(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35732));
-                salaryItem.SubItems.Add(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35732));
-                salaryItem.SubItems.Add(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35732));
-                salaryItem.SubItems.Add(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35732));
-                salaryItem.SubItems.Add(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35732));
+                salaryItem.SubItems.Add(Decrypt.GetString(35732));
+                salaryItem.SubItems.Add(Decrypt.GetString(35732));
+                salaryItem.SubItems.Add(Decrypt.GetString(35732));
+                salaryItem.SubItems.Add(Decrypt.GetString(35732));
+                salaryItem.SubItems.Add(Decrypt.GetString(35732));
+                salaryItem.SubItems.Add(Decrypt.GetString(35732));
+                salaryItem.SubItems.Add(Decrypt.GetString(35732));
             }
             else
             {
@@ -184,7 +196,7 @@ namespace RevisedReturn.ReturnForms.Return24
             }
             // The fixed value and the empty strings that follow pad the trailing columns to their
             // expected positions; keep their count when editing.
-            salaryItem.SubItems.Add(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(66976));
+            salaryItem.SubItems.Add(Decrypt.GetString(66976));
             salaryItem.SubItems.Add("");
             salaryItem.SubItems.Add("");
             // Record number and base index come from the shared SalaryDetails state, not from this

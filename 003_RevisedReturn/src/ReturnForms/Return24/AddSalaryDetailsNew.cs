@@ -449,7 +449,7 @@ namespace RevisedReturn.ReturnForms.Return24
             clsMethods.FillCombo(ref webCombo4, 18);
             clsMethods.FillCombo(ref webCombo1, 18);
             clsMethods.FillCombo(ref cmbTaxRegime, 5);
-            comboBox1.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(124634);
+            comboBox1.Text = Globals.Strings.GetString(124634);
             comboBox1.SelectedItem = 0;
             // The PAN and name boxes are cleared on every load, so a reused form instance starts
             // empty.
@@ -462,11 +462,11 @@ namespace RevisedReturn.ReturnForms.Return24
             webCombo6.SelectedIndex = 1;
             // Both dates are built by appending the year to a fixed string and are parsed with
             // Convert.ToDateTime. Parsing therefore depends on the current culture's date format.
-            strStartDate = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108514) + finYear;
+            strStartDate = Globals.Strings.GetString(108514) + finYear;
             // The end date carries the year after finYear. For example, finYear "2019" becomes
             // 2019.0 + 1.0 = 2020.0, which converts back to "2020". A non-numeric finYear throws a
             // FormatException here.
-            strEndDate = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(97184) + Convert.ToString(Convert.ToDouble(finYear) + 1.0);
+            strEndDate = Globals.Strings.GetString(97184) + Convert.ToString(Convert.ToDouble(finYear) + 1.0);
             // MinDate and MaxDate are set before Value on each picker. A DateTimePicker throws
             // ArgumentOutOfRangeException if Value falls outside its range, so assigning the range
             // first keeps the start and end values legal.
@@ -478,7 +478,7 @@ namespace RevisedReturn.ReturnForms.Return24
             // last allowed day.
             dtpFromDate.Value = Convert.ToDateTime(strStartDate);
             dtpToDate.Value = Convert.ToDateTime(strEndDate);
-            cmbTaxRegime.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
+            cmbTaxRegime.Text = Globals.Strings.GetString(189);
             dtpFromDate2.MinDate = Convert.ToDateTime(strStartDate);
             dtpFromDate2.MaxDate = Convert.ToDateTime(strEndDate);
             dtpToDate2.MinDate = Convert.ToDateTime(strStartDate);
@@ -486,9 +486,9 @@ namespace RevisedReturn.ReturnForms.Return24
             // Gives the second pair of pickers the same bounds and defaults as the first pair.
             dtpFromDate2.Value = Convert.ToDateTime(strStartDate);
             dtpToDate2.Value = Convert.ToDateTime(strEndDate);
-            webCombo5.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
-            webCombo2.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
-            webCombo3.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
+            webCombo5.Text = Globals.Strings.GetString(189);
+            webCombo2.Text = Globals.Strings.GetString(189);
+            webCombo3.Text = Globals.Strings.GetString(189);
             // The three combos are explicitly re-enabled with a white background each time the
             // form loads, so they always start editable regardless of their designer state.
             webCombo5.BackColor = Color.White;
@@ -509,7 +509,7 @@ namespace RevisedReturn.ReturnForms.Return24
             // deductor details rather than taken from finYear, and both read the same entry.
             if (Convert.ToInt32(Globals.MainData.ReturnData.ObservDeductordetails[0].FFinYear) < 2018)
             {
-                txtStandardDeduction.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604);
+                txtStandardDeduction.Text = Globals.Strings.GetString(35604);
                 txtStandardDeduction.Enabled = false;
             }
             bool bw = txtNameofEmployee.Focus();

@@ -3,7 +3,11 @@ using System.Windows.Forms;
 using unvell.ReoGrid;
 using unvell.ReoGrid.Events;
 using WebControl;
+using RevisedReturn.BaseFile;
 using System.Drawing;
+using RevisedReturn.ReturnForms.Return24.WebForm;
+using csExWB;
+using RevisedReturn.webdownload;
 namespace RevisedReturn.ReturnForms.Return24
 {
     public partial class EditNewSalaryDetails : Form

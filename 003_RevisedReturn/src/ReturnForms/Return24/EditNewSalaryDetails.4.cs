@@ -10,6 +10,7 @@ using System.Windows.Forms;
 
 using RevisedReturn.BLL;
 
+using CommonTasks;
 
 using WebControl;
 

@@ -1,5 +1,6 @@
 using System;
 using unvell.ReoGrid;
+using ReguHelper;
 
 namespace RevisedReturn.ReturnForms.Return24
 {

@@ -1,10 +1,13 @@
 using A;
 using Ionic.Zip;
 using Ionic.Zlib;
+using Microsoft.Office.Interop.Excel;
 using System;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
 using System.Windows.Forms;
+using Excel = Microsoft.Office.Interop.Excel;
+using Excel_Common = Microsoft.Office.Interop.Excel.XlFileFormat;
 
 namespace RevisedReturn.ReturnForms.Return24
 {
@@ -59,13 +62,13 @@ namespace RevisedReturn.ReturnForms.Return24
                 if (Convert.ToInt32(clsVariables.ObservDeductordetails[0].FFinYear) > 2015)
                 {
                     // A blank scheme cell falls back to the default entry from
-                    // A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189), and the change handler is called directly so its
+                    // HelpFiller.GetIndex(189), and the change handler is called directly so its
                     // dependent fields follow that default.
                     if (LVSalaryDetails.FocusedItem.SubItems[(int)SalaryDetails.SchemeCodeC].Text.Trim() != "")
                         cmb_Scheme.SelectedValue = LVSalaryDetails.FocusedItem.SubItems[(int)SalaryDetails.SchemeCodeC].Text;
                     else
                     {
-                        cmb_Scheme.SelectedValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189).ToString();
+                        cmb_Scheme.SelectedValue = HelpFiller.GetIndex(189).ToString();
                         cmb_Scheme_SelectedIndexChanged();
                     }
                     cmbRecipientStatusC.SelectedValue = LVSalaryDetails.FocusedItem.SubItems[(int)SalaryDetails.RecipientStatusC].Text;
@@ -83,7 +86,7 @@ namespace RevisedReturn.ReturnForms.Return24
                         cmb_SchemeCode80I.SelectedValue = LVSalaryDetails.FocusedItem.SubItems[(int)SalaryDetails.SchemeCode80IA].Text;
                     else
                     {
-                        cmb_SchemeCode80I.SelectedValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189).ToString();
+                        cmb_SchemeCode80I.SelectedValue = HelpFiller.GetIndex(189).ToString();
                         cmb_SchemeCode80I_SelectedIndexChanged();
                     }
                     cmbRecipientStatusA.SelectedValue = LVSalaryDetails.FocusedItem.SubItems[(int)SalaryDetails.RecipientStatusA].Text;
@@ -101,7 +104,7 @@ namespace RevisedReturn.ReturnForms.Return24
                     if (LVSalaryDetails.FocusedItem.SubItems[(int)SalaryDetails.SchemeCode80CC].Text.Trim() != "")
                         cmb_SchemeCode80CC.SelectedValue = LVSalaryDetails.FocusedItem.SubItems[(int)SalaryDetails.SchemeCode80CC].Text;
                     else
-                        cmb_SchemeCode80CC.SelectedValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189).ToString();
+                        cmb_SchemeCode80CC.SelectedValue = HelpFiller.GetIndex(189).ToString();
 
                     txt80ELoanAmtPaidPrInterest.Text = LVSalaryDetails.FocusedItem.SubItems[(int)SalaryDetails.LoanAmtPaidPrInterest80E].Text;
 

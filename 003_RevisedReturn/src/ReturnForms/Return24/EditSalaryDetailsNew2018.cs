@@ -265,8 +265,8 @@ namespace RevisedReturn.ReturnForms.Return24
             // Both bounds are built as text (a prefix plus a year) and parsed with
             // Convert.ToDateTime. The max uses FinYrEnd + 1, so a FinYrEnd of 2019 gives a max
             // built on 2020.
-            ChallanDMinDt = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108514) + FinYrEnd;
-            ChallanDMaxDt = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(97184) + Convert.ToString(Class_Util.ConvertDouble(FinYrEnd) + 1);
+            ChallanDMinDt = A.Data.GetProfile(108514) + FinYrEnd;
+            ChallanDMaxDt = A.Data.GetProfile(97184) + Convert.ToString(Class_Util.ConvertDouble(FinYrEnd) + 1);
             // Set MinDate and MaxDate before Value. A Value outside the range throws
             // ArgumentOutOfRangeException.
             dtTransfer.MinDate = Convert.ToDateTime(ChallanDMinDt);
@@ -295,10 +295,10 @@ namespace RevisedReturn.ReturnForms.Return24
             }
             // These defaults are set after the combos are filled, so the fill does not overwrite
             // them.
-            cmbRentedIncome.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
-            cmbRentedIncMiscOth.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
-            cmbPANstatus.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
-            cmbPANstatusRented.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
+            cmbRentedIncome.Text = A.Data.GetProfile(189);
+            cmbRentedIncMiscOth.Text = A.Data.GetProfile(189);
+            cmbPANstatus.Text = A.Data.GetProfile(189);
+            cmbPANstatusRented.Text = A.Data.GetProfile(189);
 
             cmbRentedIncMiscOth.BackColor = System.Drawing.Color.White;
             cmbPANstatus.BackColor = System.Drawing.Color.White;
@@ -310,7 +310,7 @@ namespace RevisedReturn.ReturnForms.Return24
 
 
 
-            txtOldPAN.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604);
+            txtOldPAN.Text = A.Data.GetProfile(35604);
             txtOldPAN.Enabled = true;
             // Runs last, so it sees the defaults and enabled states set above.
             SetInitialControlState();
@@ -329,7 +329,7 @@ namespace RevisedReturn.ReturnForms.Return24
             {
                 // Insert mode adds a new row. Otherwise the focused row of the parent list is
                 // changed in place.
-                if (temp1 == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(66976))
+                if (temp1 == A.Data.GetProfile(66976))
                 {
                     insert();
                 }
@@ -338,7 +338,7 @@ namespace RevisedReturn.ReturnForms.Return24
                     // Needs a focused item in the parent list, or FocusedItem is null and this
                     // throws. Index 76 requires the row to have at least 77 subitems. The marker
                     // text and the red background flag the row as edited.
-                    ListViewSalaryDet.FocusedItem.SubItems[76].Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49802);
+                    ListViewSalaryDet.FocusedItem.SubItems[76].Text = A.Data.GetProfile(49802);
                     ListViewSalaryDet.FocusedItem.BackColor = Color.Red;
                     Update_Listview();
                 }
@@ -355,14 +355,14 @@ namespace RevisedReturn.ReturnForms.Return24
             // When the choice equals GetProfile(189), the rented-accommodation fields are greyed
             // out and disabled, and the category is reset. Otherwise only the category combo is
             // re-enabled.
-            if (cmbRentedIncMiscOth.Text == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189))
+            if (cmbRentedIncMiscOth.Text == A.Data.GetProfile(189))
             {
                 tbRentedAccNo.BackColor = System.Drawing.Color.Gainsboro; tbTOccRtd.BackColor = System.Drawing.Color.Gainsboro; tbLOccRtd.BackColor = System.Drawing.Color.Gainsboro; tbPAddrRtOcc.BackColor = System.Drawing.Color.Gainsboro; tbCenSerTaxRed.BackColor = System.Drawing.Color.Gainsboro; tbsbECessRent.BackColor = System.Drawing.Color.Gainsboro; tbAmntTaxDue.BackColor = System.Drawing.Color.Gainsboro; tbRentedEduCess.BackColor = System.Drawing.Color.Gainsboro; cmbRentedAccCat.BackColor = Color.Gainsboro;
 
                 tbRentedAccNo.Enabled = false; tbTOccRtd.Enabled = false; tbLOccRtd.Enabled = false; tbPAddrRtOcc.Enabled = false; tbCenSerTaxRed.Enabled = false; tbsbECessRent.Enabled = false; tbAmntTaxDue.Enabled = false; tbRentedEduCess.Enabled = false; cmbRentedAccCat.Enabled = false;
                 // The category text is reset while the combo is disabled, so the stored value
                 // stays fixed.
-                cmbRentedAccCat.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(126373);
+                cmbRentedAccCat.Text = A.Data.GetProfile(126373);
             }
             else
             {
