@@ -66,6 +66,7 @@ namespace RevisedReturn.ReturnForms
             chklliteye();
             tab24.SelectedTab = this.tabDeducteeDetails;
             ChkValidation();
+            FillSummaryLists();
             // Before 2020 the party check box is hidden by setting its width to 0. It stays on the
             // form.
             if (Class_Util.ConvertDouble(this.objClass_Data.ObservDeductordetails[0].FFinYear) < 2020)
