@@ -2,7 +2,6 @@
 // Each line goes when the real class's pieces are compiled.
 namespace RevisedReturn.ReturnForms
 {
-    public partial class RevisedReturn24 : System.Windows.Forms.Form { }
 }
 // Hooks whose jobs join with their own issues (error-list navigation, deductee search).
 namespace RevisedReturn { public partial class MainPage { void LVErrorList_DoubleClick(object sender, System.EventArgs e) { } } }
