@@ -1,6 +1,9 @@
 using RevisedReturn;
 using RevisedReturn.BLL;
 
+// The tests share the program's static state (open return, database settings, open forms): one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>Points the program's data layer at the MariaDB that the README's set-up starts.</summary>

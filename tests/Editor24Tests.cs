@@ -244,12 +244,13 @@ namespace Tests
         [Fact]
         public void ClosingWithUnsavedChangesAsks()
         {
+            Db.UseMySql();
             var mp = new MainPage();
             form.Start(mp, data);
             Class_Util.IsEdited = true;
-            Drive<Form>(() => form.Close(), null, DialogResult.Yes);
+            Drive<FrmRemarks>(() => form.Close(), null, DialogResult.Yes);
             Assert.False(mp.tsSave.Enabled);
-            Assert.True(Class_Util.IsEdited);
+            Assert.False(Class_Util.IsEdited);
             using (var other = new RevisedReturn24())
             {
                 other.Start(mp, data);

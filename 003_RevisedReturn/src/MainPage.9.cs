@@ -213,18 +213,12 @@ namespace RevisedReturn
             try
             {
                 Class_Util.CreateLog("RevisedReturn.MainPage-MainPage_Load", "GENERAL");
-                // If no query ran or succeeded, dsComp has no table and indexing Tables[0] throws.
-                // That exception is swallowed here, but the same index on comboBox1 below is not
-                // protected.
+                // If no query ran or succeeded, dsComp has no table and indexing Tables[0] throws;
+                // the exception is swallowed here, for both company combos.
                 cbComp.DataSource = dsComp.Tables[0];
                 cbComp.DisplayMember = "COMPANYname";
                 cbComp.ValueMember = "COMPANYID";
                 Class_Util.CreateLog("6:00 09/03/2017 - RevisedReturn.MainPage-MainPage_Load", "GENERAL");
-            }
-
-            catch (Exception exe)
-            {
-            }
             if (Class_Util.Global_DBType == 2)
             {
                 comboBox1.Visible = false;
@@ -235,6 +229,11 @@ namespace RevisedReturn
                 comboBox1.DataSource = dsComp.Tables[0];
                 comboBox1.DisplayMember = "CompanyName";
                 comboBox1.ValueMember = "COMPANYID";
+            }
+            }
+
+            catch (Exception exe)
+            {
             }
 
             // Set after DataSource and ValueMember, so the stored company is selected by its id.
