@@ -5,6 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Threading;
+using IfacesEnumsStructsClasses;
+using mshtml;
 using System.IO;
 
 namespace RevisedReturn

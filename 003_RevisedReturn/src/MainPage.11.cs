@@ -11,16 +11,6 @@ namespace RevisedReturn
 {
     public partial class MainPage : Form
     {
-        // The company combos FillCompanyCombo fills and the challan-import controls.
-        private ComboBox cd922c27a23f105392e6bb35a01d60d58, cc05d494af8b4495750a391501d1db5fc;
-        private DataSet cdfb9751cd60a74b24c30eada63fc6c15;
-        private string c16191661a6f33e87fcd9d31d66f428a5 = "";
-        private Frm_CompanyMaster c34a50728a631d90f2ba770f82babf63f;
-        private RevisedReturn.ReturnForms.Return26.SearchDeductee ce761045436421253249c7b67dac3c329;
-        private Label ce2806f599ab60aeeb083e01f27d99799;
-        private TextBox c6e115e8bb1ec8d614406a73831983695;
-        private Button cc4c9427a58db4f7ed3723a5d0ab95625;
-        private bool ca309ebff4bb107471487ca680b1218dc;
         private bool ImportDataChallanXML(XmlNode xnxml)
         {
             int i = 0;
@@ -35,7 +25,7 @@ namespace RevisedReturn
             if (c8c582caccd17302f10d10a5364bc35fa)
             { 
                     strCompCode = "Select COMPNAME from TblCompany where COMPNAME ='";
-                    bool bResult = new BLL.Class_BLL().SaveData(strCompCode, Class_Util.DBRevisedMain);
+                    bool bResult = Class_Util.DBRevisedMain.UpdateTable_SelectQuery(strCompCode);
             }
             
             xnRevisedChallanData = xnxml.SelectNodes("RevisedChallanData");
@@ -68,7 +58,7 @@ namespace RevisedReturn
                                             + "'," + "'" + arr[7].ToString() + "'," + "'" + arr[8].ToString() + "',"+ "'" + arr[9].ToString()  + "'," + "'" + arr[10].ToString()
                                             + "'," + "'" + arr[11].ToString() + "'," + "'" + arr[12].ToString() + "')";
                     str = rawArr[4].ToString();
-                    bool bResult = new BLL.Class_BLL().SaveData(strValue, str, Class_Util.DBRevisedMain);
+                    bool bResult = Class_Util.DBRevisedMain.UpdateTable_SelectQuery(strValue, str);
                 }
                 else
                 {
@@ -85,7 +75,7 @@ namespace RevisedReturn
                     {
                         strTemp = "select rec_id from tbl_form_recivedpan where form = '138001' and rec_tan ='" + arr[8].ToString() + "'";
                     }
-                    dsdata = new BLL.Class_BLL().GetData(strTemp, Class_Util.DBMain);
+                    dsdata = Class_Util.DBMain.ReturnDataSet_Query(strTemp);
                     if (dsdata.Tables[0].Rows.Count > 0)
                     {
                         cc05d494af8b4495750a391501d1db5fc.SelectedValue = dsdata.Tables[0].Rows[0]["rec_id"].ToString();
@@ -96,7 +86,7 @@ namespace RevisedReturn
                                                 + "'," + "'" + arr[7].ToString() + "'," + "'" + arr[8].ToString() + "'," + "'" + arr[9].ToString()  + "'," + "'" + arr[10].ToString()
                                                 + "'," + "'" + arr[11].ToString() + "'," + "'" + arr[12].ToString() + "')";
                         str = rawArr[4].ToString();
-                        bool bResult = new BLL.Class_BLL().SaveData(strValue, str, Class_Util.DBRevisedMain);
+                        bool bResult = Class_Util.DBRevisedMain.UpdateTable_SelectQuery(strValue, str);
                     }
                     else
                     {
@@ -106,10 +96,10 @@ namespace RevisedReturn
                             if (ExtractEmbeddedFile(rawArr[4].ToString()))
                             {
                                 c34a50728a631d90f2ba770f82babf63f = new Frm_CompanyMaster();
-                                c34a50728a631d90f2ba770f82babf63f.Start(this, A.GlobalData.Data, rawArr[8].ToString());
+                                c34a50728a631d90f2ba770f82babf63f.Start(this, Class_Util.objMainReq, rawArr[8].ToString());
 
-                                c34a50728a631d90f2ba770f82babf63f.Text = A.GlobalData.Data.ObservDeductordetails[0].NameOFDeductor + "-" + A.GlobalData.Data.ObservDeductordetails[0].FFinancialYear +
-                                    "-" + A.GlobalData.Data.QtrPeriod + "-" + A.GlobalData.Data.FormType;
+                                c34a50728a631d90f2ba770f82babf63f.Text = Class_Util.objMainReq.ObservDeductordetails[0].NameOFDeductor + "-" + Class_Util.objMainReq.ObservDeductordetails[0].FFinancialYear +
+                                    "-" + Class_Util.objMainReq.QtrPeriod + "-" + Class_Util.objMainReq.FormType;
                                 DialogResult DR = c34a50728a631d90f2ba770f82babf63f.ShowDialog();
                                 if (Class_Util.IsCompanyCreated == true)
                                 {
@@ -120,7 +110,7 @@ namespace RevisedReturn
                                                     + "'," + "'" + arr[7].ToString() + "'," + "'" + arr[8].ToString() + "'," + "'" + arr[9].ToString()  + "'," + "'" + arr[10].ToString()
                                                     + "'," + "'" + arr[11].ToString() + "'," + "'" + arr[12].ToString() + "')";
                                     str = rawArr[4].ToString();
-                                    bool bResult = new BLL.Class_BLL().SaveData(strValue, str, Class_Util.DBRevisedMain);
+                                    bool bResult = Class_Util.DBRevisedMain.UpdateTable_SelectQuery(strValue, str);
                                     FillCompanyCombo();
                                     cc05d494af8b4495750a391501d1db5fc.SelectedValue = Class_Util.NewCompID;
                                 }
@@ -258,15 +248,15 @@ namespace RevisedReturn
             {
                 if (Class_Util.Global_DBType == 0)
                 {
-                    cdfb9751cd60a74b24c30eada63fc6c15 = new BLL.Class_BLL().GetData("Select * from TblCompany order by thead_name", Class_Util.DBMain);
+                    cdfb9751cd60a74b24c30eada63fc6c15 = Class_Util.DBMain.ReturnDataSet_Query("Select * from TblCompany order by thead_name");
                 }
                 else if (Class_Util.Global_DBType == 1)
                 {
-                    cdfb9751cd60a74b24c30eada63fc6c15 = new BLL.Class_BLL().GetData("Select * from TblCompany where FFinancialYear = '" + Class_Util.Global_FinYear + "' order by thead_name", Class_Util.DBMain);
+                    cdfb9751cd60a74b24c30eada63fc6c15 = Class_Util.DBMain.ReturnDataSet_Query("Select * from TblCompany where FFinancialYear = '" + Class_Util.Global_FinYear + "' order by thead_name");
                 }
                 else if (Class_Util.Global_DBType == 2)
                  {
-                    cdfb9751cd60a74b24c30eada63fc6c15 = new BLL.Class_BLL().GetData("Select * from TblCompany where FFinancialYear = '" + Class_Util.Global_FinYear + "' order by thead_name", Class_Util.DBMain);
+                    cdfb9751cd60a74b24c30eada63fc6c15 = Class_Util.DBMain.ReturnDataSet_Query("Select * from TblCompany where FFinancialYear = '" + Class_Util.Global_FinYear + "' order by thead_name");
                     }
                 cd922c27a23f105392e6bb35a01d60d58.DataSource = cdfb9751cd60a74b24c30eada63fc6c15.Tables[0];
                 
@@ -300,15 +290,15 @@ namespace RevisedReturn
             }
             ce761045436421253249c7b67dac3c329 = new RevisedReturn.ReturnForms.Return26.SearchDeductee();
             ce761045436421253249c7b67dac3c329.start(c76835bd1e54085106035902fd23702bf, c68ad8ad1fc77bfb32fdfb8896a412f85, cdafde5f1ab25759a19107c4e26691cc1,c3f371daa5ad1016b5e24659b67b409ed);
-            if (A.GlobalData.Data.FormType == "24")
+            if (Class_Util.objMainReq.FormType == "24")
             {
                 ce761045436421253249c7b67dac3c329.start1("24Q");
                 string strXMLData24Q = ce761045436421253249c7b67dac3c329.GetDeducteeData24Q();
-                if (Class_Util.ConvertDouble(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) >= 2018)
+                if (Class_Util.ConvertDouble(Class_Util.objMainReq.ObservDeductordetails[0].FFinYear) >= 2018)
                 {
                     string strXMLSalary = ce761045436421253249c7b67dac3c329.GetSalaryData24QNew2018(0);
                 }
-                else if (Class_Util.ConvertDouble(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) > 2012 && Class_Util.ConvertDouble(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) < 2018)
+                else if (Class_Util.ConvertDouble(Class_Util.objMainReq.ObservDeductordetails[0].FFinYear) > 2012 && Class_Util.ConvertDouble(Class_Util.objMainReq.ObservDeductordetails[0].FFinYear) < 2018)
                 {
                     string strXMLSalary = ce761045436421253249c7b67dac3c329.GetSalaryDataNew24Q(0);
                 }
@@ -317,17 +307,17 @@ namespace RevisedReturn
                     string strXMLSalary = ce761045436421253249c7b67dac3c329.GetSalaryData24Q(0);
                 }
             }
-            else if (A.GlobalData.Data.FormType == "26")
+            else if (Class_Util.objMainReq.FormType == "26")
             {
                 ce761045436421253249c7b67dac3c329.start1("26Q");
                 string strXMLData26Q = ce761045436421253249c7b67dac3c329.GetDeducteeData26Q();
             }
-            else if (A.GlobalData.Data.FormType == "27")
+            else if (Class_Util.objMainReq.FormType == "27")
             {
                 ce761045436421253249c7b67dac3c329.start1("27Q");
                 string strXMLData27Q = ce761045436421253249c7b67dac3c329.GetDeducteeData27Q();
             }
-            else if (A.GlobalData.Data.FormType == "27EQ")
+            else if (Class_Util.objMainReq.FormType == "27EQ")
             {
                 ce761045436421253249c7b67dac3c329.start1("27EQ");
                 ce761045436421253249c7b67dac3c329.GetDeducteeData27EQ();

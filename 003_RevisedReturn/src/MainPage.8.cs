@@ -6,6 +6,8 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Remoting;
 using System.Windows.Forms;
 using RevisedReturn;
+using static DALC.DALC;
+using static WebtelDownload.WebtelW;
 using FormResizer;
 using MySql.Data.MySqlClient;
 using static RevisedReturn.Class_Util;
@@ -16,7 +18,7 @@ namespace RevisedReturn
     {
         private static string SqlText(object value)
         {
-            return Convert.ToString(value).Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(23018), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25157));
+            return Convert.ToString(value).Replace(StringResources.Get(23018), StringResources.Get(25157));
         }
 
         private void InsertCompanyRecord(string tableName)
@@ -28,67 +30,67 @@ namespace RevisedReturn
                 cb1355f96d319f570cb9bc58b17f9fb13 = new Class_Main();
                 if (Class_Util.Global_DBType == (int)DBTypes.Access)
                 {
-                    sql = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40023);
-                    sql = sql + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40363) + Class_Util.Global_CompID.ToString()
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40380) + Class_Session.Current.company.CompanyName.Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(23018), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25157))
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40387) + SqlText(Class_Session.Current.company.Remark1)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40414) + SqlText(Class_Session.Current.company.Quarter)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40414) + SqlText(Class_Session.Current.company.FinancialYear)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40414) + SqlText(Class_Session.Current.company.TAN)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40414) + SqlText(Class_Session.Current.company.ReturnType)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40414) + DateTime.Now.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40423))
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40414) + DateTime.Now.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40423))
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40468) + SqlText(Class_Session.Current.company.Other1)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(22926);
+                    sql = StringResources.Get(40023);
+                    sql = sql + StringResources.Get(40363) + Class_Util.Global_CompID.ToString()
+                        + StringResources.Get(40380) + Class_Session.Current.company.CompanyName.Replace(StringResources.Get(23018), StringResources.Get(25157))
+                        + StringResources.Get(40387) + SqlText(Class_Session.Current.company.Remark1)
+                        + StringResources.Get(40414) + SqlText(Class_Session.Current.company.Quarter)
+                        + StringResources.Get(40414) + SqlText(Class_Session.Current.company.FinancialYear)
+                        + StringResources.Get(40414) + SqlText(Class_Session.Current.company.TAN)
+                        + StringResources.Get(40414) + SqlText(Class_Session.Current.company.ReturnType)
+                        + StringResources.Get(40414) + DateTime.Now.ToString(StringResources.Get(40423))
+                        + StringResources.Get(40414) + DateTime.Now.ToString(StringResources.Get(40423))
+                        + StringResources.Get(40468) + SqlText(Class_Session.Current.company.Other1)
+                        + StringResources.Get(22926);
                     b = cb1355f96d319f570cb9bc58b17f9fb13.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
                 }
                 else if (Class_Util.Global_DBType == (int)DBTypes.SQLServer)
                 {
-                    sql = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40023);
-                    sql = sql + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40363) + Class_Util.Global_CompID.ToString()
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40380) + Class_Session.Current.company.CompanyName.Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(23018), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25157))
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40387) + SqlText(Class_Session.Current.company.Remark1)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40414) + SqlText(Class_Session.Current.company.Quarter)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40414) + SqlText(Class_Session.Current.company.FinancialYear)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40414) + SqlText(Class_Session.Current.company.TAN)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40414) + SqlText(Class_Session.Current.company.ReturnType)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40414) + DateTime.Now.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40423))
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40414) + DateTime.Now.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40423))
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40501) + SqlText(Class_Session.Current.company.Other1)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(22926);
+                    sql = StringResources.Get(40023);
+                    sql = sql + StringResources.Get(40363) + Class_Util.Global_CompID.ToString()
+                        + StringResources.Get(40380) + Class_Session.Current.company.CompanyName.Replace(StringResources.Get(23018), StringResources.Get(25157))
+                        + StringResources.Get(40387) + SqlText(Class_Session.Current.company.Remark1)
+                        + StringResources.Get(40414) + SqlText(Class_Session.Current.company.Quarter)
+                        + StringResources.Get(40414) + SqlText(Class_Session.Current.company.FinancialYear)
+                        + StringResources.Get(40414) + SqlText(Class_Session.Current.company.TAN)
+                        + StringResources.Get(40414) + SqlText(Class_Session.Current.company.ReturnType)
+                        + StringResources.Get(40414) + DateTime.Now.ToString(StringResources.Get(40423))
+                        + StringResources.Get(40414) + DateTime.Now.ToString(StringResources.Get(40423))
+                        + StringResources.Get(40501) + SqlText(Class_Session.Current.company.Other1)
+                        + StringResources.Get(22926);
                     b = cb1355f96d319f570cb9bc58b17f9fb13.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
                 }
                 else if (Class_Util.Global_DBType == (int)DBTypes.Sqlite)
                 {
-                    sql = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40023);
-                    sql = sql + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40363) + Class_Util.Global_CompID.ToString()
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40380) + Class_Session.Current.company.CompanyName.Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(23018), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25157))
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40387) + SqlText(Class_Session.Current.company.Remark1)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40414) + SqlText(Class_Session.Current.company.Quarter)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40414) + SqlText(Class_Session.Current.company.FinancialYear)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40414) + SqlText(Class_Session.Current.company.TAN)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40414) + SqlText(Class_Session.Current.company.ReturnType)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40414) + DateTime.Now.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40423))
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40414) + DateTime.Now.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40423))
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40468) + SqlText(Class_Session.Current.company.Other1)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(22926);
+                    sql = StringResources.Get(40023);
+                    sql = sql + StringResources.Get(40363) + Class_Util.Global_CompID.ToString()
+                        + StringResources.Get(40380) + Class_Session.Current.company.CompanyName.Replace(StringResources.Get(23018), StringResources.Get(25157))
+                        + StringResources.Get(40387) + SqlText(Class_Session.Current.company.Remark1)
+                        + StringResources.Get(40414) + SqlText(Class_Session.Current.company.Quarter)
+                        + StringResources.Get(40414) + SqlText(Class_Session.Current.company.FinancialYear)
+                        + StringResources.Get(40414) + SqlText(Class_Session.Current.company.TAN)
+                        + StringResources.Get(40414) + SqlText(Class_Session.Current.company.ReturnType)
+                        + StringResources.Get(40414) + DateTime.Now.ToString(StringResources.Get(40423))
+                        + StringResources.Get(40414) + DateTime.Now.ToString(StringResources.Get(40423))
+                        + StringResources.Get(40468) + SqlText(Class_Session.Current.company.Other1)
+                        + StringResources.Get(22926);
                     Class_SQLite obj_SQLite = new Class_SQLite();
                     b = obj_SQLite.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
                 }
 
                 if (b)
                 {
-                    MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40534));
+                    MessageBox.Show(StringResources.Get(40534));
                 }
                 else
                 {
-                    MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40581));
+                    MessageBox.Show(StringResources.Get(40581));
                 }
             }
             catch (Exception ex)
             {
-                MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40581));
-                Class_Util.CreateLog(ref ex, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35928), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40661));
+                MessageBox.Show(StringResources.Get(40581));
+                Class_Util.CreateLog(ref ex, StringResources.Get(35928), StringResources.Get(40661));
             }
         }
 
@@ -101,46 +103,46 @@ namespace RevisedReturn
                 cb1355f96d319f570cb9bc58b17f9fb13 = new Class_Main();
                 if (Class_Util.Global_DBType == (int)DBTypes.Access)
                 {
-                    sql = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40688)
-                        + Class_Session.Current.company.CompanyName.Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(23018), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25157))
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40783) + SqlText(Class_Session.Current.company.Remark1)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40834) + DateTime.Now.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40423))
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40869) + ceefe9c5af90742ce1967bc681da5461b;
+                    sql = StringResources.Get(40688)
+                        + Class_Session.Current.company.CompanyName.Replace(StringResources.Get(23018), StringResources.Get(25157))
+                        + StringResources.Get(40783) + SqlText(Class_Session.Current.company.Remark1)
+                        + StringResources.Get(40834) + DateTime.Now.ToString(StringResources.Get(40423))
+                        + StringResources.Get(40869) + ceefe9c5af90742ce1967bc681da5461b;
                     b = cb1355f96d319f570cb9bc58b17f9fb13.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
                 }
                 else if (Class_Util.Global_DBType == (int)DBTypes.SQLServer)
                 {
-                    sql = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40688)
-                        + Class_Session.Current.company.CompanyName.Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(23018), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25157))
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40783) + SqlText(Class_Session.Current.company.Remark1)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40834) + DateTime.Now.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40423))
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40932) + ceefe9c5af90742ce1967bc681da5461b;
+                    sql = StringResources.Get(40688)
+                        + Class_Session.Current.company.CompanyName.Replace(StringResources.Get(23018), StringResources.Get(25157))
+                        + StringResources.Get(40783) + SqlText(Class_Session.Current.company.Remark1)
+                        + StringResources.Get(40834) + DateTime.Now.ToString(StringResources.Get(40423))
+                        + StringResources.Get(40932) + ceefe9c5af90742ce1967bc681da5461b;
                     b = cb1355f96d319f570cb9bc58b17f9fb13.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
                 }
                 else if (Class_Util.Global_DBType == (int)DBTypes.Sqlite)
                 {
-                    sql = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40688)
-                        + Class_Session.Current.company.CompanyName.Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(23018), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25157))
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40783) + SqlText(Class_Session.Current.company.Remark1)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40834) + DateTime.Now.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40423))
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40869) + ceefe9c5af90742ce1967bc681da5461b;
+                    sql = StringResources.Get(40688)
+                        + Class_Session.Current.company.CompanyName.Replace(StringResources.Get(23018), StringResources.Get(25157))
+                        + StringResources.Get(40783) + SqlText(Class_Session.Current.company.Remark1)
+                        + StringResources.Get(40834) + DateTime.Now.ToString(StringResources.Get(40423))
+                        + StringResources.Get(40869) + ceefe9c5af90742ce1967bc681da5461b;
                     Class_SQLite obj_SQLite = new Class_SQLite();
                     b = obj_SQLite.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
                 }
 
                 if (b)
                 {
-                    MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40534));
+                    MessageBox.Show(StringResources.Get(40534));
                 }
                 else
                 {
-                    MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40581));
+                    MessageBox.Show(StringResources.Get(40581));
                 }
             }
             catch (Exception ex)
             {
-                MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40581));
-                Class_Util.CreateLog(ref ex, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35928), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40995));
+                MessageBox.Show(StringResources.Get(40581));
+                Class_Util.CreateLog(ref ex, StringResources.Get(35928), StringResources.Get(40995));
             }
         }
 
@@ -153,58 +155,58 @@ namespace RevisedReturn
                 cb1355f96d319f570cb9bc58b17f9fb13 = new Class_Main();
                 if (Class_Util.Global_DBType == (int)DBTypes.Access)
                 {
-                    sql = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40688)
-                        + Class_Session.Current.company.CompanyName.Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(23018), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25157))
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40783) + SqlText(Class_Session.Current.company.Remark1)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40834) + DateTime.Now.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40423))
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41026) + Class_Util.Global_CompID.ToString()
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41103) + SqlText(Class_Session.Current.company.FinancialYear)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41132) + SqlText(Class_Session.Current.company.ReturnType)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41169) + SqlText(Class_Session.Current.company.Quarter)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(23018);
+                    sql = StringResources.Get(40688)
+                        + Class_Session.Current.company.CompanyName.Replace(StringResources.Get(23018), StringResources.Get(25157))
+                        + StringResources.Get(40783) + SqlText(Class_Session.Current.company.Remark1)
+                        + StringResources.Get(40834) + DateTime.Now.ToString(StringResources.Get(40423))
+                        + StringResources.Get(41026) + Class_Util.Global_CompID.ToString()
+                        + StringResources.Get(41103) + SqlText(Class_Session.Current.company.FinancialYear)
+                        + StringResources.Get(41132) + SqlText(Class_Session.Current.company.ReturnType)
+                        + StringResources.Get(41169) + SqlText(Class_Session.Current.company.Quarter)
+                        + StringResources.Get(23018);
                     b = cb1355f96d319f570cb9bc58b17f9fb13.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
                 }
                 else if (Class_Util.Global_DBType == (int)DBTypes.SQLServer)
                 {
-                    sql = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40688)
-                        + Class_Session.Current.company.CompanyName.Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(23018), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25157))
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40783) + SqlText(Class_Session.Current.company.Remark1)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40834) + DateTime.Now.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40423))
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41200) + Class_Util.Global_CompID.ToString()
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41103) + SqlText(Class_Session.Current.company.FinancialYear)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41132) + SqlText(Class_Session.Current.company.ReturnType)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41169) + SqlText(Class_Session.Current.company.Quarter)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(23018);
+                    sql = StringResources.Get(40688)
+                        + Class_Session.Current.company.CompanyName.Replace(StringResources.Get(23018), StringResources.Get(25157))
+                        + StringResources.Get(40783) + SqlText(Class_Session.Current.company.Remark1)
+                        + StringResources.Get(40834) + DateTime.Now.ToString(StringResources.Get(40423))
+                        + StringResources.Get(41200) + Class_Util.Global_CompID.ToString()
+                        + StringResources.Get(41103) + SqlText(Class_Session.Current.company.FinancialYear)
+                        + StringResources.Get(41132) + SqlText(Class_Session.Current.company.ReturnType)
+                        + StringResources.Get(41169) + SqlText(Class_Session.Current.company.Quarter)
+                        + StringResources.Get(23018);
                     b = cb1355f96d319f570cb9bc58b17f9fb13.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
                 }
                 else if (Class_Util.Global_DBType == (int)DBTypes.Sqlite)
                 {
-                    sql = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40688)
-                        + Class_Session.Current.company.CompanyName.Replace(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(23018), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25157))
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40783) + SqlText(Class_Session.Current.company.Remark1)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40834) + DateTime.Now.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40423))
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41026) + Class_Util.Global_CompID.ToString()
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41103) + SqlText(Class_Session.Current.company.FinancialYear)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41132) + SqlText(Class_Session.Current.company.ReturnType)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41169) + SqlText(Class_Session.Current.company.Quarter)
-                        + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(23018);
+                    sql = StringResources.Get(40688)
+                        + Class_Session.Current.company.CompanyName.Replace(StringResources.Get(23018), StringResources.Get(25157))
+                        + StringResources.Get(40783) + SqlText(Class_Session.Current.company.Remark1)
+                        + StringResources.Get(40834) + DateTime.Now.ToString(StringResources.Get(40423))
+                        + StringResources.Get(41026) + Class_Util.Global_CompID.ToString()
+                        + StringResources.Get(41103) + SqlText(Class_Session.Current.company.FinancialYear)
+                        + StringResources.Get(41132) + SqlText(Class_Session.Current.company.ReturnType)
+                        + StringResources.Get(41169) + SqlText(Class_Session.Current.company.Quarter)
+                        + StringResources.Get(23018);
                     Class_SQLite obj_SQLite = new Class_SQLite();
                     b = obj_SQLite.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
                 }
 
                 if (b)
                 {
-                    MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40534));
+                    MessageBox.Show(StringResources.Get(40534));
                 }
                 else
                 {
-                    MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40581));
+                    MessageBox.Show(StringResources.Get(40581));
                 }
             }
             catch (Exception ex)
             {
-                MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(40581));
-                Class_Util.CreateLog(ref ex, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35928), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41277));
+                MessageBox.Show(StringResources.Get(40581));
+                Class_Util.CreateLog(ref ex, StringResources.Get(35928), StringResources.Get(41277));
             }
         }
     }

@@ -14,37 +14,37 @@ namespace RevisedReturn.ReturnForms.Return27
     {
         void frm_load()
         {
-            lblType.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
-            if (Objclass.cls.ObservDeductordetails[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || Objclass.cls.ObservDeductordetails[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164))
+            lblType.Text = Common.Validation.TempMsgBox(189);
+            if (Objclass.cls.ObservDeductordetails[0].DeductorType == Common.Validation.TempMsgBox(4161) || Objclass.cls.ObservDeductordetails[0].DeductorType == Common.Validation.TempMsgBox(4164))
             {
-                chkDeducteeBook.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167);
+                chkDeducteeBook.Text = Common.Validation.TempMsgBox(25167);
             }
             else
             {
-                chkDeducteeBook.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
+                chkDeducteeBook.Text = Common.Validation.TempMsgBox(189);
             }
 
-            if (Quarter == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108509))
+            if (Quarter == Common.Validation.TempMsgBox(108509))
             {
-                mindate = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108514) + FinYear;
-                maxdate = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108527) + FinYear;
+                mindate = Common.Validation.TempMsgBox(108514) + FinYear;
+                maxdate = Common.Validation.TempMsgBox(108527) + FinYear;
             }
-            else if (Quarter == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108540))
+            else if (Quarter == Common.Validation.TempMsgBox(108540))
             {
-                mindate = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108545) + FinYear;
-                maxdate = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108558) + FinYear;
+                mindate = Common.Validation.TempMsgBox(108545) + FinYear;
+                maxdate = Common.Validation.TempMsgBox(108558) + FinYear;
             }
-            else if (Quarter == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108571))
+            else if (Quarter == Common.Validation.TempMsgBox(108571))
             {
-                mindate = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108576) + FinYear;
-                maxdate = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108589) + FinYear;
+                mindate = Common.Validation.TempMsgBox(108576) + FinYear;
+                maxdate = Common.Validation.TempMsgBox(108589) + FinYear;
             }
             else
             {
-                mindate = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108602) + Convert.ToString(Convert.ToInt32(FinYear) + 1);
+                mindate = Common.Validation.TempMsgBox(108602) + Convert.ToString(Convert.ToInt32(FinYear) + 1);
                 // The fourth quarter falls in the calendar year after FinYear, so both bounds use
                 // FinYear + 1.
-                maxdate = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(97184) + Convert.ToString(Convert.ToInt32(FinYear) + 1);
+                maxdate = Common.Validation.TempMsgBox(97184) + Convert.ToString(Convert.ToInt32(FinYear) + 1);
             }
             // MaxDate is set before MinDate; the order matters because setting a MinDate later
             // than the current MaxDate throws ArgumentOutOfRangeException.
@@ -71,7 +71,7 @@ namespace RevisedReturn.ReturnForms.Return27
             {
                 // The branch phone can only be entered for the two reason values checked here;
                 // this must match the same test in cmbReason_TextChanged.
-                if (cmbReason.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || cmbReason.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4197))
+                if (cmbReason.SelectedValue.ToString() == Common.Validation.TempMsgBox(4161) || cmbReason.SelectedValue.ToString() == Common.Validation.TempMsgBox(4197))
                 {
                     BphoneNoMask.Enabled = true;
                 }
@@ -108,20 +108,20 @@ namespace RevisedReturn.ReturnForms.Return27
         {
             if (txtComAmt.Text == "")
             {
-                txtComAmt.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604);
+                txtComAmt.Text = Common.Validation.TempMsgBox(35604);
             }
             if (txtSChrgAmt.Text == "")
             {
-                txtSChrgAmt.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604);
+                txtSChrgAmt.Text = Common.Validation.TempMsgBox(35604);
             }
             if (TxtEduCessAmt.Text == "")
             {
-                TxtEduCessAmt.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604);
+                TxtEduCessAmt.Text = Common.Validation.TempMsgBox(35604);
             }
             // A non-numeric amount or rate still throws here, because only empty text is
             // defaulted.
-            txtComAmt.Text = Math.Round(Convert.ToDouble(txtAmtPaid.Text) * Convert.ToDouble(txtRate.Text) / 100, 2).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
-            txtIncumTax.Text = (Convert.ToDouble(txtComAmt.Text) + Convert.ToDouble(txtSChrgAmt.Text) + Convert.ToDouble(TxtEduCessAmt.Text)).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+            txtComAmt.Text = Math.Round(Convert.ToDouble(txtAmtPaid.Text) * Convert.ToDouble(txtRate.Text) / 100, 2).ToString(Common.Validation.TempMsgBox(35604));
+            txtIncumTax.Text = (Convert.ToDouble(txtComAmt.Text) + Convert.ToDouble(txtSChrgAmt.Text) + Convert.ToDouble(TxtEduCessAmt.Text)).ToString(Common.Validation.TempMsgBox(35604));
         }
         /// <summary>
         /// Refreshes the total when entering the amount field, so it reflects any surcharge or cess
@@ -129,7 +129,7 @@ namespace RevisedReturn.ReturnForms.Return27
         /// </summary>
         private void txtAmtPaid_Enter(object sender, EventArgs e)
         {
-            txtIncumTax.Text = (Convert.ToDouble(txtComAmt.Text) + Convert.ToDouble(txtSChrgAmt.Text) + Convert.ToDouble(TxtEduCessAmt.Text)).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+            txtIncumTax.Text = (Convert.ToDouble(txtComAmt.Text) + Convert.ToDouble(txtSChrgAmt.Text) + Convert.ToDouble(TxtEduCessAmt.Text)).ToString(Common.Validation.TempMsgBox(35604));
         }
 
         private void txtAmtPaid_Leave(object sender, EventArgs e)
@@ -138,7 +138,7 @@ namespace RevisedReturn.ReturnForms.Return27
             // parse.
             if (txtAmtPaid.Text == "")
             {
-                txtAmtPaid.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604);
+                txtAmtPaid.Text = Common.Validation.TempMsgBox(35604);
             }
             CalculateAmount();
         }
@@ -147,7 +147,7 @@ namespace RevisedReturn.ReturnForms.Return27
         {
             if (txtRate.Text == "")
             {
-                txtRate.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35618);
+                txtRate.Text = Common.Validation.TempMsgBox(35618);
             }
             CalculateAmount();
         }
@@ -160,7 +160,7 @@ namespace RevisedReturn.ReturnForms.Return27
             }
             else
             {
-                if (cmbReason.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || cmbReason.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4197))
+                if (cmbReason.SelectedValue.ToString() == Common.Validation.TempMsgBox(4161) || cmbReason.SelectedValue.ToString() == Common.Validation.TempMsgBox(4197))
                 {
                     BphoneNoMask.Enabled = true;
                 }
@@ -180,7 +180,7 @@ namespace RevisedReturn.ReturnForms.Return27
                 // branchTaxAmt is indexed by the branch combo position, so it must hold one entry
                 // per branch in the same order. A SelectedIndex of -1 lands in the catch block
                 // below.
-                lblTDSDue.Text = branchTaxAmt[cmbBranch.SelectedIndex].ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                lblTDSDue.Text = branchTaxAmt[cmbBranch.SelectedIndex].ToString(Common.Validation.TempMsgBox(35604));
                 // SingleOrDefault throws if more than one deduction matches the branch and TAN. If
                 // none matches, results is null and the next line throws; both cases are logged by
                 // the catch.
@@ -197,7 +197,7 @@ namespace RevisedReturn.ReturnForms.Return27
                     txtChallanNo.Text = results.VoucherNo;
                 }
                 txtBankCode.Text = results.BranchCode;
-                txtPayment.Text = results.TotalTaxAmt.ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+                txtPayment.Text = results.TotalTaxAmt.ToString(Common.Validation.TempMsgBox(35604));
                 dtp.Value = results.dateOfPayment;
 
 
@@ -208,9 +208,9 @@ namespace RevisedReturn.ReturnForms.Return27
                 {
                     btnSave.Enabled = true;
                 }
-                else if (lblTDSDue.Text == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604) && Class_Util.ConvertDouble(cmbBranch.SelectedValue.ToString()) != 0)
+                else if (lblTDSDue.Text == Common.Validation.TempMsgBox(35604) && Class_Util.ConvertDouble(cmbBranch.SelectedValue.ToString()) != 0)
                 {
-                    DialogResult dr = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108615));
+                    DialogResult dr = MessageBox.Show(Common.Validation.TempMsgBox(108615));
                     btnSave.Enabled = false;
                 }
             }
@@ -218,7 +218,7 @@ namespace RevisedReturn.ReturnForms.Return27
             {
                 // Any failure is logged rather than shown. btnSave was already enabled at the top
                 // of the method, so it stays enabled after an exception.
-                Class_Util.CreateLog(ref ex, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108694), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108723));
+                Class_Util.CreateLog(ref ex, Common.Validation.TempMsgBox(108694), Common.Validation.TempMsgBox(108723));
             }
         }
         /// <summary>
@@ -260,7 +260,7 @@ namespace RevisedReturn.ReturnForms.Return27
             double chlnintamt = 0;
             for (int i = 0; i < objMainForm.lvChallanDetail.Items.Count; i++)
             {
-                if (panno == objMainForm.lvChallanDetail.Items[i].Text.Trim() && objMainForm.lvChallanDetail.Items[i].SubItems[31].Text.Trim() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49760))
+                if (panno == objMainForm.lvChallanDetail.Items[i].Text.Trim() && objMainForm.lvChallanDetail.Items[i].SubItems[31].Text.Trim() == Common.Validation.TempMsgBox(49760))
                 {
                     chlnintamt = Class_Util.ConvertDouble(objMainForm.lvChallanDetail.Items[i].SubItems[21].Text.Trim());
                     break;
@@ -291,7 +291,7 @@ namespace RevisedReturn.ReturnForms.Return27
                              select new { pname = g.Key };
             // The placeholder entry is added before sorting, so after sorting index 0 is not
             // necessarily the placeholder.
-            i = cmbNameDe.Items.Add(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(105802));
+            i = cmbNameDe.Items.Add(Common.Validation.TempMsgBox(105802));
             foreach (var uitem in uniqueItem)
             {
                 cmbNameDe.Items.Add(uitem.pname);
@@ -308,7 +308,7 @@ namespace RevisedReturn.ReturnForms.Return27
                 // The replacement is applied only to the lookup key. The loop below then compares
                 // the raw text case-insensitively, so a name changed by the replacement will not
                 // match.
-                IEnumerable<mstParty> records = objModclsParty.GetParty().Where(s => s.pname == cmbNameDe.Text.ToString().Replace(Convert.ToChar(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4047)), Convert.ToChar(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3970))));
+                IEnumerable<mstParty> records = objModclsParty.GetParty().Where(s => s.pname == cmbNameDe.Text.ToString().Replace(Convert.ToChar(Common.Validation.TempMsgBox(4047)), Convert.ToChar(Common.Validation.TempMsgBox(3970))));
                 foreach (var mstPartyReader in records)
                 {
                     if (mstPartyReader.pname.ToString().Trim().ToLower() == cmbNameDe.Text.Trim().ToLower())
@@ -316,7 +316,7 @@ namespace RevisedReturn.ReturnForms.Return27
                         txtPANRefNo.Text = mstPartyReader.PANREFNO.ToString();
                         // Only the checked deductee code maps to status index 1; every other code
                         // maps to 2.
-                        if (mstPartyReader.DeducteeCode == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41409))
+                        if (mstPartyReader.DeducteeCode == Common.Validation.TempMsgBox(41409))
                         {
                             cmbDeducteeStatus.SelectedIndex = 1;
                         }
@@ -330,7 +330,7 @@ namespace RevisedReturn.ReturnForms.Return27
                         // leaving the checkbox text blank.
                         if (mstPartyReader.PaidbyBookEntry == "")
                         {
-                            chkDeducteeBook.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
+                            chkDeducteeBook.Text = Common.Validation.TempMsgBox(189);
                         }
                         else
                         {
@@ -344,14 +344,14 @@ namespace RevisedReturn.ReturnForms.Return27
             }
             catch (Exception ex)
             {
-                Class_Util.CreateLog(ref ex, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(105833), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108798));
+                Class_Util.CreateLog(ref ex, Common.Validation.TempMsgBox(105833), Common.Validation.TempMsgBox(108798));
             }
         }
 
         private void rad_partyNew_CheckedChanged(object sender, EventArgs e)
         {
             cmbNameDe.Visible = true;
-            cmbNameDe.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(105802);
+            cmbNameDe.Text = Common.Validation.TempMsgBox(105802);
             cmbNameDe.DropDownStyle = ComboBoxStyle.DropDownList;
             cmbNameDe.SelectedItem = 0;
         }
@@ -371,35 +371,35 @@ namespace RevisedReturn.ReturnForms.Return27
             try
             {
                 // No status logic runs while the placeholder name is selected.
-                if (cmbNameDe.Text.ToString() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(105802))
+                if (cmbNameDe.Text.ToString() != Common.Validation.TempMsgBox(105802))
                 {
 
                     // These special PAN values force a minimum rate of 20 and a fixed reason, but
                     // only before 2016 and outside the excluded section.
-                    if ((txtPANNo.Text.Trim().ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(63948)) || (txtPANNo.Text.Trim().ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(63969)) || txtPANNo.Text.Trim().ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(63990))
+                    if ((txtPANNo.Text.Trim().ToUpper() == Common.Validation.TempMsgBox(63948)) || (txtPANNo.Text.Trim().ToUpper() == Common.Validation.TempMsgBox(63969)) || txtPANNo.Text.Trim().ToUpper() == Common.Validation.TempMsgBox(63990))
                     {
-                        if (cmbSectionOfTaxCreation.Text != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51869))
+                        if (cmbSectionOfTaxCreation.Text != Common.Validation.TempMsgBox(51869))
                         {
 
                             if (Convert.ToInt32(FinYear) < 2016)
                             {
                                 if (Class_Util.ConvertDouble(txtRate.Text) < 20)
                                 {
-                                    txtRate.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108211);
+                                    txtRate.Text = Common.Validation.TempMsgBox(108211);
                                 }
-                                cmbReason.SelectedValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51209);
+                                cmbReason.SelectedValue = Common.Validation.TempMsgBox(51209);
                                 cmbReason.Enabled = false;
                                 cmbDeducteeStatus.Enabled = true;
                             }
                         }
 
                     }
-                    else if (txtPANNo.Text.Trim().ToUpper().Substring(3, 1).ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51209))
+                    else if (txtPANNo.Text.Trim().ToUpper().Substring(3, 1).ToString() == Common.Validation.TempMsgBox(51209))
                     {
                         cmbDeducteeStatus.SelectedIndex = 1;
                         cmbDeducteeStatus.Enabled = false;
                     }
-                    else if (txtPANNo.Text.Trim().ToUpper().Substring(3, 1).ToString() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51209))
+                    else if (txtPANNo.Text.Trim().ToUpper().Substring(3, 1).ToString() != Common.Validation.TempMsgBox(51209))
                     {
                         cmbDeducteeStatus.SelectedIndex = 2;
                         cmbDeducteeStatus.Enabled = false;
@@ -413,7 +413,7 @@ namespace RevisedReturn.ReturnForms.Return27
             }
             catch (Exception ex)
             {
-                Class_Util.CreateLog(ref ex, A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108694), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108831));
+                Class_Util.CreateLog(ref ex, Common.Validation.TempMsgBox(108694), Common.Validation.TempMsgBox(108831));
             }
         }
     }

@@ -39,7 +39,7 @@ namespace RevisedReturn.ReturnForms.Return27
 			double result = 0.0;
 			for (int i = 0; i < this.frmParent.lvChallanDetail.Items.Count; i++)
 			{
-				if (challanNo == this.frmParent.lvChallanDetail.Items[i].Text.Trim() && this.frmParent.lvChallanDetail.Items[i].SubItems[31].Text.Trim() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(49760))
+				if (challanNo == this.frmParent.lvChallanDetail.Items[i].Text.Trim() && this.frmParent.lvChallanDetail.Items[i].SubItems[31].Text.Trim() == StringResources.Get(49760))
 				{
 					result = Class_Util.ConvertDouble(this.frmParent.lvChallanDetail.Items[i].SubItems[21].Text.Trim());
 					// Only the first match counts, so a duplicate challan number further down is
@@ -80,36 +80,36 @@ namespace RevisedReturn.ReturnForms.Return27
 		/// </summary>
 		private void SetupForm()
 		{
-			this.txtRemark.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
-			if (AppSession.Current.ObservDeductordetails[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || AppSession.Current.ObservDeductordetails[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164))
+			this.txtRemark.Text = StringResources.Get(189);
+			if (AppSession.Current.ObservDeductordetails[0].DeductorType == StringResources.Get(4161) || AppSession.Current.ObservDeductordetails[0].DeductorType == StringResources.Get(4164))
 			{
-				this.txtPaidBook.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167);
+				this.txtPaidBook.Text = StringResources.Get(25167);
 			}
 			else
 			{
-				this.txtPaidBook.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
+				this.txtPaidBook.Text = StringResources.Get(189);
 			}
-			if (this.strQuarter == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108509))
+			if (this.strQuarter == StringResources.Get(108509))
 			{
-				this.strMinDate = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108514) + this.strFinYear;
-				this.strMaxDate = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108527) + this.strFinYear;
+				this.strMinDate = StringResources.Get(108514) + this.strFinYear;
+				this.strMaxDate = StringResources.Get(108527) + this.strFinYear;
 			}
-			else if (this.strQuarter == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108540))
+			else if (this.strQuarter == StringResources.Get(108540))
 			{
-				this.strMinDate = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108545) + this.strFinYear;
-				this.strMaxDate = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108558) + this.strFinYear;
+				this.strMinDate = StringResources.Get(108545) + this.strFinYear;
+				this.strMaxDate = StringResources.Get(108558) + this.strFinYear;
 			}
-			else if (this.strQuarter == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108571))
+			else if (this.strQuarter == StringResources.Get(108571))
 			{
-				this.strMinDate = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108576) + this.strFinYear;
-				this.strMaxDate = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108589) + this.strFinYear;
+				this.strMinDate = StringResources.Get(108576) + this.strFinYear;
+				this.strMaxDate = StringResources.Get(108589) + this.strFinYear;
 			}
 			else
 			{
 				// The last quarter falls in the following calendar year, so its bounds use the
 				// financial year plus 1, e.g. 2015 gives 2016.
-				this.strMinDate = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108602) + Convert.ToString(Convert.ToInt32(this.strFinYear) + 1);
-				this.strMaxDate = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(97184) + Convert.ToString(Convert.ToInt32(this.strFinYear) + 1);
+				this.strMinDate = StringResources.Get(108602) + Convert.ToString(Convert.ToInt32(this.strFinYear) + 1);
+				this.strMaxDate = StringResources.Get(97184) + Convert.ToString(Convert.ToInt32(this.strFinYear) + 1);
 			}
 			// The picker rejects any later value outside these bounds, keeping deduction dates
 			// inside the filing period.
@@ -145,7 +145,7 @@ namespace RevisedReturn.ReturnForms.Return27
 				// The notification number is enabled only for two specific cheque selections;
 				// cmbSelectCheque_SelectedIndexChanged applies the same rule when the selection
 				// changes.
-				if (this.cmbSelectCheque.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || this.cmbSelectCheque.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4197))
+				if (this.cmbSelectCheque.SelectedValue.ToString() == StringResources.Get(4161) || this.cmbSelectCheque.SelectedValue.ToString() == StringResources.Get(4197))
 				{
 					this.txtLowerRateNtNo.Enabled = true;
 				}
@@ -160,12 +160,12 @@ namespace RevisedReturn.ReturnForms.Return27
 				this.cmbLowerDedRateReason.SelectedIndex = -1;
 				this.cmbLowerDedRateAppli.SelectedIndex = -1;
 			}
-			if (this.strReason == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51209))
+			if (this.strReason == StringResources.Get(51209))
 			{
 				this.cmbselectPan.Enabled = false;
 				this.cmbSelectCheque.Enabled = false;
 			}
-			else if (this.lvDeducteeDetail.FocusedItem.SubItems[31].Text.Trim() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(66976))
+			else if (this.lvDeducteeDetail.FocusedItem.SubItems[31].Text.Trim() != StringResources.Get(66976))
 			{
 				this.txtcmbDeducteeCode.Enabled = false;
 				this.txtPanNoEditDedDetail.ReadOnly = true;
@@ -176,26 +176,26 @@ namespace RevisedReturn.ReturnForms.Return27
 		{
 			if (this.txtTaxRateChallan.Text == "")
 			{
-				this.txtTaxRateChallan.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604);
+				this.txtTaxRateChallan.Text = StringResources.Get(35604);
 			}
 			if (this.txtCessRateSurChallan.Text == "")
 			{
-				this.txtCessRateSurChallan.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604);
+				this.txtCessRateSurChallan.Text = StringResources.Get(35604);
 			}
 			if (this.txtSurchargeRateChallan.Text == "")
 			{
-				this.txtSurchargeRateChallan.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604);
+				this.txtSurchargeRateChallan.Text = StringResources.Get(35604);
 			}
 			// The total is tax plus cess plus surcharge. Setting it raises
 			// txttotalSTCSChallan_TextChanged, which copies the value onward.
-			this.txttotalSTCSChallan.Text = (Convert.ToDouble(this.txtTaxRateChallan.Text) + Convert.ToDouble(this.txtCessRateSurChallan.Text) + Convert.ToDouble(this.txtSurchargeRateChallan.Text)).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+			this.txttotalSTCSChallan.Text = (Convert.ToDouble(this.txtTaxRateChallan.Text) + Convert.ToDouble(this.txtCessRateSurChallan.Text) + Convert.ToDouble(this.txtSurchargeRateChallan.Text)).ToString(StringResources.Get(35604));
 		}
 
 		private void LoadDeducteeNames()
 		{
 			// Grouping by name lists a party saved more than once only once.
 			var parties = from s in this.bllParty.GetParty() group s by s.pname into g select new { pname = g.Key, Parties = g };
-			this.cmbdeducteeName.Items.Add(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(105802));
+			this.cmbdeducteeName.Items.Add(StringResources.Get(105802));
 			foreach (var ag in parties)
 			{
 				this.cmbdeducteeName.Items.Add(ag.pname);
@@ -221,7 +221,7 @@ namespace RevisedReturn.ReturnForms.Return27
 					this.txtPanRefNoEditDedDetail.Text = mstParty.PANREFNO.ToString();
 					// One deductee code selects index 1; every other code, including an empty one,
 					// selects index 2.
-					if (mstParty.DeducteeCode == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41409))
+					if (mstParty.DeducteeCode == StringResources.Get(41409))
 					{
 						this.cmbselectPan.SelectedIndex = 1;
 					}
@@ -237,7 +237,7 @@ namespace RevisedReturn.ReturnForms.Return27
 					}
 					else
 					{
-						this.txtPaidBook.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189);
+						this.txtPaidBook.Text = StringResources.Get(189);
 					}
 					// Only the first matching party is applied.
 					break;
@@ -251,14 +251,14 @@ namespace RevisedReturn.ReturnForms.Return27
 		/// </summary>
 		private void TaxFields_TextChanged(object sender, EventArgs e)
 		{
-			this.txttotalSTCSChallan.Text = (Convert.ToDouble(this.txtTaxRateChallan.Text) + Convert.ToDouble(this.txtCessRateSurChallan.Text) + Convert.ToDouble(this.txtSurchargeRateChallan.Text)).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
+			this.txttotalSTCSChallan.Text = (Convert.ToDouble(this.txtTaxRateChallan.Text) + Convert.ToDouble(this.txtCessRateSurChallan.Text) + Convert.ToDouble(this.txtSurchargeRateChallan.Text)).ToString(StringResources.Get(35604));
 		}
 
 		private void txtAmountPaid_Leave(object sender, EventArgs e)
 		{
 			if (this.txtAmountPaid.Text == "")
 			{
-				this.txtAmountPaid.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604);
+				this.txtAmountPaid.Text = StringResources.Get(35604);
 			}
 		}
 
@@ -266,7 +266,7 @@ namespace RevisedReturn.ReturnForms.Return27
 		{
 			if (this.txtRateEditDedDetail.Text == "")
 			{
-				this.txtRateEditDedDetail.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35618);
+				this.txtRateEditDedDetail.Text = StringResources.Get(35618);
 			}
 		}
 
@@ -277,7 +277,7 @@ namespace RevisedReturn.ReturnForms.Return27
 				this.txtLowerRateNtNo.Enabled = false;
 				return;
 			}
-			if (this.cmbSelectCheque.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || this.cmbSelectCheque.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4197))
+			if (this.cmbSelectCheque.SelectedValue.ToString() == StringResources.Get(4161) || this.cmbSelectCheque.SelectedValue.ToString() == StringResources.Get(4197))
 			{
 				this.txtLowerRateNtNo.Enabled = true;
 				return;
@@ -415,7 +415,7 @@ namespace RevisedReturn.ReturnForms.Return27
 			// text.
 			if (this.lvDeducteeDetail.FocusedItem.SubItems[7].Text == "")
 			{
-				if (this.txtPaidBook.Text != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189))
+				if (this.txtPaidBook.Text != StringResources.Get(189))
 				{
 					result = true;
 				}
@@ -426,7 +426,7 @@ namespace RevisedReturn.ReturnForms.Return27
 			}
 			if (this.lvDeducteeDetail.FocusedItem.SubItems[9].Text == "")
 			{
-				if (this.txtRemark.Text != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189))
+				if (this.txtRemark.Text != StringResources.Get(189))
 				{
 					result = true;
 				}
@@ -441,7 +441,7 @@ namespace RevisedReturn.ReturnForms.Return27
 		private void EditDeducteeDetail27_KeyDown(object sender, KeyEventArgs e)
 		{
 			// Compares the key's name as text, not the Keys value.
-			if (e.KeyCode.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(103474))
+			if (e.KeyCode.ToString() == StringResources.Get(103474))
 			{
 				this.Close();
 			}
@@ -450,16 +450,16 @@ namespace RevisedReturn.ReturnForms.Return27
 		private void txtAmountPaid_TextChanged(object sender, EventArgs e)
 		{
 			// When the amount equals this value, the tax field is set to match.
-			if (this.txtAmountPaid.Text == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604))
+			if (this.txtAmountPaid.Text == StringResources.Get(35604))
 			{
-				this.txtTaxRateChallan.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604);
+				this.txtTaxRateChallan.Text = StringResources.Get(35604);
 			}
 		}
 
 		private void SelectExisting_Click(object sender, EventArgs e)
 		{
 			this.cmbdeducteeName.Visible = true;
-			this.cmbdeducteeName.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(105802);
+			this.cmbdeducteeName.Text = StringResources.Get(105802);
 			this.cmbdeducteeName.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.cmbdeducteeName.SelectedItem = 0;
 		}

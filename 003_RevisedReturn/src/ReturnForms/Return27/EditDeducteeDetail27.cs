@@ -21,11 +21,11 @@ namespace RevisedReturn.ReturnForms.Return27
             // Checks run in a fixed order and the first failure returns false, so the user sees
             // one message at a time. Focus moves to the field that failed. Anything that returns
             // true early also skips every check written after it.
-            if (Deductee_DeducteeCode.Text.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(105802))
+            if (Deductee_DeducteeCode.Text.ToString() == ResourceString.GetString(105802))
             {
                 // The deductee code is rejected here when it matches a resource value, and again
                 // further down when it is empty.
-                DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(105887));
+                DialogResult _msg = MessageBox.Show(ResourceString.GetString(105887));
                 Deductee_DeducteeCode.Focus();
                 return false;
             }
@@ -34,9 +34,9 @@ namespace RevisedReturn.ReturnForms.Return27
             #region Deductee's BuyerSeller
             // SelectedValue.ToString() throws a NullReferenceException if nothing is bound or
             // selected, so the combo must always hold a value before this runs.
-            if (Deductee_BuyerSeller.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35064))
+            if (Deductee_BuyerSeller.SelectedValue.ToString() == ResourceString.GetString(35064))
             {
-                MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(105936));
+                MessageBox.Show(ResourceString.GetString(105936));
                 Deductee_BuyerSeller.Focus();
                 return false;
             }
@@ -45,9 +45,9 @@ namespace RevisedReturn.ReturnForms.Return27
             #region Challan serial number
             // The challan serial chosen here is also the key used later to find this deductee's
             // challan row in the parent list.
-            if (Challan_SerialNumber.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35064))
+            if (Challan_SerialNumber.SelectedValue.ToString() == ResourceString.GetString(35064))
             {
-                DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(105979));
+                DialogResult _msg = MessageBox.Show(ResourceString.GetString(105979));
                 Challan_SerialNumber.Focus();
                 return false;
             }
@@ -58,8 +58,8 @@ namespace RevisedReturn.ReturnForms.Return27
             // later checks compare against that value to treat the deductee as having no PAN.
             if (txtPAN.Text == "")
             {
-                DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106032));
-                txtPAN.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(63948);
+                DialogResult _msg = MessageBox.Show(ResourceString.GetString(106032));
+                txtPAN.Text = ResourceString.GetString(63948);
                 // Focus goes to the account number, not the PAN box, because a placeholder PAN
                 // makes the account number required (see the no-PAN block below).
                 Deductee_AccountNo.Focus();
@@ -70,7 +70,7 @@ namespace RevisedReturn.ReturnForms.Return27
             // only takes effect on the next call, because this call has already returned.
             if (!Support_Classes.Utility.CheckPAN(txtPAN.Text))
             {
-                DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106032));
+                DialogResult _msg = MessageBox.Show(ResourceString.GetString(106032));
                 txtPAN.Focus();
                 return false;
             }
@@ -81,19 +81,19 @@ namespace RevisedReturn.ReturnForms.Return27
             _amtpaidperc = Math.Round((Convert.ToDouble(Deductee_AmountPaid.Text) * Convert.ToDouble(Challan_TaxableAmount.Text) / 100), 2);
             if (Convert.ToDouble(Deductee_AmountPaidCredited.Text) < _amtpaidperc)
             {
-                DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106055));
+                DialogResult _msg = MessageBox.Show(ResourceString.GetString(106055));
                 Deductee_TaxDeducted.Focus();
                 return false;
             }
 
             // These three resource values are treated as "no valid PAN" both here and in the
             // nature-of-payment block further down. Keep the two lists in step.
-            if (txtPAN.Text.Trim().ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(63948) || txtPAN.Text.Trim().ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(63969) || txtPAN.Text.Trim().ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(63990))
+            if (txtPAN.Text.Trim().ToUpper() == ResourceString.GetString(63948) || txtPAN.Text.Trim().ToUpper() == ResourceString.GetString(63969) || txtPAN.Text.Trim().ToUpper() == ResourceString.GetString(63990))
             {
 
                 if (Deductee_AccountNo.Text == "")
                 {
-                    MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106092));
+                    MessageBox.Show(ResourceString.GetString(106092));
                     Deductee_AccountNo.Focus();
                     return false;
                 }
@@ -108,19 +108,19 @@ namespace RevisedReturn.ReturnForms.Return27
                     if ((Convert.ToInt32(strGetYear) > 2009))
                     {
 
-                        if (Challan_DeducteeWise_A_B_E_F.Text != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51869))
+                        if (Challan_DeducteeWise_A_B_E_F.Text != ResourceString.GetString(51869))
                         {
 
                             if (Class_Util.ConvertDouble(Challan_TaxableAmount.Text) < 20)
                             {
                                 // This message only informs. Validation continues and the flag
                                 // below is still set.
-                                DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(112855));
+                                DialogResult _msg = MessageBox.Show(ResourceString.GetString(112855));
                             }
 
                             // This is a side effect of validating: the flag stays changed even if
                             // a later check fails and returns false.
-                            _update_IsLowerDeductionCertificateReceived.SelectedValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51209);
+                            _update_IsLowerDeductionCertificateReceived.SelectedValue = ResourceString.GetString(51209);
                         }
                     }
 
@@ -133,14 +133,14 @@ namespace RevisedReturn.ReturnForms.Return27
             // passed.
             if (Deductee_DeducteeCode.Text == "")
             {
-                DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(105887));
+                DialogResult _msg = MessageBox.Show(ResourceString.GetString(105887));
                 Deductee_DeducteeCode.Focus();
                 return false;
             }
             else
-                if (Challan_DeducteeWise_A_B_E_F.Text == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(103150))
+                if (Challan_DeducteeWise_A_B_E_F.Text == ResourceString.GetString(103150))
                 {
-                    DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(103179));
+                    DialogResult _msg = MessageBox.Show(ResourceString.GetString(103179));
                     Challan_DeducteeWise_A_B_E_F.Focus();
                     return false;
                 }
@@ -151,9 +151,9 @@ namespace RevisedReturn.ReturnForms.Return27
             // value.
             if (Class_Util.ConvertDouble(Challan_TaxableAmount.Text) == 0)
             {
-                if (_update_IsLowerDeductionCertificateReceived.Text == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106230))
+                if (_update_IsLowerDeductionCertificateReceived.Text == ResourceString.GetString(106230))
                 {
-                    DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(113001));
+                    DialogResult _msg = MessageBox.Show(ResourceString.GetString(113001));
                     _update_IsLowerDeductionCertificateReceived.Focus();
                     return false;
                 }
@@ -164,9 +164,9 @@ namespace RevisedReturn.ReturnForms.Return27
             #region Certificate number
             // The certificate number is required whenever the credited amount differs from the
             // resource value, and is not required when it matches.
-            if (Deductee_AmountPaidCredited.Text != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604) && _update_CertificateNumber.Text == "")
+            if (Deductee_AmountPaidCredited.Text != ResourceString.GetString(35604) && _update_CertificateNumber.Text == "")
             {
-                DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(103340));
+                DialogResult _msg = MessageBox.Show(ResourceString.GetString(103340));
                 _update_CertificateNumber.Focus();
                 return false;
             }
@@ -177,11 +177,11 @@ namespace RevisedReturn.ReturnForms.Return27
             // The section date checks below all follow one pattern. If the booking/payment date
             // falls before the section's start date (read from resources), the section cannot be
             // used and focus goes back to the section combo.
-            if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51529))
+            if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == ResourceString.GetString(51529))
             {
-                if (Challan_BookingPaymentDate.Value < Convert.ToDateTime(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106317)))
+                if (Challan_BookingPaymentDate.Value < Convert.ToDateTime(ResourceString.GetString(106317)))
                 {
-                    MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106338));
+                    MessageBox.Show(ResourceString.GetString(106338));
                     Challan_DeducteeWise_A_B_E_F.Focus();
                     return false;
                 }
@@ -190,11 +190,11 @@ namespace RevisedReturn.ReturnForms.Return27
 
             #region Section194I(a)
 
-            if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51788))
+            if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == ResourceString.GetString(51788))
             {
-                if (Challan_BookingPaymentDate.Value < Convert.ToDateTime(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106425)))
+                if (Challan_BookingPaymentDate.Value < Convert.ToDateTime(ResourceString.GetString(106425)))
                 {
-                    DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106446));
+                    DialogResult _msg = MessageBox.Show(ResourceString.GetString(106446));
                     Challan_DeducteeWise_A_B_E_F.Focus();
                     return false;
                 }
@@ -203,11 +203,11 @@ namespace RevisedReturn.ReturnForms.Return27
             #endregion Section194I(a)
 
             #region Section194I(b)
-            if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106712))
+            if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == ResourceString.GetString(106712))
             {
-                if (Challan_BookingPaymentDate.Value < Convert.ToDateTime(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106845)))
+                if (Challan_BookingPaymentDate.Value < Convert.ToDateTime(ResourceString.GetString(106845)))
                 {
-                    DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106866));
+                    DialogResult _msg = MessageBox.Show(ResourceString.GetString(106866));
                     Challan_DeducteeWise_A_B_E_F.Focus();
                     return false;
                 }
@@ -217,13 +217,13 @@ namespace RevisedReturn.ReturnForms.Return27
 
             #region Section194J
 
-            if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51561) || Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51585) || Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51609))
+            if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == ResourceString.GetString(51561) || Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == ResourceString.GetString(51585) || Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == ResourceString.GetString(51609))
             {
                 // These sections are refused outright when the deductor's financial year is before
                 // 2020, whatever the payment date is.
                 if (Convert.ToInt32(Program.frm_Main.ObservDeductordetails[0].FFinYear) < 2020)
                 {
-                    DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106623));
+                    DialogResult _msg = MessageBox.Show(ResourceString.GetString(106623));
                     Challan_DeducteeWise_A_B_E_F.Focus();
                     return false;
                 }
@@ -237,13 +237,13 @@ namespace RevisedReturn.ReturnForms.Return27
             #region Section194IA
             // The section value here is the same one the 194I(b) date check above uses. Below rate
             // 10 it also needs one of two lower-deduction flags.
-            if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106712) && Class_Util.ConvertDouble(Challan_TaxableAmount.Text) < 10)
+            if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == ResourceString.GetString(106712) && Class_Util.ConvertDouble(Challan_TaxableAmount.Text) < 10)
             {
-                if (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4176))
+                if (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() != ResourceString.GetString(4176))
                 {
-                    if (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString().Trim() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161))
+                    if (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString().Trim() != ResourceString.GetString(4161))
                     {
-                        DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106265));
+                        DialogResult _msg = MessageBox.Show(ResourceString.GetString(106265));
                         _update_IsLowerDeductionCertificateReceived.Focus();
                         return false;
                     }
@@ -256,11 +256,11 @@ namespace RevisedReturn.ReturnForms.Return27
 
 
             #region Section194C
-            if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51536))
+            if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == ResourceString.GetString(51536))
             {
-                if (Challan_BookingPaymentDate.Value < Convert.ToDateTime(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106719)))
+                if (Challan_BookingPaymentDate.Value < Convert.ToDateTime(ResourceString.GetString(106719)))
                 {
-                    DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106742));
+                    DialogResult _msg = MessageBox.Show(ResourceString.GetString(106742));
                     Challan_DeducteeWise_A_B_E_F.Focus();
                     return false;
                 }
@@ -275,11 +275,11 @@ namespace RevisedReturn.ReturnForms.Return27
             {
                 // The payment date decides which rate table applies. A date equal to the cut-off
                 // uses the newer table.
-                if (Challan_BookingPaymentDate.Value >= Convert.ToDateTime(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106294)))
+                if (Challan_BookingPaymentDate.Value >= Convert.ToDateTime(ResourceString.GetString(106294)))
                 {
                     if (Class_Util.CheckNewTDSRate26Q(Challan_DeducteeWise_A_B_E_F.Text.ToString().Trim(), Class_Util.ConvertDouble(Challan_TaxableAmount.Text).ToString()) == false && _update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() == "")
                     {
-                        DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106265));
+                        DialogResult _msg = MessageBox.Show(ResourceString.GetString(106265));
                         _update_IsLowerDeductionCertificateReceived.Focus();
                         return false;
                     }
@@ -288,7 +288,7 @@ namespace RevisedReturn.ReturnForms.Return27
                 {
                     if (Class_Util.CheckNewTDSRate26QBefore14May20(Challan_DeducteeWise_A_B_E_F.Text.ToString().Trim(), Class_Util.ConvertDouble(Challan_TaxableAmount.Text).ToString()) == false && _update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() == "")
                     {
-                        MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106265));
+                        MessageBox.Show(ResourceString.GetString(106265));
                         _update_IsLowerDeductionCertificateReceived.Focus();
                         return false;
                     }
@@ -303,33 +303,33 @@ namespace RevisedReturn.ReturnForms.Return27
             // Each amount column belongs to one section. A positive amount under the wrong section
             // fails, and so does the section with both of its columns zero or both positive. Only
             // the first matching branch reports.
-            if (Class_Util.ConvertDouble(Deductee_Interest.Text) > 0 && Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51529))
+            if (Class_Util.ConvertDouble(Deductee_Interest.Text) > 0 && Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != ResourceString.GetString(51529))
             {
-                DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106969));
+                DialogResult _msg = MessageBox.Show(ResourceString.GetString(106969));
                 Deductee_Interest.Focus();
                 return false;
             }
-            else if (Class_Util.ConvertDouble(Deductee_Others.Text) > 0 && Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51536))
+            else if (Class_Util.ConvertDouble(Deductee_Others.Text) > 0 && Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != ResourceString.GetString(51536))
             {
-                DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106969));
+                DialogResult _msg = MessageBox.Show(ResourceString.GetString(106969));
                 Deductee_Others.Focus();
                 return false;
             }
-            else if (Class_Util.ConvertDouble(Deductee_WinningsFromLotteries.Text) > 0 && Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51536))
+            else if (Class_Util.ConvertDouble(Deductee_WinningsFromLotteries.Text) > 0 && Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != ResourceString.GetString(51536))
             {
-                DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106969));
+                DialogResult _msg = MessageBox.Show(ResourceString.GetString(106969));
                 Deductee_WinningsFromLotteries.Focus();
                 return false;
             }
-            else if (Class_Util.ConvertDouble(Deductee_Others.Text) == 0 && Class_Util.ConvertDouble(Deductee_WinningsFromLotteries.Text) == 0 && Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51536))
+            else if (Class_Util.ConvertDouble(Deductee_Others.Text) == 0 && Class_Util.ConvertDouble(Deductee_WinningsFromLotteries.Text) == 0 && Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == ResourceString.GetString(51536))
             {
-                DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106969));
+                DialogResult _msg = MessageBox.Show(ResourceString.GetString(106969));
                 Deductee_WinningsFromLotteries.Focus();
                 return false;
             }
-            else if (Class_Util.ConvertDouble(Deductee_Others.Text) > 0 && Class_Util.ConvertDouble(Deductee_WinningsFromLotteries.Text) > 0 && Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51536))
+            else if (Class_Util.ConvertDouble(Deductee_Others.Text) > 0 && Class_Util.ConvertDouble(Deductee_WinningsFromLotteries.Text) > 0 && Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == ResourceString.GetString(51536))
             {
-                DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106969));
+                DialogResult _msg = MessageBox.Show(ResourceString.GetString(106969));
                 Deductee_Others.Focus();
                 return false;
             }
@@ -339,15 +339,15 @@ namespace RevisedReturn.ReturnForms.Return27
             #region Section 194OCode
             // Some lower-deduction flag values are allowed only with a specific section. Any other
             // section gets the generic flag message.
-            if (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189) && Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51529))
+            if (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() == ResourceString.GetString(189) && Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != ResourceString.GetString(51529))
             {
-                DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106265));
+                DialogResult _msg = MessageBox.Show(ResourceString.GetString(106265));
                 _update_IsLowerDeductionCertificateReceived.Focus();
                 return false;
             }
-            else if (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4185) && Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51536))
+            else if (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() == ResourceString.GetString(4185) && Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != ResourceString.GetString(51536))
             {
-                DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106265));
+                DialogResult _msg = MessageBox.Show(ResourceString.GetString(106265));
                 _update_IsLowerDeductionCertificateReceived.Focus();
                 return false;
             }
@@ -356,36 +356,36 @@ namespace RevisedReturn.ReturnForms.Return27
 
             #region Section195(2)
 
-            if (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51215))
+            if (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() == ResourceString.GetString(51215))
             {
-                if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51561) || Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51585) || Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51609))
+                if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != ResourceString.GetString(51561) || Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != ResourceString.GetString(51585) || Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != ResourceString.GetString(51609))
                 {
-                    DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106265));
+                    DialogResult _msg = MessageBox.Show(ResourceString.GetString(106265));
                     _update_IsLowerDeductionCertificateReceived.Focus();
                     return false;
                 }
             }
 
-            if (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189) && Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51529))
+            if (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() == ResourceString.GetString(189) && Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != ResourceString.GetString(51529))
             {
-                DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106265));
+                DialogResult _msg = MessageBox.Show(ResourceString.GetString(106265));
                 _update_IsLowerDeductionCertificateReceived.Focus();
                 return false;
             }
-            else if (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(189) && Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51529))
+            else if (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() == ResourceString.GetString(189) && Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != ResourceString.GetString(51529))
             {
-                MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106265));
+                MessageBox.Show(ResourceString.GetString(106265));
                 _update_IsLowerDeductionCertificateReceived.Focus();
                 return false;
             }
             #endregion //Section 195(2)
 
             #region Section 194IB/194M
-            if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51809) || Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51816))
+            if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == ResourceString.GetString(51809) || Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == ResourceString.GetString(51816))
             {
-                if (Challan_BookingPaymentDate.Value < Convert.ToDateTime(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106998)))
+                if (Challan_BookingPaymentDate.Value < Convert.ToDateTime(ResourceString.GetString(106998)))
                 {
-                    MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(107019));
+                    MessageBox.Show(ResourceString.GetString(107019));
                     Challan_DeducteeWise_A_B_E_F.Focus();
                     return false;
                 }
@@ -393,11 +393,11 @@ namespace RevisedReturn.ReturnForms.Return27
             #endregion  //Section 194IB/194M
 
             #region Section 194S
-            if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51837) || Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(107106))
+            if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == ResourceString.GetString(51837) || Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == ResourceString.GetString(107106))
             {
-                if (Challan_BookingPaymentDate.Value < Convert.ToDateTime(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(107113)))
+                if (Challan_BookingPaymentDate.Value < Convert.ToDateTime(ResourceString.GetString(107113)))
                 {
-                    MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(107134));
+                    MessageBox.Show(ResourceString.GetString(107134));
                     Challan_DeducteeWise_A_B_E_F.Focus();
                     return false;
                 }
@@ -410,29 +410,29 @@ namespace RevisedReturn.ReturnForms.Return27
             // reduced rates.
             if (Convert.ToInt32(strGetYear) >= 2021)
             {
-                if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51788))
+                if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == ResourceString.GetString(51788))
                 {
-                    if(Deductee_NatureOfPayment.SelectedValue.ToString() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(38337) && Deductee_NatureOfPayment.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(52740))
+                    if(Deductee_NatureOfPayment.SelectedValue.ToString() != ResourceString.GetString(38337) && Deductee_NatureOfPayment.SelectedValue.ToString() == ResourceString.GetString(52740))
                     {
-                        MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106533));
+                        MessageBox.Show(ResourceString.GetString(106533));
                         Deductee_NatureOfPayment.Focus();
                         return false;
                     }
 
                     // On or after the section's start date, a zero rate must come with one of two
                     // flag values. A rate above 0 and below 20 must use one specific flag.
-                    if ((Challan_BookingPaymentDate.Value >= Convert.ToDateTime(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106425))) && (Class_Util.ConvertDouble(Challan_TaxableAmount.Text) == 0)
-                            && (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4197)) && _update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51212))
+                    if ((Challan_BookingPaymentDate.Value >= Convert.ToDateTime(ResourceString.GetString(106425))) && (Class_Util.ConvertDouble(Challan_TaxableAmount.Text) == 0)
+                            && (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() != ResourceString.GetString(4197)) && _update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() != ResourceString.GetString(51212))
                     {
-                        DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106592));
+                        DialogResult _msg = MessageBox.Show(ResourceString.GetString(106592));
                         _update_IsLowerDeductionCertificateReceived.Focus();
                         return false;
                     }
 
-                    if ((Challan_BookingPaymentDate.Value >= Convert.ToDateTime(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106425))) && (Class_Util.ConvertDouble(Challan_TaxableAmount.Text) > 0)
-                        && (Class_Util.ConvertDouble(Challan_TaxableAmount.Text) < 20) && (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161)))
+                    if ((Challan_BookingPaymentDate.Value >= Convert.ToDateTime(ResourceString.GetString(106425))) && (Class_Util.ConvertDouble(Challan_TaxableAmount.Text) > 0)
+                        && (Class_Util.ConvertDouble(Challan_TaxableAmount.Text) < 20) && (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() != ResourceString.GetString(4161)))
                     {
-                        MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106592));
+                        MessageBox.Show(ResourceString.GetString(106592));
                         _update_IsLowerDeductionCertificateReceived.Focus();
                         return false;
                     }
@@ -450,9 +450,9 @@ namespace RevisedReturn.ReturnForms.Return27
             if (Convert.ToInt32(strGetYear) >= 2013)
             {
 
-                if (Deductee_NatureOfPayment.SelectedValue == null || Convert.ToString(Deductee_NatureOfPayment.Text) == string.Empty || Convert.ToString(Deductee_NatureOfPayment.Text) == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(107494))
+                if (Deductee_NatureOfPayment.SelectedValue == null || Convert.ToString(Deductee_NatureOfPayment.Text) == string.Empty || Convert.ToString(Deductee_NatureOfPayment.Text) == ResourceString.GetString(107494))
                 {
-                    DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(107529));
+                    DialogResult _msg = MessageBox.Show(ResourceString.GetString(107529));
                     Deductee_NatureOfPayment.Focus();
                     return false;
                 }
@@ -460,17 +460,17 @@ namespace RevisedReturn.ReturnForms.Return27
 
                 // A deductee with no PAN and a rate under 20 is handled here. Which branch runs
                 // depends on the nature of payment.
-                if ((txtPAN.Text.Trim().ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(63948) || txtPAN.Text.Trim().ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(63969) || txtPAN.Text.Trim().ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(63990)) && Class_Util.ConvertDouble(Challan_TaxableAmount.Text) < 20)
+                if ((txtPAN.Text.Trim().ToUpper() == ResourceString.GetString(63948) || txtPAN.Text.Trim().ToUpper() == ResourceString.GetString(63969) || txtPAN.Text.Trim().ToUpper() == ResourceString.GetString(63990)) && Class_Util.ConvertDouble(Challan_TaxableAmount.Text) < 20)
                 {
-                    if (Deductee_NatureOfPayment.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(52930) || Deductee_NatureOfPayment.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(53516) ||
-                         Deductee_NatureOfPayment.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(54677) || Deductee_NatureOfPayment.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(38337) || Deductee_NatureOfPayment.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(54677))
+                    if (Deductee_NatureOfPayment.SelectedValue.ToString() == ResourceString.GetString(52930) || Deductee_NatureOfPayment.SelectedValue.ToString() == ResourceString.GetString(53516) ||
+                         Deductee_NatureOfPayment.SelectedValue.ToString() == ResourceString.GetString(54677) || Deductee_NatureOfPayment.SelectedValue.ToString() == ResourceString.GetString(38337) || Deductee_NatureOfPayment.SelectedValue.ToString() == ResourceString.GetString(54677))
                     {
                         if (Convert.ToInt32(strGetYear) > 2009)
                         {
                         }
                     }
                     else
-                        if (Deductee_NatureOfPayment.SelectedValue.ToString() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(52930) && Deductee_NatureOfPayment.SelectedValue.ToString() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(53516) && Deductee_NatureOfPayment.SelectedValue.ToString() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(54677) && Deductee_NatureOfPayment.SelectedValue.ToString() != A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(38337))
+                        if (Deductee_NatureOfPayment.SelectedValue.ToString() != ResourceString.GetString(52930) && Deductee_NatureOfPayment.SelectedValue.ToString() != ResourceString.GetString(53516) && Deductee_NatureOfPayment.SelectedValue.ToString() != ResourceString.GetString(54677) && Deductee_NatureOfPayment.SelectedValue.ToString() != ResourceString.GetString(38337))
                         {
                             if (Convert.ToInt32(strGetYear) > 2009)
                             {
@@ -478,7 +478,7 @@ namespace RevisedReturn.ReturnForms.Return27
                                 // asked whether to continue. No keeps focus on the rate.
                                 if (_txtBankName.Text == "" || _update_9ptAEmailID.Text == "" || _txtChequeNumber.Text == "" || cbBranchBSR.Text == "")
                                 {
-                                    DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108226) + Environment.NewLine + A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108158), A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(97070), MessageBoxButtons.YesNo);
+                                    DialogResult _msg = MessageBox.Show(ResourceString.GetString(108226) + Environment.NewLine + ResourceString.GetString(108158), ResourceString.GetString(97070), MessageBoxButtons.YesNo);
                                     if (_msg == DialogResult.No)
                                     {
                                         Challan_TaxableAmount.Focus();
@@ -487,8 +487,8 @@ namespace RevisedReturn.ReturnForms.Return27
                                     // Yes overwrites the rate and the flag with fixed values and
                                     // returns true at once. The challan-balance, date, Aadhaar and
                                     // email checks below do not run in that case.
-                                    Challan_TaxableAmount.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108211);
-                                    _update_IsLowerDeductionCertificateReceived.SelectedValue = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(51209);
+                                    Challan_TaxableAmount.Text = ResourceString.GetString(108211);
+                                    _update_IsLowerDeductionCertificateReceived.SelectedValue = ResourceString.GetString(51209);
                                     return true;
                                 }
 
@@ -514,7 +514,7 @@ namespace RevisedReturn.ReturnForms.Return27
                     }
                     else
                     {
-                        DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108384));
+                        DialogResult _msg = MessageBox.Show(ResourceString.GetString(108384));
                         _update_9ptAEmailID.Focus();
                         return false;
                     }
@@ -551,7 +551,7 @@ namespace RevisedReturn.ReturnForms.Return27
             // For example, with a balance of 500 an amount of 500 passes and 500.01 fails.
             if (Convert.ToDouble(Challan_Amount.Text) > _taxpaidforthedeductee)
             {
-                DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(113050));
+                DialogResult _msg = MessageBox.Show(ResourceString.GetString(113050));
                 Challan_Amount.Focus();
                 return false;
             }
@@ -562,7 +562,7 @@ namespace RevisedReturn.ReturnForms.Return27
             // accepted.
             if (_dtpDateOfDepositBank.Value > DateTime.Now)
             {
-                DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(107332));
+                DialogResult _msg = MessageBox.Show(ResourceString.GetString(107332));
                 _dtpDateOfDepositBank.Focus();
                 return false;
             }
@@ -571,7 +571,7 @@ namespace RevisedReturn.ReturnForms.Return27
             #region BookingPaymentDate
             if (Challan_BookingPaymentDate.Value > DateTime.Now)
             {
-                DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(107411));
+                DialogResult _msg = MessageBox.Show(ResourceString.GetString(107411));
                 Challan_BookingPaymentDate.Focus();
                 return false;
             }
@@ -581,12 +581,12 @@ namespace RevisedReturn.ReturnForms.Return27
             // From year 2013 on, these two flag values need an Aadhaar entry.
             if (Convert.ToInt32(Program.frm_Main.ObservDeductordetails[0].FFinYear) > 2012)
             {
-                if (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) ||
-                    _update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4197))
+                if (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() == ResourceString.GetString(4161) ||
+                    _update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() == ResourceString.GetString(4197))
                 {
                     if (Deductee_Aadhaar.Text.Trim() == "")
                     {
-                        DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108439));
+                        DialogResult _msg = MessageBox.Show(ResourceString.GetString(108439));
                         Deductee_Aadhaar.Focus();
                         return false;
                     }
@@ -595,15 +595,15 @@ namespace RevisedReturn.ReturnForms.Return27
                 // Substring(0, 1) cannot throw here: this flag value already forced a non-empty
                 // Aadhaar in the check above. The first character must match one of two resource
                 // values once the payment date is after the cut-off.
-                if (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4197) && Challan_BookingPaymentDate.Value > Convert.ToDateTime(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108486)))
+                if (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() == ResourceString.GetString(4197) && Challan_BookingPaymentDate.Value > Convert.ToDateTime(ResourceString.GetString(108486)))
                 {
-                    if (Deductee_Aadhaar.Text.ToUpper().Substring(0, 1) == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4173) ||
-                        Deductee_Aadhaar.Text.ToUpper().Substring(0, 1) == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4176))
+                    if (Deductee_Aadhaar.Text.ToUpper().Substring(0, 1) == ResourceString.GetString(4173) ||
+                        Deductee_Aadhaar.Text.ToUpper().Substring(0, 1) == ResourceString.GetString(4176))
                     {
                     }
                     else
                     {
-                        DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(108439));
+                        DialogResult _msg = MessageBox.Show(ResourceString.GetString(108439));
                         Deductee_Aadhaar.Focus();
                         return false;
                     }
@@ -615,7 +615,7 @@ namespace RevisedReturn.ReturnForms.Return27
             // An empty email selection fails here, as the last check before success.
             if (cmb_EmailID.SelectedValue == "")
             {
-                DialogResult _msg = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(113177));
+                DialogResult _msg = MessageBox.Show(ResourceString.GetString(113177));
                 cmb_EmailID.Focus();
                 return false;
             }
