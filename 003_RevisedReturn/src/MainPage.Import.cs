@@ -27,16 +27,11 @@ namespace RevisedReturn
                 new object[] { tan, GetExccuportSession(text), GetExccuportFinyear(text) }, Class_Util.DBRevisedMain).Tables[0].Rows.Count > 0;
         }
 
-        // The deductor's PAN (field 14 of the BD record) has the PAN form.
+        // Reads the file into the open return (the company master is filled from it); the deductor's PAN must have the PAN form.
         private bool IsPermanentAccountNumberValid(string text)
         {
-            foreach (string line in text.Split('\n'))
-            {
-                string[] fields = line.Split('^');
-                if (fields.Length > 14 && fields[1] == "BD")
-                    return new Other.ClsMethods(0, A.GlobalData.Data).CheckPAN(fields[14]);
-            }
-            return false;
+            return ConvertData(text) && A.GlobalData.Data.ObservDeductordetails.Count > 0
+                && new Other.ClsMethods(0, A.GlobalData.Data).CheckPAN(A.GlobalData.Data.ObservDeductordetails[0].PANNo);
         }
 
         // The return with this hash is already in the saved-return list.
