@@ -56,7 +56,6 @@ namespace RevisedReturn.BLL
         public List<DeductorDetails> GetDeductordetails() { return ObservDeductordetails; }
         public DeductorDetails GetDeductordetails(int index) { return ObservDeductordetails[index]; }
         public List<taxDeduction> GetChalanDetails() { return ObservChalanDetails; }
-        public taxDeduction GetChalanDetails(int index) { return ObservChalanDetails[index]; }
         public List<mstParty> GetParty() { return ObservParty; }
         public List<SalaryDetail> GetSalaryDetails() { return ObservSalaryDetail; }
         public List<SalaryDetail> GetSalaryDetailsNew() { return ObservSalaryDetailNew; }

@@ -75,7 +75,5 @@ namespace RevisedReturn.BLL
         public int TotalChallanRecords { get; set; }
         public int TotalDeducteeRecords { get; set; }
         public string UploaderType { get; set; } = "";
-        public string ReturnPeriodFromDate { get; set; } = "";
-        public string ReturnPeriodToDate { get; set; } = "";
     }
 }

@@ -58,21 +58,6 @@ namespace RevisedReturn.BLL
         public decimal LastTotalAmountoftax { get; set; }
         public string Line27 { get; set; } = "";
         public string Line30 { get; set; } = "";
-        public string Line0 { get; set; } = "";
-        public string Line1 { get; set; } = "";
-        public string Line2 { get; set; } = "";
-        public string Line3 { get; set; } = "";
-        public string Line4 { get; set; } = "";
-        public string Line5 { get; set; } = "";
-        public string Line8 { get; set; } = "";
-        public string Line9 { get; set; } = "";
-        public string Line16 { get; set; } = "";
-        public string Line28 { get; set; } = "";
-        public string Line29 { get; set; } = "";
-        public int id { get; set; }
-        public string status { get; set; } = "";
-        public string ReturnPeriodFromDate { get; set; } = "";
-        public string ReturnPeriodToDate { get; set; } = "";
         public string LstPartyEmpPANRefNo { get; set; } = "";
         public int MovedIndexDD { get; set; }
         public string NameType { get; set; } = "";

@@ -40,19 +40,6 @@ namespace RevisedReturn.BLL
         public string LastVoucherNo { get; set; } = "";
         public decimal Latefee { get; set; }
         public string Line30 { get; set; } = "";
-        public string Line0 { get; set; } = "";
-        public string Line1 { get; set; } = "";
-        public string Line2 { get; set; } = "";
-        public string Line5 { get; set; } = "";
-        public string Line29 { get; set; } = "";
-        public string Line31 { get; set; } = "";
-        public string Line32 { get; set; } = "";
-        public string Line33 { get; set; } = "";
-        public string Line34 { get; set; } = "";
-        public string Line38 { get; set; } = "";
-        public string ChallanMatchingInd { get; set; } = "";
-        public string ReturnPeriodFromDate { get; set; } = "";
-        public string ReturnPeriodToDate { get; set; } = "";
         public string Line4 { get; set; } = "";
         public int MinorHead { get; set; }
         public string NameType { get; set; } = "";
