@@ -195,7 +195,7 @@ namespace A
                 this.mySqlCmd.CommandType = CommandType.Text;
                 this.mySqlCmd.CommandText = SQLQuery;
                 // MySQL binds by name, so the query text must contain @RR_Col.
-                this.mySqlCmd.Parameters.Add("@RR_Col", (object)PlantCharID);
+                this.mySqlCmd.Parameters.AddWithValue("@RR_Col", (object)PlantCharID);
                 iRowCount = this.mySqlCmd.ExecuteNonQuery();
             }
             else if (iDBType == 2)

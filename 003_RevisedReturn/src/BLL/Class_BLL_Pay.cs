@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using Microsoft.VisualBasic;
 using System.Text.RegularExpressions;
-using RevisedReturn.com.lansavia.www;
 
 namespace RevisedReturn.BLL
 {
