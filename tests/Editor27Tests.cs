@@ -132,9 +132,26 @@ namespace Tests
         public void EditDeducteeWritesBackAndMarksOriginal()
         {
             Deductee(0);
-            Drive<EditDeducteeDetail27>(() => Call("btnEditDeductee_Click", null, EventArgs.Empty), f => { f.boxes[0].Text = "New Name"; f.boxes[1].Text = "7000"; f.btnOK_Click(null, EventArgs.Empty); });
+            Drive<EditDeducteeDetail27>(() => Call("btnEditDeductee_Click", null, EventArgs.Empty), f => { f.cmbdeducteeName.Text = "New Name"; f.txtAmountPaid.Text = "7000"; f.btnOK_Click(null, EventArgs.Empty); });
             var row = ed.lvDeducteeDetail.Items[0];
             Assert.Equal(new[] { "New Name", "7000.00", "Original" }, new[] { row.SubItems[4].Text, row.SubItems[5].Text, row.SubItems[37].Text });
+        }
+
+        [Fact]
+        public void EditDeducteeUnchangedMarksNothingAndPanRuleSetsTheCode()
+        {
+            Deductee(0).SubItems[14].Text = Deductee(0).SubItems[6].Text;
+            Drive<EditDeducteeDetail27>(() => Call("btnEditDeductee_Click", null, EventArgs.Empty), f => f.btnOK_Click(null, EventArgs.Empty));
+            Assert.Equal("", ed.lvDeducteeDetail.Items[0].SubItems[37].Text);
+            Drive<EditDeducteeDetail27>(() => Call("btnEditDeductee_Click", null, EventArgs.Empty), f =>
+            {
+                f.txtPanNoEditDedDetail.Text = "ABCCE1234F";
+                f.GetType().GetMethod("txtTAN27_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                Assert.Equal(1, f.cmbselectPan.SelectedIndex);
+                Assert.False(f.cmbselectPan.Enabled);
+                f.btnOK_Click(null, EventArgs.Empty);
+            });
+            Assert.Equal(new[] { "ABCCE1234F", "Original" }, new[] { ed.lvDeducteeDetail.Items[0].SubItems[2].Text, ed.lvDeducteeDetail.Items[0].SubItems[37].Text });
         }
 
         [Fact]
