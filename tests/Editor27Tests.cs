@@ -129,6 +129,19 @@ namespace Tests
         }
 
         [Fact]
+        public void AddDeducteeRoundsTheAmountOnLeave()
+        {
+            Drive<AddNewDeductee27>(() => Call("btnAddNewDeductee_Click", null, EventArgs.Empty), f =>
+            {
+                f.txtPANno.Text = "ABCPE9999F"; f.txtDedamtcredit.Text = "1234.567"; f.cmbEarlierSerialNo.SelectedIndex = 0;
+                foreach (var m in new[] { "Amt_Leave", "btnEnter_Click" })
+                    f.GetType().GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Equal("1234.57", ed.lvDeducteeDetail.Items[2].SubItems[5].Text);
+            Assert.Equal(1234.57m, A.GlobalData.Data.ObservParty.Last().AmtOfTax);
+        }
+
+        [Fact]
         public void EditDeducteeWritesBackAndMarksOriginal()
         {
             Deductee(0);

@@ -32,6 +32,16 @@ namespace RevisedReturn.ReturnForms.Return27
         string strFyYear = "0";
         List<cls_serialno> challanSerials = new List<cls_serialno>();
         int line;
+        System.ComponentModel.IContainer components = null;
+
+        // Names the pieces AddNewDeductee27.3.cs (and its twin rule in .2) give to the same controls.
+        ComboBox cbAddnewDeductee { get { return cmbDeducteeType; } }
+        TextBox TaxDeducted { get { return txtPANno; } }
+        string s_CED { get { return strFyYear; } }
+        ComboBox cbCodes { get { return cmbSection; } }
+        TextBox PANNo { get { return txtDedTaxRate; } }
+        ComboBox cbSection { get { return cmbReason; } }
+        TextBox Amt { get { return txtDedamtcredit; } }
 
         public AddNewDeductee27()
         {
@@ -55,6 +65,9 @@ namespace RevisedReturn.ReturnForms.Return27
             CancelButton = btnClose;
             ClientSize = new Size(820, y + 40);
             Load += AddNewDeductee27_Load;
+            cmbDeducteeType.Leave += cbAddnewDeductee_Leave;
+            txtDedamtcredit.Leave += Amt_Leave;
+            KeyUp += AddNewDeductee_KeyUp;
         }
 
         Point Place(string caption)
