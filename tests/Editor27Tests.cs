@@ -129,12 +129,42 @@ namespace Tests
         }
 
         [Fact]
+        public void AddDeducteeRoundsTheAmountOnLeave()
+        {
+            Drive<AddNewDeductee27>(() => Call("btnAddNewDeductee_Click", null, EventArgs.Empty), f =>
+            {
+                f.txtPANno.Text = "ABCPE9999F"; f.txtDedamtcredit.Text = "1234.567"; f.cmbEarlierSerialNo.SelectedIndex = 0;
+                foreach (var m in new[] { "Amt_Leave", "btnEnter_Click" })
+                    f.GetType().GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Equal("1234.57", ed.lvDeducteeDetail.Items[2].SubItems[5].Text);
+            Assert.Equal(1234.57m, A.GlobalData.Data.ObservParty.Last().AmtOfTax);
+        }
+
+        [Fact]
         public void EditDeducteeWritesBackAndMarksOriginal()
         {
             Deductee(0);
-            Drive<EditDeducteeDetail27>(() => Call("btnEditDeductee_Click", null, EventArgs.Empty), f => { f.boxes[0].Text = "New Name"; f.boxes[1].Text = "7000"; f.btnOK_Click(null, EventArgs.Empty); });
+            Drive<EditDeducteeDetail27>(() => Call("btnEditDeductee_Click", null, EventArgs.Empty), f => { f.cmbdeducteeName.Text = "New Name"; f.txtAmountPaid.Text = "7000"; f.btnOK_Click(null, EventArgs.Empty); });
             var row = ed.lvDeducteeDetail.Items[0];
             Assert.Equal(new[] { "New Name", "7000.00", "Original" }, new[] { row.SubItems[4].Text, row.SubItems[5].Text, row.SubItems[37].Text });
+        }
+
+        [Fact]
+        public void EditDeducteeUnchangedMarksNothingAndPanRuleSetsTheCode()
+        {
+            Deductee(0).SubItems[14].Text = Deductee(0).SubItems[6].Text;
+            Drive<EditDeducteeDetail27>(() => Call("btnEditDeductee_Click", null, EventArgs.Empty), f => f.btnOK_Click(null, EventArgs.Empty));
+            Assert.Equal("", ed.lvDeducteeDetail.Items[0].SubItems[37].Text);
+            Drive<EditDeducteeDetail27>(() => Call("btnEditDeductee_Click", null, EventArgs.Empty), f =>
+            {
+                f.txtPanNoEditDedDetail.Text = "ABCCE1234F";
+                f.GetType().GetMethod("txtTAN27_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                Assert.Equal(1, f.cmbselectPan.SelectedIndex);
+                Assert.False(f.cmbselectPan.Enabled);
+                f.btnOK_Click(null, EventArgs.Empty);
+            });
+            Assert.Equal(new[] { "ABCCE1234F", "Original" }, new[] { ed.lvDeducteeDetail.Items[0].SubItems[2].Text, ed.lvDeducteeDetail.Items[0].SubItems[37].Text });
         }
 
         [Fact]
