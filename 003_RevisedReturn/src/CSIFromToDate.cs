@@ -139,7 +139,7 @@ namespace RevisedReturn
                 btnAuto.Enabled = false;
                 Class_Util.IsCSINeeded = false;
 
-                if (error.Contains(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3871)))
+                if (A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3871) != "" && error.Contains(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3871)))
                 {
 
                     textBoxCaptcha.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(1);
@@ -351,7 +351,7 @@ namespace RevisedReturn
 
                 // For this message the method calls itself again, and it keeps retrying until
                 // LoadCaptcha returns no error or a different one.
-                if (msg.Contains(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3871)))
+                if (A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3871) != "" && msg.Contains(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(3871)))
                 {
 
                     textBoxCaptcha.Text = A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(1);

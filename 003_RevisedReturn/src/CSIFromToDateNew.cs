@@ -7,6 +7,7 @@ using System.Data.OleDb;
 using System.Threading;
 using IfacesEnumsStructsClasses;
 using mshtml;
+using csExWB;
 using System.IO;
 
 namespace RevisedReturn
@@ -51,7 +52,7 @@ namespace RevisedReturn
                     // The "e-Pay" mode sits in column 11 for 24Q returns and in column 12 for
                     // every other form type, so this index must follow the list layout for each
                     // form.
-                    if (Class_Util.FVUFile.FormType == "24Q")
+                    if (A.GlobalData.Data.FormType == "24Q")
                     {
                         if (LVChallan.Items[k].SubItems[11].Text == "e-Pay")
                         {
@@ -175,7 +176,7 @@ namespace RevisedReturn
                             }
                             // Validation and the local backup are keyed on the TAN of the first
                             // deductor only.
-                            bool istrue = CheckValidCSIFile1(CIN_Filepath, path, Class_Util.FVUFile.GetDeductordetails(0).TANNo);
+                            bool istrue = CheckValidCSIFile1(CIN_Filepath, path, A.GlobalData.Data.GetDeductordetails(0).TANNo);
                             if (istrue == false)
                             {
                                 btnRefresh_Click(null, null);
@@ -293,6 +294,16 @@ namespace RevisedReturn
             } while (currenturl != webBrowser1.LocationUrl);
             Class_Util.CreateLog("Log_RevisedReturn.txt", "CSI:LoadPage():7");
             LoadCaptcha();
+        }
+        /// <summary>
+        /// Shows the site's captcha: the browser sits in pnlCaptcha placed so that only the
+        /// captcha part of the depositary page shows.
+        /// </summary>
+        private void LoadCaptcha()
+        {
+            pnlCaptcha.Visible = true;
+            pnlCaptcha.BringToFront();
+            this.Text = "From-To Date";
         }
         /// <summary>
         /// Returns true when a usable CSI file is in place, either freshly downloaded or restored
@@ -492,7 +503,7 @@ namespace RevisedReturn
             var doc = wb.WebbrowserObject.Document as mshtml.HTMLDocument;
             var txtpan = (mshtml.HTMLInputTextElement)doc.getElementById("bspCode") as mshtml.HTMLInputTextElement;
             // The deductor TAN is written into the field with id "bspCode".
-            txtpan.value = Class_Util.FVUFile.GetDeductordetails(0).TANNo;
+            txtpan.value = A.GlobalData.Data.GetDeductordetails(0).TANNo;
 
 
 
