@@ -125,5 +125,43 @@ namespace Tests
             Assert.Contains("^1000.00^", lines[6]);
             Assert.Contains("^ABCPE1234F^", lines[7]);
         }
+
+        [Fact]
+        public void Generate24QWritesHeaderBatchChallanAndDeducteeRecords()
+        {
+            var data = Return26();
+            data.FormType = "24Q";
+            data.GetChalanDetails()[0].TaxSectionGrid = data.GetParty()[0].TaxSectionGrid = "192";
+            A.GlobalData.Data = data;
+            var methods = new ClsMethods(24, data);
+            var lvChallan = new ListView();
+            var lvDeductee = new ListView();
+            methods.FillChallanDetails(ref lvChallan);
+            methods.FillDeducteeDetails(ref lvDeductee);
+
+            var textFile = new Class_TextFile(data);
+            textFile.start24(Panel(data.Deductordetails), lvChallan, lvDeductee, new ListView());
+            string[] lines = textFile.GetTextData().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+
+            // File header; batch 1 (party details, nothing for 24Q); batch 2 (the edited challan,
+            // not yet mapped); batch 3 (missed deductees); batch 4 (the challans with their deductees).
+            string[][] expected =
+            {
+                new[] { "1", "FH" },
+                new[] { "2", "BH", "1" },
+                new[] { "3", "BH", "2" },
+                new[] { "4", "CHALLAN", "2", "1" },
+                new[] { "5", "BH", "3" },
+                new[] { "6", "BH", "4" },
+                new[] { "7", "-1", "4", "1" },
+                new[] { "8", "", "4", "1" },
+            };
+            Assert.Equal(expected.Length, lines.Length);
+            for (int i = 0; i < lines.Length; i++)
+                Assert.Equal(expected[i], lines[i].Split('^').Take(expected[i].Length).ToArray());
+            Assert.Contains("^12345^", lines[3]);
+            Assert.Contains("^1000.00^", lines[6]);
+            Assert.Contains("^ABCPE1234F^", lines[7]);
+        }
     }
 }

@@ -545,7 +545,7 @@ namespace RevisedReturn
                                 bolDedPayBatch = true;
                             flRowBatch += 1;
                             SBuilder.Append(GetDedPayBatchHeader("7", FinYear));
-                            SBuilder.Append(GetFormSetting_Form24Q(FinYear));
+                            SBuilder.Append(GetFormSetting_Form26Q(FinYear));
                             Bol_TanBatch = true;
                         }
 

@@ -337,15 +337,15 @@ namespace RevisedReturn
                     c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.Identifier = "";
                     c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsUpdate = 0;
                     c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsAddNew = 0;
-                    // "DELETE" marks the row with "U" and IsUpdate = 1. "NEW ENTRY" marks it with
+                    // "U" (edited in the 24Q editor) marks the row with "U" and IsUpdate = 1. "Added" marks it with
                     // "A" and IsAddNew = 1. Any other text leaves the identifier empty and both
                     // flags at 0.
-                    if (c26b90df793708741f33198f250cffacc.Items[intcounter].SubItems[30].Text == "DELETE")
+                    if (c26b90df793708741f33198f250cffacc.Items[intcounter].SubItems[30].Text == "U")
                     {
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.Identifier = "U";
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsUpdate = 1;
                     }
-                    else if (c26b90df793708741f33198f250cffacc.Items[intcounter].SubItems[30].Text == "NEW ENTRY")
+                    else if (c26b90df793708741f33198f250cffacc.Items[intcounter].SubItems[30].Text == "Added")
                     {
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.Identifier = "A";
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsAddNew = 1;
