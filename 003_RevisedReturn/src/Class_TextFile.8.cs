@@ -179,10 +179,10 @@ namespace RevisedReturn
                     }
                     c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.LastVoucherNo = c26b90df793708741f33198f250cffacc.Items[j].SubItems[28].Text;
                     c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.TypeofChange = c26b90df793708741f33198f250cffacc.Items[j].SubItems[31].Text;
-                    // Any marker other than "Changed" or "New" sets neither Identifier nor the
+                    // Any marker other than "Update" or "Added New" (as the 27Q editor writes them) sets neither Identifier nor the
                     // IsUpdate/IsAddNew flags. Those fields then keep whatever the previous row
                     // left on ChalanDetails.
-                    if (c26b90df793708741f33198f250cffacc.Items[j].SubItems[31].Text == "Changed")
+                    if (c26b90df793708741f33198f250cffacc.Items[j].SubItems[31].Text == "Update")
                     {
                         // IsUpdate is set here but IsAddNew is not reset, and the "New" branch
                         // does the reverse. A row can therefore inherit the other flag from an
@@ -190,7 +190,7 @@ namespace RevisedReturn
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.Identifier = "ALTERCHL";
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsUpdate = 1;
                     }
-                    else  if (c26b90df793708741f33198f250cffacc.Items[j].SubItems[31].Text == "New")
+                    else  if (c26b90df793708741f33198f250cffacc.Items[j].SubItems[31].Text == "Added New")
                     {
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.Identifier = "NEWCHLN";
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsAddNew = 1;

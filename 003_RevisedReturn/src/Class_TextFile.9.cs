@@ -356,20 +356,20 @@ namespace RevisedReturn
                     }
                     c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.LastVoucherNo = c26b90df793708741f33198f250cffacc.Items[e].SubItems[29].Text;
                     c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.TypeofChange = c26b90df793708741f33198f250cffacc.Items[e].SubItems[32].Text;
-                    // Column 32 is the change type. "E" marks an update and "U" a new challan,
+                    // Column 32 is the change type. "Update" marks an update and "Add New" a new challan,
                     // both with identifier "T"; an empty value clears all three markers.
                     if (c26b90df793708741f33198f250cffacc.Items[e].SubItems[32].Text != "")
                     {
-                        // The flags are not reset before this branch, so on an "E" row IsAddNew
-                        // keeps the previous row's value, and on a "U" row IsUpdate does. A
-                        // non-empty code other than "E" or "U" changes neither flag nor
+                        // The flags are not reset before this branch, so on an "Update" row IsAddNew
+                        // keeps the previous row's value, and on an "Add New" row IsUpdate does. A
+                        // non-empty code other than "Update" or "Add New" (the 27EQ editor's) changes neither flag nor
                         // Identifier.
-                        if (c26b90df793708741f33198f250cffacc.Items[e].SubItems[32].Text == "E")
+                        if (c26b90df793708741f33198f250cffacc.Items[e].SubItems[32].Text == "Update")
                         {
                             c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.Identifier = "T";
                             c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsUpdate = 1;
                         }
-                        else if (c26b90df793708741f33198f250cffacc.Items[e].SubItems[32].Text == "U")
+                        else if (c26b90df793708741f33198f250cffacc.Items[e].SubItems[32].Text == "Add New")
                         {
                             c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.Identifier = "T";
                             c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsAddNew = 1;
