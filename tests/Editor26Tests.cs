@@ -61,6 +61,9 @@ namespace Tests
 
         static RevisedReturn26 Open(Class_Data data)
         {
+            // MainPage reads the company list: through MySQL (the default layout's OleDb connection, never
+            // closed, ends the test run when it is finalized under Mono).
+            Db.UseMySql();
             A.GlobalData.Data = data;
             var form = new RevisedReturn26();
             form.Start(new MainPage(), data);
@@ -92,6 +95,28 @@ namespace Tests
                 act(dialog);
             };
             timer.Start();
+        }
+
+        // Fills the add-deductee dialog: section 194C, company code, resident, amount 20000 paid 2 May 2024, challan 1.
+        static void Fill(AddNewDeductee d, string pan, string rate, string tds)
+        {
+            d.cmbSection.SelectedValue = "194C"; d.cmbDeducteeStatus.SelectedValue = "02"; d.cmbResidentialStatus.SelectedValue = "Resident";
+            d.txtDeducteePan.Text = pan; d.txtDeducteeName.Text = "New"; d.txtAmountPaid.Text = "20000"; d.txtTdsRate.Text = rate;
+            d.txtTaxDeducted.Text = tds; d.txtTaxDeposited.Text = tds; d.cmbChallan.SelectedIndex = 0;
+            d.dtpPaymentDate.Value = d.dtpDeductionDate.Value = new DateTime(2024, 5, 2);
+        }
+
+        // Answers every message box with OK while the returned timer runs, counting them.
+        static Timer Answer(int[] count)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Name.Contains("MessageBox")) { count[0]++; f.DialogResult = DialogResult.OK; }
+            };
+            timer.Start();
+            return timer;
         }
 
         static ListViewItem Focus(ListView list, int index)
@@ -164,12 +189,7 @@ namespace Tests
             var form = Open(Return26());
             try
             {
-                WhenShown<AddNewDeductee>(d =>
-                {
-                    d.cmbSection.SelectedIndex = 0; d.txtPAN.Text = "AAAPA1111A"; d.txtName.Text = "New"; d.txtAmountPaid.Text = "20000";
-                    d.txtTDS.Text = "1500"; d.txtDeposited.Text = "1500"; d.cmbChallan.SelectedIndex = 0;
-                    d.dtpPayment.Value = d.dtpDeduction.Value = new DateTime(2024, 5, 2); d.btnSave_Click(d, EventArgs.Empty);
-                });
+                WhenShown<AddNewDeductee>(d => { Fill(d, "AAAPA1111A", "0", "1500"); d.btnSave_Click(d, EventArgs.Empty); });
                 Run(form, "mnuItemModify_Click");
                 ListViewItem added = form.lvDeducteeDetail.Items[2];
                 Assert.Equal("Added", added.SubItems[27].Text);
@@ -178,7 +198,7 @@ namespace Tests
                 Assert.Equal(1500.0, form.getRevisedDeducted(1));
 
                 ListViewItem row = Focus(form.lvDeducteeDetail, 0);
-                WhenShown<EditDeducteeDetail>(d => { d.txtTDS.Text = "700"; d.btnSave_Click(d, EventArgs.Empty); });
+                WhenShown<EditDeducteeDetail>(d => { d.c14282157582699b1a45354007937bbdf.Text = "700"; d.btnSave_Click(d, EventArgs.Empty); });
                 Run(form, "mnuItemEdit_Click");
                 Assert.Equal("U", row.SubItems[27].Text);
                 Assert.Equal("700.00", row.SubItems[13].Text);
@@ -192,6 +212,52 @@ namespace Tests
                 Focus(form.lvDeducteeDetail, 2);
                 Run(form, "ReverDeducteeDetail");
                 Assert.Equal(2, form.lvDeducteeDetail.Items.Count);
+            }
+            finally { Close(form); }
+        }
+
+        [Fact]
+        public void AddDeducteeRefusesWrongPanAndUnexplainedRate()
+        {
+            var form = Open(Return26());
+            int[] boxes = { 0 };
+            int[] rows = new int[3];
+            var answer = Answer(boxes);
+            try
+            {
+                WhenShown<AddNewDeductee>(d =>
+                {
+                    // ValidateDeductee: a malformed PAN, then 3 % under 194C (not a rate of the section) without a
+                    // reason, are refused; with reason A (lower deduction certificate) the row is added.
+                    Fill(d, "AAAPA11", "3", "600"); d.btnSave_Click(d, EventArgs.Empty); rows[0] = form.lvDeducteeDetail.Items.Count;
+                    d.txtDeducteePan.Text = "AAAPA1111A"; d.btnSave_Click(d, EventArgs.Empty); rows[1] = form.lvDeducteeDetail.Items.Count;
+                    d.cmbReason.SelectedValue = "A"; d.btnSave_Click(d, EventArgs.Empty); rows[2] = form.lvDeducteeDetail.Items.Count;
+                });
+                Run(form, "mnuItemModify_Click");
+                Assert.Equal(new[] { 2, 2, 3 }, rows);
+                Assert.Equal(2, boxes[0]);
+                Assert.Equal("A", form.lvDeducteeDetail.Items[2].SubItems[19].Text);
+                Assert.True(Class_Util.CheckNewTDSRate26Q("194C", "2") && Class_Util.CheckNewTDSRate26Q("194J", "7.5") && !Class_Util.CheckNewTDSRate26QBefore14May20("194J", "7.5"));
+            }
+            finally { answer.Stop(); Close(form); }
+        }
+
+        [Fact]
+        public void EditDeducteeRecomputesTaxAndLeavesUnchangedRow()
+        {
+            var form = Open(Return26());
+            try
+            {
+                ListViewItem second = Focus(form.lvDeducteeDetail, 1);
+                WhenShown<EditDeducteeDetail>(d => d.btnSave_Click(d, EventArgs.Empty));
+                Run(form, "mnuItemEdit_Click");
+                Assert.Equal("", second.SubItems[27].Text);
+
+                // EditDeducteeDetail.2: a new rate gives tax = amount x rate, the total and the deposited amount follow.
+                ListViewItem first = Focus(form.lvDeducteeDetail, 0);
+                WhenShown<EditDeducteeDetail>(d => { d.c1ed6efa895b8f756e4a644456e7d303e.Text = "2"; d.btnSave_Click(d, EventArgs.Empty); });
+                Run(form, "mnuItemEdit_Click");
+                Assert.Equal(new[] { "2.00", "1000.00", "1000.00", "1000.00", "U" }, new[] { 8, 10, 13, 15, 27 }.Select(i => first.SubItems[i].Text));
             }
             finally { Close(form); }
         }

@@ -512,5 +512,58 @@ namespace RevisedReturn
         public static string TCS_Details12 = "2020-10-01";
         public static string FormAddEdit27EQ = "AddNewDeductee27EQ";
         public static string ExtraLogFile = "AddDeductee";
+
+        // The rates (%) of the 26Q sections for resident payees, as the Income-tax Act sets them (the tree holds no
+        // rate table: the section lists in Other/ carry only codes). A section with two rates lists both
+        // (e.g. 194C individual/other, 194J technical/professional, 194I plant/land); a later change is added beside.
+        static readonly System.Collections.Generic.Dictionary<string, double[]> Rates26Q = new System.Collections.Generic.Dictionary<string, double[]>
+        {
+            { "192A", new[] { 10.0 } }, { "193", new[] { 10.0 } }, { "194", new[] { 10.0 } }, { "194A", new[] { 10.0 } },
+            { "194B", new[] { 30.0 } }, { "194BA", new[] { 30.0 } }, { "194BB", new[] { 30.0 } }, { "194C", new[] { 1.0, 2.0 } },
+            { "194D", new[] { 5.0, 10.0, 2.0 } }, { "194DA", new[] { 5.0, 2.0 } }, { "194E", new[] { 20.0 } }, { "194EE", new[] { 10.0 } },
+            { "194F", new[] { 20.0 } }, { "194G", new[] { 5.0, 2.0 } }, { "194H", new[] { 5.0, 2.0 } }, { "194I", new[] { 2.0, 10.0 } },
+            { "194IA", new[] { 1.0 } }, { "194IB", new[] { 5.0, 2.0 } }, { "194IC", new[] { 10.0 } }, { "194J", new[] { 2.0, 10.0 } },
+            { "194K", new[] { 10.0 } }, { "194LA", new[] { 10.0 } }, { "194LBA", new[] { 10.0 } }, { "194LBB", new[] { 10.0 } },
+            { "194LBC", new[] { 25.0, 30.0 } }, { "194M", new[] { 5.0, 2.0 } }, { "194N", new[] { 2.0 } }, { "194O", new[] { 1.0, 0.1 } },
+            { "194Q", new[] { 0.1 } }, { "194R", new[] { 10.0 } }, { "194S", new[] { 1.0 } }
+        };
+
+        static double[] SectionRates26Q(string section)
+        {
+            double[] rates;
+            return Rates26Q.TryGetValue((section ?? "").Trim().ToUpper().Replace("-", ""), out rates) ? rates : null;
+        }
+
+        /// <summary>
+        /// True when the rate is one the section sets for payments from 14 May 2020: its rate, or the rate cut by a
+        /// quarter that applied from then to 31 March 2021. A section without a rate here is not checked (true).
+        /// </summary>
+        public static bool CheckNewTDSRate26Q(string section, string rate)
+        {
+            double[] rates = SectionRates26Q(section);
+            double r = ConvertDouble(rate);
+            return rates == null || System.Array.Exists(rates, x => System.Math.Abs(x - r) < 0.001 || System.Math.Abs(x * 0.75 - r) < 0.001);
+        }
+
+        /// <summary>True when the rate is one the section sets for payments before 14 May 2020 (unknown section: true).</summary>
+        public static bool CheckNewTDSRate26QBefore14May20(string section, string rate)
+        {
+            double[] rates = SectionRates26Q(section);
+            double r = ConvertDouble(rate);
+            return rates == null || System.Array.Exists(rates, x => System.Math.Abs(x - r) < 0.001);
+        }
+
+        /// <summary>
+        /// The higher rate of section 206AB for the section: twice the section's rate that the entered rate
+        /// doubles (the largest such), or twice its lowest rate; the callers raise it to at least 5 %. A section
+        /// without a rate here gives the entered rate.
+        /// </summary>
+        public static double GetHigherTDSRate26Q(string section, double rate)
+        {
+            double[] rates = SectionRates26Q(section);
+            if (rates == null) return rate;
+            double[] doubled = System.Array.FindAll(rates, x => 2 * x <= rate + 0.001);
+            return 2 * (doubled.Length > 0 ? System.Linq.Enumerable.Max(doubled) : System.Linq.Enumerable.Min(rates));
+        }
     }
 }

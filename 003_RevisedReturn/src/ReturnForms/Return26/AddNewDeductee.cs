@@ -2,7 +2,7 @@
 using A;
 using System;
 using System.Windows.Forms;
-using WebtelDownload;
+using RevisedReturn.Other;
 #endregion
 
 namespace RevisedReturn.ReturnForms.Return26
