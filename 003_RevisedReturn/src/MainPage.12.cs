@@ -254,11 +254,11 @@ namespace RevisedReturn
         {
             if (A.GlobalData.Data.FormType == "24Q")
             {
-                fomr24q.ExcelExport24New("");
+                fomr24q.ExcelExport24New("24");
             }
             else if (A.GlobalData.Data.FormType == "26Q")
             {
-                fomr26q.ExcelExport26New("");
+                fomr26q.ExcelExport26New("N");
             }
             else if (A.GlobalData.Data.FormType == "27Q")
             {
@@ -266,7 +266,7 @@ namespace RevisedReturn
             }
             else if (A.GlobalData.Data.FormType == "27EQ")
             {
-                fomr27EQ.ExcelExport27EQNew("");
+                fomr27EQ.ExcelExport27EQNew("A");
             }
         }
 

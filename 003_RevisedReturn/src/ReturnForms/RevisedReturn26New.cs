@@ -662,9 +662,9 @@ namespace RevisedReturn.ReturnForms
 
                 SaveFileDialog objSaveFile = new SaveFileDialog();
 
-                // The dialog filters on .grid, but the save below writes Excel 2007 format
+                // The dialog filters on .xlsx, and the save below writes Excel 2007 format
                 // whatever the extension.
-                objSaveFile.Filter = "Excel Files|*.grid";
+                objSaveFile.Filter = "Excel Files|*.xlsx";
 
 
                 // The default name is "Deductee_" followed by today's day, month and year. The

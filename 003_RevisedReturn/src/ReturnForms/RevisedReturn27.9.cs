@@ -49,6 +49,8 @@ namespace RevisedReturn.ReturnForms
 			frm_Wait.Show();
 			// Arithmetic inside this block is checked, so an overflowing int throws instead of
 			// wrapping. The row-count sums at the SetRows calls are explicitly unchecked.
+			try
+			{
 			checked
 			{
 				// The label in cell (0,1) depends on the type-of-change combo.
@@ -748,6 +750,13 @@ namespace RevisedReturn.ReturnForms
 				{
 					frm_Wait.Close();
 				}
+			}
+			}
+			// A failure while building (hidden sheet names and range addresses read as empty here) closes the wait form and is reported.
+			catch (Exception ex)
+			{
+				frm_Wait.Close();
+				MessageBox.Show(ex.Message);
 			}
 		}
 	}

@@ -624,7 +624,7 @@ namespace RevisedReturn.ReturnForms
             {
                 // Only reached when at least one challan or collectee row was written.
                 SaveFileDialog saveFilLocation = new SaveFileDialog();
-                saveFilLocation.Filter = "Excel (*.xls)|*.xls";
+                saveFilLocation.Filter = "Excel (*.xlsx)|*.xlsx";
                 // The default file name ends with today's date in dd-MM-yyyy form, so exports from
                 // different days do not collide by default.
                 saveFilLocation.FileName = "27EQ_1Q_" + DateTime.Today.ToString("dd-MM-yyyy");
