@@ -40,7 +40,7 @@ namespace RevisedReturn
                 // added no errors. Without it, rows from an earlier resize would remain and the
                 // success message would never be added.
                 LVErrorList.Items.Clear();
-                if (A.GlobalData.Data.FormType == "24")
+                if (A.GlobalData.Data.FormType == "24Q")
                 {
                     c76835bd1e54085106035902fd23702bf.Validate24(this);
                     if (LVErrorList.Items.Count == 0)
@@ -53,7 +53,7 @@ namespace RevisedReturn
                     pnlErrorList.Visible = true;
                     pnlErrorList.BringToFront();
                 }
-                else if (A.GlobalData.Data.FormType == "26")
+                else if (A.GlobalData.Data.FormType == "26Q")
                 {
                     c68ad8ad1fc77bfb32fdfb8896a412f85.Validate26(this);
                     if (LVErrorList.Items.Count == 0)
@@ -64,7 +64,7 @@ namespace RevisedReturn
                     pnlErrorList.Visible = true;
                     pnlErrorList.BringToFront();
                 }
-                else if (A.GlobalData.Data.FormType == "26Q")
+                else if (A.GlobalData.Data.FormType == "27Q")
                 {
                     cdafde5f1ab25759a19107c4e26691cc1.Validate27(this);
                     if (LVErrorList.Items.Count == 0)
@@ -134,7 +134,7 @@ namespace RevisedReturn
         {
             try
             {
-                if (A.GlobalData.Data.FormType == "24")
+                if (A.GlobalData.Data.FormType == "24Q")
                 {
                     // These heights are fixed values applied after validation, one set per form
                     // type.
@@ -144,13 +144,13 @@ namespace RevisedReturn
                     c76835bd1e54085106035902fd23702bf.lvSalDet.Height = 565;
                     c76835bd1e54085106035902fd23702bf.lvSalDetNew.Height = 565;
                 }
-                else if (A.GlobalData.Data.FormType == "26")
+                else if (A.GlobalData.Data.FormType == "26Q")
                 {
                     c68ad8ad1fc77bfb32fdfb8896a412f85.ucDeducteeDetail1.Height = 678;
                     c68ad8ad1fc77bfb32fdfb8896a412f85.lvChallanDetail.Height = 538;
                     c68ad8ad1fc77bfb32fdfb8896a412f85.lvDeducteeDetail.Height = 565;
                 }
-                else if (A.GlobalData.Data.FormType == "26Q")
+                else if (A.GlobalData.Data.FormType == "27Q")
                 {
                     cdafde5f1ab25759a19107c4e26691cc1.ucDeducteeDetail1.Height = 678;
                     cdafde5f1ab25759a19107c4e26691cc1.lvChallanDetail.Height = 538;
@@ -302,7 +302,7 @@ namespace RevisedReturn
             bool _Return = false;
             int i = 0;
 
-            if (A.GlobalData.Data.FormType == "26")
+            if (A.GlobalData.Data.FormType == "26Q")
             {
                 // Returning early here skips the row scans entirely.
                 if (c68ad8ad1fc77bfb32fdfb8896a412f85.ucDeducteeDetail1.cboTypeofChange.SelectedValue.ToString() == "TypeOfChange")
@@ -329,7 +329,7 @@ namespace RevisedReturn
                     }
                 }
             }
-            else if (A.GlobalData.Data.FormType == "26Q")
+            else if (A.GlobalData.Data.FormType == "27Q")
             {
                 if (cdafde5f1ab25759a19107c4e26691cc1.ucDeducteeDetail1.cboTypeofChange.SelectedValue.ToString() == "TypeOfChange")
                 {
@@ -353,7 +353,7 @@ namespace RevisedReturn
                     }
                 }
             }
-            else if (A.GlobalData.Data.FormType == "24")
+            else if (A.GlobalData.Data.FormType == "24Q")
             {
                 if (c76835bd1e54085106035902fd23702bf.ucDeducteeDetail1.cboTypeofChange.SelectedValue.ToString() == "TypeOfChange")
                 {

@@ -3,7 +3,5 @@
 namespace RevisedReturn.ReturnForms
 {
 }
-// Hooks whose jobs join with their own issues (error-list navigation, deductee search).
-namespace RevisedReturn { public partial class MainPage { void LVErrorList_DoubleClick(object sender, System.EventArgs e) { } } }
 // The CSI form that drives a browser control (CSIFromToDateNew.cs) joins with issue 13.
 namespace RevisedReturn { public class CSIFromToDateNew : System.Windows.Forms.Form { public void Start(string a, string b, string c) { } public void Start1(System.Windows.Forms.ListView lv) { } } }

@@ -24,6 +24,8 @@ namespace RevisedReturn.ReturnForms
                 ValidateForm27Q();
                 ValidateForm27EQ();
                 // DeductionDate() (challan checks, RevisedReturn24.5.cs) is out of the build: its constraint table is missing.
+                // In its place, the check that the deductees stay within their challan (deposited column 12, challan total 7).
+                ChallanBalance.Check(mainpage, lvChallanDetail, 7, lvDeducteeDetail, 0, 12);
             }
             catch (Exception ex)
             {

@@ -364,13 +364,13 @@ namespace RevisedReturn.ReturnForms
                 }
 
                 // From finance year 2013, every row whose transfer code is not "Not Applicable"
-                // must carry "D1000" or "D2000" in column 16. This check does not depend on column
+                // must carry minor head 200 or 400 in column 16 (GetChallanData26Q reads it as a number). This check does not depend on column
                 // 8.
                 if (Convert.ToInt32(strFinYear) > 2012)
                 {
                     if (lvChallanDetail.Items[i].SubItems[12].Text != "Not Applicable")
                     {
-                        if (lvChallanDetail.Items[i].SubItems[16].Text != "D1000" && lvChallanDetail.Items[i].SubItems[16].Text != "D2000")
+                        if (lvChallanDetail.Items[i].SubItems[16].Text != "200" && lvChallanDetail.Items[i].SubItems[16].Text != "400")
                         {
                             lvChallanDetail.Items[i].UseItemStyleForSubItems = false;
                             lvChallanDetail.Items[i].SubItems[16].BackColor = Color.Red;

@@ -248,6 +248,8 @@ namespace RevisedReturn.ReturnForms
 			this.ValidateChallanDetail();
 			this.PostValidation();
 			this.FillTotal();
+			// ValidateChallanDetail lists an exceeded challan only on a type of change the editor never writes.
+			ChallanBalance.Check(this.c90f7365f0cb9b7f9b1218d752169bf47, this.lvChallanDetail, 8, this.lvDeducteeDetail, 18, 15);
 		}
 
 		/// <summary>
