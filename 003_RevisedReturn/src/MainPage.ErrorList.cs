@@ -55,6 +55,7 @@ namespace RevisedReturn
                 if (field == null) return;
                 if (deductor.cboTypeofChange.Items.Count > 1) deductor.cboTypeofChange.SelectedIndex = 1;
                 field.Enabled = true;
+                (field.Parent as ScrollableControl)?.ScrollControlIntoView(field);
                 field.Focus();
                 return;
             }
