@@ -84,6 +84,10 @@ namespace RevisedReturn
 
         public static DateTime ConvertDate(object Value)
         {
+            // The lists and text boxes show dates as dd/MM/yyyy, whatever the machine's culture.
+            DateTime shown;
+            if (Value is string && DateTime.TryParseExact((string)Value, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out shown))
+                return shown;
             try { return Convert.ToDateTime(Value); }
             catch (Exception) { return DateTime.MinValue; }
         }

@@ -15,8 +15,8 @@ namespace RevisedReturn
 {
     public partial class MainPage : System.Windows.Forms.Form
     {
-        // The saved-return list and what its handlers share.
-        private ListView cfc26828f81223a204efcde4420dc49f3 = new ListView();
+        // The saved-return list (the designer's listView1, filled by FillListView) and what its handlers share.
+        private ListView cfc26828f81223a204efcde4420dc49f3 { get { return listView1; } }
         private ContextMenuStrip c08b33e085038918bc7812d542a565cb2;
         private DataSet c091eeef6e7a7171e3a8b6feecbc1a320, c6cdb075dceaf29b5296334c01802d8d1, c6a5874eca6086563eb01e89a71e4941a;
         private Class_Data cd055a24014f4983f6d84fb471e122e8a;
@@ -154,12 +154,12 @@ namespace RevisedReturn
                 if (Class_Util.Global_DBType == 2)
                 {
                     Class_BLL objDAX = new Class_BLL();
-                    bool return_value = objDAX.SaveData("delete from tbl_XMLFiles where XMLID=" + cfc26828f81223a204efcde4420dc49f3.FocusedItem.SubItems[12].Text??"", Class_Util.DBRevisedMain);
+                    bool return_value = objDAX.SaveData("UPDATE TDSRevisedReturnDetail SET IsDelete = 1 WHERE ID = @p0", new object[] { cfc26828f81223a204efcde4420dc49f3.FocusedItem.SubItems[12].Text }, Class_Util.DBRevisedMain);
                 }
                 else
                 {
                     cb1355f96d319f570cb9bc58b17f9fb13 = new Class_BLL();
-                    cb1355f96d319f570cb9bc58b17f9fb13.SaveData("delete from tbl_XMLFiles where XMLID=" + cfc26828f81223a204efcde4420dc49f3.FocusedItem.SubItems[12].Text??"", Class_Util.DBRevisedMain);
+                    cb1355f96d319f570cb9bc58b17f9fb13.SaveData("UPDATE TDSRevisedReturnDetail SET IsDelete = 1 WHERE ID = @p0", new object[] { cfc26828f81223a204efcde4420dc49f3.FocusedItem.SubItems[12].Text }, Class_Util.DBRevisedMain);
                 }
                 FillListView();
             }
@@ -207,7 +207,7 @@ namespace RevisedReturn
                     return;
                 }
                 cfe6ca39030864eaccc15395cbc220383 = cfe6ca39030864eaccc15395cbc220383.Substring(0, cfe6ca39030864eaccc15395cbc220383.Length - 1);
-                cfe6ca39030864eaccc15395cbc220383 = "XMLID IN (" + cfe6ca39030864eaccc15395cbc220383 + ")";
+                cfe6ca39030864eaccc15395cbc220383 = "ID IN (" + cfe6ca39030864eaccc15395cbc220383 + ")";
 
                 c4cb54a9d4ce4c4c8da6f23b90571bb60 = new StringBuilder();
                 c4cb54a9d4ce4c4c8da6f23b90571bb60.Append("<tr>");
@@ -235,7 +235,7 @@ namespace RevisedReturn
             string FinalHeadName = string.Empty;
             try
             {
-                c6cdb075dceaf29b5296334c01802d8d1 = cb1355f96d319f570cb9bc58b17f9fb13.GetData("SHOW COLUMNS FROM tbl_XMLFiles", Class_Util.DBRevisedMain);
+                c6cdb075dceaf29b5296334c01802d8d1 = cb1355f96d319f570cb9bc58b17f9fb13.GetData("SHOW COLUMNS FROM TDSRevisedReturnDetail", Class_Util.DBRevisedMain);
                 if (!File.Exists(Application.StartupPath + "\\DataFlatSchemaStatementsResolved.xml"))
                 {
                     DialogResult result = MessageBox.Show("\"DataFlatSchemaStatements.xml\" File is Missing at your directory.\nContact Your Vendor for this File");
@@ -251,7 +251,7 @@ namespace RevisedReturn
                     else if (Class_Util.Global_DBType == 1) { colname = dr[0].ToString(); }
                     else if (Class_Util.Global_DBType == 2) { colname = dr[0].ToString(); }
 
-                    if (colname.ToLower() == "datafield")
+                    if (colname.ToLower() == "filedata")
                     {
                         GetReturnData(colname, "HTMLBODY");
 
@@ -279,7 +279,7 @@ namespace RevisedReturn
 
             xdoc.Load(Application.StartupPath + "\\DataFlatSchemaStatementsResolved.xml");
             objNL = xdoc.SelectNodes("/DataFlatSchema/TablesSchema");
-            strSelectText = "SELECT " + cname + " FROM tbl_XMLFiles WHERE " + cfe6ca39030864eaccc15395cbc220383;
+            strSelectText = "SELECT " + cname + " FROM TDSRevisedReturnDetail WHERE " + cfe6ca39030864eaccc15395cbc220383;
             c6a5874eca6086563eb01e89a71e4941a = cb1355f96d319f570cb9bc58b17f9fb13.GetData(strSelectText, Class_Util.DBRevisedMain);
             foreach (DataRow drow in c6a5874eca6086563eb01e89a71e4941a.Tables[0].Rows)
             {

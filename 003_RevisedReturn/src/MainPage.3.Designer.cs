@@ -631,6 +631,34 @@ namespace RevisedReturn
             this.pnlMain.Controls.Add(this.cbProject);
             // The company, saved-return and project lists of the other layouts: kept, not shown.
             this.lvGroup.Visible = this.cbComp.Visible = this.comboBox1.Visible = this.panel1.Visible = this.IEimages.Visible = this.listView1.Visible = this.cbProject.Visible = false;
+            // The saved-return list (filled by FillListView; MainPage.10 opens, deletes and exports its rows), below the
+            // company list: Enter or a double click opens a return in its editor, a right click offers Delete.
+            this.listView1.Visible = true;
+            this.listView1.Name = "lstvwReturn";
+            this.listView1.Location = new System.Drawing.Point(12, 530);
+            this.listView1.Size = new System.Drawing.Size(992, 100);
+            this.listView1.View = System.Windows.Forms.View.Details;
+            this.listView1.FullRowSelect = true;
+            this.listView1.CheckBoxes = true;
+            this.listView1.HideSelection = false;
+            this.listView1.MultiSelect = false;
+            this.listView1.Columns.Add("File hash", 150);
+            this.listView1.Columns.Add("Company", 150);
+            this.listView1.Columns.Add("TAN", 90);
+            this.listView1.Columns.Add("Form", 45);
+            this.listView1.Columns.Add("Fin. year", 60);
+            this.listView1.Columns.Add("Quarter", 55);
+            this.listView1.Columns.Add("Saved on", 120);
+            this.listView1.Columns.Add("Modified on", 120);
+            this.listView1.Columns.Add("Remarks", 160);
+            this.listView1.Columns.Add("Saved by", 70);
+            this.listView1.Columns.Add("Company id", 0);
+            this.listView1.Columns.Add("Action date", 0);
+            this.listView1.Columns.Add("No.", 40);
+            this.listView1.ItemActivate += new System.EventHandler(this.lstvwReturn_ItemActivate);
+            this.listView1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lstvwReturn_MouseDown);
+            this.c08b33e085038918bc7812d542a565cb2 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.c08b33e085038918bc7812d542a565cb2.Items.Add("Delete", null, new System.EventHandler(this.form_DeleteRecord));
             this.timer1.Tick += new System.EventHandler(this.Timer1Tick);
             this.timer2.Tick += new System.EventHandler(this.Timer2Tick);
             this.pnlMain.Location = new System.Drawing.Point(0, 47);

@@ -179,7 +179,7 @@ namespace RevisedReturn
 
                 frmRemarks = new FrmRemarks();
                 frmRemarks.Start(this);
-                DialogResult checkRemarks = frmRemarks.ShowDialog();
+                DialogResult checkRemarks = autoSaving ? DialogResult.OK : frmRemarks.ShowDialog();
 
                 if (A.GlobalData.Data.FormType == "24Q")
                 {
@@ -241,7 +241,7 @@ namespace RevisedReturn
 
             A.GlobalData.CurrentCompany.Company = objClsdata.GetDeductordetails(0).NameOFDeductor; ;
             A.GlobalData.CurrentCompany.CompanyName = objClsdata.GetDeductordetails(0).NameOFDeductor; ;
-            A.GlobalData.CurrentCompany.FinancialYear = objClsdata.GetDeductordetails(0).FFinancialYear; ;
+            A.GlobalData.CurrentCompany.FinancialYear = objClsdata.GetDeductordetails(0).FinancialYear; ;
             A.GlobalData.CurrentCompany.Quarter = objClsdata.GetDeductordetails(0).Period; ;
             A.GlobalData.CurrentCompany.TAN = objClsdata.GetDeductordetails(0).TANNo; ;
             A.GlobalData.CurrentCompany.ReturnType = objClsdata.FormType; ;
@@ -273,6 +273,8 @@ namespace RevisedReturn
             try
             {
                 var DBPrev = new BLL.Class_BLL();
+                // Every branch writes through SaveReturnRow to TDSRevisedReturnDetail, the table the saved-return
+                // list reads; the AllPrevRetData statement built here bound no column to the return's data.
                 if (Class_Util.Global_DBType == 0)
                 {
                     Query = "insert into AllPrevRetData(CompanyName,Remarks1,Quarters,FinancialYear,TAN,ReturnType,Date1,Date2,Other1,Other2,Company)values(";
@@ -288,7 +290,7 @@ namespace RevisedReturn
                     Query += "'" + SqlText(A.GlobalData.CurrentCompany.Other1, false) + "',";
                     Query += "'0');";
 
-                    result = DBPrev.SaveData(Query, R_Data, Class_Util.DBRevisedMain);
+                    result = SaveReturnRow(R_Data);
                 }
                 else if (Class_Util.Global_DBType == 2)
                 {
@@ -305,7 +307,7 @@ namespace RevisedReturn
                     Query += "'" + SqlText(A.GlobalData.CurrentCompany.Other1, false) + "',";
                     Query += "'0');";
 
-                    result = DBPrev.SaveData(Query, R_Data, Class_Util.DBRevisedMain);
+                    result = SaveReturnRow(R_Data);
                 }
                 else if (Class_Util.Global_DBType == 1)
                 {
@@ -323,11 +325,11 @@ namespace RevisedReturn
                     Query += "'0');";
 
                     var DBPrevm = new BLL.Class_BLL();
-                    result = DBPrevm.SaveData(Query, R_Data, Class_Util.DBRevisedMain);
+                    result = SaveReturnRow(R_Data);
                 }
 
                 if (result)
-                { MessageBox.Show("Revised information successfully saved"); }
+                { if (!autoSaving) MessageBox.Show("Revised information successfully saved"); }
                 else
                 {
                     MessageBox.Show("Cannot save revised information");

@@ -268,22 +268,24 @@ namespace RevisedReturn
                 cs = new Class_BLL();
                 dsClassUpload = new DataSet();
                 A.GlobalData.CompanyData = new ClassCompany_Data();
-                lvGroup.Items.Clear();
+                listView1.Items.Clear();
+                listView1.Groups.Clear();
                 if (Class_Util.Global_DBType == 2)
                 {
                     Class_Util.CreateLog("RevisedReturn.MainPage", "LISTVIEW");
                     Class_BLL csp = new Class_BLL();
-                    // The quote doubling escapes the id for the string literal. GROUP BY CompID
-                    // returns one row per company.
-                    dsClassUpload = csp.GetData("SELECT *,companyid AS cAlllApTere_DataGridView_only FROM classupload WHERE CompID='" + Class_Util.Global_CompID.ToString().Replace("'", "''") + "' GROUP BY CompID ORDER BY CompanyName;", Class_Util.DBRevisedMain);
+                    // The saved returns of the chosen company, the same table on every database type.
+                    dsClassUpload = csp.GetData(SavedReturnsQuery, new object[] { Class_Util.Global_CompID }, Class_Util.DBRevisedMain);
                     Class_Util.CreateLog("classupload CompID=" + Class_Util.Global_CompID.ToString(), "LISTVIEW");
 
                 }
                 else
                 {
-                    dsClassUpload = cs.GetData("SELECT *,companyid AS cAlllApTere_DataGridView_only FROM classupload WHERE CompID='" + Class_Util.Global_CompID.ToString().Replace("'", "''") + "' GROUP BY CompID ORDER BY CompanyName;", Class_Util.DBRevisedMain);
+                    dsClassUpload = cs.GetData(SavedReturnsQuery, new object[] { Class_Util.Global_CompID }, Class_Util.DBRevisedMain);
                 }
                 Class_Util.CreateLog("1.0-FillListView", "LISTVIEW");
+                // The rows with their data, for the list's open and export (MainPage.10).
+                c091eeef6e7a7171e3a8b6feecbc1a320 = dsClassUpload;
                 if (dsClassUpload.Tables.Count > 0)
                 {
                     if (dsClassUpload.Tables[0].Rows.Count > 0)
@@ -292,38 +294,36 @@ namespace RevisedReturn
                         foreach (DataRow dr in dsClassUpload.Tables[0].Rows)
                         {
                             System.Windows.Forms.ListViewItem lvi;
-                            // The first column is left empty for the checkbox, so company name
-                            // lands at SubItems[1], which AddToGroup relies on.
-                            lvi = lvGroup.Items.Add("");
+                            // The first column holds the return's hash (the import finds a saved return by it);
+                            // company name lands at SubItems[1], which AddToGroup relies on.
+                            lvi = listView1.Items.Add(dr["HashValue"].ToString());
 
                             lvi.SubItems.Add((dr["CompanyName"].ToString()));
-                            System.Windows.Forms.ListViewItem.ListViewSubItem lvsi2 = lvi.SubItems.Add(dr["DedRefno"].ToString());
-                            System.Windows.Forms.ListViewItem.ListViewSubItem lvsi3 = lvi.SubItems.Add(dr["CertificateNo"].ToString());
-                            System.Windows.Forms.ListViewItem.ListViewSubItem lvsi4 = lvi.SubItems.Add(dr["Month"].ToString());
-                            System.Windows.Forms.ListViewItem.ListViewSubItem lvsi5 = lvi.SubItems.Add(dr["Year"].ToString());
+                            System.Windows.Forms.ListViewItem.ListViewSubItem lvsi2 = lvi.SubItems.Add(dr["TAN"].ToString());
+                            System.Windows.Forms.ListViewItem.ListViewSubItem lvsi3 = lvi.SubItems.Add(dr["ReturnType"].ToString());
+                            System.Windows.Forms.ListViewItem.ListViewSubItem lvsi4 = lvi.SubItems.Add(dr["FinYear"].ToString());
+                            System.Windows.Forms.ListViewItem.ListViewSubItem lvsi5 = lvi.SubItems.Add(dr["Quarter"].ToString());
                             if (Class_Util.Global_DBType == 0)
                             {
-                                // Keeps characters 0 to 15 and 19 to 21 of the timestamp text. A
-                                // value shorter than 22 characters throws here, and the catch
-                                // below then abandons the rest of the list.
-                                System.Windows.Forms.ListViewItem.ListViewSubItem lvsi6 = lvi.SubItems.Add(dr["Createdtime"].ToString().Substring(0, 16) + dr["Createdtime"].ToString().Substring(19, 3));
-                                lvi.SubItems.Add(dr["pramastaCreatedtime"].ToString().Substring(0, 16) + dr["pramastaCreatedtime"].ToString().Substring(19, 3));
+                                // Saved on, modified on.
+                                System.Windows.Forms.ListViewItem.ListViewSubItem lvsi6 = lvi.SubItems.Add(dr["ImportDate"].ToString());
+                                lvi.SubItems.Add(dr["ModifiedDate"].ToString());
                             }
                             else if (Class_Util.Global_DBType == 1)
                             {
-                                System.Windows.Forms.ListViewItem.ListViewSubItem lvsi6 = lvi.SubItems.Add(dr["Createdtime"].ToString().Substring(0, 16) + dr["Createdtime"].ToString().Substring(19, 3));
-                                lvi.SubItems.Add(dr["pramastaCreatedtime"].ToString().Substring(0, 16) + dr["pramastaCreatedtime"].ToString().Substring(19, 3));
+                                System.Windows.Forms.ListViewItem.ListViewSubItem lvsi6 = lvi.SubItems.Add(dr["ImportDate"].ToString());
+                                lvi.SubItems.Add(dr["ModifiedDate"].ToString());
                             }
                             else if (Class_Util.Global_DBType == 2)
                             {
-                                System.Windows.Forms.ListViewItem.ListViewSubItem lvsi6 = lvi.SubItems.Add(dr["Createdtime"].ToString().Substring(0, 16) + dr["Createdtime"].ToString().Substring(19, 3));
-                                lvi.SubItems.Add(dr["pramastaCreatedtime"].ToString().Substring(0, 16) + dr["pramastaCreatedtime"].ToString().Substring(19, 3));
+                                System.Windows.Forms.ListViewItem.ListViewSubItem lvsi6 = lvi.SubItems.Add(dr["ImportDate"].ToString());
+                                lvi.SubItems.Add(dr["ModifiedDate"].ToString());
                             }
-                            lvi.SubItems.Add(dr["TaxDeducted"].ToString());
-                            System.Windows.Forms.ListViewItem.ListViewSubItem lvsi7 = lvi.SubItems.Add(dr["ExcessTaxDeducted"].ToString());
-                            System.Windows.Forms.ListViewItem.ListViewSubItem lvsi8 = lvi.SubItems.Add(dr["TaxDeposited"].ToString());
-                            System.Windows.Forms.ListViewItem.ListViewSubItem lvsi9 = lvi.SubItems.Add(dr["form24qstatus"].ToString());
-                            System.Windows.Forms.ListViewItem.ListViewSubItem lvsi10 = lvi.SubItems.Add(dr["Remarks"].ToString());
+                            lvi.SubItems.Add(dr["Remarks"].ToString());
+                            System.Windows.Forms.ListViewItem.ListViewSubItem lvsi7 = lvi.SubItems.Add(dr["Type"].ToString());
+                            System.Windows.Forms.ListViewItem.ListViewSubItem lvsi8 = lvi.SubItems.Add(dr["CompanyId"].ToString());
+                            System.Windows.Forms.ListViewItem.ListViewSubItem lvsi9 = lvi.SubItems.Add(dr["ActionDate"] is double ? DateTime.FromOADate((double)dr["ActionDate"]).ToString("dd/MM/yyyy") : "");
+                            System.Windows.Forms.ListViewItem.ListViewSubItem lvsi10 = lvi.SubItems.Add(dr["XMLID"].ToString());
                             AddToGroup(lvi);
                         }
                     }
@@ -346,7 +346,7 @@ namespace RevisedReturn
         {
             bool bFound = false;
 
-            foreach (ListViewGroup group in lvGroup.Groups)
+            foreach (ListViewGroup group in listView1.Groups)
             {
                 if (group.Header == item.SubItems[1].Text) //[1] because i added the empty checkbox item
                 {
@@ -358,7 +358,7 @@ namespace RevisedReturn
             if (!bFound)
             {
                 ListViewGroup lvG = new ListViewGroup(item.SubItems[1].Text);
-                int index = lvGroup.Groups.Add(lvG);
+                int index = listView1.Groups.Add(lvG);
                 item.Group = lvG;
 
             }

@@ -38,9 +38,10 @@ namespace RevisedReturn
             FillListView();
         }
 
+        // Tools > Auto Save (the item checks itself on click): the auto-save timer runs while it is checked.
         private void settings_Click(object sender, EventArgs e)
         {
-            settings.Checked = !settings.Checked;
+            StartAutoSave();
         }
 
         private void about_Click(object sender, EventArgs e)

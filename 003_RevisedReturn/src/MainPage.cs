@@ -238,7 +238,7 @@ namespace RevisedReturn
 
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            tsSave_Click(sender, e);
         }
 
         private void saveToolStripMenuItem1_Click(object sender, EventArgs e)

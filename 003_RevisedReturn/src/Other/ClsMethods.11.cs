@@ -93,6 +93,9 @@ namespace RevisedReturn.Other
                         {
                             //16 Section Code as per 26Q
                             ccc72c95f1bba1d8094e36646767cbd32.Party.SectionDetail = Class_Util.GetSectionText(LV.Items[x].SubItems[0].Text);
+                            // Column 0 shows TaxSectionGrid and column 13 TotalAmountoftax (FillDeducteeDetails): kept so a saved return reopens with them.
+                            ccc72c95f1bba1d8094e36646767cbd32.Party.TaxSectionGrid = LV.Items[x].SubItems[0].Text;
+                            ccc72c95f1bba1d8094e36646767cbd32.Party.TotalAmountoftax = Class_Util.ConvertDecimal(LV.Items[x].SubItems[13].Text);
                             ccc72c95f1bba1d8094e36646767cbd32.Party.DeducteeCode = LV.Items[x].SubItems[1].Text;
                             ccc72c95f1bba1d8094e36646767cbd32.Party.PANNo = LV.Items[x].SubItems[2].Text;
                             ccc72c95f1bba1d8094e36646767cbd32.Party.PANREFNO = LV.Items[x].SubItems[3].Text;
@@ -105,8 +108,7 @@ namespace RevisedReturn.Other
                             ccc72c95f1bba1d8094e36646767cbd32.Party.RateAmount = Class_Util.ConvertDecimal(LV.Items[x].SubItems[10].Text);
                             ccc72c95f1bba1d8094e36646767cbd32.Party.SurchargeAmount = Class_Util.ConvertDecimal(LV.Items[x].SubItems[11].Text);
                             ccc72c95f1bba1d8094e36646767cbd32.Party.CessAmount = Class_Util.ConvertDecimal(LV.Items[x].SubItems[12].Text);
-                            // Column 13 sits between cess and deduction date and is not read in
-                            // this layout. The same applies to columns 26 and 28 further down.
+                            // Columns 26 and 28 further down are not read in this layout.
                             ccc72c95f1bba1d8094e36646767cbd32.Party.DteOfDeduction = ((LV.Items[x].SubItems[14].Text == "") ? Class_Util.ConvertDate("1-4-2011") : Class_Util.ConvertDate(LV.Items[x].SubItems[14].Text));
                             ccc72c95f1bba1d8094e36646767cbd32.Party.AmountPaid = Class_Util.ConvertDecimal(LV.Items[x].SubItems[15].Text);
                             ccc72c95f1bba1d8094e36646767cbd32.Party.BankBrCode = LV.Items[x].SubItems[16].Text;
