@@ -18,6 +18,7 @@ namespace Tests
         // A 27EQ return with two challans and one collectee on each, opened the way MainPage opens it.
         static RevisedReturn27EQ Open(string finYear = "2024", string challan2Change = "", string party2Change = "")
         {
+            Db.UseMySql();
             var data = new Class_Data { FormType = "27EQ", strFinYear = finYear };
             var d = data.Deductordetails;
             d.TANNo = "MUMA12345B"; d.DeductorState = "27"; d.RespState = "27"; d.DeductorChAddress = "N"; d.ChngAddResp = "N";

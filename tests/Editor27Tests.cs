@@ -19,6 +19,7 @@ namespace Tests
         // A 27Q return with two challans and two deductees, opened the way MainPage opens it.
         public Editor27Tests()
         {
+            Db.UseMySql();
             var d = new Class_Data { FormType = "27Q", strFinYear = "2024" };
             d.Deductordetails.FFinYear = "2024"; d.Deductordetails.DeductorType = "K"; d.Deductordetails.DeductorState = "27";
             d.Deductordetails.TANNo = "MUMA12345B"; d.Deductordetails.Period = "Q1"; d.AddDeductordetails();

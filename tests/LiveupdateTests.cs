@@ -16,7 +16,7 @@ namespace Tests
     /// </summary>
     public class LiveupdateTests : IDisposable
     {
-        static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
+        static readonly string Bin = Path.GetDirectoryName(typeof(LiveupdateTests).Assembly.Location);
         readonly string dir = Path.Combine(Path.GetTempPath(), "liveupdate-" + Guid.NewGuid().ToString("N"));
         readonly List<string> served = new List<string>();
         Process server, updater;
