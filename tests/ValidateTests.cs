@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -25,7 +26,7 @@ namespace Tests
             data.fileheader.f3 = "R"; data.Addfileheader();
             var d = data.Deductordetails;
             d.TANNo = "MUMA12345B"; d.PANNo = "AAACA1234C"; d.DeductorState = "27"; d.RespState = "27"; d.DeductorType = "K";
-            d.FFinYear = "2024"; d.FFinancialYear = "2024-25"; d.Period = "Q4"; d.NameOFDeductor = "Acme"; d.DeductorBranch = "Main";
+            d.FFinYear = "2024"; d.FFinancialYear = "2024-25"; d.Assessmentyear = "202526"; d.FinancialYear = "202425"; d.Period = "Q4"; d.NameOFDeductor = "Acme"; d.DeductorBranch = "Main";
             d.DeductorAdd1 = "1"; d.DeductorPinCode = "400001"; d.DeductorSTD = "022"; d.DeductorTelePhone = "22334455";
             d.RespName = "Ravi"; d.RespDesig = "Officer"; d.RespPANNo = "ABCPR1234F"; d.RespAdd1 = "2"; d.RespPIN = "400001"; d.RespSTD = "022"; d.RespTelephone = "9876543210";
             data.AddDeductordetails();
@@ -84,6 +85,34 @@ namespace Tests
         }
 
         static void Close(MainPage mp) { Class_Util.IsEdited = false; mp.Dispose(); }
+
+        [Fact]
+        public void GenerateWritesTheCorrectionFileOfAChangedReturn()
+        {
+            var mp = Open<RevisedReturn24>("fomr24q", Return("24Q"), out var ed);
+            ed.lvDeducteeDetail.Items[0].SubItems[22].Text = "U";
+            string file = Path.Combine(Path.GetTempPath(), "generated24.csi");
+            File.Delete(file);
+            // Generate looks for the data archive beside the program (the build copies it there).
+            File.WriteAllBytes(Path.Combine(Application.StartupPath, "RevisedReturn_Data.zip"), new byte[] { 0x50, 0x4B, 5, 6, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 });
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Name.Contains("MessageBox") || f is CSIFromToDate) f.Close();
+                    else if (f.GetType().FullName.Contains("DialogForm"))
+                    {
+                        f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = file;
+                        f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                    }
+            };
+            timer.Start();
+            try { mp.generateToolStripMenuItem.Enabled = true; mp.generateToolStripMenuItem.PerformClick(); } finally { timer.Stop(); timer.Dispose(); }
+            string[] lines = File.ReadAllLines(file);
+            Assert.Contains("^FH^", lines[0]);
+            Assert.Contains(lines, l => l.Contains("^DD^") || l.Contains("^BH^"));
+            Close(mp);
+        }
 
         [Fact]
         public void CleanReturnsListNoError()

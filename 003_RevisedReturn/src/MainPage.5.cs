@@ -175,11 +175,18 @@ namespace RevisedReturn
 
         private void btnNavigateE_Click(object sender, EventArgs e)
         {
+            // Caps Lock is switched off through user32, which exists only on Windows; elsewhere it is left as it is.
+            try
+            {
             if (GetKeyState(0x14) == 1)
             {
                 // The press and release are sent as a pair, so the key is never left held down.
                 keybd_event(0x14, 0x45, KEYEVENTF_EXTENDEDKEY, (UIntPtr)0);
                 keybd_event(0x14, 0x45, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, (UIntPtr)0);
+            }
+            }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
             }
 
             try
@@ -449,7 +456,7 @@ namespace RevisedReturn
             bool _Return = true;
             string _Directory = "";
             // For "C:\App\RevisedReturn_Data.zip" the index is 6 and the directory is "C:\App".
-            int _Index = sPath.LastIndexOf("\\");
+            int _Index = sPath.LastIndexOf(Path.DirectorySeparatorChar);
             _Directory = sPath.Substring(0, _Index);
             Class_Util.CreateLog("MainPage.cs", "Data Path Checked: " + sPath);
             return _Return;

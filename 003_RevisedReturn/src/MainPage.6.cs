@@ -308,10 +308,10 @@ namespace RevisedReturn
                     {
                         string uPath = "";
                         string driveName;
-                        // strUtilityFilePath must contain a backslash. Without one, LastIndexOf
-                        // returns -1, Substring throws, and the outer catch logs the error before
-                        // anything is launched.
-                        int y = strUtilityFilePath.LastIndexOf("\\");
+                        // strUtilityFilePath must contain a directory separator. Without one,
+                        // LastIndexOf returns -1, Substring throws, and the outer catch logs the error
+                        // before anything is launched.
+                        int y = strUtilityFilePath.LastIndexOf(Path.DirectorySeparatorChar);
                         driveName = strUtilityFilePath.Substring(0, y);
                         // The working directory is changed for the whole process. It stays at the
                         // utility's folder after this method returns, which affects later relative
