@@ -172,21 +172,67 @@ namespace Tests
         [Fact]
         public void AddCollecteeAppendsRowAndParty()
         {
-            using (var f = Open())
+            using (var f = Open(challan2Change: "Add New"))
             {
                 Modals(dlg =>
                 {
                     var add = (AddNewDeductee27EQ)dlg;
-                    add.cmbSection.DataSource = new List<cls_section> { new cls_section("206CE", "206CE Scrap") };
-                    add.cmbDeducteeName.Text = "Buyer 3"; add.txtPan.Text = "ABCPE1233F"; add.txtAmtRate.Text = "10";
+                    Fill(add, "200");
                     add.btnAdd.PerformClick();
                 });
                 Call(f, "lvCollecteeDetails_AddNew_Click");
                 var row = f.lvCollecteeDetails.Items[2];
                 Assert.Equal("206CE", row.Text);
                 Assert.Equal("Buyer 3", row.SubItems[4].Text);
+                Assert.Equal("2", row.SubItems[19].Text);
+                Assert.Equal("10002", row.SubItems[18].Text);
                 Assert.Equal("Add New", row.SubItems[30].Text);
                 Assert.Equal(3, A.GlobalData.Data.GetParty().Count);
+            }
+        }
+
+        // The code and section lists are hidden strings (empty here): the test gives them one real entry each.
+        // Challan 2 (added, 2000 with 1000 taken) has 1000 left, so choosing it brings no warning.
+        static void Fill(AddNewDeductee27EQ add, string tcs)
+        {
+            add.cmbSection.DataSource = new List<cls_section> { new cls_section("206CE", "206CE Scrap") };
+            add.cmbDeducteeType.DataSource = new List<cls_DeducteeCode> { new cls_DeducteeCode("01", "Company") };
+            add.cmbTaxdepNo.SelectedIndex = 2;
+            add.cmbDeducteeName.Text = "Buyer 3"; add.txtPan.Text = "ABCPE1233F";
+            add.txtRateTax.Text = "20000"; add.txtRate1.Text = "1"; add.txtAmtRate.Text = tcs;
+        }
+
+        [Fact]
+        public void AddCollecteeRefusesTcsBelowAmountTimesRate()
+        {
+            using (var f = Open(challan2Change: "Add New"))
+            {
+                bool stayedOpen = false;
+                Modals(dlg =>
+                {
+                    var add = (AddNewDeductee27EQ)dlg;
+                    Fill(add, "199");
+                    // Clicked after this tick, so the timer can answer the refusal's message box.
+                    add.BeginInvoke((Action)(() => { add.btnAdd.PerformClick(); stayedOpen = add.Visible; add.Close(); }));
+                }, Answer(DialogResult.OK));
+                Call(f, "lvCollecteeDetails_AddNew_Click");
+                Assert.True(stayedOpen);
+                Assert.Equal(2, f.lvCollecteeDetails.Items.Count);
+            }
+        }
+
+        [Fact]
+        public void EditCollecteeWithNothingChangedWritesNothing()
+        {
+            using (var f = Open())
+            {
+                var row = f.lvCollecteeDetails.Items[0];
+                row.SubItems[29].Text = row.SubItems[31].Text; // CheckChangeEvent reads the section from column 29
+                Focus(f.lvCollecteeDetails, 0);
+                Modals(dlg => ((EditDeducteeDetail27EQ)dlg).btnSave.PerformClick());
+                Call(f, "lvCollecteeDetails_Edit_Click");
+                Assert.Equal("", row.SubItems[30].Text);
+                Assert.NotEqual(Color.Yellow, row.SubItems[6].BackColor);
             }
         }
 

@@ -512,5 +512,30 @@ namespace RevisedReturn
         public static string TCS_Details12 = "2020-10-01";
         public static string FormAddEdit27EQ = "AddNewDeductee27EQ";
         public static string ExtraLogFile = "AddDeductee";
+        // TCS rates (per cent) of the 27EQ collection codes 206CA-206CQ, by the letter after "6C" in the code or its
+        // text (A liquor, B-D timber and forest produce, E scrap, F-H parking, toll, mining, I tendu leaves, J-M
+        // vehicles, cash sales and minerals, N-O remittance and tour package, P education loan, Q sale of goods);
+        // from 14 May 2020 to 31 March 2021 a quarter less, except N-P.
+        private const string TCSCodes = "ABCDEFGHIJKLMNOPQ";
+        private static readonly double[] TCSRates = { 1, 2.5, 2.5, 2.5, 1, 2, 2, 2, 5, 1, 1, 1, 1, 5, 5, 0.5, 0.1 };
+        private static double TCSRate27EQ(string code)
+        {
+            int at = code == null ? -1 : code.ToUpper().IndexOf("6C");
+            int i = at < 0 || at + 2 >= code.Length ? -1 : TCSCodes.IndexOf(char.ToUpper(code[at + 2]));
+            return i < 0 ? 0 : TCSRates[i];
+        }
+        // Rate where the collectee gives no PAN (206CC): twice the code's rate (the callers raise it to at least 5).
+        public static double GetHigherTCSRate27EQ(string code) { return 2 * TCSRate27EQ(code); }
+        // The rate is the code's rate, or the reduced one that applied from 14 May 2020 to 31 March 2021; unknown codes pass.
+        public static bool CheckNewTDSRate27EQ(string code, string rate)
+        {
+            double r = TCSRate27EQ(code), given = ConvertDouble(rate);
+            if (r == 0 || given == r) return true;
+            return "NOP".IndexOf(char.ToUpper(code[code.ToUpper().IndexOf("6C") + 2])) < 0 && given == r * 0.75;
+        }
+        // Before 14 May 2020 only the code's own rate passes; unknown codes pass.
+        public static bool CheckNewTDSRate27EQBefore14May20(string code, string rate) { double r = TCSRate27EQ(code); return r == 0 || ConvertDouble(rate) == r; }
+        // The text followed by that many spaces (the challan serial list lines up its columns with it).
+        public static string AddSpace(string text, int spaces) { return text + new string(' ', spaces); }
     }
 }

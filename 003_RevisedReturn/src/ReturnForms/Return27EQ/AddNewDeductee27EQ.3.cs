@@ -435,10 +435,13 @@ namespace RevisedReturn.ReturnForms.Return27EQ
         }
         #endregion
 
+        // The add button of another variant (its AddCollectees exists nowhere): .2's btnAdd_Click is the one built.
+#if ADD_COLLECTEES
         private void btnAdd_Click(object sender, EventArgs e)
         {
             AddCollectees();
         }
+#endif
 
         private void cmbChallanType_SelectedIndexChanged(object sender, EventArgs e)
         {
