@@ -182,12 +182,34 @@ namespace Tests
             });
             var row = form.lvSalDet.Items[0];
             Assert.Equal(new[] { "1", "ABCPE1235F", "Old Salary", "Added" }, new[] { row.Text, row.SubItems[1].Text, row.SubItems[3].Text, row.SubItems[27].Text });
-            Drive<EditSalaryDetails>(() => { Row(form.lvSalDet, 0); Call("editToolStripMenuItem7_Click"); }, d => { d.txtNameofEmployee.Text = "Renamed"; d.Save(); });
-            Assert.Equal("Renamed", row.SubItems[3].Text);
+            Drive<EditSalaryDetails>(() => { Row(form.lvSalDet, 0); Call("editToolStripMenuItem7_Click"); }, d =>
+            {
+                d.txtNameofEmployee.Text = "Renamed"; ((ComboBox)d.columns[4]).SelectedValue = "G";
+                d.columns[7].Text = "500000"; d.columns[8].Text = "40000"; d.columns[12].Text = "10000"; d.columns[14].Text = "90000"; d.Save();
+            });
+            // Income chargeable = salary - section 16 deductions; gross = that + other income; taxable = gross - chapter VI-A.
+            Assert.Equal(new[] { "Renamed", "G", "01/04/2024", "460000", "470000", "380000", "470000", "Added" },
+                new[] { 3, 4, 5, 11, 13, 18, 26, 27 }.Select(i => row.SubItems[i].Text));
             var view = Drive<EditSalaryDetails>(() => { Row(form.lvSalDet, 0); Call("lvSalDet_ItemActivate"); });
             Assert.False(view.txtEmpPAN.Enabled);
             Drive<Form>(() => { Row(form.lvSalDet, 0); Call("deleteToolStripMenuItem9_Click"); });
             Assert.Empty(form.lvSalDet.Items);
+        }
+
+        [Fact]
+        public void SalaryEditUpTo2012RefusesAWrongPanAndAnOver80CLimit()
+        {
+            Drive<AddSalaryDetails>(() => Call("addNewEmployeeDetailsToolStripMenuItem_Click"), d => { d.txtColumns[0].Text = "ABCPE1235F"; d.txtColumns[2].Text = "Old"; d.Save(); });
+            foreach (var wrong in new[] { new[] { "ABC1", "0" }, new[] { "ABCPE1235F", "150000" } })
+            {
+                var d = Drive<EditSalaryDetails>(() => { Row(form.lvSalDet, 0); Call("editToolStripMenuItem7_Click"); }, e =>
+                {
+                    e.txtEmpPAN.Text = wrong[0]; ((ComboBox)e.columns[4]).SelectedValue = "G"; e.columns[7].Text = "500000"; e.columns[14].Text = wrong[1];
+                    Drive<Form>(e.Save); // the refusal's message box is answered by this inner timer
+                });
+                Assert.NotEqual(DialogResult.OK, d.DialogResult);
+                Assert.Equal(new[] { "ABCPE1235F", "" }, new[] { form.lvSalDet.Items[0].SubItems[1].Text, form.lvSalDet.Items[0].SubItems[14].Text });
+            }
         }
 
         [Fact]

@@ -512,5 +512,20 @@ namespace RevisedReturn
         public static string TCS_Details12 = "2020-10-01";
         public static string FormAddEdit27EQ = "AddNewDeductee27EQ";
         public static string ExtraLogFile = "AddDeductee";
+        // Numeric-box state of the 24Q salary editors: focus came by moving forward (select the whole text once; put
+        // the caret at the start on the first Left), and the text as it was before the key being handled.
+        public static bool FromNext, FromNextSel;
+        public static string sTemp = "";
+        // Moves the focus to the control before the given one.
+        public static void GotoPrev(Control c) { if (c.Parent != null) c.Parent.SelectNextControl(c, false, true, true, true); }
+        // The key to let through into a numeric box (digits, one point, control keys), or 0 to drop it; an accepted
+        // key lands at the end of the text.
+        public static int NumericCheck(ref TextBox txt, ref int keyAscii)
+        {
+            char c = (char)keyAscii;
+            if (!(char.IsDigit(c) || char.IsControl(c) || (c == '.' && !txt.Text.Contains(".")))) return 0;
+            txt.SelectionStart = txt.Text.Length;
+            return keyAscii;
+        }
     }
 }
