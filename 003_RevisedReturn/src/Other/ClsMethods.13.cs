@@ -52,15 +52,11 @@ namespace RevisedReturn.Other
             ComboBox combo = uc.cboTypeofChange;
             PopulateChangeType(ref combo, changeTypes);
             combo.SelectedValue = "N";
-            List<cls_State> states = StateData.GetStateData();
-            if (!states.Exists(x => x.StateCode == d.DeductorState)) states.Add(new cls_State(d.DeductorState, d.DeductorState));
             combo = uc.cboState;
-            PopulateState(ref combo, states);
+            PopulateState(ref combo, States(d.DeductorState));
             combo.SelectedValue = d.DeductorState;
-            states = StateData.GetStateData();
-            if (!states.Exists(x => x.StateCode == d.RespState)) states.Add(new cls_State(d.RespState, d.RespState));
             combo = uc.cboRespState;
-            PopulateState(ref combo, states);
+            PopulateState(ref combo, States(d.RespState));
             combo.SelectedValue = d.RespState;
             combo = uc.cboChangeofAddressDeductor;
             PopulateChangeAddress(ref combo, YesNo(d.DeductorChAddress));
@@ -127,6 +123,14 @@ namespace RevisedReturn.Other
             uc.txtaltEmail.Text = d.AlternativeEmail;
             uc.txtAINNo.Text = d.AINo;
             uc.txtGSTN_Deductor.Text = d.GSTNNo;
+        }
+
+        // The state list, with the return's own code where the list lacks it.
+        static List<cls_State> States(string code)
+        {
+            List<cls_State> list = StateData.GetStateData();
+            if (!list.Exists(x => x.StateCode == code)) list.Add(new cls_State(code, code));
+            return list;
         }
 
         // The change-of-address codes, with the return's own code where it is another.

@@ -59,16 +59,7 @@ namespace RevisedReturn.ReturnForms.Return26
                 top = DeducteeEntry26.Row(this, top, r.Item1, r.Item2);
             foreach (TextBox t in new[] { txtTaxDeducted, txtSurcharge, txtCess })
                 t.TextChanged += (s, e) => txtTotalTax.Text = (DeducteeEntry26.Amount(txtTaxDeducted.Text) + DeducteeEntry26.Amount(txtSurcharge.Text) + DeducteeEntry26.Amount(txtCess.Text)).ToString("0.00", CultureInfo.InvariantCulture);
-            btnSave.Text = "Save";
-            btnCancel.Text = "Cancel";
-            btnSave.SetBounds(200, top + 6, 80, 26);
-            btnCancel.SetBounds(290, top + 6, 80, 26);
-            btnSave.Click += btnSave_Click;
-            btnCancel.Click += (s, e) => { DialogResult = DialogResult.Cancel; Close(); };
-            Controls.Add(btnSave);
-            Controls.Add(btnCancel);
-            CancelButton = btnCancel;
-            ClientSize = new Size(390, top + 44);
+            DeducteeEntry26.SaveCancel(this, btnSave, btnCancel, top, btnSave_Click);
             AutoScroll = true;
         }
 

@@ -36,16 +36,7 @@ namespace RevisedReturn.ReturnForms.Return26
             Row("Section", cmbSection); Row("BSR code", txtBSR); Row("Date of deposit", dtpDate); Row("Challan serial no.", txtChallanNo);
             Row("TDS", txtTDS); Row("Surcharge", txtSurcharge); Row("Cess", txtCess); Row("Interest", txtInterest);
             Row("Others", txtOthers); Row("Fee", txtFee); Row("Minor head", txtMinorHead); Row("Book entry", chkBookEntry);
-            btnSave.Text = "Save";
-            btnCancel.Text = "Cancel";
-            btnSave.SetBounds(200, top + 6, 80, 26);
-            btnCancel.SetBounds(290, top + 6, 80, 26);
-            btnSave.Click += btnSave_Click;
-            btnCancel.Click += (s, e) => { DialogResult = DialogResult.Cancel; Close(); };
-            Controls.Add(btnSave);
-            Controls.Add(btnCancel);
-            CancelButton = btnCancel;
-            ClientSize = new Size(390, top + 44);
+            DeducteeEntry26.SaveCancel(this, btnSave, btnCancel, top, btnSave_Click);
         }
 
         void Row(string caption, Control c)

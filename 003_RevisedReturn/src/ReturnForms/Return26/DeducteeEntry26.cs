@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace RevisedReturn.ReturnForms.Return26
@@ -22,6 +23,21 @@ namespace RevisedReturn.ReturnForms.Return26
             c.SetBounds(170, top, 200, 22);
             form.Controls.Add(c);
             return top + 27;
+        }
+
+        /// <summary>Save and Cancel under the last row at top; the dialog's size follows them.</summary>
+        public static void SaveCancel(Form form, Button save, Button cancel, int top, EventHandler onSave)
+        {
+            save.Text = "Save";
+            cancel.Text = "Cancel";
+            save.SetBounds(200, top + 6, 80, 26);
+            cancel.SetBounds(290, top + 6, 80, 26);
+            save.Click += onSave;
+            cancel.Click += (s, e) => { form.DialogResult = DialogResult.Cancel; form.Close(); };
+            form.Controls.Add(save);
+            form.Controls.Add(cancel);
+            form.CancelButton = cancel;
+            form.ClientSize = new Size(390, top + 44);
         }
 
         /// <summary>Binds the combo to the distinct values (text = value) and selects the first.</summary>

@@ -86,16 +86,7 @@ namespace RevisedReturn.ReturnForms.Return26
             c8eefcac39136469d1179a230c5bef70f.SelectionChangeCommitted += _CmbReason_SelectedIndexChanged;
             KeyUp += _txtReasonsOthers_KeyUp;
             Load += (s, e) => { Newprocedure(); ReadRow(); };
-            btnSave.Text = "Save";
-            btnCancel.Text = "Cancel";
-            btnSave.SetBounds(200, top + 6, 80, 26);
-            btnCancel.SetBounds(290, top + 6, 80, 26);
-            btnSave.Click += btnSave_Click;
-            btnCancel.Click += (s, e) => { DialogResult = DialogResult.Cancel; Close(); };
-            Controls.Add(btnSave);
-            Controls.Add(btnCancel);
-            CancelButton = btnCancel;
-            ClientSize = new Size(390, top + 44);
+            DeducteeEntry26.SaveCancel(this, btnSave, btnCancel, top, btnSave_Click);
             AutoScroll = true;
         }
 
