@@ -24,7 +24,7 @@ namespace Tests
             data.Addfileheader();
             var d = data.Deductordetails;
             d.TANNo = "MUMA12345B"; d.PANNo = "AAACA1234C"; d.DeductorState = "27"; d.RespState = "27"; d.DeductorType = "K";
-            d.FFinYear = "2024"; d.Period = "LastQuarter"; d.NameOFDeductor = "Acme";
+            d.FinancialYear = "202425"; d.Period = "Q4"; d.NameOFDeductor = "Acme";
             data.AddDeductordetails();
             for (int i = 1; i <= 2; i++)
             {

@@ -20,8 +20,7 @@ namespace Tests
         {
             var data = new Class_Data { FormType = "26Q", strFinYear = "2024", QtrPeriod = "1" };
             data.Deductordetails.TANNo = "BLRA12345B";
-            data.Deductordetails.FFinYear = "2024";
-            data.Deductordetails.FFinancialYear = "2024-25";
+            data.Deductordetails.FinancialYear = "202425";
             data.Deductordetails.Period = "Q1";
             data.Deductordetails.DeductorType = "K";
             data.AddDeductordetails();

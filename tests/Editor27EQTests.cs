@@ -22,7 +22,7 @@ namespace Tests
             var data = new Class_Data { FormType = "27EQ", strFinYear = finYear };
             var d = data.Deductordetails;
             d.TANNo = "MUMA12345B"; d.DeductorState = "27"; d.RespState = "27"; d.DeductorChAddress = "N"; d.ChngAddResp = "N";
-            d.DeductorType = "1"; d.FFinYear = finYear; d.Period = "Q1"; d.NameOFDeductor = "Seller Ltd";
+            d.DeductorType = "1"; d.FinancialYear = finYear + (int.Parse(finYear) % 100 + 1).ToString("00"); d.Period = "Q1"; d.NameOFDeductor = "Seller Ltd";
             data.AddDeductordetails();
             for (int i = 1; i <= 2; i++)
             {

@@ -21,7 +21,7 @@ namespace Tests
         {
             Db.UseMySql();
             var d = new Class_Data { FormType = "27Q", strFinYear = "2024" };
-            d.Deductordetails.FFinYear = "2024"; d.Deductordetails.DeductorType = "K"; d.Deductordetails.DeductorState = "27";
+            d.Deductordetails.FinancialYear = "202425"; d.Deductordetails.DeductorType = "K"; d.Deductordetails.DeductorState = "27";
             d.Deductordetails.TANNo = "MUMA12345B"; d.Deductordetails.Period = "Q1"; d.AddDeductordetails();
             for (int i = 1; i <= 2; i++)
             {
@@ -77,7 +77,7 @@ namespace Tests
         [Fact]
         public void AddChallanAppendsAnAddedNewRow()
         {
-            A.GlobalData.Data.ObservDeductordetails[0].DeductorType = "S"; A.GlobalData.Data.ObservDeductordetails[0].FFinYear = "2012";
+            A.GlobalData.Data.ObservDeductordetails[0].DeductorType = "S"; A.GlobalData.Data.ObservDeductordetails[0].FinancialYear = "201213";
             Drive<AddNewChallan27>(() => Call("ShowACSummary26_Click_1", null, EventArgs.Empty), f =>
             {
                 string[] v = { "500", "0", "0", "0", "0", "0", "0510009", "03/06/2012", "777" };

@@ -25,7 +25,7 @@ namespace Tests
         {
             Db.UseMySql();
             var data = new Class_Data { FormType = "26Q", strFinYear = "2024", QtrPeriod = "1" };
-            data.Deductordetails.TANNo = "BLRA12345B"; data.Deductordetails.FFinYear = "2024"; data.Deductordetails.Period = "Q1";
+            data.Deductordetails.TANNo = "BLRA12345B"; data.Deductordetails.FinancialYear = "202425"; data.Deductordetails.Period = "Q1";
             data.Deductordetails.DeductorType = "K";
             data.AddDeductordetails();
             for (int c = 1; c <= 2; c++)

@@ -20,7 +20,7 @@ namespace Tests
             data.fileheader.f3 = "R";
             data.Addfileheader();
             data.Deductordetails.TANNo = "BLRA12345B";
-            data.Deductordetails.FFinYear = "2024";
+            data.Deductordetails.FinancialYear = "202425";
             data.Deductordetails.ChangeType = "C";
             data.Deductordetails.Period = "1";
             data.Deductordetails.DeductorType = "K";

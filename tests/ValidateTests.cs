@@ -26,7 +26,7 @@ namespace Tests
             data.fileheader.f3 = "R"; data.Addfileheader();
             var d = data.Deductordetails;
             d.TANNo = "MUMA12345B"; d.PANNo = "AAACA1234C"; d.DeductorState = "27"; d.RespState = "27"; d.DeductorType = "K";
-            d.FFinYear = "2024"; d.FFinancialYear = "2024-25"; d.Assessmentyear = "202526"; d.FinancialYear = "202425"; d.Period = "Q4"; d.NameOFDeductor = "Acme"; d.DeductorBranch = "Main";
+            d.Assessmentyear = "202526"; d.FinancialYear = "202425"; d.Period = "Q4"; d.NameOFDeductor = "Acme"; d.DeductorBranch = "Main";
             d.DeductorAdd1 = "1"; d.DeductorPinCode = "400001"; d.DeductorSTD = "022"; d.DeductorTelePhone = "22334455";
             d.RespName = "Ravi"; d.RespDesig = "Officer"; d.RespPANNo = "ABCPR1234F"; d.RespAdd1 = "2"; d.RespPIN = "400001"; d.RespSTD = "022"; d.RespTelephone = "9876543210";
             data.AddDeductordetails();

@@ -306,6 +306,9 @@ namespace RevisedReturn
             {
                 DialogResult dr1;
                 Boolean blndata = false;
+                // With no return open there is nothing to save.
+                if (MdiChildren.Length == 0)
+                    return;
                 if (A.GlobalData.Data.FormType == "24Q")
                 {
                     if ((fomr24q.lvChallanDetail.Items.Count <= 0 && fomr24q.lvDeducteeDetail.Items.Count <= 0 && fomr24q.lvSalarydetailnew.Items.Count <= 0 && fomr24q.lvSalDetNew.Items.Count <= 0 && fomr24q.lvSalDet.Items.Count <= 0))

@@ -247,7 +247,7 @@ namespace RevisedReturn
                                         pnlMain.SendToBack();
                                         pnlMain.Visible = false;
                                         FillCompanyCombo();
-                                        cbProject.Text = strCompany;
+                                        comboTAN.Text = strCompany;
                                         continue;
                                     }
 

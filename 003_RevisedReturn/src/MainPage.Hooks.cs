@@ -84,6 +84,7 @@ namespace RevisedReturn
         /// <summary>Fills the PAN and TAN combos and the company list with the companies not deleted.</summary>
         public void FillCompanyCombo()
         {
+            int company = Class_Util.Global_CompID;
             try
             {
                 DataTable companies = new Class_BLL().GetData("SELECT orgcode, displayname, TANNO, PANNO FROM mstCompany WHERE IsCompDel = 0 ORDER BY displayname", Class_Util.DBMain).Tables[0];
@@ -103,6 +104,7 @@ namespace RevisedReturn
                 comboTAN.DataSource = new DataView(companies);
                 comboTAN.DisplayMember = "TANNO";
                 comboTAN.ValueMember = "orgcode";
+                comboTAN.SelectedValue = company;
             }
             catch (Exception ex)
             {

@@ -34,8 +34,9 @@ namespace RevisedReturn.BLL
         public string DeductorType { get; set; } = "";
         public float ExpectedChallanRecordNo { get; set; }
         public float ExptChallanNo { get; set; }
-        public string FFinYear { get; set; } = "";
-        public string FFinancialYear { get; set; } = "";
+        // The year of FinancialYear ("202425") as "2024" and as "2024-25", kept with it through save and reopen.
+        public string FFinYear => FinancialYear.Length == 6 ? FinancialYear.Substring(0, 4) : FinancialYear;
+        public string FFinancialYear => FinancialYear.Length == 6 ? FinancialYear.Insert(4, "-") : FinancialYear;
         public string FileType { get; set; } = "";
         public string FinancialYear { get; set; } = "";
         public string FormName { get; set; } = "";

@@ -200,7 +200,7 @@ namespace RevisedReturn.ReturnForms
         /// </summary>
         private void chklliteye()
         {
-            if (A.GlobalData.Data.ObservDeductordetails[0].Period == "LastQuarter")
+            if (A.GlobalData.Data.ObservDeductordetails[0].Period == "Q4")
             {
                 if (Class_Util.ConvertInt(A.GlobalData.Data.ObservDeductordetails[0].FFinYear) > 2012)
                 {

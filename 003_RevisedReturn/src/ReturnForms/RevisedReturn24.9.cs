@@ -194,15 +194,15 @@ namespace RevisedReturn.ReturnForms
                 }
                 else
                 {
-                    // If the user answers No, the edited flag is cleared and Close is called
-                    // again. That re-enters this handler and takes the not-edited branch, which
-                    // resets the main window. If the user answers Yes, the main window's save runs
+                    // If the user answers No, the edited flag is cleared and this handler runs
+                    // again, taking the not-edited branch, which resets the main window. If the
+                    // user answers Yes, the main window's save runs
                     // first and then the same reset is done here.
                     DialogResult result = MessageBox.Show("Your data has not been saved. Do you want to save it.", "MicroClean GUI", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                     if (result == DialogResult.No)
                     {
                         Class_Util.IsEdited = false;
-                        this.Close();
+                        RevisedReturn24_FormClosing(sender, e);
                     }
                     else
                     {

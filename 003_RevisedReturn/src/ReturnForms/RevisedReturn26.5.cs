@@ -47,11 +47,11 @@ namespace RevisedReturn.ReturnForms
                     DialogResult a = MessageBox.Show("Changes detected, Do you want to save?", "Revised Return Utility", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                     if (a == DialogResult.No)
                     {
-                        // The flag is cleared before calling Close so that the FormClosing this
-                        // call raises again takes the unedited branch and resets the main window
+                        // The flag is cleared so that the second pass of this handler takes the
+                        // unedited branch and resets the main window
                         // instead of asking a second time.
                         Class_Util.IsEdited = false;
-                        this.Close();
+                        RevisedReturn26_FormClosing(sender, e);
                     }
                     else
                     {

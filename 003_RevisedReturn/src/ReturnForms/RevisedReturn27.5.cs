@@ -238,12 +238,12 @@ namespace RevisedReturn.ReturnForms
                                                                             "Do You Want to Save changes before Close? ",
                         @"RevisedReturn-©SELVOTEC e-Governance Infrastructure Limited, All Rights Reserved",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                    // IsEdited is cleared before Close so that the nested closing pass takes the
+                    // IsEdited is cleared so that the second pass of this handler takes the
                     // unedited branch and does not ask again.
                     if (ret == System.Windows.Forms.DialogResult.No)
                     {
                         Class_Util.IsEdited = false;
-                        this.Close();
+                        frmRRpt15024c_FormClosing(sender, e);
                         return;
                     }
                     // The save runs through the main form's own Save handler, and then the same

@@ -232,10 +232,10 @@ namespace RevisedReturn.ReturnForms
                     DialogResult DR = MessageBox.Show("Do you wish to Save Changes Made in Current Return Form ?", "Confirm Save", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                     if (DR == DialogResult.No)
                     {
-                        // The edit flag is cleared before Close so that any further closing pass
+                        // The edit flag is cleared so that the second pass of this handler
                         // takes the no-edits branch and does not ask again.
                         Class_Util.IsEdited = false;
-                        this.Close();
+                        RevisedReturn27EQ_FormClosing(sender, e);
                         return;
                     }
                     else
