@@ -36,7 +36,8 @@ namespace Tests
                 writer.Write(text);
         }
 
-        void Start(int clientVersion, int serverVersion)
+        // beforeUpdater runs once the site is laid out and the server is up, before the updater starts.
+        void Start(int clientVersion, int serverVersion, Action beforeUpdater = null)
         {
             Directory.CreateDirectory(App("Config"));
             Directory.CreateDirectory(App("Settings"));
@@ -62,6 +63,7 @@ namespace Tests
             server.BeginOutputReadLine();
             Assert.True(port.Task.Wait(30000));
             File.WriteAllText(App("Settings/proxySetting.xml"), $"<root><name>127.0.0.1</name><port>{port.Task.Result}</port></root>");
+            beforeUpdater?.Invoke();
 
             var psi = new ProcessStartInfo("mono", "RevLiveupdate.exe") { UseShellExecute = false, WorkingDirectory = App("") };
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
@@ -96,6 +98,34 @@ namespace Tests
             Assert.Equal(Versions(2), File.ReadAllText(App("Config/RevisedReturn.xml")));
             Assert.False(Directory.Exists(App("UpdateVer")));
             lock (served) Assert.Equal(new[] { "200 http://updates.example/LiveUpdate/TDSRevised/RevisedReturn.xml" }, served);
+        }
+
+        [Fact]
+        public void UnreachableServerLeavesTheAppAsItIs()
+        {
+            Start(1, 2, () => { server.Kill(); server.WaitForExit(); });
+            // Ten polls of the server, ten of its mirror (one log line each), then the maintenance message keeps it open.
+            Func<int> polls = () => File.Exists(App("RevLiveUpdate.log")) ? File.ReadAllLines(App("RevLiveUpdate.log")).Length : 0;
+            for (int i = 0; i < 600 && polls() < 20; i++) Thread.Sleep(100);
+            Thread.Sleep(3000);
+            string[] log = File.ReadAllLines(App("RevLiveUpdate.log"));
+            Assert.Equal(20, log.Length);
+            Assert.All(log, l => Assert.EndsWith("DownloadState: Working", l));
+            Assert.False(updater.HasExited);
+            Assert.True(File.Exists(App("Direct.txt")));
+            Assert.Equal("old", File.ReadAllText(App("RevisedReturn.exe")));
+            Assert.Equal(Versions(1), File.ReadAllText(App("Config/RevisedReturn.xml")));
+            Assert.False(Directory.Exists(App("UpdateVer")));
+        }
+
+        [Fact]
+        public void UpdateThatCannotBeUnpackedIsRolledBack()
+        {
+            Start(1, 2, () => File.WriteAllText(Site("RevisedReturn.zip"), "not a zip"));
+            // LoadData makes the backup folder; RollBack restores the programs from it and deletes it.
+            for (int i = 0; i < 600 && !Directory.Exists(App("UpdateVer/Ver1")); i++) Thread.Sleep(100);
+            for (int i = 0; i < 600 && Directory.Exists(App("UpdateVer/Ver1")); i++) Thread.Sleep(100);
+            Assert.Equal("old", File.ReadAllText(App("RevisedReturn.exe")));
         }
 
         public void Dispose()

@@ -1165,6 +1165,15 @@ namespace Liveupdate
 			}
 			try
 			{
+				File.Copy(Application.StartupPath + "\\UpdateVer\\Ver" + Conversions.ToString(glb_ver) + "\\RevisedReturn.exe", Application.StartupPath + "\\RevisedReturn.exe", true);
+			}
+			catch (Exception ex)
+			{
+				Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
+				Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+			}
+			try
+			{
 				if (File.Exists(Application.StartupPath + "\\RepairTable.exe"))
 				{
 					if (File.Exists(Application.StartupPath + "\\UpdateVer\\Ver" + Conversions.ToString(glb_ver) + "\\RepairTable.exe"))

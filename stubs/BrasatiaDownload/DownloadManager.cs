@@ -27,6 +27,13 @@ namespace BrasatiaDownload.Core
 
     public class Downloader
     {
+        // A failed transfer is tried again, as the library reconnects: meanwhile the state stays Working with
+        // LastError set (the updater gives up on a download that has not ended after ten polls a second apart and
+        // then tries its mirror); after the last try the download ends with the error.
+        private const int Tries = 10;
+        private const int RetryDelay = 2000;
+        private string url, localFile;
+        private int tried;
         private volatile DownloaderState state = DownloaderState.Working;
         private volatile RemoteFileInfo remoteFileInfo;
         private long transfered;
@@ -38,6 +45,8 @@ namespace BrasatiaDownload.Core
 
         internal void Start(string url, string localFile)
         {
+            this.url = url;
+            this.localFile = localFile;
             // Started off the caller's thread so that the transfer's events do not wait for its (busy) window.
             ThreadPool.QueueUserWorkItem(delegate
             {
@@ -67,6 +76,12 @@ namespace BrasatiaDownload.Core
             if (e.Error != null)
             {
                 LastError = e.Error;
+                if (++tried < Tries)
+                {
+                    Thread.Sleep(RetryDelay);
+                    Start(url, localFile);
+                    return;
+                }
                 state = DownloaderState.EndedWithError;
                 return;
             }
