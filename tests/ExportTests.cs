@@ -1,11 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using RevisedReturn;
-using RevisedReturn.BLL;
 using RevisedReturn.ReturnForms;
 using RevisedReturn.ReturnForms.Return26;
 using Xunit;
@@ -18,38 +16,32 @@ namespace Tests
     public class ExportTests : IDisposable
     {
         readonly MainPage page;
-        readonly RevisedReturn26 form = new RevisedReturn26();
+        readonly RevisedReturn26 form;
         readonly string path = Path.Combine(Path.GetTempPath(), "export" + Guid.NewGuid().ToString("N") + ".xlsx");
 
+        // A saved 26Q return with two challans and a deductee under each.
         public ExportTests()
         {
-            Db.UseMySql();
-            var data = new Class_Data { FormType = "26Q", strFinYear = "2024", QtrPeriod = "1" };
-            data.Deductordetails.TANNo = "BLRA12345B"; data.Deductordetails.FinancialYear = "202425"; data.Deductordetails.Period = "Q1";
-            data.Deductordetails.DeductorType = "K";
-            data.AddDeductordetails();
-            for (int c = 1; c <= 2; c++)
+            page = Filed.Reopen(data =>
             {
-                var ch = data.ChalanDetails;
-                ch.SerialNo = c; ch.BaseIndexCD = c - 1; ch.TaxSectionGrid = "194C"; ch.RateAmount = 1000m * c; ch.TotalTaxAmt = 1000m * c;
-                ch.BranchCode = "051000" + c; ch.BranchChallanNo = "1234" + c; ch.BookEntry = "N"; ch.MinorHead = 200; ch.dateOfPayment = new DateTime(2024, 5, 7);
-                data.AddChalanDetails();
-                var p = data.Party;
-                p.TaxSectionGrid = "194C"; p.DeducteeCode = "02"; p.PANNo = "ABCPE123" + c + "F"; p.pname = "Deductee " + c; p.AmtOfTax = 50000m;
-                p.RateAmount = 500m; p.TotalAmountoftax = 500m; p.AmountPaid = 500m; p.taxdepno = 1; p.SrNo = c; p.DteAmountPaid = p.DteOfDeduction = new DateTime(2024, 4, 10);
-                data.AddParty();
-            }
-            A.GlobalData.Data = data;
-            page = new MainPage();
-            form.Start(page, data);
-            form.Show();
-            typeof(MainPage).GetField("fomr26q", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(page, form);
+                for (int c = 1; c <= 2; c++)
+                {
+                    var ch = data.ChalanDetails;
+                    ch.SerialNo = c; ch.BaseIndexCD = c - 1; ch.TaxSectionGrid = "194C"; ch.RateAmount = 1000m * c; ch.TotalTaxAmt = 1000m * c;
+                    ch.BranchCode = "051000" + c; ch.BranchChallanNo = "1234" + c; ch.BookEntry = "N"; ch.MinorHead = 200; ch.dateOfPayment = new DateTime(2024, 5, 7);
+                    data.AddChalanDetails();
+                    var p = data.Party;
+                    p.TaxSectionGrid = "194C"; p.DeducteeCode = "02"; p.PANNo = "ABCPE123" + c + "F"; p.pname = "Deductee " + c; p.AmtOfTax = 50000m;
+                    p.RateAmount = 500m; p.TotalAmountoftax = 500m; p.AmountPaid = 500m; p.taxdepno = 1; p.SrNo = c; p.DteAmountPaid = p.DteOfDeduction = new DateTime(2024, 4, 10);
+                    data.AddParty();
+                }
+            }, "26Q", "202425", "Q1");
+            form = (RevisedReturn26)page.MdiChildren.Single();
         }
 
         public void Dispose()
         {
             Class_Util.IsEdited = false;
-            form.Close();
             page.Dispose();
             File.Delete(path);
         }
@@ -86,7 +78,7 @@ namespace Tests
             using (XLWorkbook book = Export(page.ExportToExcelMenuItem))
             {
                 Assert.Equal(new[] { "Control", "ChallanDetail", "DeducteeDetail" }, book.Worksheets.Select(s => s.Name));
-                Assert.Equal("BLRA12345B", book.Worksheet("Control").Cell(2, 2).GetString());
+                Assert.Equal(Filed.Tan, book.Worksheet("Control").Cell(2, 2).GetString());
                 Assert.Equal(Rows(form.lvChallanDetail, 11), Rows(book.Worksheet("ChallanDetail"), 11));
                 Assert.Equal(Rows(form.lvDeducteeDetail, 6), Rows(book.Worksheet("DeducteeDetail"), 6));
                 Assert.Equal("ABCPE1232F", book.Worksheet("DeducteeDetail").Cell(3, 3).GetString());
@@ -96,7 +88,9 @@ namespace Tests
         [Fact]
         public void ModifiedExportWritesOnlyTheChangedChallans()
         {
-            form.lvChallanDetail.Items[1].SubItems[31].Text = "U";
+            form.lvChallanDetail.Items[1].Focused = true;
+            Filed.Dialog<EditChallanMatched>(() => Filed.Invoke(form, "tsmItmChalEdt_Click"), d => { d.txtInterest.Text = "20"; d.btnUpdate_Click(d, EventArgs.Empty); }, DialogResult.OK);
+            Assert.Equal("U", form.lvChallanDetail.Items[1].SubItems[31].Text);
             using (XLWorkbook book = Export(page.ModifiedExportToExcelMenuItem))
             {
                 Assert.Equal(new[] { Rows(form.lvChallanDetail, 11)[1] }, Rows(book.Worksheet("ChallanDetail"), 11));
@@ -108,7 +102,7 @@ namespace Tests
         public void SearchFindsADeducteeByPan()
         {
             form.tab26.SelectedTab = form.tabChallanDetails;
-            typeof(MainPage).GetMethod("tsSearch_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { null, EventArgs.Empty });
+            Filed.Invoke(page, "tsSearch_Click");
             SearchDeductee search = Application.OpenForms.OfType<SearchDeductee>().Single();
             try
             {

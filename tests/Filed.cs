@@ -38,8 +38,8 @@ namespace Tests
         }
 
         // Runs a job on the UI thread; meanwhile message boxes get the answer, the company master saves, the open
-        // dialog picks the file and the remarks dialog is confirmed. Returns the number of message boxes answered.
-        public static int Answer(Action run, DialogResult answer = DialogResult.Yes, string path = null, Action<Form> other = null)
+        // dialog picks the file and the remarks dialog gets the remark. Returns the number of message boxes answered.
+        public static int Answer(Action run, DialogResult answer = DialogResult.Yes, string path = null, Action<Form> other = null, string remark = "")
         {
             int asked = 0;
             var timer = new Timer { Interval = 50 };
@@ -48,7 +48,7 @@ namespace Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     if (f.GetType().Name.Contains("MessageBox")) { asked++; f.DialogResult = answer; f.Close(); }
                     else if (f is Frm_CompanyMaster) f.Controls[0].Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-                    else if (f is FrmRemarks r && r.Visible) r.btnOk.PerformClick();
+                    else if (f is FrmRemarks r && r.Visible) { r.txtRemarks.Text = remark; r.btnOk.PerformClick(); }
                     else if (path != null && f.GetType().FullName.Contains("DialogForm"))
                     {
                         f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
