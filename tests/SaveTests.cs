@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -56,8 +57,9 @@ namespace Tests
         RevisedReturn26 Editor => (RevisedReturn26)page.MdiChildren.Single();
         ListView Saved => (ListView)page.pnlMain.Controls["lstvwReturn"];
 
-        // Runs a job; dialogs that show meanwhile are answered: remarks typed and confirmed, a new PAN given, message boxes answered Yes.
-        static int Answer(Action run, string remark = "")
+        // Runs a job; dialogs that show meanwhile are answered: remarks typed and confirmed, a new PAN given, message boxes answered Yes,
+        // a save dialog given the path.
+        static int Answer(Action run, string remark = "", string path = "")
         {
             int answered = 0;
             var timer = new Timer { Interval = 50 };
@@ -67,6 +69,11 @@ namespace Tests
                     if (f.GetType().Name.Contains("MessageBox")) { answered++; f.DialogResult = DialogResult.Yes; f.Close(); }
                     else if (f is FrmRemarks r && r.Visible) { answered++; r.txtRemarks.Text = remark; r.btnOk.PerformClick(); }
                     else if (f is EditPAN p && p.Visible) { p.txtPAN.Text = "ZZZPZ9999Z"; p.btnUpdate_Click(p, EventArgs.Empty); }
+                    else if (f.GetType().FullName.Contains("DialogForm") && f.Visible)
+                    {
+                        f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
+                        f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                    }
             };
             timer.Start();
             try { run(); } finally { timer.Stop(); timer.Dispose(); }
@@ -109,6 +116,21 @@ namespace Tests
             Saved.Items[0].Focused = true;
             Answer(() => typeof(MainPage).GetMethod("form_DeleteRecord", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { page, EventArgs.Empty }));
             Assert.Empty(Saved.Items);
+        }
+
+        [Fact]
+        public void SearchDeducteeWritesARowPerCheckedSavedReturn()
+        {
+            // The schema file as the build ships it beside the program.
+            string schema = "DataFlatSchemaStatementsResolved.xml", html = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".htm");
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(MainPage).Assembly.Location), schema), Path.Combine(Application.StartupPath, schema), true);
+            Answer(() => page.tsSave_Click(page, EventArgs.Empty), "export");
+            page.FillListView();
+            Saved.Items.Cast<ListViewItem>().Single().Checked = true;
+            Answer(() => typeof(MainPage).GetMethod("tsseachDeductee_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { page, EventArgs.Empty }), path: html);
+            string data = new Class_BLL().GetData("SELECT FileData FROM TDSRevisedReturnDetail WHERE TAN = 'TESTS1234S'", Class_Util.DBRevisedMain).Tables[0].Rows[0][0].ToString();
+            try { Assert.Contains("<tr><td>" + data + "</td><td></tr></td>", File.ReadAllText(html)); }
+            finally { File.Delete(html); }
         }
 
         [Fact]
