@@ -49,19 +49,7 @@ namespace Tests
         // Clicks the menu item; the save dialog gets the path, message boxes are confirmed.
         XLWorkbook Export(ToolStripItem item)
         {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.GetType().Name.Contains("MessageBox")) { f.DialogResult = DialogResult.OK; f.Close(); }
-                    else if (f.GetType().FullName.Contains("DialogForm") && f.Visible)
-                    {
-                        f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
-                        f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-                    }
-            };
-            timer.Start();
-            try { item.PerformClick(); } finally { timer.Stop(); timer.Dispose(); }
+            Filed.Answer(() => item.PerformClick(), DialogResult.OK, path);
             return new XLWorkbook(path);
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -39,9 +40,9 @@ namespace Tests
         ListView Saved => (ListView)page.pnlMain.Controls["lstvwReturn"];
         string Hash => A.GlobalData.Data.HashValue;
 
-        // Runs a job; the remarks dialog gets the remark, Edit PAN a new PAN, message boxes Yes.
-        static int Answer(Action run, string remark = "") =>
-            Filed.Answer(run, DialogResult.Yes, null, f => { if (f is EditPAN p && p.Visible) { p.txtPAN.Text = "ZZZPZ9999Z"; p.btnUpdate_Click(p, EventArgs.Empty); } }, remark);
+        // Runs a job; the remarks dialog gets the remark, Edit PAN a new PAN, a save dialog the path, message boxes Yes.
+        static int Answer(Action run, string remark = "", string path = null) =>
+            Filed.Answer(run, DialogResult.Yes, path, f => { if (f is EditPAN p && p.Visible) { p.txtPAN.Text = "ZZZPZ9999Z"; p.btnUpdate_Click(p, EventArgs.Empty); } }, remark);
 
         static string[][] Rows(ListView list) => list.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToArray()).ToArray();
 
@@ -80,6 +81,21 @@ namespace Tests
             Saved.Items[0].Focused = true;
             Answer(() => Filed.Invoke(page, "form_DeleteRecord"));
             Assert.Empty(Saved.Items);
+        }
+
+        [Fact]
+        public void SearchDeducteeWritesARowPerCheckedSavedReturn()
+        {
+            // The schema file as the build ships it beside the program.
+            string schema = "DataFlatSchemaStatementsResolved.xml", html = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".htm");
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(MainPage).Assembly.Location), schema), Path.Combine(Application.StartupPath, schema), true);
+            Answer(() => page.tsSave_Click(page, EventArgs.Empty), "export");
+            page.FillListView();
+            Saved.Items.Cast<ListViewItem>().Single().Checked = true;
+            Answer(() => Filed.Invoke(page, "tsseachDeductee_Click"), path: html);
+            string data = new RevisedReturn.BLL.Class_BLL().GetData("SELECT FileData FROM TDSRevisedReturnDetail WHERE TAN = '" + Filed.Tan + "'", Class_Util.DBRevisedMain).Tables[0].Rows[0][0].ToString();
+            try { Assert.Contains("<tr><td>" + data + "</td><td></tr></td>", File.ReadAllText(html)); }
+            finally { File.Delete(html); }
         }
 
         [Fact]

@@ -488,6 +488,8 @@ namespace RevisedReturn
         public static string RemoveInvalidChar(string text) { foreach (char c in System.IO.Path.GetInvalidFileNameChars()) text = text.Replace(c.ToString(), ""); return text; }
         // Set by the CSI step of Generate when the utility is to be launched after it.
         public static bool IsCSINeeded = false;
+        // The CSI period FrmCsiDate asks for.
+        public static DateTime CSIfromdate, CSITodate;
         // The open return has changes not yet saved.
         public static bool IsEdited = false;
         // The user name the login tables are read with; the launch arguments give none.

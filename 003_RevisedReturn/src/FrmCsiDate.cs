@@ -304,8 +304,8 @@ namespace RevisedReturn
                                 Password = frm.txtpass.Text;
                             }
                             string Query = "";
-                            BLL.DBHelper helper = new BLL.DBHelper();
-                            helper.OpenConnection(Class_Util.DBMain);
+                            A.Uni_Class helper = new A.Uni_Class();
+                            helper.FnBeginTran(Class_Util.DBMain);
                             Query = "update mstcompany set ITDPassword = '" + Password.Trim().Replace("'", "''") + "' where TANNo = '" + (GlobalClass.ClassData.GetDeductordetails(0).TANNo ?? "").Replace("'", "''") + "'";
                             obj_BLL.ExecuteNonQuery(Query, Class_Util.DBMain);
                         }

@@ -3,7 +3,7 @@
 // loaded, so the CSI dialog reports the service as unreachable and nothing is downloaded.
 using System.Drawing;
 
-namespace DALC
+namespace RevisedReturn.Other
 {
     public class OnlineChallan
     {
