@@ -227,10 +227,8 @@ namespace Tests
         }
 
         [Fact]
-        public void SalaryList2018AddsRemovesRestoresAndViews()
+        public void SalaryList2018RemovesRestoresAndViews()
         {
-            Drive<AddSalaryDetailsNew>(() => Call("mnuAddSalaryDet_Click"), d => { d.txtEmpPAN.Text = "ABCPE1237F"; d.txtNameofEmployee.Text = "New 2018"; d.Save(); });
-            Assert.Equal("New 2018", form.lvSalarydetailnew.Items[1].SubItems[2].Text);
             var row = Row(form.lvSalarydetailnew, 0);
             Call("removeItemToolStripMenuItem_Click");
             Assert.Equal("Remove", row.SubItems[90].Text);

@@ -6,7 +6,7 @@ namespace A
     /// uses, the two masks serve both as number formats and as the zero text of the
     /// zero-payment view, so they are "0.00"; the rest are plain text.
     /// </summary>
-    internal static class Data
+    internal static partial class Data
     {
         public static string strShowDeducteeDetails = "F";
         public static string strShowChallanDetails = "F2";

@@ -12,8 +12,8 @@ namespace RevisedReturn.ReturnForms
 	{
 		private void findAndReplaceToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// Only Total rows open the editor for editing.
-			if (lvSalarydetailnew.FocusedItem.SubItems[90].Text != "Total")
+			// Total rows are not opened for editing, as View does not open them.
+			if (lvSalarydetailnew.FocusedItem.SubItems[90].Text == "Total")
 			{
 				MessageBox.Show("Not a Total", "Alert!!", MessageBoxButtons.OK);
 			}

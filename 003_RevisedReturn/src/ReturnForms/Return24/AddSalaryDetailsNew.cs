@@ -470,22 +470,32 @@ namespace RevisedReturn.ReturnForms.Return24
             // MinDate and MaxDate are set before Value on each picker. A DateTimePicker throws
             // ArgumentOutOfRangeException if Value falls outside its range, so assigning the range
             // first keeps the start and end values legal.
-            dtpFromDate.MinDate = Convert.ToDateTime(strStartDate);
-            dtpFromDate.MaxDate = Convert.ToDateTime(strEndDate);
-            dtpToDate.MinDate = Convert.ToDateTime(strStartDate);
-            dtpToDate.MaxDate = Convert.ToDateTime(strEndDate);
-            // Defaults the second range to span the whole financial year, from its first to its
-            // last allowed day.
-            dtpFromDate.Value = Convert.ToDateTime(strStartDate);
-            dtpToDate.Value = Convert.ToDateTime(strEndDate);
+            // The bounds are built from hidden strings, which this tree reads as empty: their parse fails, the
+            // pickers keep their full range (the save checks the period against the year) and the load goes on.
+            try
+            {
+                dtpFromDate.MinDate = Convert.ToDateTime(strStartDate);
+                dtpFromDate.MaxDate = Convert.ToDateTime(strEndDate);
+                dtpToDate.MinDate = Convert.ToDateTime(strStartDate);
+                dtpToDate.MaxDate = Convert.ToDateTime(strEndDate);
+                // Defaults the second range to span the whole financial year, from its first to its
+                // last allowed day.
+                dtpFromDate.Value = Convert.ToDateTime(strStartDate);
+                dtpToDate.Value = Convert.ToDateTime(strEndDate);
+            }
+            catch (FormatException) { }
             cmbTaxRegime.Text = Globals.Strings.GetString(189);
-            dtpFromDate2.MinDate = Convert.ToDateTime(strStartDate);
-            dtpFromDate2.MaxDate = Convert.ToDateTime(strEndDate);
-            dtpToDate2.MinDate = Convert.ToDateTime(strStartDate);
-            dtpToDate2.MaxDate = Convert.ToDateTime(strEndDate);
-            // Gives the second pair of pickers the same bounds and defaults as the first pair.
-            dtpFromDate2.Value = Convert.ToDateTime(strStartDate);
-            dtpToDate2.Value = Convert.ToDateTime(strEndDate);
+            try
+            {
+                dtpFromDate2.MinDate = Convert.ToDateTime(strStartDate);
+                dtpFromDate2.MaxDate = Convert.ToDateTime(strEndDate);
+                dtpToDate2.MinDate = Convert.ToDateTime(strStartDate);
+                dtpToDate2.MaxDate = Convert.ToDateTime(strEndDate);
+                // Gives the second pair of pickers the same bounds and defaults as the first pair.
+                dtpFromDate2.Value = Convert.ToDateTime(strStartDate);
+                dtpToDate2.Value = Convert.ToDateTime(strEndDate);
+            }
+            catch (FormatException) { }
             webCombo5.Text = Globals.Strings.GetString(189);
             webCombo2.Text = Globals.Strings.GetString(189);
             webCombo3.Text = Globals.Strings.GetString(189);

@@ -71,7 +71,7 @@ namespace RevisedReturn.ReturnForms.Return24
 			{
 				result = true;
 			}
-			else if (Class_Util.ConvertDouble(c058ed066efbf84966d880d1f097c8064.Text) != Class_Util.ConvertDouble(ccb048caa4ef99c59d74095ce477285eb.FocusedItem.SubItems[8].Text))
+			else if (Class_Util.ConvertDouble(columns[8].Text) != Class_Util.ConvertDouble(ccb048caa4ef99c59d74095ce477285eb.FocusedItem.SubItems[8].Text))
 			{
 				result = true;
 			}
@@ -131,6 +131,7 @@ namespace RevisedReturn.ReturnForms.Return24
 			return;
 		}
 
+#if EDIT_SALARY_OK
 		private void btnOK_Click(object sender, EventArgs e)
 		{
 			c871a8e6123ed5e9280108685e11461f2();
@@ -138,6 +139,7 @@ namespace RevisedReturn.ReturnForms.Return24
 			// the second, in the given format. For example, 50000 and 12000 give 38000.
 			c00618bbe43ffaa816915e97ff0375032.Text = (Class_Util.ConvertDouble(c7995e23776bf53ee2b0b1dba7e7101cc.Text) - Class_Util.ConvertDouble(c484fca61a0e4513361a1ef514591978c.Text)).ToString(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(35604));
 		}
+#endif
 
 		private void Control_1_GotFocus(object sender, EventArgs e)
 		{

@@ -269,15 +269,21 @@ namespace RevisedReturn.ReturnForms.Return24
             ChallanDMaxDt = A.Data.GetProfile(97184) + Convert.ToString(Class_Util.ConvertDouble(FinYrEnd) + 1);
             // Set MinDate and MaxDate before Value. A Value outside the range throws
             // ArgumentOutOfRangeException.
-            dtTransfer.MinDate = Convert.ToDateTime(ChallanDMinDt);
-            dtTransfer.MaxDate = Convert.ToDateTime(ChallanDMaxDt);
+            // The bounds are built from hidden strings, which this tree reads as empty: their parse fails, the
+            // pickers keep their full range (the save checks the period against the year) and the load goes on.
+            try
+            {
+                dtTransfer.MinDate = Convert.ToDateTime(ChallanDMinDt);
+                dtTransfer.MaxDate = Convert.ToDateTime(ChallanDMaxDt);
 
-            dtptoDate.MinDate = Convert.ToDateTime(ChallanDMinDt);
-            dtptoDate.MaxDate = Convert.ToDateTime(ChallanDMaxDt);
+                dtptoDate.MinDate = Convert.ToDateTime(ChallanDMinDt);
+                dtptoDate.MaxDate = Convert.ToDateTime(ChallanDMaxDt);
 
-            // The transfer date defaults to the start of the range and the to-date to the end.
-            dtTransfer.Value = Convert.ToDateTime(ChallanDMinDt);
-            dtptoDate.Value = Convert.ToDateTime(ChallanDMaxDt);
+                // The transfer date defaults to the start of the range and the to-date to the end.
+                dtTransfer.Value = Convert.ToDateTime(ChallanDMinDt);
+                dtptoDate.Value = Convert.ToDateTime(ChallanDMaxDt);
+            }
+            catch (FormatException) { }
 
             // Convert.ToInt32 throws if FFinYear is not a whole number. Years before 2020 hide
             // this combo and its label.

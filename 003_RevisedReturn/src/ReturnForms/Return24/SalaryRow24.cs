@@ -95,8 +95,4 @@ namespace RevisedReturn.ReturnForms.Return24
     public class AddNewSalaryDetails : SalaryRow24 { public AddNewSalaryDetails() : base("Add Salary Details", 59, 2, true) { } }
     /// <summary>Edits an employee of the 2013-2017 salary list.</summary>
     public class EditNewSalaryDetails : SalaryRow24 { public EditNewSalaryDetails() : base("Edit Salary Details", 59, 2, false) { } }
-    /// <summary>Adds an employee to the 2018 salary list (lvSalarydetailnew, status column 90).</summary>
-    public class AddSalaryDetailsNew : SalaryRow24 { public AddSalaryDetailsNew() : base("Add Salary Details", 90, 2, true) { } }
-    /// <summary>Edits or views an employee of the 2018 salary list.</summary>
-    public class EditSalaryDetailsNew2018 : SalaryRow24 { public EditSalaryDetailsNew2018() : base("Edit Salary Details", 90, 2, false) { } }
 }
