@@ -19,6 +19,7 @@ namespace Tests
             s.EmpSerial = "1"; s.EmpPAN = "ABCPE1231F"; s.EmpName = "Filed Employee"; s.EmpCategory = "O";
             s.EmpFrom = new DateTime(2024, 4, 1); s.EmpTo = new DateTime(2025, 3, 31);
             s.GrossSalary_undersection_171 = "600000"; s.Valueofperquisites_Us_172 = "20000"; s.Profitsinlieuofsalary_US_173_asForm12BA = "0";
+            s.Deductible80G = "5000"; s.Deductible80TTA = "10000";
             d.AddSalaryDetailsNew2018();
         }, "24Q");
 
@@ -92,11 +93,12 @@ namespace Tests
                 asked[2] = save();
             });
             Assert.Equal(new[] { 1, 1, 0 }, asked);
-            string[] edited = { "ABCPE1231F", "Filed Employee", "O", "01/04/2024", "600000", "25000", "Modify" };
-            int[] columns = { 1, 2, 3, 4, 6, 7, 90 };
+            string[] edited = { "ABCPE1231F", "Filed Employee", "O", "01/04/2024", "600000", "25000", "10000", "Modify" };
+            int[] columns = { 1, 2, 3, 4, 6, 7, 45, 90 };
             Assert.Equal(edited, Cells(row, columns));
+            string[] all = Cells(row, Enumerable.Range(0, 97).ToArray());
             SaveAndReopen();
-            Assert.Equal(edited, Cells(Editor.lvSalarydetailnew.Items[0], columns));
+            Assert.Equal(all, Cells(Editor.lvSalarydetailnew.Items[0], Enumerable.Range(0, 97).ToArray()));
         }
     }
 }

@@ -185,7 +185,7 @@ namespace RevisedReturn.Other
                         _with16.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservSalaryDetailNew2018[_Cnt].Deductible80G);
                         _with16.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservSalaryDetailNew2018[_Cnt].Ded80TTA);
                         _with16.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservSalaryDetailNew2018[_Cnt].Qual80TTA);
-                        _with16.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservSalaryDetailNew2018[_Cnt].Deductible80G);
+                        _with16.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservSalaryDetailNew2018[_Cnt].Deductible80TTA);
                         _with16.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservSalaryDetailNew2018[_Cnt].OtherDeduction.ToString());
                         _with16.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservSalaryDetailNew2018[_Cnt].QualChaVIA);
                         _with16.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservSalaryDetailNew2018[_Cnt].DeductibleChaVIA);
