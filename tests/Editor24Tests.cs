@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -10,277 +11,301 @@ using Xunit;
 
 namespace Tests
 {
+    // A filed 24Q return reopened from the saved-return list; its jobs run through the editor's Alt keys, menus and dialogs.
     [Collection("open return")]
     public class Editor24Tests : IDisposable
     {
-        readonly RevisedReturn24 form = new RevisedReturn24();
-        readonly Class_Data data = Return24();
+        MainPage page;
+        RevisedReturn24 form;
 
-        // A 24Q return of 2024 Q4: two challans, two deductees under challan 1, one 2018 salary row.
-        static Class_Data Return24()
+        public void Dispose() { Class_Util.IsEdited = false; page?.Dispose(); }
+
+        // The filed rows: two challans, two deductees under challan 1, one 2018 salary row; then those of more.
+        void Open(Action<Class_Data> more = null, string finYear = "202425")
         {
-            var data = new Class_Data { FormType = "24Q", strFinYear = "2024", QtrPeriod = "Q4" };
-            data.fileheader.f3 = "R";
-            data.Addfileheader();
-            var d = data.Deductordetails;
-            d.TANNo = "MUMA12345B"; d.PANNo = "AAACA1234C"; d.DeductorState = "27"; d.RespState = "27"; d.DeductorType = "K";
-            d.FinancialYear = "202425"; d.Period = "Q4"; d.NameOFDeductor = "Acme";
-            data.AddDeductordetails();
-            for (int i = 1; i <= 2; i++)
+            page = Filed.Reopen(data =>
             {
-                var c = data.ChalanDetails;
-                c.SerialNo = i; c.RateAmount = 1000m * i; c.TotalTaxAmt = 1000m * i; c.BranchCode = "051000" + i; c.BranchChallanNo = "1234" + i;
-                c.dateOfPayment = new DateTime(2025, 1, 7); c.LastDateOnWhichTaxDeposited = c.dateOfPayment; c.TaxSection = "192"; c.BaseIndexCD = i - 1;
-                c.BookEntry = "False"; c.TypeofChange = ""; c.ChallanStatus = "";
-                data.AddChalanDetails();
-            }
-            for (int i = 1; i <= 2; i++)
-            {
-                var p = data.Party;
-                p.SerialNo = 1; p.SrNo = i; p.PANNo = "ABCPE123" + i + "F"; p.pname = "Employee " + i; p.AmtOfTax = 50000; p.RateAmount = 500; p.TotalAmountoftax = 500;
-                p.DteAmountPaid = p.DteOfDeduction = p.dteofdeposit = new DateTime(2025, 1, 5); p.BaseIndexDD = i - 1; p.TypeofChange = "";
-                data.AddParty();
-            }
-            data.SalaryDetails.EmpSerial = "1"; data.SalaryDetails.EmpPAN = "ABCPE1231F"; data.SalaryDetails.EmpName = "Employee 1";
-            data.AddSalaryDetailsNew2018();
-            return data;
+                for (int i = 1; i <= 2; i++)
+                {
+                    var c = data.ChalanDetails;
+                    c.SerialNo = i; c.RateAmount = 1000m * i; c.TotalTaxAmt = 1000m * i; c.BranchCode = "051000" + i; c.BranchChallanNo = "1234" + i;
+                    c.dateOfPayment = c.LastDateOnWhichTaxDeposited = new DateTime(2025, 1, 7); c.TaxSection = "192"; c.BaseIndexCD = i - 1;
+                    c.BookEntry = "False"; c.TypeofChange = ""; c.ChallanStatus = "";
+                    data.AddChalanDetails();
+                }
+                for (int i = 1; i <= 2; i++) Deductee(data, 1, i, "");
+                data.SalaryDetails.EmpSerial = "1"; data.SalaryDetails.EmpPAN = "ABCPE1231F"; data.SalaryDetails.EmpName = "Employee 1";
+                data.AddSalaryDetailsNew2018();
+                more?.Invoke(data);
+            }, "24Q", finYear);
+            form = (RevisedReturn24)page.MdiChildren.Single();
         }
 
-        public Editor24Tests()
+        static void Deductee(Class_Data data, int challan, int i, string change)
         {
-            A.GlobalData.Data = data;
-            Class_Util.IsEdited = false;
-            form.Start(new MainPage(), data);
-            form.Show();
+            var p = data.Party;
+            p.SerialNo = p.taxdepno = challan; p.SrNo = i; p.PANNo = "ABCPE123" + i + "F"; p.pname = "Employee " + i; p.AmtOfTax = 50000; p.RateAmount = 500; p.TotalAmountoftax = 500;
+            p.DteAmountPaid = p.DteOfDeduction = p.dteofdeposit = new DateTime(2025, 1, 5); p.BaseIndexDD = i - 1; p.TypeofChange = change;
+            data.AddParty();
         }
 
-        public void Dispose() { Class_Util.IsEdited = false; form.Dispose(); }
-
-        static void Focus(ListView lv, int row) { lv.Items[row].Focused = true; lv.Items[row].Selected = true; }
-
-        // Runs a handler of the editor; the first form of type T that opens gets act, message boxes get the answer.
-        static T Drive<T>(Action run, Action<T> act = null, DialogResult answer = DialogResult.OK) where T : Form
+        // Alt+key on a tab, with a row of its list focused (the editor's KeyDown dispatcher; the buttons send the same keys).
+        void Key(TabPage tab, ListView list, int row, Keys key)
         {
-            T seen = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.GetType().Name.Contains("MessageBox")) f.DialogResult = answer;
-                    else if (f is T && !(f is RevisedReturn24) && seen == null && f.Visible) { seen = (T)f; act?.Invoke(seen); if (f.Visible) f.Close(); }
-            };
-            timer.Start();
-            try { run(); } finally { timer.Stop(); timer.Dispose(); }
-            return seen;
+            form.tab24.SelectedTab = tab;
+            if (row >= 0) list.Items[row].Focused = list.Items[row].Selected = true;
+            Filed.Invoke(form, "RevisedReturn24_KeyDown", form, new KeyEventArgs(Keys.Alt | key));
         }
 
-        object Call(string name, params object[] args)
+        void Menu(ListView list, int row, string handler)
         {
-            var m = typeof(RevisedReturn24).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            return m.Invoke(form, m.GetParameters().Length == 2 && args.Length == 0 ? new object[] { form, EventArgs.Empty } : args);
+            list.Items[row].Focused = list.Items[row].Selected = true;
+            Filed.Invoke(form, handler);
         }
 
-        ListViewItem Row(ListView lv, int i) { lv.Items[i].Focused = true; lv.Items[i].Selected = true; return lv.Items[i]; }
+        static string[] Column(ListView list, int column) => list.Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).ToArray();
 
-        void EditDeductee0(string tds) =>
-            Drive<EditDeducteeDetail24>(() => { Row(form.lvDeducteeDetail, 0); Call("editToolStripMenuItem4_Click"); }, d => { d.txtTDS.Text = tds; d.Save(); });
+        void Save() => Filed.Answer(() => page.saveToolStripMenuItem.PerformClick());
 
-        void AddDeductee(string serial, string tds) =>
-            Drive<AddNewDeductee24>(() => Call("addNewToolStripMenuItem5_Click"), d =>
-            {
-                d.cboChallan.SelectedItem = serial; d.txtPAN.Text = "ABCPE1239F"; d.txtName.Text = "New"; d.txtAmountPaid.Text = "9000";
-                d.txtDatePaid.Text = "06/01/2025"; d.txtTDS.Text = tds; d.Save();
-            });
+        void AddChallan(string tds) => Filed.Dialog<AddNewChallan24>(() => Key(form.tabChallanDetails, form.lvChallanDetail, -1, Keys.A), d =>
+        {
+            d.txtTDS.Text = tds; d.txtInterest.Text = "20"; d.txtBSRCode.Text = "0510009"; d.txtDate.Text = "08/02/2025"; d.txtChallanNo.Text = "777"; d.Save();
+        });
+
+        void AddDeductee(string challan, string tds) => Filed.Dialog<AddNewDeductee24>(() => Key(form.tabDeducteeDetails, form.lvDeducteeDetail, -1, Keys.A), d =>
+        {
+            d.cboChallan.SelectedItem = challan; d.txtPAN.Text = "ABCPE1239F"; d.txtName.Text = "New"; d.txtAmountPaid.Text = "9000";
+            d.txtDatePaid.Text = "06/01/2025"; d.txtTDS.Text = tds; d.Save();
+        });
+
+        void EditDeductee(int row, string tds) =>
+            Filed.Dialog<EditDeducteeDetail24>(() => Key(form.tabDeducteeDetails, form.lvDeducteeDetail, row, Keys.C), d => { d.txtTDS.Text = tds; d.Save(); });
 
         [Fact]
-        public void OpensWithTheReturnsRows()
+        public void TheButtonsStandBelowTheTabsInSight()
         {
-            Assert.Equal(2, form.lvChallanDetail.Items.Count);
-            Assert.Equal(2, form.lvDeducteeDetail.Items.Count);
-            Assert.Single(form.lvSalarydetailnew.Items);
-            Assert.Equal("ABCPE1232F", form.lvDeducteeDetail.Items[1].SubItems[3].Text);
+            Open();
+            foreach (string name in new[] { "btnAdd", "btnEdit", "btnDelete", "btnSelectAll", "btnExport", "btnNextPage", "btnCancel" })
+            {
+                var button = (Button)typeof(RevisedReturn24).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                Point centre = form.PointToClient(button.PointToScreen(new Point(button.Width / 2, button.Height / 2)));
+                Assert.Same(button, form.GetChildAtPoint(centre));
+                Assert.True(centre.Y > form.tab24.Bottom);
+            }
+        }
+
+        // After a deletion and a Refresh (Alt+G), the summary counts the lists; a category lists its rows and leads to them.
+        [Fact]
+        public void TheSummaryCountsTheListsAndLeadsToTheirRows()
+        {
+            Open(d => Deductee(d, 2, 3, "Added"));
+            Filed.Answer(() => Key(form.tabDeducteeDetails, form.lvDeducteeDetail, 2, Keys.D), DialogResult.OK);
+            Key(form.tabChallanDetails, form.lvChallanDetail, 0, Keys.G);
+            Assert.Equal(new[] { "(2)", "(0)", "(1)", "(2)", "(1)" }, Column(form.lvSummary, 2));
+            foreach (var (summary, list) in new[] { (0, form.lvChallanDetail), (3, form.lvDeducteeDetail) })
+            {
+                Menu(form.lvSummary, summary, "lvSummary_DoubleClick");
+                Assert.Equal(2, form.lvParticulars.Items.Count);
+                Menu(form.lvParticulars, 1, "lvParticulars_DoubleClick");
+                Assert.True(list.Items[1].Selected);
+            }
+            Assert.Same(form.tabDeducteeDetails, form.tab24.SelectedTab);
         }
 
         [Fact]
-        public void AddChallanAppendsAnAddedRowAndDeleteRemovesIt()
+        public void AddedChallansDeleteAndTheDeducteesOfTheNextFollowItsNewSerial()
         {
-            form.tab24.SelectedTab = form.tabChallanDetails;
-            Drive<AddNewChallan24>(() => form.GetType().GetMethod("RevisedReturn24_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(form, new object[] { form, new KeyEventArgs(Keys.Alt | Keys.A) }), d =>
-            {
-                d.txtTDS.Text = "700"; d.txtInterest.Text = "20"; d.txtBSRCode.Text = "0510009"; d.txtDate.Text = "08/02/2025"; d.txtChallanNo.Text = "777"; d.Save();
-            });
+            Open();
+            AddChallan("700");
+            AddChallan("800");
             var added = form.lvChallanDetail.Items[2];
             Assert.Equal(new[] { "3", "700.00", "720.00", "0510009", "08/02/2025", "Added" },
                 new[] { added.Text, added.SubItems[1].Text, added.SubItems[7].Text, added.SubItems[9].Text, added.SubItems[10].Text, added.SubItems[30].Text });
-            Assert.True(Class_Util.IsEdited);
-            Drive<Form>(() => { Row(form.lvChallanDetail, 2); Call("deleteToolStripMenuItem3_Click"); });
-            Assert.Equal(2, form.lvChallanDetail.Items.Count);
-            Drive<Form>(() => { Row(form.lvChallanDetail, 0); Call("deleteToolStripMenuItem3_Click"); });
-            Assert.Equal(2, form.lvChallanDetail.Items.Count);
+            AddDeductee("4", "300");
+            Assert.Equal(1, Filed.Answer(() => Key(form.tabChallanDetails, form.lvChallanDetail, 0, Keys.D), DialogResult.OK));
+            Filed.Answer(() => Key(form.tabChallanDetails, form.lvChallanDetail, 2, Keys.D), DialogResult.OK);
+            Assert.Equal(new[] { "1", "2", "3" }, Column(form.lvChallanDetail, 0));
+            Assert.Equal(new[] { "800.00", "3", "3" }, new[] { form.lvChallanDetail.Items[2].SubItems[1].Text, form.lvDeducteeDetail.Items[2].Text, form.lvDeducteeDetail.Items[2].SubItems[11].Text });
+        }
+
+        // Column 11 is the challan the text file's deductee loader reads.
+        [Fact]
+        public void AddedDeducteesGoUnderTheirChallanAndDeletingOneKeepsTheOthersChallans()
+        {
+            Open();
+            AddDeductee("2", "300");
+            AddDeductee("2", "400");
+            var row = form.lvDeducteeDetail.Items[2];
+            Assert.Equal(new[] { "2", "2", "ABCPE1239F", "300.00", "Added", "07/01/2025" },
+                new[] { row.Text, row.SubItems[11].Text, row.SubItems[3].Text, row.SubItems[10].Text, row.SubItems[22].Text, row.SubItems[14].Text });
+            Assert.Equal(1, Filed.Answer(() => Key(form.tabDeducteeDetails, form.lvDeducteeDetail, 0, Keys.D), DialogResult.OK));
+            Filed.Answer(() => Key(form.tabDeducteeDetails, form.lvDeducteeDetail, 2, Keys.D), DialogResult.OK);
+            Assert.Equal(new[] { "1", "1", "2" }, Column(form.lvDeducteeDetail, 0));
+            Assert.Equal(new[] { "1", "2", "3" }, Column(form.lvDeducteeDetail, 1));
+            Assert.Equal("400.00", form.lvDeducteeDetail.Items[2].SubItems[10].Text);
         }
 
         [Fact]
-        public void EditChallanKeepsTheFiledValuesAndMarksTheRowChanged()
+        public void EditDeducteeChangesTheAmountsAndRevertRestoresTheRowsOwnRecord()
         {
-            Drive<EditChallanDetail24>(() => { Row(form.lvChallanDetail, 0); Call("editChallanToolStripMenuItem_Click"); }, d => { d.txtTDS.Text = "1500"; d.Save(); });
-            var row = form.lvChallanDetail.Items[0];
-            Assert.Equal(new[] { "1500.00", "1500.00", "1000.00", "0510001", "U" },
-                new[] { row.SubItems[1].Text, row.SubItems[7].Text, row.SubItems[24].Text, row.SubItems[25].Text, row.SubItems[30].Text });
-        }
-
-        [Fact]
-        public void EditDeducteeChangesTheAmountsAndRevertRestoresTheReturnsRow()
-        {
-            EditDeductee0("700");
-            var row = form.lvDeducteeDetail.Items[0];
+            Open();
+            EditDeductee(1, "700");
+            var row = form.lvDeducteeDetail.Items[1];
             Assert.Equal(new[] { "700.00", "700.00", "U", "500.00", "500.00" },
                 new[] { row.SubItems[7].Text, row.SubItems[10].Text, row.SubItems[22].Text, row.SubItems[20].Text, row.SubItems[21].Text });
-            Drive<Form>(() => { Row(form.lvDeducteeDetail, 0); Call("lvDeducteeDetail_DoubleClick"); });
-            Assert.Equal("500.00", row.SubItems[7].Text);
-            Assert.Equal("", row.SubItems[22].Text);
-        }
-
-        [Fact]
-        public void AddDeducteeGoesUnderItsChallanAndOnlyAddedRowsDelete()
-        {
-            AddDeductee("2", "300");
-            var row = form.lvDeducteeDetail.Items[2];
-            Assert.Equal(new[] { "2", "ABCPE1239F", "300.00", "Added", "07/01/2025" },
-                new[] { row.Text, row.SubItems[3].Text, row.SubItems[10].Text, row.SubItems[22].Text, row.SubItems[14].Text });
-            Drive<Form>(() => { Row(form.lvDeducteeDetail, 0); Call("deleteToolStripMenuItem5_Click"); });
-            Assert.Equal(3, form.lvDeducteeDetail.Items.Count);
-            Drive<Form>(() => { Row(form.lvDeducteeDetail, 2); Call("deleteToolStripMenuItem5_Click"); });
-            Assert.Equal(2, form.lvDeducteeDetail.Items.Count);
+            Key(form.tabDeducteeDetails, form.lvDeducteeDetail, 1, Keys.G);
+            Assert.Equal(new[] { "ABCPE1232F", "Employee 2", "500.00", "" }, new[] { row.SubItems[3].Text, row.SubItems[4].Text, row.SubItems[7].Text, row.SubItems[22].Text });
         }
 
         [Fact]
         public void MoveDeducteePutsTheRowUnderAnotherChallan()
         {
-            Drive<MoveDeductee24>(() => { Row(form.lvDeducteeDetail, 1); Call("menuMove_Click"); }, d => { d.cboChallan.SelectedItem = "2"; d.Save(); });
-            Assert.Equal("2", form.lvDeducteeDetail.Items[1].Text);
-            Assert.Equal("U", form.lvDeducteeDetail.Items[1].SubItems[22].Text);
+            Open();
+            Filed.Dialog<MoveDeductee24>(() => Key(form.tabDeducteeDetails, form.lvDeducteeDetail, 1, Keys.K), d => { d.cboChallan.SelectedItem = "2"; d.Save(); });
+            Assert.Equal(new[] { "2", "U" }, new[] { form.lvDeducteeDetail.Items[1].Text, form.lvDeducteeDetail.Items[1].SubItems[22].Text });
         }
 
+        // File > Save, then the return closed and reopened from the saved-return list.
         [Fact]
-        public void RevisedAmountsCountChangesAndAdditionsOfTheChallan()
+        public void TheDeducteesTotalTaxIsSavedAndReopened()
         {
-            EditDeductee0("700");
+            Open();
+            EditDeductee(0, "624");
+            Save();
+            form.Close();
+            var saved = (ListView)page.pnlMain.Controls["lstvwReturn"];
+            saved.Items[0].Focused = saved.Items[0].Selected = true;
+            Filed.Answer(() => Filed.Invoke(page, "lstvwReturn_ItemActivate", saved));
+            form = (RevisedReturn24)page.MdiChildren.Single();
+            Assert.Equal(new[] { "624.00", "624.00" }, new[] { form.lvDeducteeDetail.Items[0].SubItems[7].Text, form.lvDeducteeDetail.Items[0].SubItems[10].Text });
+        }
+
+        // Edit challan (Alt+C) keeps the filed values; File > Validate then totals the lists in the deductor panel
+        // and counts the challan's changed and added deductees.
+        [Fact]
+        public void EditChallanMarksTheRowAndValidateTotalsTheLists()
+        {
+            Open();
+            Filed.Dialog<EditChallanDetail24>(() => Key(form.tabChallanDetails, form.lvChallanDetail, 0, Keys.C), d => { d.txtTDS.Text = "1500"; d.Save(); });
+            var challan = form.lvChallanDetail.Items[0];
+            Assert.Equal(new[] { "1500.00", "1500.00", "1000.00", "0510001", "U" },
+                new[] { challan.SubItems[1].Text, challan.SubItems[7].Text, challan.SubItems[24].Text, challan.SubItems[25].Text, challan.SubItems[30].Text });
+            EditDeductee(0, "700");
             AddDeductee("1", "300");
-            form.Validate24(new MainPage());
-            Assert.Equal(500d, form.getRevisedDeducted(1));
-            Assert.Equal(500d, (double)Call("getRevisedRate", 1));
-            Assert.Equal(0d, form.getRevisedDeducted(2));
+            Filed.Answer(() => page.validateToolStripMenuItem.PerformClick());
+            var panel = form.ucDeducteeDetail1;
+            Assert.Equal(new[] { "109000.00", "1500.00", "3500.00", "2", "3" }, new[] { panel.txtTotalAmountPaid.Text, panel.txtTotalTaxDeducted.Text,
+                panel.txtTotalTaxDeposited.Text, panel.txtTotalChallanRecords.Text, panel.txtTotalDeducteeRecords.Text });
+            Assert.Equal(new[] { 500d, 0d }, new[] { form.getRevisedDeducted(1), form.getRevisedDeducted(2) });
+        }
+
+        // Each job, after a save, leaves the return changed, so closing asks.
+        [Fact]
+        public void DeleteRevertResetRemoveAndRestoreAskOnClose()
+        {
+            Open(d =>
+            {
+                d.ChalanDetails.SerialNo = 3; d.ChalanDetails.BaseIndexCD = 2; d.ChalanDetails.TypeofChange = "Added"; d.AddChalanDetails();
+                Deductee(d, 3, 3, "Added");
+            });
+            var list2018 = form.lvSalarydetailnew;
+            var jobs = new Action[]
+            {
+                () => Key(form.tabChallanDetails, form.lvChallanDetail, 2, Keys.D),
+                () => Key(form.tabDeducteeDetails, form.lvDeducteeDetail, 2, Keys.D),
+                () => Key(form.tabDeducteeDetails, form.lvDeducteeDetail, 1, Keys.G),
+                () => Key(form.tabDeducteeDetails, form.lvDeducteeDetail, 0, Keys.H),
+                () => Menu(list2018, 0, "removeItemToolStripMenuItem_Click"),
+                () => Menu(list2018, 0, "unRemoveToolStripMenuItem_Click"),
+            };
+            foreach (Action job in jobs)
+            {
+                Save();
+                Assert.False(Class_Util.IsEdited);
+                Filed.Answer(job, DialogResult.OK);
+                Assert.True(Class_Util.IsEdited);
+            }
+            Assert.Equal(new[] { 2, 2, 1 }, new[] { form.lvChallanDetail.Items.Count, form.lvDeducteeDetail.Items.Count, list2018.Items.Count });
+            Assert.Equal(new[] { "-1", "Order Number", "" }, new[] { form.lvDeducteeDetail.Items[0].SubItems[6].Text, form.lvDeducteeDetail.Items[0].SubItems[22].Text, list2018.Items[0].SubItems[90].Text });
+            Assert.Equal(1, Filed.Answer(() => form.Close(), DialogResult.No));
+            Assert.Empty(page.MdiChildren);
         }
 
         [Fact]
         public void SalaryListUpTo2012AddsEditsAndDeletesAddedRows()
         {
-            Drive<AddSalaryDetails>(() => Call("addNewEmployeeDetailsToolStripMenuItem_Click"), d =>
+            Open(null, "201112");
+            Filed.Dialog<AddSalaryDetails>(() => Key(form.tabSalaryDetails, form.lvSalDet, -1, Keys.A), d =>
             {
                 d.txtColumns[0].Text = "ABCPE1235F"; d.txtColumns[2].Text = "Old Salary"; d.Save();
             });
             var row = form.lvSalDet.Items[0];
             Assert.Equal(new[] { "1", "ABCPE1235F", "Old Salary", "Added" }, new[] { row.Text, row.SubItems[1].Text, row.SubItems[3].Text, row.SubItems[27].Text });
-            Drive<EditSalaryDetails>(() => { Row(form.lvSalDet, 0); Call("editToolStripMenuItem7_Click"); }, d =>
+            Filed.Dialog<EditSalaryDetails>(() => Key(form.tabSalaryDetails, form.lvSalDet, 0, Keys.C), d =>
             {
                 d.txtNameofEmployee.Text = "Renamed"; ((ComboBox)d.columns[4]).SelectedValue = "G";
                 d.columns[7].Text = "500000"; d.columns[8].Text = "40000"; d.columns[12].Text = "10000"; d.columns[14].Text = "90000"; d.Save();
             });
             // Income chargeable = salary - section 16 deductions; gross = that + other income; taxable = gross - chapter VI-A.
-            Assert.Equal(new[] { "Renamed", "G", "01/04/2024", "460000", "470000", "380000", "470000", "Added" },
+            Assert.Equal(new[] { "Renamed", "G", "01/04/2011", "460000", "470000", "380000", "470000", "Added" },
                 new[] { 3, 4, 5, 11, 13, 18, 26, 27 }.Select(i => row.SubItems[i].Text));
-            var view = Drive<EditSalaryDetails>(() => { Row(form.lvSalDet, 0); Call("lvSalDet_ItemActivate"); });
+            var view = Filed.Dialog<EditSalaryDetails>(() => Menu(form.lvSalDet, 0, "lvSalDet_ItemActivate"), d => { });
             Assert.False(view.txtEmpPAN.Enabled);
-            Drive<Form>(() => { Row(form.lvSalDet, 0); Call("deleteToolStripMenuItem9_Click"); });
+            Filed.Answer(() => Key(form.tabSalaryDetails, form.lvSalDet, 0, Keys.D), DialogResult.OK);
             Assert.Empty(form.lvSalDet.Items);
         }
 
         [Fact]
         public void SalaryEditUpTo2012RefusesAWrongPanAndAnOver80CLimit()
         {
-            Drive<AddSalaryDetails>(() => Call("addNewEmployeeDetailsToolStripMenuItem_Click"), d => { d.txtColumns[0].Text = "ABCPE1235F"; d.txtColumns[2].Text = "Old"; d.Save(); });
+            Open(null, "201112");
+            Filed.Dialog<AddSalaryDetails>(() => Key(form.tabSalaryDetails, form.lvSalDet, -1, Keys.A), d => { d.txtColumns[0].Text = "ABCPE1235F"; d.txtColumns[2].Text = "Old"; d.Save(); });
             foreach (var wrong in new[] { new[] { "ABC1", "0" }, new[] { "ABCPE1235F", "150000" } })
             {
-                var d = Drive<EditSalaryDetails>(() => { Row(form.lvSalDet, 0); Call("editToolStripMenuItem7_Click"); }, e =>
+                var d = Filed.Dialog<EditSalaryDetails>(() => Key(form.tabSalaryDetails, form.lvSalDet, 0, Keys.C), e =>
                 {
                     e.txtEmpPAN.Text = wrong[0]; ((ComboBox)e.columns[4]).SelectedValue = "G"; e.columns[7].Text = "500000"; e.columns[14].Text = wrong[1];
-                    Drive<Form>(e.Save); // the refusal's message box is answered by this inner timer
+                    Filed.Answer(e.Save, DialogResult.OK); // the refusal's message box is answered by this inner timer
                 });
                 Assert.NotEqual(DialogResult.OK, d.DialogResult);
                 Assert.Equal(new[] { "ABCPE1235F", "" }, new[] { form.lvSalDet.Items[0].SubItems[1].Text, form.lvSalDet.Items[0].SubItems[14].Text });
             }
         }
 
+        // Delete (Alt+D) locks a filed row, Alt+G unlocks it; a row whose status (column 59) reads Mismatch only advises.
         [Fact]
-        public void SalaryList2013To2017LocksImportedRowsOnDeleteAndUnlocksThem()
+        public void SalaryList2013To2017AddsEditsLocksAndUnlocksRows()
         {
-            Drive<AddNewSalaryDetails>(() => Call("addNewToolStripMenuItem7_Click"), d => { d.txtEmpPAN.Text = "ABCPE1236F"; d.txtNameofEmployee.Text = "Mid"; d.Save(); });
-            Drive<EditNewSalaryDetails>(() => { Row(form.lvSalDetNew, 0); Call("editToolStripMenuItem5_Click"); }, d => { d.txtColumns[5].Text = "12345"; d.Save(); });
-            var row = form.lvSalDetNew.Items[0];
-            Assert.Equal("12345", row.SubItems[6].Text);
-            row.SubItems[59].Text = "";
-            Call("deleteToolStripMenuItem7_Click");
-            Assert.Equal("Imported", row.SubItems[59].Text);
-            Call("convertToImportableToolStripMenuItem1_Click");
-            Assert.Equal("", row.SubItems[59].Text);
+            Open(d =>
+            {
+                foreach (string status in new[] { "", "Mismatch" })
+                {
+                    d.SalaryDetails.EmpSerial = "1"; d.SalaryDetails.EmpPAN = "ABCPE1236F"; d.SalaryDetails.EmpName = "Mid"; d.SalaryDetails.TypeofChange = status;
+                    d.AddSalaryDetailsNew();
+                }
+            }, "201516");
+            var list = form.lvSalDetNew;
+            Filed.Dialog<AddNewSalaryDetails>(() => Key(form.tabSalaryDetailNew, list, -1, Keys.A), d => { d.txtEmpPAN.Text = "ABCPE1237F"; d.txtNameofEmployee.Text = "New"; d.Save(); });
+            Filed.Dialog<EditNewSalaryDetails>(() => Key(form.tabSalaryDetailNew, list, 2, Keys.C), d => { d.txtColumns[5].Text = "12345"; d.Save(); });
+            Assert.Equal(new[] { "New", "12345", "Added" }, new[] { 2, 6, 59 }.Select(i => list.Items[2].SubItems[i].Text));
+            Filed.Answer(() => Key(form.tabSalaryDetailNew, list, 0, Keys.D));
+            Assert.Equal("Imported", list.Items[0].SubItems[59].Text);
+            Key(form.tabSalaryDetailNew, list, 0, Keys.G);
+            Assert.Equal("", list.Items[0].SubItems[59].Text);
+            bool opened = false;
+            Assert.Equal(1, Filed.Answer(() => Menu(list, 1, "lvSalDetNew_ItemActivate"), DialogResult.OK, null, f => { if (f is EditNewSalaryDetails) { opened = true; f.Close(); } }));
+            Assert.False(opened);
         }
 
         [Fact]
-        public void SalaryList2018AddsRemovesRestoresAndViews()
+        public void SalaryList2018AddsAndViews()
         {
-            Drive<AddSalaryDetailsNew>(() => Call("mnuAddSalaryDet_Click"), d => { d.txtEmpPAN.Text = "ABCPE1237F"; d.txtNameofEmployee.Text = "New 2018"; d.Save(); });
+            Open();
+            Filed.Dialog<AddSalaryDetailsNew>(() => Filed.Invoke(form, "mnuAddSalaryDet_Click"), d => { d.txtEmpPAN.Text = "ABCPE1237F"; d.txtNameofEmployee.Text = "New 2018"; d.Save(); });
             Assert.Equal("New 2018", form.lvSalarydetailnew.Items[1].SubItems[2].Text);
-            var row = Row(form.lvSalarydetailnew, 0);
-            Call("removeItemToolStripMenuItem_Click");
-            Assert.Equal("Remove", row.SubItems[90].Text);
-            Call("unRemoveToolStripMenuItem_Click");
-            Assert.Equal("", row.SubItems[90].Text);
-            var view = Drive<EditSalaryDetailsNew2018>(() => Call("viewExmptAllDetailsToolStripMenuItem_Click"));
+            var view = Filed.Dialog<EditSalaryDetailsNew2018>(() => Menu(form.lvSalarydetailnew, 0, "viewExmptAllDetailsToolStripMenuItem_Click"), d => { });
             Assert.Equal("ABCPE1231F", view.txtEmpPAN.Text);
             Assert.False(view.txtEmpPAN.Enabled);
-        }
-
-        [Fact]
-        public void SummaryDrillsDownToTheChallanRow()
-        {
-            Row(form.lvSummary, 0);
-            Call("lvSummary_DoubleClick");
-            Assert.Equal("(2)", form.lvSummary.Items[0].SubItems[2].Text);
-            Assert.Equal(2, form.lvParticulars.Items.Count);
-            Row(form.lvParticulars, 1);
-            Call("lvParticulars_DoubleClick");
-            Assert.Same(form.tabChallanDetails, form.tab24.SelectedTab);
-            Assert.True(form.lvChallanDetail.Items[1].Selected);
-        }
-
-        [Fact]
-        public void RefreshRepaintsRowsByTheirChangeMark()
-        {
-            form.lvDeducteeDetail.Items[1].SubItems[22].Text = "U";
-            Call("btnRefresh_Click");
-            Assert.Equal(System.Drawing.Color.Yellow, form.lvDeducteeDetail.Items[1].SubItems[4].BackColor);
-            Assert.Equal("(2)", form.lvSummary.Items[3].SubItems[2].Text);
-        }
-
-        [Fact]
-        public void ClosingWithUnsavedChangesAsks()
-        {
-            Db.UseMySql();
-            var mp = new MainPage();
-            form.Start(mp, data);
-            Class_Util.IsEdited = true;
-            Drive<FrmRemarks>(() => form.Close(), null, DialogResult.Yes);
-            Assert.False(mp.tsSave.Enabled);
-            Assert.False(Class_Util.IsEdited);
-            using (var other = new RevisedReturn24())
-            {
-                other.Start(mp, data);
-                other.Show();
-                Drive<Form>(() => other.Close(), null, DialogResult.No);
-                Assert.False(Class_Util.IsEdited);
-                Assert.False(other.Visible);
-            }
         }
     }
 }

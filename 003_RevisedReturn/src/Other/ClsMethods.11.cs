@@ -23,7 +23,7 @@ namespace RevisedReturn.Other
             try
             {
                 // Only this branch starts with the serial numbers in columns 0 and 1. It has no
-                // section or deductee code column. Columns 10, 23 and 24 are never read here.
+                // section or deductee code column. Columns 23 and 24 are never read here.
                 if (this.ccd75f8dcd231574241445cfb78f05feb == 24)
                 {
 
@@ -43,6 +43,7 @@ namespace RevisedReturn.Other
                         ccc72c95f1bba1d8094e36646767cbd32.Party.RateAmount = Class_Util.ConvertDecimal(LV.Items[x].SubItems[7].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.SurchargeAmount = Class_Util.ConvertDecimal(LV.Items[x].SubItems[8].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.CessAmount = Class_Util.ConvertDecimal(LV.Items[x].SubItems[9].Text);
+                        ccc72c95f1bba1d8094e36646767cbd32.Party.TotalAmountoftax = Class_Util.ConvertDecimal(LV.Items[x].SubItems[10].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.taxdepno = Class_Util.ConvertInt(LV.Items[x].SubItems[11].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.AmountPaid = Class_Util.ConvertDecimal(LV.Items[x].SubItems[12].Text);
                         // An empty deduction date falls back to the fixed date string "1-4-2011"

@@ -289,6 +289,7 @@ namespace RevisedReturn.ReturnForms
                 lvDeducteeDetail.FocusedItem.SubItems[10].Text = "-1";
                 lvDeducteeDetail.FocusedItem.SubItems[12].Text = "-1";
                 lvDeducteeDetail.FocusedItem.SubItems[22].Text = "Order Number";
+                Class_Util.IsEdited = true;
                 // Columns 0 to 16 are painted yellow to flag the reset row. The row needs at least
                 // 17 subitems for this loop.
                 for (int i = 0; i < 17; i++)
@@ -333,13 +334,13 @@ namespace RevisedReturn.ReturnForms
 
         private void lvSalDetNew_ItemActivate(object sender, EventArgs e)
         {
-            // The new salary list keeps its status in column 30 instead of column 27, but applies
+            // The new salary list keeps its status in column 59 instead of column 27, but applies
             // the same rules as lvSalDet.
-            if (lvSalDetNew.FocusedItem.SubItems[30].Text == "Mismatch")
+            if (lvSalDetNew.FocusedItem.SubItems[59].Text == "Mismatch")
             {
                 MessageBox.Show("Amount mismatch. Move/Copy/Edit the deductee to correct BSR code and challan serial number." + Environment.NewLine + "Right click on entry in Salary Details to perform any of these 3 operations", "Information", System.Windows.Forms.MessageBoxButtons.OK);
             }
-            else if (lvSalDetNew.FocusedItem.SubItems[30].Text == "Empty List")
+            else if (lvSalDetNew.FocusedItem.SubItems[59].Text == "Empty List")
             {
                 DialogResult R = MessageBox.Show("Please add Form 24Q of the deductee.", "Information", System.Windows.Forms.MessageBoxButtons.OK);
             }

@@ -36,6 +36,7 @@ namespace RevisedReturn.ReturnForms
 				if (dialogResult == DialogResult.OK)
 				{
 					lvSalarydetailnew.FocusedItem.Remove();
+					Class_Util.IsEdited = true;
 					DialogResult dialogResult2 = MessageBox.Show("Item is Removed!!", "Alert!!", MessageBoxButtons.OK);
 					// Renumbers column 0 from 1 so numbering stays continuous after the deletion.
 					for (int i = 0; i < lvSalarydetailnew.Items.Count; i++)
@@ -47,6 +48,7 @@ namespace RevisedReturn.ReturnForms
 			else
 			{
 				lvSalarydetailnew.FocusedItem.SubItems[90].Text = "Remove";
+				Class_Util.IsEdited = true;
 				lvSalarydetailnew.FocusedItem.BackColor = System.Drawing.Color.Red;
 			}
 		}
@@ -56,6 +58,7 @@ namespace RevisedReturn.ReturnForms
 			if (lvSalarydetailnew.FocusedItem.SubItems[90].Text == "Remove")
 			{
 				lvSalarydetailnew.FocusedItem.SubItems[90].Text = "";
+				Class_Util.IsEdited = true;
 				// Restores the alternating row colour by index, the same as unmarked rows.
 				if (lvSalarydetailnew.FocusedItem.Index % 2 == 0)
 				{

@@ -39,6 +39,7 @@ namespace RevisedReturn.ReturnForms
                 if (dialogResult == DialogResult.OK)
                 {
                     lvChallanDetail.FocusedItem.Remove();
+                    Class_Util.IsEdited = true;
                     MessageBox.Show("Deductee successfully deleted", "Information", MessageBoxButtons.OK);
 
                     // Renumbers column 0 as 1..n after a removal so serial numbers stay
@@ -46,6 +47,13 @@ namespace RevisedReturn.ReturnForms
                     // would carry into the saved data.
                     for (int K = 0; K < lvChallanDetail.Items.Count; K++)
                     {
+                        // The deductees of the challan follow its new serial (column 0, and column 11 where it held the same).
+                        foreach (ListViewItem deductee in lvDeducteeDetail.Items)
+                            if (deductee.Text == lvChallanDetail.Items[K].Text)
+                            {
+                                if (deductee.SubItems[11].Text == deductee.Text) deductee.SubItems[11].Text = Convert.ToString(K + 1);
+                                deductee.Text = Convert.ToString(K + 1);
+                            }
                         lvChallanDetail.Items[K].SubItems[0].Text = Convert.ToString(K + 1);
                     }
                 }
@@ -111,10 +119,12 @@ namespace RevisedReturn.ReturnForms
                 if (dialogResult == DialogResult.OK)
                 {
                     lvDeducteeDetail.FocusedItem.Remove();
+                    Class_Util.IsEdited = true;
                     DialogResult dialog = MessageBox.Show("Deductee successfully deleted", "Information", MessageBoxButtons.OK);
+                    // Renumbers the deductee serials (column 1); column 0 is the challan of each row.
                     for (int K = 0; K < lvDeducteeDetail.Items.Count; K++)
                     {
-                        lvDeducteeDetail.Items[K].SubItems[0].Text = Convert.ToString(K + 1);
+                        lvDeducteeDetail.Items[K].SubItems[1].Text = Convert.ToString(K + 1);
                     }
                 }
             }

@@ -29,17 +29,15 @@ namespace RevisedReturn.ReturnForms
             string DedType=A.GlobalData.Data.ObservDeductordetails[0].DeductorType;
 
             // To Calculate Total Amount Paid.
-            foreach (var objDeductDetail in objclsdata.GetParty().Where(x => x.TAN == ucDeducteeDetail1.txtTANofDeductor.Text))
+            foreach (var objDeductDetail in objclsdata.GetParty())
             {
-                // Only parties whose tan equals the TAN text box are totalled. Amounts go through
-                // ToString and Class_Util.ConvertDouble, so an entry under another TAN adds
-                // nothing.
+                // Every deductee row of the list is totalled. Amounts go through
+                // ToString and Class_Util.ConvertDouble.
                 dblAmountPaid += Class_Util.ConvertDouble(objDeductDetail.AmtOfTax.ToString());
                 dblTaxDeducted += Class_Util.ConvertDouble(objDeductDetail.TotalAmountOfTaxDeducted.ToString());
             }
-            // Tax deposited is summed as decimal across every challan returned, with no TAN
-            // filter, unlike the paid and deducted totals above.
-            dblTaxDeposited = objClass_Data.GetChalanDetails().Select(y => y.TotalTaxAmt).Sum();
+            // Tax deposited is summed as decimal across every challan row of the list.
+            dblTaxDeposited = objclsdata.GetChalanDetails().Select(y => y.TotalTaxAmt).Sum();
             // Challan and deductee counts come from the rows shown in the list views, not from the
             // data sources used for the amounts.
             dblChallanCount = Class_Util.ConvertDouble(lvChallanDetail.Items.Count.ToString());

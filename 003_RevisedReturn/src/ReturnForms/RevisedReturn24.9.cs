@@ -246,6 +246,7 @@ namespace RevisedReturn.ReturnForms
             {
                 lvDeducteeDetail.FocusedItem.SubItems[3].Text = lvDeducteeDetail.FocusedItem.SubItems[19].Text;
                 lvDeducteeDetail.FocusedItem.SubItems[22].Text = "";
+                Class_Util.IsEdited = true;
                 // Rows are striped by index, with even rows blue-grey and odd rows light grey. The
                 // restored row gets the stripe colour for its position, and only columns 0 to 16
                 // are repainted.
@@ -349,11 +350,12 @@ namespace RevisedReturn.ReturnForms
         }
         void fGetDeduction()
         {
-            // The deductee is restored from the list keyed by column 0's serial. If no entry
+            // The deductee is restored from its own record, keyed by column 29's base index. If no entry
             // matches, nothing changes, including the marker in column 22.
-            var result = objClass_Data.ObservParty.Where(s => s.SerialNo == Convert.ToInt32(lvDeducteeDetail.FocusedItem.SubItems[0].Text)).FirstOrDefault();
+            var result = objClass_Data.ObservParty.Where(s => s.BaseIndexDD == Convert.ToInt32(lvDeducteeDetail.FocusedItem.SubItems[29].Text)).FirstOrDefault();
             if (result != null)
             {
+                Class_Util.IsEdited = true;
                 lvDeducteeDetail.FocusedItem.SubItems[0].Text = result.SerialNo.ToString();
                 lvDeducteeDetail.FocusedItem.SubItems[1].Text = result.SrNo.ToString();
                 lvDeducteeDetail.FocusedItem.SubItems[2].Text = result.PANREFNO.ToString();

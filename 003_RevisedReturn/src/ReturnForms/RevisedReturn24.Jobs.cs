@@ -9,7 +9,7 @@ using RevisedReturn.ReturnForms.Return24;
 namespace RevisedReturn.ReturnForms
 {
     /// <summary>
-    /// The 24Q editor's controls and state that its pieces use but no layout declares (bottom button panel,
+    /// The 24Q editor's controls and state that its pieces use but no layout declares (bottom panel and buttons,
     /// right-click menus, drill-down state), and the button handlers its Alt-key dispatcher calls.
     /// </summary>
     public partial class RevisedReturn24 : Form
@@ -18,7 +18,7 @@ namespace RevisedReturn.ReturnForms
         static class clsExpertMessage { public const string TaxCalculationError = "RevisedReturn24"; }
 
         CheckBox chkParty = new CheckBox { Text = "Party", Visible = false };
-        Panel panel1 = new Panel { Height = 30, Dock = DockStyle.Bottom };
+        Panel panel1 = new Panel { Height = 30 };
         Button btnCancel = new Button { Text = "Close" }, btnNextPage = new Button { Text = "Next" }, btnAdd = new Button { Text = "Add" },
             btnEdit = new Button { Text = "Edit" }, btnDelete = new Button { Text = "Delete" }, btnSelectAll = new Button { Text = "Select all" },
             btnExport = new Button { Text = "Export" };
@@ -47,14 +47,17 @@ namespace RevisedReturn.ReturnForms
         ColumnHeader colSalDetNew25 => SalNewColumn(25); ColumnHeader colSalDetNew26 => SalNewColumn(26); ColumnHeader colSalDetNew27 => SalNewColumn(27);
         ColumnHeader colSalDetNew28 => SalNewColumn(28);
 
-        /// <summary>Joins the controls above to the form and their handlers; runs after InitializeComponent.</summary>
+        /// <summary>
+        /// Joins the controls above to the form and their handlers; runs after InitializeComponent. The buttons are
+        /// the form's, in front of the panel: Start puts the panel and the buttons below the tabs (form coordinates).
+        /// </summary>
         void JoinControls()
         {
             int x = 4;
             foreach (Button b in new[] { btnAdd, btnEdit, btnDelete, btnSelectAll, btnExport, btnNextPage, btnCancel })
             {
                 b.SetBounds(x, 2, 80, 26);
-                panel1.Controls.Add(b);
+                Controls.Add(b);
                 x += 84;
             }
             Controls.Add(panel1);
@@ -138,15 +141,27 @@ namespace RevisedReturn.ReturnForms
             lvSummary_MouseClick();
         }
 
-        /// <summary>The rows of each summary category, from the open return; the summary shows their counts.</summary>
+        /// <summary>
+        /// The rows of each summary category, from the lists as they stand (read as Save reads them), each keyed by
+        /// its row in its list; the summary shows their counts.
+        /// </summary>
         void FillSummaryLists()
         {
-            taxDedList = objClass_Data.GetChalanDetails().ToList();
-            challanBalanceList = taxDedList.Where(c => c.BalanceChallanAmt != 0).ToList();
-            deducteeList = objClass_Data.GetParty().ToList();
-            salaryChallanList = taxDedList.Where(c => deducteeList.Any(d => d.SerialNo == c.SerialNo)).ToList();
+            Other.ClsMethods shown = new Other.ClsMethods(24, objClass_Data);
             int year = Class_Util.ConvertInt(objClass_Data.ObservDeductordetails[0].FFinYear);
-            salaryDetailList = year > 2017 ? objClass_Data.ObservSalaryDetailNew2018 : year > 2012 ? objClass_Data.ObservSalaryDetailNew : objClass_Data.ObservSalaryDetail;
+            ListView salary = year > 2017 ? lvSalarydetailnew : year > 2012 ? lvSalDetNew : lvSalDet;
+            shown.ChallanDetailsToEntity(ref lvChallanDetail);
+            shown.DeducteeDetailsToEntity(ref lvDeducteeDetail);
+            shown.SalaryDetailsToEntity(ref salary);
+            Class_Data rows = shown.GetFinalData();
+            taxDedList = rows.GetChalanDetails().ToList();
+            for (int i = 0; i < taxDedList.Count; i++) taxDedList[i].BaseIndexCD = i;
+            challanBalanceList = taxDedList.Where(c => c.BalanceChallanAmt != 0).ToList();
+            deducteeList = rows.GetParty().ToList();
+            for (int i = 0; i < deducteeList.Count; i++) deducteeList[i].BaseIndexDD = i;
+            salaryChallanList = taxDedList.Where(c => deducteeList.Any(d => d.SerialNo == c.SerialNo)).ToList();
+            salaryDetailList = year > 2017 ? rows.ObservSalaryDetailNew2018 : year > 2012 ? rows.ObservSalaryDetailNew : rows.ObservSalaryDetail;
+            for (int i = 0; i < salaryDetailList.Count; i++) salaryDetailList[i].BaseIndexSD = i;
             int[] counts = { taxDedList.Count, challanBalanceList.Count, salaryChallanList.Count, deducteeList.Count, salaryDetailList.Count };
             for (int i = 0; i < SummaryRows.Length; i++)
             {

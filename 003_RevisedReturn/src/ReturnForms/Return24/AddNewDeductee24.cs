@@ -7,7 +7,8 @@ namespace RevisedReturn.ReturnForms.Return24
 {
     /// <summary>
     /// Adds a deductee row to the 24Q deductee list (the 34 columns ClsMethods.FillDeducteeDetails writes) under a
-    /// challan of the editor, marked "Added" in column 22.
+    /// challan of the editor (its serial in column 0 and in column 11, the challan the text file reads), marked
+    /// "Added" in column 22.
     /// </summary>
     public class AddNewDeductee24 : Dialog24
     {
@@ -91,7 +92,7 @@ namespace RevisedReturn.ReturnForms.Return24
             ListViewItem li = Blank(34);
             if (!Write(li)) return false;
             li.SubItems[1].Text = (lvDeductee.Items.Count + 1).ToString();
-            li.SubItems[11].Text = "0";
+            li.SubItems[11].Text = li.Text;
             li.SubItems[22].Text = "Added";
             li.SubItems[26].Text = "0";
             li.SubItems[29].Text = lvDeductee.Items.Count.ToString();
