@@ -216,7 +216,7 @@ namespace Tests
         public void SalaryList2013To2017LocksImportedRowsOnDeleteAndUnlocksThem()
         {
             Drive<AddNewSalaryDetails>(() => Call("addNewToolStripMenuItem7_Click"), d => { d.txtEmpPAN.Text = "ABCPE1236F"; d.txtNameofEmployee.Text = "Mid"; d.Save(); });
-            Drive<EditNewSalaryDetails>(() => { Row(form.lvSalDetNew, 0); Call("editToolStripMenuItem5_Click"); }, d => { d.txtColumns[5].Text = "12345"; d.Save(); });
+            Drive<EditNewSalaryDetails>(() => { Row(form.lvSalDetNew, 0); Call("editToolStripMenuItem5_Click"); }, d => { d.layout.Box(6).Text = "12345"; d.Save(); });
             var row = form.lvSalDetNew.Items[0];
             Assert.Equal("12345", row.SubItems[6].Text);
             row.SubItems[59].Text = "";

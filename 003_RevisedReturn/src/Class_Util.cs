@@ -64,6 +64,9 @@ namespace RevisedReturn
             return Value == null ? "" : Value.ToString();
         }
 
+        // The name the 24Q salary pieces give ConvertString.
+        public static string NullCheckString(object Value) { return ConvertString(Value); }
+
         public static double ConvertDouble(object Value)
         {
             try { return Convert.ToDouble(Value); }

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using System.Data.SqlClient;
-using Business;
 using WebControl;
 
 namespace RevisedReturn.ReturnForms.Return24

@@ -172,7 +172,7 @@ namespace RevisedReturn.ReturnForms.Return24
 			{
 				result = true;
 			}
-			else if (Class_Util.ConvertDouble(this.txtB.Text) != Class_Util.ConvertDouble(this.lstETC.FocusedItem.SubItems[26].Text))
+			else if (Class_Util.ConvertDouble(this.txt17.Text) != Class_Util.ConvertDouble(this.lstETC.FocusedItem.SubItems[26].Text))
 			{
 				result = true;
 			}

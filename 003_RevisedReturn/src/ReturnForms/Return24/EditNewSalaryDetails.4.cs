@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 using RevisedReturn.BLL;
 
-using CommonTasks;
 
 using WebControl;
 

@@ -1,13 +1,10 @@
 using A;
 using Ionic.Zip;
 using Ionic.Zlib;
-using Microsoft.Office.Interop.Excel;
 using System;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
-using Excel_Common = Microsoft.Office.Interop.Excel.XlFileFormat;
 
 namespace RevisedReturn.ReturnForms.Return24
 {
@@ -235,15 +232,15 @@ namespace RevisedReturn.ReturnForms.Return24
                     }
                 }
 
-                // An empty or "S" marker becomes "S" with a yellow row; any other marker becomes
-                // "H" with a light green row. The colour and marker are set only after every field
+                // An empty or "S" marker becomes "S" with a yellow row; a row the editor added keeps
+                // "Added"; any other marker becomes "H" with a light green row. The colour and marker are set only after every field
                 // has been written back, so a failure partway leaves the row uncoloured.
                 if (LVSalaryDetails.FocusedItem.SubItems[(int)SalaryDetails.SourceId].Text == "S" || LVSalaryDetails.FocusedItem.SubItems[(int)SalaryDetails.SourceId].Text == "")
                 {
                     LVSalaryDetails.FocusedItem.SubItems[(int)SalaryDetails.SourceId].Text = "S";
                     LVSalaryDetails.FocusedItem.BackColor = System.Drawing.Color.Yellow;
                 }
-                else
+                else if (LVSalaryDetails.FocusedItem.SubItems[(int)SalaryDetails.SourceId].Text != "Added")
                 {
                     LVSalaryDetails.FocusedItem.SubItems[(int)SalaryDetails.SourceId].Text = "H";
                     LVSalaryDetails.FocusedItem.BackColor = System.Drawing.Color.LightGreen;

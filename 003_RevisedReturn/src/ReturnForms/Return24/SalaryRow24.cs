@@ -91,10 +91,6 @@ namespace RevisedReturn.ReturnForms.Return24
 
     /// <summary>Adds an employee to the salary list up to 2012 (lvSalDet, status column 27).</summary>
     public class AddSalaryDetails : SalaryRow24 { public AddSalaryDetails() : base("Add Salary Details", 27, 3, true) { } }
-    /// <summary>Adds an employee to the 2013-2017 salary list (lvSalDetNew, status column 59).</summary>
-    public class AddNewSalaryDetails : SalaryRow24 { public AddNewSalaryDetails() : base("Add Salary Details", 59, 2, true) { } }
-    /// <summary>Edits an employee of the 2013-2017 salary list.</summary>
-    public class EditNewSalaryDetails : SalaryRow24 { public EditNewSalaryDetails() : base("Edit Salary Details", 59, 2, false) { } }
     /// <summary>Adds an employee to the 2018 salary list (lvSalarydetailnew, status column 90).</summary>
     public class AddSalaryDetailsNew : SalaryRow24 { public AddSalaryDetailsNew() : base("Add Salary Details", 90, 2, true) { } }
     /// <summary>Edits or views an employee of the 2018 salary list.</summary>
