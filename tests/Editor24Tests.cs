@@ -286,7 +286,7 @@ namespace Tests
             }, "201516");
             var list = form.lvSalDetNew;
             Filed.Dialog<AddNewSalaryDetails>(() => Key(form.tabSalaryDetailNew, list, -1, Keys.A), d => { d.txtEmpPAN.Text = "ABCPE1237F"; d.txtNameofEmployee.Text = "New"; d.Save(); });
-            Filed.Dialog<EditNewSalaryDetails>(() => Key(form.tabSalaryDetailNew, list, 2, Keys.C), d => { d.txtColumns[5].Text = "12345"; d.Save(); });
+            Filed.Dialog<EditNewSalaryDetails>(() => Key(form.tabSalaryDetailNew, list, 2, Keys.C), d => { d.layout.Box(6).Text = "12345"; d.Save(); });
             Assert.Equal(new[] { "New", "12345", "Added" }, new[] { 2, 6, 59 }.Select(i => list.Items[2].SubItems[i].Text));
             Filed.Answer(() => Key(form.tabSalaryDetailNew, list, 0, Keys.D));
             Assert.Equal("Imported", list.Items[0].SubItems[59].Text);
