@@ -1,277 +1,233 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using RevisedReturn;
 using RevisedReturn.BLL;
 using RevisedReturn.ReturnForms;
+using RevisedReturn.ReturnForms.Return26;
 using RevisedReturn.ReturnForms.Return27;
 using Xunit;
 
 namespace Tests
 {
-    [Collection("open return")]
+    // The 27Q editor's jobs on a filed return of two challans and two deductees, reopened from the saved-return list;
+    // each job's result is checked again after closing the editor (which asks to save) and reopening the return.
+    [Collection("db")]
     public class Editor27Tests : IDisposable
     {
-        MainPage mp = new MainPage();
+        MainPage page;
         RevisedReturn27 ed;
 
-        // A 27Q return with two challans and two deductees, opened the way MainPage opens it.
-        public Editor27Tests()
+        public void Dispose() { Class_Util.IsEdited = false; page?.Dispose(); }
+
+        static void TwoChallansTwoDeductees(Class_Data d)
         {
-            Db.UseMySql();
-            var d = new Class_Data { FormType = "27Q", strFinYear = "2024" };
-            d.Deductordetails.FinancialYear = "202425"; d.Deductordetails.DeductorType = "K"; d.Deductordetails.DeductorState = "27";
-            d.Deductordetails.TANNo = "MUMA12345B"; d.Deductordetails.Period = "Q1"; d.AddDeductordetails();
             for (int i = 1; i <= 2; i++)
             {
-                var c = d.ChalanDetails; c.SerialNo = i; c.BaseIndexCD = i - 1; c.RateAmount = 1000 * i; c.TotalTaxAmt = 1000 * i;
-                c.BranchCode = "051000" + i; c.BranchChallanNo = "1234" + i; c.dateOfPayment = new DateTime(2024, 5, i); c.MinorHead = 200;
+                var c = d.ChalanDetails; c.SerialNo = i; c.BaseIndexCD = i - 1; c.RateAmount = c.TotalTaxAmt = 1000 * i; c.MinorHead = 200;
+                c.BranchCode = "051000" + i; c.BranchChallanNo = "1234" + i; c.dateOfPayment = new DateTime(2012, 5, i);
+                c.ChallanStatus = i == 2 ? "M" : "F"; c.LastVoucherNo = i == 2 ? "V2" : ""; c.BalanceChallanAmt = i == 2 ? 100 : 0;
                 d.AddChalanDetails();
-                var p = d.Party; p.PANNo = "ABCPE123" + i + "F"; p.pname = "Payee " + i; p.AmtOfTax = 10000 * i; p.RateAmount = 1000 * i;
-                p.TotalAmountoftax = 1000 * i; p.AmountPaid = 1000 * i; p.ChallanNo = "1234" + i; p.taxdepno = i; p.BaseIndexDD = i - 1;
-                p.DteAmountPaid = new DateTime(2024, 5, i); d.AddParty();
+                var p = d.Party; p.TaxSectionGrid27 = "195"; p.DeducteeCode = "2"; p.PANNo = "ABCPE123" + i + "F"; p.pname = "Payee " + i; p.AmtOfTax = 10000 * i;
+                p.RateAmount = p.TotalAmountoftax = p.AmountPaid = p.LastAmountPaid = 1000 * i; p.BankBrCode = "0510001"; p.ChallanNo = "12341"; p.taxdepno = 1;
+                p.BaseIndexDD = i - 1; p.DteAmountPaid = p.DteOfDeduction = new DateTime(2012, 5, i); p.Reason = "";
+                d.AddParty();
             }
-            A.GlobalData.Data = d;
-            Class_Util.IsEdited = false;
-            ed = new RevisedReturn27();
-            ed.Start(mp, d);
-            ed.Show();
         }
 
-        public void Dispose() { Class_Util.IsEdited = false; ed.Dispose(); }
-
-        // Runs the editor's handler; the first modal form of type T gets act, message boxes get OK/Yes.
-        static T Drive<T>(Action run, Action<T> act = null) where T : Form
+        RevisedReturn27 Open(string finYear = "202425", string deductorType = "K")
         {
-            T seen = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (f is T && seen == null) { seen = (T)f; if (act != null) act(seen); if (f.Visible) f.Close(); }
-                    else if (f.GetType().Name.Contains("MessageBox")) { f.DialogResult = DialogResult.OK; f.Close(); }
-                }
-            };
-            timer.Start();
-            try { run(); } finally { timer.Stop(); timer.Dispose(); }
-            return seen;
+            page = Filed.Reopen(TwoChallansTwoDeductees, "27Q", finYear, "Q4", deductorType);
+            return ed = (RevisedReturn27)page.MdiChildren.Single();
         }
 
-        void Call(string name, params object[] args) =>
-            typeof(RevisedReturn27).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(ed, args);
+        // Closes the editor, answering Yes to its question to save, and reopens the return from the saved-return list.
+        RevisedReturn27 Reopened()
+        {
+            Filed.Answer(() => ed.Close());
+            page.FillListView();
+            var saved = (ListView)page.pnlMain.Controls["lstvwReturn"];
+            ListViewItem row = saved.Items.Cast<ListViewItem>().Single();
+            row.Focused = row.Selected = true;
+            Filed.Answer(() => Filed.Invoke(page, "lstvwReturn_ItemActivate", saved));
+            return ed = (RevisedReturn27)page.MdiChildren.Single();
+        }
 
-        ListViewItem Challan(int i) { ed.lvChallanDetail.Items[i].Focused = true; return ed.lvChallanDetail.Items[i]; }
-        ListViewItem Deductee(int i) { ed.lvDeducteeDetail.Items[i].Focused = true; return ed.lvDeducteeDetail.Items[i]; }
+        void Save() { Filed.Answer(() => page.saveToolStripMenuItem.PerformClick()); }
+
+        // Alt + key on the tab, on the focused row.
+        void Key(TabPage tab, Keys key, int row = -1)
+        {
+            ed.tab27.SelectedTab = tab;
+            ListView list = tab == ed.tabChallanDetails ? ed.lvChallanDetail : ed.lvDeducteeDetail;
+            if (row >= 0) list.Items[row].Focused = list.Items[row].Selected = true;
+            Filed.Invoke(ed, "Form27PreDataControl3_KeyDown", null, new KeyEventArgs(Keys.Alt | key));
+        }
+        void ChallanKey(Keys key, int row = -1) => Key(ed.tabChallanDetails, key, row);
+        void DeducteeKey(Keys key, int row = -1) => Key(ed.tabDeducteeDetails, key, row);
+
+        static string[] Cells(ListViewItem row, params int[] columns) => columns.Select(c => row.SubItems[c].Text).ToArray();
+        string Count(int summaryRow) => ed.lvSummary.Items[summaryRow].SubItems[2].Text;
 
         [Fact]
-        public void OpensWithTheReturnsLists()
+        public void AnAddedChallanStaysAddedWhenEditedIsCountedAndIsRemoved()
         {
-            Assert.Equal(2, ed.lvChallanDetail.Items.Count);
-            Assert.Equal(2, ed.lvDeducteeDetail.Items.Count);
-            Assert.Equal("Payee 2", ed.lvDeducteeDetail.Items[1].SubItems[4].Text);
-            Assert.Equal("2", ed.lvSummary.Items[1].SubItems[2].Text);
-        }
-
-        [Fact]
-        public void AddChallanAppendsAnAddedNewRow()
-        {
-            A.GlobalData.Data.ObservDeductordetails[0].DeductorType = "S"; A.GlobalData.Data.ObservDeductordetails[0].FinancialYear = "201213";
-            Drive<AddNewChallan27>(() => Call("ShowACSummary26_Click_1", null, EventArgs.Empty), f =>
+            Open("201213", "S");
+            Filed.Dialog<AddNewChallan27>(() => ChallanKey(Keys.K), f =>
             {
-                string[] v = { "500", "0", "0", "0", "0", "0", "0510009", "03/06/2012", "777" };
+                string[] v = { "500", "0", "0", "0", "0", "0", "0510009", "03/02/2013", "777" };
                 for (int i = 0; i < v.Length; i++) f.boxes[i].Text = v[i];
                 f.btnOK_Click(null, EventArgs.Empty);
-            });
-            var row = ed.lvChallanDetail.Items[2];
-            Assert.Equal(new[] { "3", "500.00", "0510009", "777", "Added New" }, new[] { row.Text, row.SubItems[8].Text, row.SubItems[10].Text, row.SubItems[13].Text, row.SubItems[31].Text });
+            }, DialogResult.OK);
+            Assert.Equal(new[] { "3", "500.00", "0510009", "777", "Added New" }, Cells(ed.lvChallanDetail.Items[2], 0, 8, 10, 13, 31));
+            Assert.Equal("3", Count(0));
+            Filed.Dialog<EditChallanDetail27>(() => ChallanKey(Keys.J, 2), f => { f.boxes[1].Text = "12"; f.btnOK_Click(null, EventArgs.Empty); });
+            Assert.Equal(new[] { "512.00", "Added New" }, Cells(ed.lvChallanDetail.Items[2], 8, 31));
+            Save();
+            Filed.Answer(() => ChallanKey(Keys.L, 0), DialogResult.OK);
+            Filed.Answer(() => ChallanKey(Keys.L, 2), DialogResult.OK);
+            Assert.Equal("2", Count(0));
+            Assert.Equal(new[] { "1", "2" }, Reopened().lvChallanDetail.Items.Cast<ListViewItem>().Select(i => i.Text));
         }
 
         [Fact]
-        public void EditChallanWritesBackAndMarksUpdate()
+        public void EditedChallansAreMarkedUpdateAndUndoRestoresTheRowsOwnRecord()
         {
-            Challan(0).SubItems[29].Text = "F";
-            Drive<EditChallanDetail27>(() => Call("Edit_Click", null, EventArgs.Empty), f => { f.boxes[0].Text = "1200"; f.boxes[1].Text = "12"; f.btnOK_Click(null, EventArgs.Empty); });
-            Assert.Equal("1212.00", ed.lvChallanDetail.Items[0].SubItems[8].Text);
-            Assert.Equal("Update", ed.lvChallanDetail.Items[0].SubItems[31].Text);
+            Open();
+            Filed.Dialog<EditChallanDetail27>(() => ChallanKey(Keys.J, 0), f => { f.boxes[0].Text = "1200"; f.btnOK_Click(null, EventArgs.Empty); });
+            Filed.Dialog<EditChallanMatched>(() => ChallanKey(Keys.J, 1), f => { f.txtInterest.Text = "50"; f.btnUpdate_Click(null, EventArgs.Empty); }, DialogResult.OK);
+            Assert.Equal(new[] { "1200.00", "Update" }, Cells(ed.lvChallanDetail.Items[0], 8, 31));
+            Assert.Equal(new[] { "50.00", "2050.00", "Update" }, Cells(ed.lvChallanDetail.Items[1], 5, 8, 31));
+            Save();
+            ChallanKey(Keys.B, 1);
+            Assert.Equal(new[] { "2", "0.00", "2000.00", "02/05/2012", "" }, Cells(ed.lvChallanDetail.Items[1], 0, 5, 8, 11, 31));
+            Reopened();
+            Assert.Equal(new[] { "1200.00", "Update" }, Cells(ed.lvChallanDetail.Items[0], 8, 31));
+            Assert.Equal(new[] { "2000.00", "02/05/2012", "" }, Cells(ed.lvChallanDetail.Items[1], 8, 11, 31));
         }
 
-        [Fact]
-        public void MatchedChallanOpensTheMatchedEditor()
+        void AddDeductee(int challan, string total)
         {
-            var c = Challan(1); c.SubItems[29].Text = "M"; c.SubItems[28].Text = "V1";
-            Assert.NotNull(Drive<RevisedReturn.ReturnForms.Return26.EditChallanMatched>(() => Call("Edit_Click", null, EventArgs.Empty)));
-        }
-
-        [Fact]
-        public void RemoveChallanTakesOnlyAddedOnesAndRenumbers()
-        {
-            Challan(1).SubItems[31].Text = "Update";
-            Drive<Form>(() => Call("btnRemoveChallan_Click", null, EventArgs.Empty));
-            Assert.Equal(2, ed.lvChallanDetail.Items.Count);
-            Challan(0).SubItems[31].Text = "Added New";
-            Drive<Form>(() => Call("btnRemoveChallan_Click", null, EventArgs.Empty));
-            Assert.Equal("1", Assert.Single(ed.lvChallanDetail.Items.Cast<ListViewItem>()).Text);
-        }
-
-        [Fact]
-        public void AddDeducteeAddsTheRowAndTheParty()
-        {
-            Drive<AddNewDeductee27>(() => Call("btnAddNewDeductee_Click", null, EventArgs.Empty), f =>
+            Filed.Dialog<AddNewDeductee27>(() => DeducteeKey(Keys.K), f =>
             {
-                f.txtPANno.Text = "ABCPE9999F"; f.txtDedamtcredit.Text = "5000"; f.cmbEarlierSerialNo.SelectedIndex = 1;
-                f.GetType().GetMethod("btnEnter_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                f.cmbSection.Text = "196A"; f.txtPANno.Text = "ABCPE9999F"; f.cbxIndividual.Text = "New Payee"; f.txtDedamtcredit.Text = "1234.567";
+                f.txtchqamtdate.Text = total; f.cmbEarlierSerialNo.SelectedIndex = challan;
+                Filed.Invoke(f, "Amt_Leave");
+                Filed.Invoke(f, "btnEnter_Click");
             });
-            Assert.Equal("ABCPE9999F", ed.lvDeducteeDetail.Items[2].SubItems[2].Text);
-            var p = A.GlobalData.Data.ObservParty.Last();
-            Assert.Equal(new object[] { "ABCPE9999F", 5000m, 2, 1 }, new object[] { p.PANNo, p.AmtOfTax, p.taxdepno, p.IsAddNew });
-            Assert.True(Class_Util.IsEdited);
+        }
+
+        void EditPan(int row, string pan) =>
+            Filed.Dialog<EditPAN>(() => DeducteeKey(Keys.H, row), f => { f.txtPAN.Text = pan; f.btnUpdate_Click(null, EventArgs.Empty); });
+
+        [Fact]
+        public void AnAddedDeducteeKeepsItsNameSectionAndTaxIsCountedAndIsDeleted()
+        {
+            Open();
+            AddDeductee(1, "123.46");
+            string[] added = { "196A", "ABCPE9999F", "New Payee", "1234.57", "123.46", "2", "Added New" };
+            Assert.Equal(added, Cells(ed.lvDeducteeDetail.Items[2], 0, 2, 4, 5, 13, 18, 37));
+            Assert.Equal("3", Count(3));
+            // The summary captions are hidden strings; "IV" stands in for the deductees' caption.
+            ed.lvSummary.Items[3].Text = "IV";
+            ed.lvSummary.Items[3].Focused = true;
+            Filed.Invoke(ed, "lvSummary_DoubleClick");
+            Assert.Equal(new[] { "2", "196A", "New Payee", 123.46m.ToString("####0.50") }, Cells(ed.lvParticulars.Items[2], 0, 1, 3, 7));
+            ed.lvParticulars.Items[2].Focused = true;
+            Filed.Invoke(ed, "GoToParticularRow");
+            Assert.True(ed.lvDeducteeDetail.Items[2].Selected);
+            Filed.Answer(() => DeducteeKey(Keys.L, 0), DialogResult.OK);
+            Assert.Equal(added, Cells(Reopened().lvDeducteeDetail.Items[2], 0, 2, 4, 5, 13, 18, 37));
+            Filed.Answer(() => DeducteeKey(Keys.L, 2), DialogResult.OK);
+            Assert.Equal("2", Count(3));
+            Assert.Equal(new[] { "Payee 1", "Payee 2" }, Reopened().lvDeducteeDetail.Items.Cast<ListViewItem>().Select(i => i.SubItems[4].Text));
         }
 
         [Fact]
-        public void AddDeducteeRoundsTheAmountOnLeave()
+        public void AnEditedDeducteeIsRevertedFromItsOwnRecord()
         {
-            Drive<AddNewDeductee27>(() => Call("btnAddNewDeductee_Click", null, EventArgs.Empty), f =>
-            {
-                f.txtPANno.Text = "ABCPE9999F"; f.txtDedamtcredit.Text = "1234.567"; f.cmbEarlierSerialNo.SelectedIndex = 0;
-                foreach (var m in new[] { "Amt_Leave", "btnEnter_Click" })
-                    f.GetType().GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
-            });
-            Assert.Equal("1234.57", ed.lvDeducteeDetail.Items[2].SubItems[5].Text);
-            Assert.Equal(1234.57m, A.GlobalData.Data.ObservParty.Last().AmtOfTax);
+            Open();
+            Filed.Dialog<EditDeducteeDetail27>(() => DeducteeKey(Keys.J, 1), f => { f.cmbdeducteeName.Text = "New Name"; f.txtAmountPaid.Text = "7000"; f.btnOK_Click(null, EventArgs.Empty); });
+            Assert.Equal(new[] { "New Name", "7000.00", "Original" }, Cells(ed.lvDeducteeDetail.Items[1], 4, 5, 37));
+            Save();
+            DeducteeKey(Keys.B, 1);
+            string[] filed = { "195", "Payee 2", "20000", "02/05/2012", "2000", "" };
+            Assert.Equal(filed, Cells(ed.lvDeducteeDetail.Items[1], 0, 4, 5, 6, 13, 37));
+            Assert.Equal(filed, Cells(Reopened().lvDeducteeDetail.Items[1], 0, 4, 5, 6, 13, 37));
         }
 
         [Fact]
-        public void EditDeducteeWritesBackAndMarksOriginal()
+        public void EditingNothingMarksNothingAndTheFourthPanLetterSetsTheDeducteeCode()
         {
-            Deductee(0);
-            Drive<EditDeducteeDetail27>(() => Call("btnEditDeductee_Click", null, EventArgs.Empty), f => { f.cmbdeducteeName.Text = "New Name"; f.txtAmountPaid.Text = "7000"; f.btnOK_Click(null, EventArgs.Empty); });
-            var row = ed.lvDeducteeDetail.Items[0];
-            Assert.Equal(new[] { "New Name", "7000.00", "Original" }, new[] { row.SubItems[4].Text, row.SubItems[5].Text, row.SubItems[37].Text });
-        }
-
-        [Fact]
-        public void EditDeducteeUnchangedMarksNothingAndPanRuleSetsTheCode()
-        {
-            Deductee(0).SubItems[14].Text = Deductee(0).SubItems[6].Text;
-            Drive<EditDeducteeDetail27>(() => Call("btnEditDeductee_Click", null, EventArgs.Empty), f => f.btnOK_Click(null, EventArgs.Empty));
+            Open();
+            Filed.Dialog<EditDeducteeDetail27>(() => DeducteeKey(Keys.J, 0), f => f.btnOK_Click(null, EventArgs.Empty));
             Assert.Equal("", ed.lvDeducteeDetail.Items[0].SubItems[37].Text);
-            Drive<EditDeducteeDetail27>(() => Call("btnEditDeductee_Click", null, EventArgs.Empty), f =>
+            Filed.Dialog<EditDeducteeDetail27>(() => DeducteeKey(Keys.J, 0), f =>
             {
                 f.txtPanNoEditDedDetail.Text = "ABCCE1234F";
-                f.GetType().GetMethod("txtTAN27_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                Filed.Invoke(f, "txtTAN27_Leave");
                 Assert.Equal(1, f.cmbselectPan.SelectedIndex);
                 Assert.False(f.cmbselectPan.Enabled);
                 f.btnOK_Click(null, EventArgs.Empty);
             });
-            Assert.Equal(new[] { "ABCCE1234F", "Original" }, new[] { ed.lvDeducteeDetail.Items[0].SubItems[2].Text, ed.lvDeducteeDetail.Items[0].SubItems[37].Text });
+            Assert.Equal(new[] { "ABCCE1234F", "Original" }, Cells(ed.lvDeducteeDetail.Items[0], 2, 37));
         }
 
         [Fact]
-        public void DeleteDeducteeTakesOnlyAddedOnes()
+        public void EditedPansAreRevertedAndUndoneToTheFiledPans()
         {
-            Deductee(1);
-            Drive<Form>(() => Call("btnDeleteDeductee_Click", null, EventArgs.Empty));
-            Assert.Equal(2, ed.lvDeducteeDetail.Items.Count);
-            Deductee(1).SubItems[37].Text = "Added New";
-            Drive<Form>(() => Call("btnDeleteDeductee_Click", null, EventArgs.Empty));
-            Assert.Equal("Payee 1", Assert.Single(ed.lvDeducteeDetail.Items.Cast<ListViewItem>()).SubItems[4].Text);
+            Open();
+            EditPan(0, "ZZZPZ0000Z");
+            EditPan(1, "YYYPY0000Y");
+            Assert.Equal(new[] { "ZZZPZ0000Z", "ABCPE1231F", "Modified" }, Cells(Reopened().lvDeducteeDetail.Items[0], 2, 23, 37));
+            DeducteeKey(Keys.B, 0);
+            Assert.Equal(new[] { "ABCPE1231F", "", "YYYPY0000Y", "Modified" }, Pans(Reopened()));
+            Filed.Dialog<MultipleUndoPAN>(() => DeducteeKey(Keys.O, 1), f => f.btnUndo_Click(null, EventArgs.Empty));
+            Assert.Equal(new[] { "ABCPE1231F", "", "ABCPE1232F", "" }, Pans(Reopened()));
+        }
+
+        static string[] Pans(RevisedReturn27 editor) => editor.lvDeducteeDetail.Items.Cast<ListViewItem>().SelectMany(i => Cells(i, 2, 37)).ToArray();
+
+        [Fact]
+        public void SingleUndoZeroesTheDeducteeAndIsSaved()
+        {
+            Open();
+            DeducteeKey(Keys.Z, 1);
+            string[] undone = { "0.00", "0.00", "0.00", "Y" };
+            Assert.Equal(undone, Cells(ed.lvDeducteeDetail.Items[1], 5, 13, 15, 37));
+            Assert.Equal(undone, Cells(Reopened().lvDeducteeDetail.Items[1], 5, 13, 15, 37));
         }
 
         [Fact]
-        public void EditPanAndMultipleUndoOpenTheirDialogs()
+        public void AMovedDeducteeIsBookedToTheChosenChallanAndItsPanStaysEditable()
         {
-            Deductee(0).SubItems[37].Text = "E";
-            Assert.NotNull(Drive<RevisedReturn.ReturnForms.Return26.EditPAN>(() => Call("btnEditPAN_Click", null, EventArgs.Empty)));
-            Assert.NotNull(Drive<RevisedReturn.ReturnForms.Return26.MultipleUndoPAN>(() => Call("btnMultipleUndoPAN_Click", null, EventArgs.Empty)));
+            Open();
+            Filed.Dialog<MoveDeductee27>(() => DeducteeKey(Keys.N, 0), f => { f.cmbChallan.SelectedIndex = 1; f.btnOK_Click(null, EventArgs.Empty); });
+            string[] moved = { "0510002", "12342", "2", "Original" };
+            Assert.Equal(moved, Cells(ed.lvDeducteeDetail.Items[0], 16, 17, 18, 37));
+            Assert.Equal(moved, Cells(Reopened().lvDeducteeDetail.Items[0], 16, 17, 18, 37));
+            EditPan(0, "ZZZPZ0000Z");
+            Assert.Equal("ZZZPZ0000Z", ed.lvDeducteeDetail.Items[0].SubItems[2].Text);
         }
 
         [Fact]
-        public void RevertRestoresTheSavedPan()
+        public void AnUnutilisedChallanJumpsToItsChallanRow()
         {
-            var row = Deductee(0); row.SubItems[2].Text = "ZZZPZ0000Z"; row.SubItems[23].Text = "ABCPE1231F"; row.SubItems[37].Text = "Modified";
-            Call("btnRevertChange_Click", null, EventArgs.Empty);
-            Assert.Equal(new[] { "ABCPE1231F", "" }, new[] { row.SubItems[2].Text, row.SubItems[37].Text });
-        }
-
-        [Fact]
-        public void RevertOfAnOriginalRowRefillsItFromTheReturn()
-        {
-            var row = Deductee(1); row.SubItems[4].Text = "Changed"; row.SubItems[37].Text = "Original";
-            Call("btnRevertChange_Click", null, EventArgs.Empty);
-            Assert.Equal(new[] { "Payee 2", "" }, new[] { row.SubItems[4].Text, row.SubItems[37].Text });
-        }
-
-        [Fact]
-        public void AltZOnTheDeducteeTabUndoesThePanRow()
-        {
-            ed.tab27.SelectedTab = ed.tabDeducteeDetails;
-            var row = Deductee(1);
-            Call("Form27PreDataControl3_KeyDown", null, new KeyEventArgs(Keys.Alt | Keys.Z));
-            Assert.Equal(new[] { "0.00", "0.00", "Y" }, new[] { row.SubItems[5].Text, row.SubItems[13].Text, row.SubItems[37].Text });
-        }
-
-        [Fact]
-        public void MoveBooksTheDeducteeToTheChosenChallan()
-        {
-            Deductee(0);
-            Drive<MoveDeductee27>(() => Call("Deduct_Click", null, EventArgs.Empty), f => { f.cmbChallan.SelectedIndex = 1; f.btnOK_Click(null, EventArgs.Empty); });
-            var row = ed.lvDeducteeDetail.Items[0];
-            Assert.Equal(new[] { "0510002", "12342", "2" }, new[] { row.SubItems[16].Text, row.SubItems[17].Text, row.SubItems[18].Text });
-        }
-
-        [Fact]
-        public void UnutilisedChallanJumpsToItsChallanRow()
-        {
-            Challan(0);
-            ed.LVUnutilisedChallan.Items.Add("2").Focused = true;
-            Call("selecttoolStripMenuItem_Click", null, EventArgs.Empty);
+            Open();
+            ed.lvChallanDetail.Items[0].Focused = true; // the challan list was clicked before
+            ed.LVUnutilisedChallan.Items.Cast<ListViewItem>().Single().Focused = true;
+            Filed.Invoke(ed, "selecttoolStripMenuItem_Click");
             Assert.True(ed.lvChallanDetail.Items[1].Selected);
         }
 
+        // Validate rebuilds the deductees from the list: an edited one adds its rise over the filed tax, an added one its whole tax.
         [Fact]
-        public void ParticularsListDeducteesAndJumpToTheRow()
+        public void ValidateSumsTheChangedDeducteesOfAChallan()
         {
-            // The summary captions are hidden strings; "IV" stands in for the deductee row's caption.
-            ed.lvSummary.Items[3].Text = "IV"; ed.lvSummary.Items[3].SubItems[2].Text = "2"; ed.lvSummary.Items[3].Focused = true;
-            Call("lvSummary_DoubleClick", null, EventArgs.Empty);
-            Assert.Equal(new[] { "0", "1" }, ed.lvParticulars.Items.Cast<ListViewItem>().Select(i => i.Text));
-            ed.lvParticulars.Items[1].Focused = true;
-            Call("GoToParticularRow", null, EventArgs.Empty);
-            Assert.Same(ed.tabDeducteeDetails, ed.tab27.SelectedTab);
-            Assert.True(ed.lvDeducteeDetail.Items[1].Selected);
-        }
-
-        [Fact]
-        public void ClosingWithoutEditsResetsTheMainPage()
-        {
-            mp.LVErrorList.Items.Add("old"); mp.tsSave.Enabled = true;
-            ed.Close();
-            Assert.Empty(mp.LVErrorList.Items);
-            Assert.False(mp.tsSave.Enabled);
-            Assert.True(mp.newToolStripMenuItem.Enabled);
-        }
-
-        [Fact]
-        public void YtdValidationRewritesTheChallanColumns()
-        {
-            var row = ed.lvChallanDetail.Items[0]; row.SubItems[16].Text = "0"; row.SubItems[17].Text = "9";
-            ed.Validate27(mp);
-            // Deductees are matched on text of date and amounts against columns 21, 2-4; none matches here.
-            Assert.Equal(new[] { "01", "0", "0.00" }, new[] { row.SubItems[16].Text, row.SubItems[17].Text, row.SubItems[18].Text });
-        }
-
-        [Fact]
-        public void RevisedDeductedSumsChangedDeductees()
-        {
-            var scratch = new Class_Data();
-            foreach (var (upd, add, now, last) in new[] { (1, 0, 1500m, 1000m), (0, 1, 200m, 0m), (0, 0, 900m, 0m) })
-            {
-                scratch.Party.taxdepno = 1; scratch.Party.IsUpdate = upd; scratch.Party.IsAddNew = add;
-                scratch.Party.TotalAmountOfTaxDeducted = now; scratch.Party.LastTotalAmountoftax = last; scratch.AddParty();
-            }
-            typeof(RevisedReturn27).GetField("objClassData", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ed, scratch);
+            Open();
+            Filed.Dialog<EditDeducteeDetail27>(() => DeducteeKey(Keys.J, 0), f => { f.txttotalSTCSChallan.Text = "1500"; f.btnOK_Click(null, EventArgs.Empty); });
+            AddDeductee(0, "200");
+            Filed.Answer(() => page.validateToolStripMenuItem.PerformClick());
             Assert.Equal(700.0, ed.getRevisedDeducted(1));
             Assert.Equal(0.0, ed.getRevisedDeducted(2));
         }

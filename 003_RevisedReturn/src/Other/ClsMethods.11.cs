@@ -159,6 +159,7 @@ namespace RevisedReturn.Other
                     {
                         //16 Section Code as per 27Q 
                         ccc72c95f1bba1d8094e36646767cbd32.Party.SectionDetail = Class_Util.GetSectionGrid27(LV.Items[x].SubItems[0].Text);
+                        ccc72c95f1bba1d8094e36646767cbd32.Party.TaxSectionGrid27 = LV.Items[x].SubItems[0].Text;
                         ccc72c95f1bba1d8094e36646767cbd32.Party.DeducteeCode = LV.Items[x].SubItems[1].Text;
                         ccc72c95f1bba1d8094e36646767cbd32.Party.PANNo = LV.Items[x].SubItems[2].Text;
                         ccc72c95f1bba1d8094e36646767cbd32.Party.PANREFNO = LV.Items[x].SubItems[3].Text;
@@ -171,6 +172,7 @@ namespace RevisedReturn.Other
                         ccc72c95f1bba1d8094e36646767cbd32.Party.RateAmount = Class_Util.ConvertDecimal(LV.Items[x].SubItems[10].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.SurchargeAmount = Class_Util.ConvertDecimal(LV.Items[x].SubItems[11].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.CessAmount = Class_Util.ConvertDecimal(LV.Items[x].SubItems[12].Text);
+                        ccc72c95f1bba1d8094e36646767cbd32.Party.TotalAmountoftax = Class_Util.ConvertDecimal(LV.Items[x].SubItems[13].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.DteOfDeduction = ((LV.Items[x].SubItems[14].Text == "") ? Class_Util.ConvertDate("1-4-2011") : Class_Util.ConvertDate(LV.Items[x].SubItems[14].Text));
                         ccc72c95f1bba1d8094e36646767cbd32.Party.AmountPaid = Class_Util.ConvertDecimal(LV.Items[x].SubItems[15].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.BankBrCode = LV.Items[x].SubItems[16].Text;

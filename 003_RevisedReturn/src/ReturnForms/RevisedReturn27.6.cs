@@ -14,10 +14,10 @@ namespace RevisedReturn.ReturnForms
     {
         private void ShowChallanDataOnlist()
         {
-            // Picks the first payment record whose BarCode is one more than the largest BarCode in
+            // Picks the first payment record whose BaseIndexCD is the row's index column (37) in
             // the collection. When none matches, the focused row keeps its current text and
             // colours.
-            taxDeduction matchingChallanObj = objCData.ObservChalanDetails.Where(p => p.BarCode == objCData.ObservChalanDetails.Max(c => c.BarCode) + 1).FirstOrDefault();
+            taxDeduction matchingChallanObj = objCData.ObservChalanDetails.Where(p => p.BaseIndexCD == Class_Util.ConvertInt(lvChallanDetail.FocusedItem.SubItems[37].Text)).FirstOrDefault();
             if (matchingChallanObj != null)
             {
                 // FocusedItem must be non-null here and in every method below that reads it. The
@@ -39,7 +39,7 @@ namespace RevisedReturn.ReturnForms
                 lvChallanDetail.FocusedItem.SubItems[10].Text = matchingChallanObj.BranchCode.ToString();
                 // In a custom format, "/" is replaced by the current culture's date separator, so
                 // the text is not always slash-separated.
-                lvChallanDetail.FocusedItem.SubItems[11].Text = matchingChallanObj.dateOfPayment.ToString("MM/dd/yyyy");
+                lvChallanDetail.FocusedItem.SubItems[11].Text = matchingChallanObj.dateOfPayment.ToString("dd/MM/yyyy");
                 lvChallanDetail.FocusedItem.SubItems[12].Text = matchingChallanObj.BookEntry.ToString();
                 lvChallanDetail.FocusedItem.SubItems[13].Text = matchingChallanObj.BranchChallanNo.ToString();
                 lvChallanDetail.FocusedItem.SubItems[14].Text = matchingChallanObj.VoucherNo.ToString();
@@ -67,9 +67,9 @@ namespace RevisedReturn.ReturnForms
 
         private void ShowPartyDataOnlist()
         {
-            // The payee row is chosen by matching ChallanNo against the slno field, and the first
+            // The payee row is chosen by matching BaseIndexDD against the slno field, and the first
             // match wins. With no match, nothing on the row changes.
-            mstParty matchingDCMObj = objCData.ObservParty.Where(p => p.ChallanNo == slno).FirstOrDefault();
+            mstParty matchingDCMObj = objCData.ObservParty.Where(p => p.BaseIndexDD.ToString() == slno).FirstOrDefault();
             if (matchingDCMObj != null)
             {
                 lvDeducteeDetail.FocusedItem.SubItems[0].Text = matchingDCMObj.TaxSectionGrid27.ToString();
@@ -78,7 +78,7 @@ namespace RevisedReturn.ReturnForms
                 lvDeducteeDetail.FocusedItem.SubItems[3].Text = matchingDCMObj.PANREFNO.ToString();
                 lvDeducteeDetail.FocusedItem.SubItems[4].Text = matchingDCMObj.pname.ToString();
                 lvDeducteeDetail.FocusedItem.SubItems[5].Text = matchingDCMObj.AmtOfTax.ToString();
-                lvDeducteeDetail.FocusedItem.SubItems[6].Text = matchingDCMObj.DteAmountPaid.ToString("MM/dd/yyyy");
+                lvDeducteeDetail.FocusedItem.SubItems[6].Text = matchingDCMObj.DteAmountPaid.ToString("dd/MM/yyyy");
                 lvDeducteeDetail.FocusedItem.SubItems[7].Text = matchingDCMObj.PaidbyBookEntry.ToString();
                 // The rate keeps four decimals, so 10 becomes "10.0000".
                 lvDeducteeDetail.FocusedItem.SubItems[8].Text = matchingDCMObj.RateOfTax.ToString("0.0000");
@@ -87,7 +87,7 @@ namespace RevisedReturn.ReturnForms
                 lvDeducteeDetail.FocusedItem.SubItems[11].Text = matchingDCMObj.SurchargeAmount.ToString();
                 lvDeducteeDetail.FocusedItem.SubItems[12].Text = matchingDCMObj.CessAmount.ToString();
                 lvDeducteeDetail.FocusedItem.SubItems[13].Text = matchingDCMObj.TotalAmountoftax.ToString();
-                lvDeducteeDetail.FocusedItem.SubItems[14].Text = matchingDCMObj.DteOfDeduction.ToString("MM/dd/yyyy");
+                lvDeducteeDetail.FocusedItem.SubItems[14].Text = matchingDCMObj.DteOfDeduction.ToString("dd/MM/yyyy");
                 lvDeducteeDetail.FocusedItem.SubItems[15].Text = matchingDCMObj.AmountPaid.ToString();
                 lvDeducteeDetail.FocusedItem.SubItems[16].Text = matchingDCMObj.BankBrCode.ToString();
                 lvDeducteeDetail.FocusedItem.SubItems[17].Text = matchingDCMObj.ChallanNo.ToString();
@@ -288,6 +288,7 @@ namespace RevisedReturn.ReturnForms
                 lvDeducteeDetail.FocusedItem.SubItems[15].Text = "0.00";
                 lvDeducteeDetail.FocusedItem.SubItems[33].Text = "";
                 lvDeducteeDetail.FocusedItem.SubItems[37].Text = "Y";
+                Class_Util.IsEdited = true;
                 // Yellow marks the undone row. It overrides the alternating stripe colours until
                 // the row is refreshed again.
                 for (int i = 0; i < 21; i++)
@@ -309,9 +310,9 @@ namespace RevisedReturn.ReturnForms
             {
                 DialogResult diaRes = MessageBox.Show("Batch is not imported.Please import and then use this option.", "Information", MessageBoxButtons.OKCancel);
             }
-            else if (lvDeducteeDetail.FocusedItem.SubItems[37].Text == "E")
+            else if (lvDeducteeDetail.FocusedItem.SubItems[37].Text == "Modified")
             {
-                // The dialog opens only when the focused row's flag is exactly "E", compared
+                // The dialog opens only when the focused row's flag is exactly "Modified", compared
                 // without trimming. A new instance is created on every call. It receives the list
                 // by ref together with "Y", so it can change the rows directly.
                 obMultipleUndoPAN = new MultipleUndoPAN();

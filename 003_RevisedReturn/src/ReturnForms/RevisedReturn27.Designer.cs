@@ -380,6 +380,7 @@ namespace RevisedReturn.ReturnForms
                 achallen.start(objPG);
                 achallen.start1(ref lvChallanDetail, this);
                 DialogResult dr_achallen = achallen.ShowDialog();
+                FillSACSummaryInformation();
             }
         }
 
@@ -413,9 +414,10 @@ namespace RevisedReturn.ReturnForms
 
         private void Delete_Click(object sender, EventArgs e)
         {
-            if (lvChallanDetail.FocusedItem.SubItems[31].Text == "Unmatched")
+            if (lvChallanDetail.FocusedItem.SubItems[31].Text == "Update")
             {
                 ShowChallanDataOnlist();
+                Class_Util.IsEdited = true;
             }
         }
         #endregion Challan Detail window

@@ -17,7 +17,7 @@ namespace RevisedReturn.ReturnForms
         bool GroupIISelected = false;
         ListViewItem lvItem;
         string[] arrMinorHeads = new string[0];
-        // Challan number of the deductee row ShowPartyDataOnlist restores.
+        // Index (BaseIndexDD) of the deductee row ShowPartyDataOnlist restores.
         string slno = "";
 
         IEnumerable<taxDeduction> ISection = new List<taxDeduction>();
@@ -62,13 +62,14 @@ namespace RevisedReturn.ReturnForms
         }
 
         /// <summary>
-        /// Revert of a row marked "Original": the row is refilled from the open return's record
-        /// with the same challan number (ShowPartyDataOnlist).
+        /// Revert of a row marked "Original": the row is refilled from its own record of the open
+        /// return, the one its index column (43) names (ShowPartyDataOnlist).
         /// </summary>
         private void ReverOriginalDeductee()
         {
-            slno = lvDeducteeDetail.FocusedItem.SubItems[17].Text;
+            slno = lvDeducteeDetail.FocusedItem.SubItems[43].Text;
             ShowPartyDataOnlist();
+            Class_Util.IsEdited = true;
         }
 
         // Steps of the unhooked closing variant (Form27PreDataControl3_FormClosing).

@@ -23,7 +23,10 @@ namespace RevisedReturn.ReturnForms
                 DialogResult a = MessageBox.Show("Are you sure you want to delete this Challan detail?", "CONFIRM26Q", MessageBoxButtons.OKCancel);
                 if (a == DialogResult.OK)
                 {
+                    objCData.ObservChalanDetails.Remove(objCData.ObservChalanDetails.FirstOrDefault(c => c.BaseIndexCD.ToString() == lvChallanDetail.FocusedItem.SubItems[37].Text));
                     lvChallanDetail.FocusedItem.Remove();
+                    Class_Util.IsEdited = true;
+                    FillSACSummaryInformation();
                     DialogResult b = MessageBox.Show("Challan Detail is deleted successfully. \r\n\r\n If you want to save modifications then please generate eTDS file with File >> Generate eTDS File" + "", "DELETE-27Q", MessageBoxButtons.OK);
                     // Renumbers the remaining challans 1..n after a removal so that column 0 stays
                     // a dense 1-based serial. CheckTDSDPDeducteeTable uses that serial minus one
@@ -49,6 +52,7 @@ namespace RevisedReturn.ReturnForms
             adeductee.start(objPG, objCData);
             adeductee.start1(ref lvDeducteeDetail, this);
             DialogResult d = adeductee.ShowDialog();
+            FillSACSummaryInformation();
 
         }
 
@@ -86,7 +90,10 @@ namespace RevisedReturn.ReturnForms
                 DialogResult d = MessageBox.Show("Are you sure you want to delete this Challan detail?", "CONFIRM26Q", MessageBoxButtons.OKCancel);
                 if (d == DialogResult.OK)
                 {
+                    objCData.ObservParty.Remove(objCData.ObservParty.FirstOrDefault(p => p.BaseIndexDD.ToString() == lvDeducteeDetail.FocusedItem.SubItems[43].Text));
                     lvDeducteeDetail.FocusedItem.Remove();
+                    Class_Util.IsEdited = true;
+                    FillSACSummaryInformation();
                     DialogResult result = MessageBox.Show("Deductee is deleted successfully. \r\n\r\n If you want to save modifications then please generate eTDS file with File >> Generate eTDS File" + "", "DELETE-27Q", MessageBoxButtons.OK);
                 }
             }
@@ -111,7 +118,7 @@ namespace RevisedReturn.ReturnForms
             {
                 DialogResult result1 = MessageBox.Show("Added Deductee can't Edit PAN.");
             }
-            else if (lvDeducteeDetail.FocusedItem.SubItems[37].Text != "Original")
+            else if (lvDeducteeDetail.FocusedItem.SubItems[37].Text != "Y")
             {
                 objeditPAN = new Return26.EditPAN();
                 objeditPAN.start(objPG);
@@ -133,6 +140,7 @@ namespace RevisedReturn.ReturnForms
             {
                 lvDeducteeDetail.FocusedItem.SubItems[2].Text = lvDeducteeDetail.FocusedItem.SubItems[23].Text;
                 lvDeducteeDetail.FocusedItem.SubItems[37].Text = "";
+                Class_Util.IsEdited = true;
                 // The background colour alternates by row index. Columns 21 to 25 are skipped, so
                 // any highlight on them stays.
                 if (lvDeducteeDetail.FocusedItem.Index % 2 == 0)

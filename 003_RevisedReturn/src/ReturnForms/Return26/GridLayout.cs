@@ -23,7 +23,7 @@ namespace RevisedReturn.ReturnForms.Return26
             switch (methods == null ? 26 : methods.FormNo)
             {
                 case 24: return new GridLayout { Pan = 3, FiledPan = 33, LastPan = 19, DeducteeChange = 22, Striped = 17, PanChange = null, Amount0 = 1, ChallanChange = 30, ChallanUpdate = "U" };
-                case 27: return new GridLayout { FiledPan = 47, DeducteeChange = 37, PanChange = "P", ChallanChange = 31, ChallanUpdate = "Changed" };
+                case 27: return new GridLayout { FiledPan = 47, DeducteeChange = 37, PanChange = "Modified", ChallanChange = 31, ChallanUpdate = "Update" };
                 case 28: return new GridLayout { FiledPan = 40, LastPan = 24, DeducteeChange = 30, Striped = 22, PanChange = "PAN Change", ChallanChange = 32, ChallanUpdate = "E" };
                 default: return new GridLayout { FiledPan = 37, DeducteeChange = 27, PanChange = "PU", ChallanChange = 31, ChallanUpdate = "U" };
             }

@@ -5,7 +5,7 @@ namespace RevisedReturn.ReturnForms.Return27
     /// <summary>
     /// Adds a challan to the 27Q editor's challan list: the boxes of EditChallanDetail27, and OK
     /// appends a full-width row numbered after the last one, marked "Added New" (the mark the
-    /// editor's Remove accepts).
+    /// editor's Remove accepts), and its record to the open return, as an added deductee's party is.
     /// </summary>
     public class AddNewChallan27 : EditChallanDetail27
     {
@@ -30,6 +30,15 @@ namespace RevisedReturn.ReturnForms.Return27
             row.Focused = true;
             row.Selected = true;
             return row;
+        }
+
+        protected override void Written(ListViewItem row)
+        {
+            A.GlobalData.Data.ObservChalanDetails.Add(new BLL.taxDeduction
+            {
+                SerialNo = Class_Util.ConvertInt(row.Text), BaseIndexCD = Class_Util.ConvertInt(row.SubItems[37].Text), TotalTaxAmt = Class_Util.ConvertDecimal(row.SubItems[8].Text),
+                BranchCode = row.SubItems[10].Text, dateOfPayment = Class_Util.ConvertDate(row.SubItems[11].Text), BranchChallanNo = row.SubItems[13].Text, TypeofChange = ChangeType, IsAddNew = 1
+            });
         }
     }
 }

@@ -8,7 +8,7 @@ namespace RevisedReturn.ReturnForms.Return27
     /// <summary>
     /// Edits the focused challan row of the 27Q editor (unmatched challans): tax parts, BSR code,
     /// date and challan number. OK writes the values back, recomputes the total and marks the row
-    /// "Update", the change type GetChallanData27Q turns into an updated challan.
+    /// "Update", the change type GetChallanData27Q turns into an updated challan (an added row stays "Added New").
     /// </summary>
     public class EditChallanDetail27 : Form
     {
@@ -53,6 +53,9 @@ namespace RevisedReturn.ReturnForms.Return27
 
         protected virtual ListViewItem TargetRow() { return lvChallan.FocusedItem; }
 
+        // Called once the row carries the new values.
+        protected virtual void Written(ListViewItem row) { }
+
         internal void btnOK_Click(object sender, EventArgs e)
         {
             DateTime date;
@@ -77,7 +80,8 @@ namespace RevisedReturn.ReturnForms.Return27
                 row.SubItems[Columns[i]].Text = text;
             }
             row.SubItems[8].Text = total.ToString("0.00");
-            row.SubItems[31].Text = ChangeType;
+            if (row.SubItems[31].Text != "Added New") row.SubItems[31].Text = ChangeType;
+            Written(row);
             row.UseItemStyleForSubItems = false;
             foreach (int c in Columns) row.SubItems[c].BackColor = Color.Orange;
             Class_Util.IsEdited = true;

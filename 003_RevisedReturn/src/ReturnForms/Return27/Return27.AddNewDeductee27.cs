@@ -47,10 +47,6 @@ namespace RevisedReturn.ReturnForms.Return27
 
             cmbState.SelectedIndex = 0;
 
-            cbxIndividual.Text = "No";
-
-            cbxIndividual.DropDownStyle = ComboBoxStyle.DropDownList;
-
             cbxIndividual.SelectedItem = 0;
 
             txtPANno.Text = "";
@@ -201,8 +197,7 @@ namespace RevisedReturn.ReturnForms.Return27
 
                 lv1Item.SubItems.Add("");
 
-                // This new row always carries the fixed value 3 in this column.
-                lv1Item.SubItems.Add("3");
+                lv1Item.SubItems.Add("Added New");
 
                 lv1Item.SubItems.Add("");
                 lv1Item.SubItems.Add("");
@@ -237,6 +232,7 @@ namespace RevisedReturn.ReturnForms.Return27
                 // The Party fields are filled first and AddParty runs last, so the record is added
                 // with all values set.
                 A.GlobalData.Data.Party.SectionDetail = cmbSection.Text;
+                A.GlobalData.Data.Party.TaxSectionGrid27 = cmbSection.Text;
                 A.GlobalData.Data.Party.DeducteeCode = cmbDeducteeType.Text;
                 A.GlobalData.Data.Party.PANNo = txtPANno.Text;
                 A.GlobalData.Data.Party.PANREFNO = txtPANRinNumber.Text;
@@ -250,6 +246,7 @@ namespace RevisedReturn.ReturnForms.Return27
                 A.GlobalData.Data.Party.RateAmount = Class_Util.ConvertDecimal(txtRateTax.Text);
                 A.GlobalData.Data.Party.SurchargeAmount = Class_Util.ConvertDecimal(txtSurcharge.Text);
                 A.GlobalData.Data.Party.CessAmount = Class_Util.ConvertDecimal(txtCessRate.Text);
+                A.GlobalData.Data.Party.TotalAmountoftax = Class_Util.ConvertDecimal(txtchqamtdate.Text);
                 // The cheque date control feeds DteOfDeduction, while the deduction date control
                 // above feeds DteAmountPaid.
                 A.GlobalData.Data.Party.DteOfDeduction = dtpChqDate.Value;
