@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using RevisedReturn;
 using RevisedReturn.BLL;
@@ -12,345 +13,242 @@ using Xunit;
 
 namespace Tests
 {
-    [Collection("open return")]
-    public class Editor27EQTests
+    // The 27EQ editor of a saved return reopened from the saved-return list; its jobs run through its menus,
+    // buttons and Alt keys, and their dialogs are filled and confirmed once they show.
+    [Collection("db")]
+    public class Editor27EQTests : IDisposable
     {
-        // A 27EQ return with two challans and one collectee on each, opened the way MainPage opens it.
-        static RevisedReturn27EQ Open(string finYear = "2024", string challan2Change = "", string party2Change = "")
-        {
-            Db.UseMySql();
-            var data = new Class_Data { FormType = "27EQ", strFinYear = finYear };
-            var d = data.Deductordetails;
-            d.TANNo = "MUMA12345B"; d.DeductorState = "27"; d.RespState = "27"; d.DeductorChAddress = "N"; d.ChngAddResp = "N";
-            d.DeductorType = "1"; d.FinancialYear = finYear + (int.Parse(finYear) % 100 + 1).ToString("00"); d.Period = "Q1"; d.NameOFDeductor = "Seller Ltd";
-            data.AddDeductordetails();
-            for (int i = 1; i <= 2; i++)
-            {
-                var c = data.ChalanDetails;
-                c.SerialNo = i; c.BaseIndexCD = i - 1; c.RateAmount = 1000m * i; c.TotalTaxAmt = 1000m * i; c.BranchCode = i == 1 ? "0510002" : "";
-                c.BranchChallanNo = "1000" + i; c.dateOfPayment = new DateTime(2024, 5, 7); c.BookEntry = "N"; c.TaxSection = "206CE";
-                c.TypeofChange = i == 2 ? challan2Change : "";
-                data.AddChalanDetails();
-                var p = data.Party;
-                p.SectionDetail = "206CE"; p.TaxSectionGrid27EQ = "206CE"; p.DeducteeCode = "01"; p.PANNo = "ABCPE123" + i + "F"; p.pname = "Buyer " + i;
-                p.TotalValueofPurchases = 100000m; p.AmtOfTax = 100000m; p.RateOfTax = 1m; p.TotalAmountoftax = 1000m; p.AmountPaid = 1000m;
-                p.DteAmountPaid = new DateTime(2024, 5, 6); p.DteOfDeduction = new DateTime(2024, 5, 6); p.taxdepno = i; p.BaseIndexDD = i - 1;
-                p.TypeofChange = i == 2 ? party2Change : "";
-                data.AddParty();
-            }
-            A.GlobalData.Data = data;
-            if (answering != null) answering.Dispose();
-            var form = new RevisedReturn27EQ();
-            form.Start(new MainPage(), data);
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
+        MainPage page;
 
-        // Answers the modal windows (message boxes and dialogs) that open next, one action each, in order.
-        static Timer answering;
+        public void Dispose() { Class_Util.IsEdited = false; page?.Dispose(); }
 
-        static void Modals(params Action<Form>[] actions)
+        RevisedReturn27EQ Editor => (RevisedReturn27EQ)page.MdiChildren.Single();
+
+        // Two filed challans (1000 and 2000, the second without BSR code, balance 2000) and a collectee on each (section
+        // 206CE, purchases 100000, TCS 1000); more changes or adds the saved return's rows.
+        RevisedReturn27EQ Open(string finYear = "202425", string deductorType = "K", Action<Class_Data> more = null)
         {
-            if (answering != null) answering.Dispose();
-            var queue = new Queue<Action<Form>>(actions);
-            var seen = new HashSet<Form>();
-            var t = answering = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
+            page = Filed.Reopen(d =>
             {
-                foreach (Form f in Application.OpenForms)
+                for (int i = 1; i <= 2; i++)
                 {
-                    if (!f.Modal || !f.Visible || seen.Contains(f)) continue;
-                    seen.Add(f);
-                    queue.Dequeue()(f);
-                    if (queue.Count == 0) t.Stop();
-                    return;
+                    var c = d.ChalanDetails;
+                    c.SerialNo = i; c.BaseIndexCD = i - 1; c.RateAmount = c.TotalTaxAmt = 1000m * i; c.BranchCode = i == 1 ? "0510002" : "";
+                    c.BranchChallanNo = "1000" + i; c.dateOfPayment = new DateTime(2024, 5, 7); c.BookEntry = "N"; c.TaxSection = c.TaxSectionGrid27EQ = "206CE";
+                    c.BalanceChallanAmt = i == 2 ? 2000m : 0m;
+                    d.AddChalanDetails();
+                    var p = d.Party;
+                    p.SectionDetail = p.TaxSectionGrid27EQ = "206CE"; p.DeducteeCode = "01"; p.PANNo = "ABCPE123" + i + "F"; p.pname = "Buyer " + i;
+                    p.TotalValueofPurchases = 100000m; p.AmtOfTax = 100000m; p.RateOfTax = 1m; p.TotalAmountoftax = p.AmountPaid = 1000m;
+                    p.DteAmountPaid = p.DteOfDeduction = new DateTime(2024, 5, 6); p.taxdepno = i; p.BaseIndexDD = i - 1;
+                    d.AddParty();
                 }
-            };
-            t.Start();
+                more?.Invoke(d);
+            }, "27EQ", finYear, "Q1", deductorType);
+            return Editor;
         }
 
-        static Action<Form> Answer(DialogResult r) { return f => f.DialogResult = r; }
+        static ListViewItem Focus(ListView lv, int row) { lv.Items[row].Focused = lv.Items[row].Selected = true; return lv.Items[row]; }
 
-        static void Focus(ListView lv, int row) { lv.Items[row].Focused = true; lv.Items[row].Selected = true; }
-
-        static void Call(Form form, string handler)
+        static void Key(RevisedReturn27EQ f, TabPage tab, Keys key)
         {
-            typeof(RevisedReturn27EQ).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null)
-                .Invoke(form, new object[] { form, EventArgs.Empty });
+            f.tab27EQ.SelectedTab = tab;
+            Filed.Invoke(f, "lvChallanDetail_KeyDown", null, new KeyEventArgs(Keys.Alt | key));
         }
+
+        static void Set(Form dlg, string field, string text)
+        {
+            ((Control)typeof(AddNewChallan27EQ).GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dlg)).Text = text;
+        }
+
+        static string[][] Rows(ListView list) => list.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToArray()).ToArray();
 
         [Fact]
-        public void OpensWithTheListsAndSummaryCounts()
+        public void AddChallanAppendsAnAddNewRowThatDeleteRemoves()
         {
-            using (var f = Open())
+            var f = Open("201213", "1");
+            Filed.Dialog<AddNewChallan27EQ>(() => Filed.Invoke(f, "button5_Click"), add =>
             {
-                Assert.Equal(2, f.lvChallanDetail.Items.Count);
-                Assert.Equal(2, f.lvCollecteeDetails.Items.Count);
-                Assert.Equal("2", f.lvSummary.Items[2].SubItems[2].Text);
-                Assert.Equal("2", f.lvSummary.Items[3].SubItems[2].Text);
-            }
-        }
+                Set(add, "txtTCS", "500"); Set(add, "txtBSRCode", "0510002"); Set(add, "txtChallanNo", "777");
+                ((Button)add.AcceptButton).PerformClick();
+            }, DialogResult.OK);
+            var row = f.lvChallanDetail.Items[2];
+            Assert.Equal(new[] { "3", "500.00", "Add New" }, new[] { row.Text, row.SubItems[8].Text, row.SubItems[32].Text });
 
-        [Fact]
-        public void AddChallanAppendsAnAddNewRow()
-        {
-            using (var f = Open("2012"))
-            {
-                Modals(Answer(DialogResult.OK), dlg =>
-                {
-                    var add = (AddNewChallan27EQ)dlg;
-                    SetField(add, "txtTCS", "500"); SetField(add, "txtBSRCode", "0510002"); SetField(add, "txtChallanNo", "777"); SetField(add, "txtBookEntry", "N");
-                    ((Button)add.AcceptButton).PerformClick();
-                });
-                Call(f, "button5_Click");
-                var row = f.lvChallanDetail.Items[2];
-                Assert.Equal("3", row.Text);
-                Assert.Equal("500.00", row.SubItems[8].Text);
-                Assert.Equal("Add New", row.SubItems[32].Text);
-            }
-        }
-
-        static void SetField(Form dlg, string name, string text)
-        {
-            ((Control)typeof(AddNewChallan27EQ).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dlg)).Text = text;
+            Focus(f.lvChallanDetail, 2);
+            Assert.Equal(2, Filed.Answer(() => Filed.Invoke(f, "lvChallanDetail_MenuItem_Delete_Click"), DialogResult.OK));
+            Assert.Equal(2, f.lvChallanDetail.Items.Count);
         }
 
         [Fact]
         public void EditChallanWritesBackAndMarksUpdate()
         {
-            using (var f = Open())
-            {
-                Focus(f.lvChallanDetail, 0);
-                Modals(dlg => { SetField(dlg, "txtInterest", "25"); ((Button)dlg.AcceptButton).PerformClick(); });
-                Call(f, "button6_Click");
-                Assert.Equal("25.00", f.lvChallanDetail.Items[0].SubItems[5].Text);
-                Assert.Equal("1025.00", f.lvChallanDetail.Items[0].SubItems[8].Text);
-                Assert.Equal("Update", f.lvChallanDetail.Items[0].SubItems[32].Text);
-            }
+            var f = Open();
+            var row = Focus(f.lvChallanDetail, 0);
+            Filed.Dialog<EditChallanDetail27EQ>(() => Filed.Invoke(f, "button6_Click"), ed => { Set(ed, "txtInterest", "25"); ((Button)ed.AcceptButton).PerformClick(); });
+            Assert.Equal(new[] { "25.00", "1025.00", "Update" }, new[] { row.SubItems[5].Text, row.SubItems[8].Text, row.SubItems[32].Text });
         }
 
+        // The add dialog's code and section lists are hidden strings (empty here): the test gives them one entry each.
+        // A TCS below amount x rate is refused; an added collectee cannot be edited (its PAN neither) and can be deleted.
         [Fact]
-        public void DeleteChallanRemovesAnAddedRowAndRenumbers()
+        public void AddCollecteeRefusesTooLittleTcsAndItsRowIsNotEditedButDeleted()
         {
-            using (var f = Open(challan2Change: "Add New"))
+            var f = Open();
+            // Filled and clicked after the timer's tick, so the timer can answer the refusal's message box.
+            Action<string> add = tcs => Filed.Answer(() => Filed.Invoke(f, "lvCollecteeDetails_AddNew_Click"), DialogResult.OK, null, o =>
             {
-                Focus(f.lvChallanDetail, 1);
-                Modals(Answer(DialogResult.OK), Answer(DialogResult.OK));
-                Call(f, "lvChallanDetail_MenuItem_Delete_Click");
-                Assert.Single(f.lvChallanDetail.Items);
-                Assert.Equal("1", f.lvChallanDetail.Items[0].Text);
-            }
-        }
-
-        [Fact]
-        public void UndoInactiveChallanRestoresTheLoadedRow()
-        {
-            using (var f = Open())
-            {
-                Focus(f.lvChallanDetail, 1);
-                f.lvChallanDetail.Items[1].SubItems[2].Text = "1.00";
-                Call(f, "button7_Click");
-                Assert.Equal("2000.00", f.lvChallanDetail.Items[1].SubItems[2].Text);
-            }
-        }
-
-        [Fact]
-        public void DeletedRowReplacesItsUnpaidChallanRow()
-        {
-            using (var f = Open())
-            {
-                var rows = f.lvCollecteeDetails.Items;
-                rows[0].SubItems[28].Text = "Deleted"; rows[0].SubItems[31].Text = "7"; rows[1].SubItems[34].Text = "7";
-                Focus(f.lvCollecteeDetails, 0);
-                Modals(Answer(DialogResult.Yes), Answer(DialogResult.OK));
-                Call(f, "lvCollecteeDetails_DoubleClick");
-                Assert.Single(rows);
-                Assert.Equal("Buyer 1", rows[0].SubItems[4].Text);
-            }
-        }
-
-        [Fact]
-        public void AddCollecteeAppendsRowAndParty()
-        {
-            using (var f = Open(challan2Change: "Add New"))
-            {
-                Modals(dlg =>
+                if (!(o is AddNewDeductee27EQ d) || !d.Visible || d.Tag != null) return;
+                d.Tag = tcs;
+                d.BeginInvoke((Action)(() =>
                 {
-                    var add = (AddNewDeductee27EQ)dlg;
-                    Fill(add, "200");
-                    add.btnAdd.PerformClick();
-                });
-                Call(f, "lvCollecteeDetails_AddNew_Click");
-                var row = f.lvCollecteeDetails.Items[2];
-                Assert.Equal("206CE", row.Text);
-                Assert.Equal("Buyer 3", row.SubItems[4].Text);
-                Assert.Equal("2", row.SubItems[19].Text);
-                Assert.Equal("10002", row.SubItems[18].Text);
-                Assert.Equal("Add New", row.SubItems[30].Text);
-                Assert.Equal(3, A.GlobalData.Data.GetParty().Count);
-            }
+                    d.cmbSection.DataSource = new List<cls_section> { new cls_section("206CE", "206CE Scrap") };
+                    d.cmbDeducteeType.DataSource = new List<cls_DeducteeCode> { new cls_DeducteeCode("01", "Company") };
+                    d.cmbTaxdepNo.SelectedIndex = 2;
+                    d.cmbDeducteeName.Text = "Buyer 3"; d.txtPan.Text = "ABCPE1233F";
+                    d.txtRateTax.Text = "20000"; d.txtRate1.Text = "1"; d.txtAmtRate.Text = tcs;
+                    d.btnAdd.PerformClick();
+                    if (d.Visible) d.Close();
+                }));
+            });
+            add("199");
+            Assert.Equal(2, f.lvCollecteeDetails.Items.Count);
+            add("200");
+            var row = f.lvCollecteeDetails.Items[2];
+            Assert.Equal(new[] { "206CE", "Buyer 3", "10002", "2", "Add New" }, new[] { row.Text, row.SubItems[4].Text, row.SubItems[18].Text, row.SubItems[19].Text, row.SubItems[30].Text });
+            Assert.Equal(3, A.GlobalData.Data.GetParty().Count);
+
+            Focus(f.lvCollecteeDetails, 2);
+            Assert.Null(Filed.Dialog<EditDeducteeDetail27EQ>(() => Filed.Invoke(f, "lvCollecteeDetails_Edit_Click"), d => { }, DialogResult.OK));
+            Assert.Null(Filed.Dialog<EditPAN>(() => Filed.Invoke(f, "lvCollecteeDetails_EditPAN_Click"), d => { }, DialogResult.OK));
+            Filed.Answer(() => Filed.Invoke(f, "lvCollecteeDetails_Delete_Click"), DialogResult.OK);
+            Assert.Equal(2, f.lvCollecteeDetails.Items.Count);
         }
 
-        // The code and section lists are hidden strings (empty here): the test gives them one real entry each.
-        // Challan 2 (added, 2000 with 1000 taken) has 1000 left, so choosing it brings no warning.
-        static void Fill(AddNewDeductee27EQ add, string tcs)
-        {
-            add.cmbSection.DataSource = new List<cls_section> { new cls_section("206CE", "206CE Scrap") };
-            add.cmbDeducteeType.DataSource = new List<cls_DeducteeCode> { new cls_DeducteeCode("01", "Company") };
-            add.cmbTaxdepNo.SelectedIndex = 2;
-            add.cmbDeducteeName.Text = "Buyer 3"; add.txtPan.Text = "ABCPE1233F";
-            add.txtRateTax.Text = "20000"; add.txtRate1.Text = "1"; add.txtAmtRate.Text = tcs;
-        }
-
+        // Save without a change writes nothing (the section is compared with column 31, where the list has it);
+        // a changed amount marks the row; closing with No then drops the edits.
         [Fact]
-        public void AddCollecteeRefusesTcsBelowAmountTimesRate()
+        public void EditCollecteeMarksTheRowOnlyWhenAFieldChanged()
         {
-            using (var f = Open(challan2Change: "Add New"))
-            {
-                bool stayedOpen = false;
-                Modals(dlg =>
-                {
-                    var add = (AddNewDeductee27EQ)dlg;
-                    Fill(add, "199");
-                    // Clicked after this tick, so the timer can answer the refusal's message box.
-                    add.BeginInvoke((Action)(() => { add.btnAdd.PerformClick(); stayedOpen = add.Visible; add.Close(); }));
-                }, Answer(DialogResult.OK));
-                Call(f, "lvCollecteeDetails_AddNew_Click");
-                Assert.True(stayedOpen);
-                Assert.Equal(2, f.lvCollecteeDetails.Items.Count);
-            }
+            var f = Open();
+            var row = Focus(f.lvCollecteeDetails, 0);
+            Filed.Dialog<EditDeducteeDetail27EQ>(() => Filed.Invoke(f, "lvCollecteeDetails_Edit_Click"), d => d.btnSave.PerformClick());
+            Assert.Equal("", row.SubItems[30].Text);
+            Assert.NotEqual(Color.Yellow, row.SubItems[6].BackColor);
+
+            Filed.Dialog<EditDeducteeDetail27EQ>(() => Filed.Invoke(f, "lvCollecteeDetails_Edit_Click"), d => { d.txtRateOfTax.Text = "2500"; d.btnSave.PerformClick(); });
+            Assert.Equal(new[] { "2500", "Y" }, new[] { row.SubItems[6].Text, row.SubItems[30].Text });
+
+            Assert.Equal(1, Filed.Answer(() => f.Close(), DialogResult.No));
+            Assert.False(Class_Util.IsEdited);
+            Assert.True(f.IsDisposed);
         }
 
+        // Reset and Multiple Undo PAN read the change type (column 30) of a saved return's collectees: an "Active"
+        // row gets its last PAN back, an "Unskipped" one its filed PAN; a "Deleted" one tells of its deleted challan.
         [Fact]
-        public void EditCollecteeWithNothingChangedWritesNothing()
+        public void ResetAndUndoPanFollowTheChangeType()
         {
-            using (var f = Open())
+            var f = Open(more: d =>
             {
-                var row = f.lvCollecteeDetails.Items[0];
-                row.SubItems[29].Text = row.SubItems[31].Text; // CheckChangeEvent reads the section from column 29
-                Focus(f.lvCollecteeDetails, 0);
-                Modals(dlg => ((EditDeducteeDetail27EQ)dlg).btnSave.PerformClick());
-                Call(f, "lvCollecteeDetails_Edit_Click");
-                Assert.Equal("", row.SubItems[30].Text);
-                Assert.NotEqual(Color.Yellow, row.SubItems[6].BackColor);
-            }
+                mstParty active = d.ObservParty[0], unskipped = d.ObservParty[1];
+                active.TypeofChange = "Active"; active.PANNo = "ZZZPZ1111Z"; active.LastPANNo = "ABCPE1231F";
+                unskipped.TypeofChange = "Unskipped"; unskipped.PANNo = "ZZZPZ1112Z"; unskipped.LastPartyPANNo = "ABCPE1232F";
+                d.Party.TypeofChange = "Deleted"; d.Party.pname = "Buyer 3"; d.AddParty();
+            });
+            var first = Focus(f.lvCollecteeDetails, 0);
+            Filed.Invoke(f, "lvCollecteeDetails_DoubleClick");
+            Assert.Equal(new[] { "ABCPE1231F", "" }, new[] { first.SubItems[2].Text, first.SubItems[30].Text });
+
+            var second = Focus(f.lvCollecteeDetails, 1);
+            Assert.NotNull(Filed.Dialog<MultipleUndoPAN>(() => Key(f, f.tabCollecteeDetails, Keys.F8), d => d.btnUndo.PerformClick()));
+            Assert.Equal("ABCPE1232F", second.SubItems[2].Text);
+
+            Focus(f.lvCollecteeDetails, 2);
+            Assert.Equal(1, Filed.Answer(() => Filed.Invoke(f, "lvCollecteeDetails_DoubleClick"), DialogResult.OK));
         }
 
+        // The challan and collectee sections, the purchase value and the total TCS survive File > Save and reopening.
         [Fact]
-        public void EditCollecteeSavesTheRowBack()
+        public void SaveAndReopenKeepTheRows()
         {
-            using (var f = Open())
-            {
-                Focus(f.lvCollecteeDetails, 0);
-                Modals(dlg => { var ed = (EditDeducteeDetail27EQ)dlg; ed.txtRateOfTax.Text = "2500"; ed.btnSave.PerformClick(); });
-                Call(f, "lvCollecteeDetails_Edit_Click");
-                Assert.Equal("2500", f.lvCollecteeDetails.Items[0].SubItems[6].Text);
-                Assert.Equal("Y", f.lvCollecteeDetails.Items[0].SubItems[30].Text);
-            }
+            var f = Open();
+            string[][] challans = Rows(f.lvChallanDetail), collectees = Rows(f.lvCollecteeDetails);
+            string hash = A.GlobalData.Data.HashValue;
+            Filed.Answer(() => page.saveToolStripMenuItem.PerformClick());
+            Filed.Answer(() => f.Close());
+            page.FillListView();
+            var saved = (ListView)page.pnlMain.Controls["lstvwReturn"];
+            saved.Items.Cast<ListViewItem>().Single(i => i.Text == hash).Focused = true;
+            Filed.Answer(() => Filed.Invoke(page, "lstvwReturn_ItemActivate", saved));
+
+            Assert.Equal(new[] { "206CE", "206CE", "100000", "1000" }, new[] { Editor.lvChallanDetail.Items[1].SubItems[1].Text, Editor.lvCollecteeDetails.Items[1].Text,
+                Editor.lvCollecteeDetails.Items[1].SubItems[5].Text, Editor.lvCollecteeDetails.Items[1].SubItems[14].Text });
+            Assert.Equal(challans, Rows(Editor.lvChallanDetail));
+            Assert.Equal(collectees, Rows(Editor.lvCollecteeDetails));
         }
 
+        // Alt+F on the challan tab shows the challan's collectee; on the collectee tab it edits the collectee.
         [Fact]
-        public void DeleteCollecteeRemovesAnAddedRow()
+        public void AltFOnTheChallanTabOnlyShowsTheCollectee()
         {
-            using (var f = Open(party2Change: "Add New"))
-            {
-                Focus(f.lvCollecteeDetails, 1);
-                Modals(Answer(DialogResult.OK), Answer(DialogResult.OK));
-                Call(f, "lvCollecteeDetails_Delete_Click");
-                Assert.Single(f.lvCollecteeDetails.Items);
-            }
-        }
-
-        [Fact]
-        public void EditPanAndMultipleUndoPanOpenTheirDialogs()
-        {
-            using (var f = Open())
-            {
-                Focus(f.lvCollecteeDetails, 0);
-                Form opened = null;
-                Modals(dlg => { opened = dlg; dlg.Close(); });
-                Call(f, "lvCollecteeDetails_EditPAN_Click");
-                Assert.IsType<EditPAN>(opened);
-
-                f.lvCollecteeDetails.Items[0].SubItems[28].Text = A.Data.strUnSkipedDeductee;
-                Modals(dlg => { opened = dlg; dlg.Close(); });
-                Call(f, "lvCollecteeDetails_MultipleUndoPAN");
-                Assert.IsType<MultipleUndoPAN>(opened);
-            }
+            var f = Open();
+            Focus(f.lvChallanDetail, 1);
+            Assert.Null(Filed.Dialog<EditDeducteeDetail27EQ>(() => Key(f, f.tabChallanDetails, Keys.F), d => { }));
+            Assert.Same(f.tabCollecteeDetails, f.tab27EQ.SelectedTab);
+            Assert.True(f.lvCollecteeDetails.Items[1].Focused);
+            Assert.NotNull(Filed.Dialog<EditDeducteeDetail27EQ>(() => Key(f, f.tabCollecteeDetails, Keys.F), d => { }));
         }
 
         [Fact]
         public void MoveCollecteeTakesTheChosenChallan()
         {
-            using (var f = Open())
-            {
-                Focus(f.lvCollecteeDetails, 0);
-                Modals(dlg => { var mv = (MoveDeductee27EQ)dlg; mv.cboChallan.SelectedIndex = 1; mv.btnMove_Click(mv, EventArgs.Empty); });
-                Call(f, "lvCollecteeDetails_MoveDeductee");
-                var row = f.lvCollecteeDetails.Items[0];
-                Assert.Equal("2", row.SubItems[19].Text);
-                Assert.Equal("10002", row.SubItems[18].Text);
-                Assert.Equal("Updated", row.SubItems[30].Text);
-            }
+            var f = Open();
+            var row = Focus(f.lvCollecteeDetails, 0);
+            Filed.Dialog<MoveDeductee27EQ>(() => Filed.Invoke(f, "lvCollecteeDetails_MoveDeductee"), mv => { mv.cboChallan.SelectedIndex = 1; mv.btnMove_Click(mv, EventArgs.Empty); });
+            Assert.Equal(new[] { "2", "10002", "Updated" }, new[] { row.SubItems[19].Text, row.SubItems[18].Text, row.SubItems[30].Text });
         }
 
         [Fact]
         public void ZeroPaymentViewClearsTheAmounts()
         {
-            using (var f = Open())
-            {
-                Focus(f.lvCollecteeDetails, 0);
-                Call(f, "lvCollecteeDetails_ShowZeroPaymentDeductee");
-                var row = f.lvCollecteeDetails.Items[0];
-                Assert.Equal("0.00", row.SubItems[6].Text);
-                Assert.Equal("0.00", row.SubItems[14].Text);
-                Assert.Equal(A.Data.strNoTDSDeductedRowBackColorFlag, row.SubItems[30].Text);
-                Assert.Equal(Color.Yellow, row.SubItems[0].BackColor);
-            }
+            var f = Open();
+            var row = Focus(f.lvCollecteeDetails, 0);
+            Key(f, f.tabCollecteeDetails, Keys.F7);
+            Assert.Equal(new[] { "0.00", "0.00", A.Data.strNoTDSDeductedRowBackColorFlag }, new[] { row.SubItems[6].Text, row.SubItems[14].Text, row.SubItems[30].Text });
+            Assert.Equal(Color.Yellow, row.SubItems[0].BackColor);
         }
 
         [Fact]
-        public void SummaryRowListsItsParticularsAndLeadsToTheRow()
-        {
-            using (var f = Open())
-            {
-                Focus(f.lvSummary, 3);
-                Call(f, "lvSummary_Click");
-                Assert.Equal(10, f.lvParticulars.Columns.Count);
-                Assert.Equal(2, f.lvParticulars.Items.Count);
-                Assert.Equal("ABCPE1232F", f.lvParticulars.Items[1].SubItems[2].Text);
-
-                Focus(f.lvParticulars, 1);
-                Call(f, "ShowParticularDetail");
-                Assert.Same(f.tabCollecteeDetails, f.tab27EQ.SelectedTab);
-                Assert.True(f.lvCollecteeDetails.Items[1].Selected);
-            }
-        }
-
-        [Fact]
-        public void ClosePromptWithNoDropsTheEdits()
+        public void SummaryCountsListTheirParticularsAndLeadToTheRow()
         {
             var f = Open();
-            Class_Util.IsEdited = true;
-            Modals(Answer(DialogResult.No));
-            f.Close();
-            Assert.False(Class_Util.IsEdited);
-            Assert.True(f.IsDisposed);
+            Assert.Equal(new[] { "2", "2" }, new[] { f.lvSummary.Items[2].SubItems[2].Text, f.lvSummary.Items[3].SubItems[2].Text });
+            Focus(f.lvSummary, 3);
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f.lvSummary, new object[] { EventArgs.Empty });
+            Assert.Equal(10, f.lvParticulars.Columns.Count);
+            Assert.Equal("ABCPE1232F", f.lvParticulars.Items[1].SubItems[2].Text);
+
+            Focus(f.lvParticulars, 1);
+            Filed.Invoke(f, "ShowParticularDetail");
+            Assert.Same(f.tabCollecteeDetails, f.tab27EQ.SelectedTab);
+            Assert.True(f.lvCollecteeDetails.Items[1].Selected);
         }
 
+        // Validate marks the challan without BSR code and totals its collectees; Undo Inactive puts the row back.
         [Fact]
-        public void ValidationMarksChallanRulesAndTotals()
+        public void ValidationMarksChallanRulesAndUndoInactiveRestoresTheRow()
         {
-            using (var f = Open())
-            {
-                f.Validate27EQ(new MainPage());
-                var c2 = f.lvChallanDetail.Items[1];
-                Assert.Equal(Color.Red, c2.SubItems[10].BackColor);
-                Assert.Equal("1", c2.SubItems[17].Text);
-                Assert.Equal("1000.00", c2.SubItems[24].Text);
-                Assert.NotEqual(Color.Red, f.lvChallanDetail.Items[0].SubItems[10].BackColor);
-            }
+            var f = Open();
+            Filed.Answer(() => page.validateToolStripMenuItem.PerformClick());
+            var c2 = f.lvChallanDetail.Items[1];
+            Assert.Equal(Color.Red, c2.SubItems[10].BackColor);
+            Assert.Equal(new[] { "1", "1000.00" }, new[] { c2.SubItems[17].Text, c2.SubItems[24].Text });
+            Assert.NotEqual(Color.Red, f.lvChallanDetail.Items[0].SubItems[10].BackColor);
+
+            Focus(f.lvChallanDetail, 1);
+            Filed.Invoke(f, "button7_Click");
+            Assert.NotEqual(Color.Red, c2.SubItems[10].BackColor);
         }
     }
 }

@@ -226,14 +226,14 @@ namespace RevisedReturn.Other
                     for (x = 0; x < LV.Items.Count; x++)
                     {
                         ccc72c95f1bba1d8094e36646767cbd32.Party.SectionDetail = Class_Util.GetSectionGrid27EQ(LV.Items[x].SubItems[0].Text);
+                        // Column 0 shows TaxSectionGrid27EQ and column 14 TotalAmountoftax (FillDeducteeDetails): kept so a saved return reopens with them.
+                        ccc72c95f1bba1d8094e36646767cbd32.Party.TaxSectionGrid27EQ = LV.Items[x].SubItems[0].Text;
+                        ccc72c95f1bba1d8094e36646767cbd32.Party.TotalAmountoftax = Class_Util.ConvertDecimal(LV.Items[x].SubItems[14].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.DeducteeCode = LV.Items[x].SubItems[1].Text;
                         ccc72c95f1bba1d8094e36646767cbd32.Party.PANNo = LV.Items[x].SubItems[2].Text;
                         ccc72c95f1bba1d8094e36646767cbd32.Party.PANREFNO = LV.Items[x].SubItems[3].Text;
                         ccc72c95f1bba1d8094e36646767cbd32.Party.pname = LV.Items[x].SubItems[4].Text;
-                        // Columns 5 and 6 are both converted into AmtOfTax. Only the value of
-                        // column 6 remains on the entry. Both conversions still run, so bad text
-                        // in column 5 aborts the import.
-                        ccc72c95f1bba1d8094e36646767cbd32.Party.AmtOfTax = Class_Util.ConvertDecimal(LV.Items[x].SubItems[5].Text);
+                        ccc72c95f1bba1d8094e36646767cbd32.Party.TotalValueofPurchases = Class_Util.ConvertDecimal(LV.Items[x].SubItems[5].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.AmtOfTax = Class_Util.ConvertDecimal(LV.Items[x].SubItems[6].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.DteAmountPaid = Class_Util.ConvertDate(LV.Items[x].SubItems[7].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.PaidbyBookEntry = LV.Items[x].SubItems[8].Text;
@@ -242,7 +242,7 @@ namespace RevisedReturn.Other
                         ccc72c95f1bba1d8094e36646767cbd32.Party.RateAmount = Class_Util.ConvertDecimal(LV.Items[x].SubItems[11].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.SurchargeAmount = Class_Util.ConvertDecimal(LV.Items[x].SubItems[12].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.Party.CessAmount = Class_Util.ConvertDecimal(LV.Items[x].SubItems[13].Text);
-                        // Column 14 is skipped in this layout. The deduction date is in 15 and
+                        // The deduction date is in 15 and
                         // uses the same empty-string fallback as the other branches.
                         ccc72c95f1bba1d8094e36646767cbd32.Party.DteOfDeduction = ((LV.Items[x].SubItems[15].Text == "") ? Class_Util.ConvertDate("1-4-2011") : Class_Util.ConvertDate(LV.Items[x].SubItems[15].Text));
                         ccc72c95f1bba1d8094e36646767cbd32.Party.AmountPaid = Class_Util.ConvertDecimal(LV.Items[x].SubItems[16].Text);

@@ -53,7 +53,7 @@ namespace RevisedReturn.ReturnForms
         {
             // Lower Deduction rows that are filed ("Update") or untouched (blank) need an explicit
             // OK first. The editor is then told the reason through strReason before it is shown.
-            if (lvCollecteeDetails.FocusedItem.SubItems[20].Text.Trim() == "Lower Deduction" && (lvCollecteeDetails.FocusedItem.SubItems[28].Text.Trim() == "Update" || lvCollecteeDetails.FocusedItem.SubItems[28].Text.Trim() == ""))
+            if (lvCollecteeDetails.FocusedItem.SubItems[20].Text.Trim() == "Lower Deduction" && (lvCollecteeDetails.FocusedItem.SubItems[30].Text.Trim() == "Update" || lvCollecteeDetails.FocusedItem.SubItems[30].Text.Trim() == ""))
             {
                 DialogResult drlowerdeduction = MessageBox.Show("Cannot Update Records Of Lower Deduction As Urgent Demand Is Colleceted From Deductor", "Confirmation", MessageBoxButtons.OKCancel);
                 if (drlowerdeduction == DialogResult.OK)
@@ -65,7 +65,7 @@ namespace RevisedReturn.ReturnForms
                     DialogResult dr = EditDeducteeDetail27EQ.ShowDialog();
                 }
             }
-            else if (lvCollecteeDetails.FocusedItem.SubItems[28].Text.Trim() != "Add New")
+            else if (lvCollecteeDetails.FocusedItem.SubItems[30].Text.Trim() != "Add New")
             {
                 EditDeducteeDetail27EQ = new EditDeducteeDetail27EQ();
                 EditDeducteeDetail27EQ.start(objClsMethods, objClass_Data);
@@ -81,8 +81,7 @@ namespace RevisedReturn.ReturnForms
 
         void lvCollecteeDetails_Delete_Click(object sender, EventArgs e)
         {
-            // Collectee rows read their change type from column 30 here, while edit and PAN checks
-            // read column 28. Only rows marked "Add New" in column 30 can be deleted.
+            // Only rows marked "Add New" in column 30, the change type, can be deleted.
             if (lvCollecteeDetails.FocusedItem.SubItems[30].Text == "Add New")
             {
                 DialogResult dr = MessageBox.Show("Are You Sure To Delete This Record??", "Warning", MessageBoxButtons.OKCancel);
@@ -106,11 +105,11 @@ namespace RevisedReturn.ReturnForms
             {
                 DialogResult drMsgforvalidtion = MessageBox.Show("This Record Is Already Validated.Can Not Change The PAN", "Warning");
             }
-            else if (lvCollecteeDetails.FocusedItem.SubItems[28].Text == "Add New")
+            else if (lvCollecteeDetails.FocusedItem.SubItems[30].Text == "Add New")
             {
                 DialogResult drMsgforeditpan = MessageBox.Show("You Can Not Edit This Record Coz Its Challan Has Been Deleted in EQ");
             }
-            else if (lvCollecteeDetails.FocusedItem.SubItems[28].Text != "Update")
+            else if (lvCollecteeDetails.FocusedItem.SubItems[30].Text != "Update")
             {
                 EditPAN = new Return26.EditPAN();
                 EditPAN.start(objClsMethods);

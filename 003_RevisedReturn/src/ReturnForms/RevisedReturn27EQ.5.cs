@@ -275,14 +275,14 @@ namespace RevisedReturn.ReturnForms
 
         private void lvCollecteeDetails_DoubleClick(object sender, EventArgs e)
         {
-            // Column 28 holds the row status. An "Active" row is reset: the value kept in column
+            // Column 30 holds the row status. An "Active" row is reset: the value kept in column
             // 24 is copied back into column 2, the status is cleared, and the first 22 cells are
             // repainted. Even-indexed rows get the blue-grey band and odd rows the light grey,
             // matching the alternating list colours.
-            if (lvCollecteeDetails.FocusedItem.SubItems[28].Text == "Active")
+            if (lvCollecteeDetails.FocusedItem.SubItems[30].Text == "Active")
             {
                 lvCollecteeDetails.FocusedItem.SubItems[2].Text = (this.lvCollecteeDetails.FocusedItem.SubItems[24].Text);
-                lvCollecteeDetails.FocusedItem.SubItems[28].Text = "";
+                lvCollecteeDetails.FocusedItem.SubItems[30].Text = "";
                 if (lvCollecteeDetails.FocusedItem.Index % 2 == 0)
                 {
                     for (int i = 0; i < 22; i++)
@@ -300,7 +300,7 @@ namespace RevisedReturn.ReturnForms
                 }
                 
             }
-            else if(lvCollecteeDetails.FocusedItem.SubItems[28].Text == "Deleted" 
+            else if(lvCollecteeDetails.FocusedItem.SubItems[30].Text == "Deleted" 
                 && Class_Util.ConvertDouble(lvCollecteeDetails.FocusedItem.SubItems[31].Text) > 0)
             {
                 DialogResult DR = MessageBox.Show("This Row Is corresponding to deleted Challan. Do You wish to replace Challan as well?", "Confirm Save", MessageBoxButtons.YesNo);
@@ -310,7 +310,7 @@ namespace RevisedReturn.ReturnForms
                     ShowChallanNotPaidMSG();
                 }
             }
-            else if (lvCollecteeDetails.FocusedItem.SubItems[28].Text == "Deleted")
+            else if (lvCollecteeDetails.FocusedItem.SubItems[30].Text == "Deleted")
             {
                 ShowChallanNotPaidMSG();
             }

@@ -123,8 +123,6 @@ namespace RevisedReturn.ReturnForms
                 lvCollecteeDetails.FocusedItem.SubItems[20].Text = obj27EQCollectee.Reason.ToString();
                 lvCollecteeDetails.FocusedItem.SubItems[21].Text = obj27EQCollectee.CertificateNumber.ToString();
                 lvCollecteeDetails.FocusedItem.SubItems[29].Text = obj27EQCollectee.SectionDetail.ToString();
-                // Clears column 28, the column MultipleUndoPAN tests for the unskipped flag, so a
-                // refreshed row no longer counts as unskipped.
                 lvCollecteeDetails.FocusedItem.SubItems[28].Text = "";
 
                 // Applies the same even-blue / odd-grey striping as fillChallan, but over the
@@ -218,9 +216,7 @@ namespace RevisedReturn.ReturnForms
                     }
                 }
             }
-            // This is not an else-if, so both tab checks run on every key press. Only one tab can
-            // be selected at a time, though.
-            if (tab27EQ.SelectedTab == tabCollecteeDetails)
+            else if (tab27EQ.SelectedTab == tabCollecteeDetails)
             {
                 if (e.Alt)
                 {
@@ -344,7 +340,7 @@ namespace RevisedReturn.ReturnForms
 
         /// <summary>
         /// Locked rows, checked in column 27, are refused first. After that, only rows marked
-        /// unskipped in column 28 open the undo dialog, and every other row gets a message instead.
+        /// unskipped in column 30 open the undo dialog, and every other row gets a message instead.
         /// </summary>
         private void lvCollecteeDetails_MultipleUndoPAN(object sender, System.EventArgs e)
         {
@@ -353,7 +349,7 @@ namespace RevisedReturn.ReturnForms
                 MessageBox.Show(A.Data.strLockedDeducteeMsg, A.Data.strDlgHelp, MessageBoxButtons.OKCancel);
             }
 
-            else if (lvCollecteeDetails.FocusedItem.SubItems[28].Text == A.Data.strUnSkipedDeductee)
+            else if (lvCollecteeDetails.FocusedItem.SubItems[30].Text == A.Data.strUnSkipedDeductee)
             {
                 // A new dialog is made on each call. start must run before start1, so the dialog
                 // has objClsMethods before it reads the list.

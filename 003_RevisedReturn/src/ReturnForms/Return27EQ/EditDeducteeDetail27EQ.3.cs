@@ -10,7 +10,7 @@ namespace RevisedReturn.ReturnForms.Return27EQ
     {
         /// <summary>
         /// Returns true when any edited field differs from the matching sub-item of the focused
-        /// list row. The column indexes used here (1 to 21 and 29) must stay in step with how the
+        /// list row. The column indexes used here (1 to 21 and 31) must stay in step with how the
         /// list rows are filled. FocusedItem must be set before this runs, or every sub-item read
         /// throws.
         /// </summary>
@@ -19,7 +19,7 @@ namespace RevisedReturn.ReturnForms.Return27EQ
             bool flag = false;
             if (this.ccc2071e6de4ab0e6d22306b324e5d570.Text != "")
             {
-                if (this.ccc2071e6de4ab0e6d22306b324e5d570.SelectedValue.ToString() != this.c9acab299b7781b27bb22965990297cdd.FocusedItem.SubItems[29].Text)
+                if (this.ccc2071e6de4ab0e6d22306b324e5d570.SelectedValue.ToString() != this.c9acab299b7781b27bb22965990297cdd.FocusedItem.SubItems[31].Text)
                 {
                     flag = true;
                 }
