@@ -145,15 +145,14 @@ namespace Tests
         }
 
         // Reset and Multiple Undo PAN read the change type (column 30) of a saved return's collectees: an "Active"
-        // row gets its last PAN back, an "Unskipped" one its filed PAN; a "Deleted" one tells of its deleted challan.
+        // row gets its last PAN back, a PAN changed by Edit PAN its filed PAN; a "Deleted" one tells of its deleted challan.
         [Fact]
         public void ResetAndUndoPanFollowTheChangeType()
         {
             var f = Open(more: d =>
             {
-                mstParty active = d.ObservParty[0], unskipped = d.ObservParty[1];
+                mstParty active = d.ObservParty[0];
                 active.TypeofChange = "Active"; active.PANNo = "ZZZPZ1111Z"; active.LastPANNo = "ABCPE1231F";
-                unskipped.TypeofChange = "Unskipped"; unskipped.PANNo = "ZZZPZ1112Z"; unskipped.LastPartyPANNo = "ABCPE1232F";
                 d.Party.TypeofChange = "Deleted"; d.Party.pname = "Buyer 3"; d.AddParty();
             });
             var first = Focus(f.lvCollecteeDetails, 0);
@@ -161,8 +160,10 @@ namespace Tests
             Assert.Equal(new[] { "ABCPE1231F", "" }, new[] { first.SubItems[2].Text, first.SubItems[30].Text });
 
             var second = Focus(f.lvCollecteeDetails, 1);
+            Filed.Dialog<EditPAN>(() => Filed.Invoke(f, "lvCollecteeDetails_EditPAN_Click"), d => { d.txtPAN.Text = "ZZZPZ1112Z"; d.btnUpdate_Click(d, EventArgs.Empty); });
+            Assert.Equal(new[] { "ZZZPZ1112Z", "PAN Change" }, new[] { second.SubItems[2].Text, second.SubItems[30].Text });
             Assert.NotNull(Filed.Dialog<MultipleUndoPAN>(() => Key(f, f.tabCollecteeDetails, Keys.F8), d => d.btnUndo.PerformClick()));
-            Assert.Equal("ABCPE1232F", second.SubItems[2].Text);
+            Assert.Equal(new[] { "ABCPE1232F", "" }, new[] { second.SubItems[2].Text, second.SubItems[30].Text });
 
             Focus(f.lvCollecteeDetails, 2);
             Assert.Equal(1, Filed.Answer(() => Filed.Invoke(f, "lvCollecteeDetails_DoubleClick"), DialogResult.OK));

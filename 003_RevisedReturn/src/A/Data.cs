@@ -22,7 +22,9 @@ namespace A
         public static string strNoValueDateCode = "B";
         public static string strNoTDSDeductedRowBackColorFlag = "Zero Payment";
         public static string strSkipDeductee = "Skipped";
-        public static string strUnSkipedDeductee = "Unskipped";
+        // The change type Edit PAN writes into a collectee's column 30 (GridLayout's 27EQ PanChange, the code the text
+        // file reads): the rows whose filed PAN Multiple Undo PAN gives back.
+        public static string strUnSkipedDeductee = "PAN Change";
         public static string strLockedDeductee = "Locked";
         public static string strUndilutedMsg = "Return27EQ";
         public static string strDlgHelp = "Help";

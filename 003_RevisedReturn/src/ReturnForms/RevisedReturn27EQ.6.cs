@@ -339,8 +339,8 @@ namespace RevisedReturn.ReturnForms
         }
 
         /// <summary>
-        /// Locked rows, checked in column 27, are refused first. After that, only rows marked
-        /// unskipped in column 30 open the undo dialog, and every other row gets a message instead.
+        /// Locked rows, checked in column 27, are refused first. After that, only rows whose PAN Edit PAN
+        /// changed (A.Data.strUnSkipedDeductee in column 30) open the undo dialog, and every other row gets a message instead.
         /// </summary>
         private void lvCollecteeDetails_MultipleUndoPAN(object sender, System.EventArgs e)
         {
