@@ -6,6 +6,8 @@ using RevisedReturn;
 using RevisedReturn.BLL;
 using RevisedReturn.Controls;
 using RevisedReturn.Other;
+using RevisedReturn.ReturnForms;
+using RevisedReturn.ReturnForms.Return26;
 using Xunit;
 
 namespace Tests
@@ -84,46 +86,47 @@ namespace Tests
             return uc;
         }
 
+        // A reopened 26Q return whose first deductee's tax is edited to 700 in the editor, written as File > Generate
+        // writes it after validation (Validate lists every changed 26Q deductee, as its last check tests a hidden
+        // string, so Generate itself stops there).
         [Fact]
         public void Generate26QWritesHeaderBatchChallanAndDeducteeRecords()
         {
-            var data = Return26();
-            A.GlobalData.Data = data;
-            // The editor's lists, filled from the open return as the 26Q editor fills them.
-            var methods = new ClsMethods(26, data);
-            var lvChallan = new ListView();
-            var lvDeductee = new ListView();
-            methods.FillChallanDetails(ref lvChallan);
-            methods.FillDeducteeDetails(ref lvDeductee);
-
-            var textFile = new Class_TextFile(data);
-            textFile.start26(Panel(data.Deductordetails), lvChallan, lvDeductee);
-            string[] lines = textFile.GetTextData().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
-
-            // Running line number, record type, batch number and challan serial of each line:
-            // file header; batch 1 (party details: challan, deductee); batch 2 (missed deductees,
-            // none with a TAN); batch 3 (the challans with their deductees).
-            string[][] expected =
+            MainPage page = Filed.Reopen(Editor26Tests.Records, "26Q");
+            try
             {
-                new[] { "1", "FH" },
-                new[] { "2", "BH", "1" },
-                new[] { "3", "C10", "1", "1" },
-                new[] { "4", "", "1", "1" },
-                new[] { "5", "BH", "2" },
-                new[] { "6", "BH", "3" },
-                new[] { "7", "-1", "3", "1" },
-                new[] { "8", "", "3", "1" },
-            };
-            Assert.Equal(expected.Length, lines.Length);
-            for (int i = 0; i < lines.Length; i++)
-                Assert.Equal(expected[i], lines[i].Split('^').Take(expected[i].Length).ToArray());
+                var editor = (RevisedReturn26)page.MdiChildren.Single();
+                editor.lvDeducteeDetail.Items[0].Focused = true;
+                Filed.Dialog<EditDeducteeDetail>(() => Filed.Invoke(editor, "mnuItemEdit_Click"), d => { d.c14282157582699b1a45354007937bbdf.Text = "700"; d.btnSave_Click(d, EventArgs.Empty); });
+                var textFile = new Class_TextFile(A.GlobalData.Data);
+                textFile.start26(editor.ucDeducteeDetail1, editor.lvChallanDetail, editor.lvDeducteeDetail);
+                string[] lines = textFile.GetTextData().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
 
-            Assert.Equal("BLRA12345B", lines[0].Split('^')[7]);
-            Assert.Equal("3", lines[0].Split('^')[8]);
-            Assert.Equal("Acme Traders", lines[1].Split('^')[17]);
-            Assert.Contains("^ABCPE1234F^", lines[3]);
-            Assert.Contains("^1000.00^", lines[6]);
-            Assert.Contains("^ABCPE1234F^", lines[7]);
+                // File header; batch 1 (party details: challan 1, its edited deductee); batch 2 (missed deductees,
+                // none with a TAN); batch 3 (the challans with their deductees).
+                string[][] expected =
+                {
+                    new[] { "1", "FH" },
+                    new[] { "2", "BH", "1" },
+                    new[] { "3", "C10", "1", "1" },
+                    new[] { "4", "", "1", "1" },
+                    new[] { "5", "BH", "2" },
+                    new[] { "6", "BH", "3" },
+                    new[] { "7", "-1", "3", "1" },
+                    new[] { "8", "", "3", "1" },
+                    new[] { "9", "-1", "3", "2" },
+                };
+                Assert.Equal(expected.Length, lines.Length);
+                for (int i = 0; i < lines.Length; i++)
+                    Assert.Equal(expected[i], lines[i].Split('^').Take(expected[i].Length).ToArray());
+                Assert.Equal(new[] { Filed.Tan, "3" }, lines[0].Split('^').Skip(7).Take(2));
+                Assert.Equal("Filed Co", lines[1].Split('^')[17]);
+                Assert.Contains("^1000.00^", lines[6]);
+                // Each deductee record: its challan's record number, its serial, its PAN and its tax.
+                foreach (int i in new[] { 3, 7 })
+                    Assert.Equal(new[] { "1", "1", "ABCPE1234F", "700.00" }, new[] { 3, 4, 9, 17 }.Select(f => lines[i].Split('^')[f]));
+            }
+            finally { Class_Util.IsEdited = false; page.Dispose(); }
         }
 
         [Fact]

@@ -32,7 +32,7 @@ namespace RevisedReturn
                     sbTextFile.Append(cMsg + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     cMsg = this.flRowBatch.ToString();
                     sbTextFile.Append(cMsg + cb9f6ffe0182e5d28bebc9f407f189a9e );
-                    // Amount of Tax deducted at source
+                    // Challan record number (every caller passes the challan's serial)
                     sbTextFile.Append(mtaxamt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     // Serial Number
                     cMsg = itm.SrNo.ToString();

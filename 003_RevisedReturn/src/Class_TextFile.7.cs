@@ -64,6 +64,8 @@ namespace RevisedReturn
                     c2a8e9a39e1a82d99877e7dafc5f317ad.Party.SurchargeAmount = Convert.ToDecimal(c471ab07130cc50eb1f4adbe113a5a703.Items[m].SubItems[11].Text);
                     c2a8e9a39e1a82d99877e7dafc5f317ad.Party.CessAmount = Convert.ToDecimal(c471ab07130cc50eb1f4adbe113a5a703.Items[m].SubItems[12].Text);
                     c2a8e9a39e1a82d99877e7dafc5f317ad.Party.TotalAmountOfTaxDeducted = Convert.ToDecimal(c471ab07130cc50eb1f4adbe113a5a703.Items[m].SubItems[13].Text);
+                    // The deductee-record writer (Class_TextFile.41) reads the tax as TotalAmountoftax.
+                    c2a8e9a39e1a82d99877e7dafc5f317ad.Party.TotalAmountoftax = c2a8e9a39e1a82d99877e7dafc5f317ad.Party.TotalAmountOfTaxDeducted;
                     // An empty deduction date falls back to a fixed date through
                     // Class_Util.ConvertDate instead of failing. Both date fields are filled from
                     // the same column 14.

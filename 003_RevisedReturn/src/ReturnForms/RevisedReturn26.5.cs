@@ -119,9 +119,9 @@ namespace RevisedReturn.ReturnForms
 
         void Challan_Refresh()
         {
-            // Column 37 holds the challan's IndexId, the key back into the saved challan
+            // Column 37 holds the challan's BaseIndexCD, the key back into the saved challan
             // collection; if it matches nothing, the row is left as it is.
-            var A = c3872f61849244e6cb5c143b2f27efd93.ObservChalanDetails.Where(p => p.IndexId == Class_Util.ConvertString(this.lvChallanDetail.FocusedItem.SubItems[37].Text))
+            var A = c3872f61849244e6cb5c143b2f27efd93.ObservChalanDetails.Where(IsFocusedChallan)
             .FirstOrDefault();
 
             if (A != null)
@@ -129,7 +129,7 @@ namespace RevisedReturn.ReturnForms
                 this.lvChallanDetail.FocusedItem.SubItems[0].Text = Convert.ToString(A.SerialNo);
                 // Column 37 is also read as a row position into the code snapshot from
                 // getChallanCode, so that snapshot must exist and be at least that long before
-                // this runs; an IndexId of 4 reads the fifth code.
+                // this runs; a BaseIndexCD of 4 reads the fifth code.
                 this.lvChallanDetail.FocusedItem.SubItems[1].Text = c014c323561bad14d5a2f2daff02b2853[Class_Util.ConvertInt(this.lvChallanDetail.FocusedItem.SubItems[37].Text)].ToString();
                 this.lvChallanDetail.FocusedItem.SubItems[2].Text = Convert.ToString(A.RateAmount.ToString("0.00"));
                 this.lvChallanDetail.FocusedItem.SubItems[3].Text = Convert.ToString(A.SurchargeAmount.ToString("0.00"));
@@ -182,8 +182,8 @@ namespace RevisedReturn.ReturnForms
 
         void Deductee_Refresh()
         {
-            // Column 28 holds the deductee's IndexId; no match leaves the row unchanged.
-            var A = c3872f61849244e6cb5c143b2f27efd93.ObservParty.Where(p => p.IndexId == Class_Util.ConvertString(this.lvDeducteeDetail.FocusedItem.SubItems[28].Text))
+            // Column 33 holds the deductee's BaseIndexDD; no match leaves the row unchanged.
+            var A = c3872f61849244e6cb5c143b2f27efd93.ObservParty.Where(IsFocusedDeductee)
             .FirstOrDefault();
 
             if (A != null)

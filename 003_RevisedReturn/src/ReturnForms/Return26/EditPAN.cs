@@ -7,7 +7,7 @@ namespace RevisedReturn.ReturnForms.Return26
 {
     /// <summary>
     /// Changes the PAN of the focused deductee row of an editor's list. The filed PAN is kept in the row's
-    /// last-PAN column (once), and the row is marked with the form's PAN-correction code, unless it is an added row.
+    /// last-PAN column (once), and the row is marked with the form's PAN-correction code, unless it is an added or an updated row.
     /// </summary>
     public class EditPAN : Form
     {
@@ -94,7 +94,7 @@ namespace RevisedReturn.ReturnForms.Return26
                 row.SubItems[g.LastPan].Text = row.SubItems[g.FiledPan].Text;
             row.SubItems[g.Pan].Text = pan;
             row.SubItems[g.Pan].ForeColor = Color.Black;
-            if (g.PanChange != null && !g.IsAdded(row.SubItems[g.DeducteeChange].Text))
+            if (g.PanChange != null && !g.IsAdded(row.SubItems[g.DeducteeChange].Text) && row.SubItems[g.DeducteeChange].Text != g.DeducteeUpdate)
                 row.SubItems[g.DeducteeChange].Text = g.PanChange;
             GridLayout.Paint(row, g.Striped, true);
             Class_Util.IsEdited = true;

@@ -13,6 +13,8 @@ namespace RevisedReturn.ReturnForms.Return26
         public int Pan = 2, FiledPan, LastPan = 23, DeducteeChange, Striped = 21;
         // The code of a PAN-only correction; null where the writer's code is a hidden string (24Q).
         public string PanChange;
+        // The code of an updated deductee, kept over a PAN change: the writer (26Q) reads a new PAN on it as well.
+        public string DeducteeUpdate;
         // First challan amount column (tax); surcharge, cess, interest, others, fee and total follow it.
         public int Amount0 = 2, ChallanChange;
         public string ChallanUpdate;
@@ -25,7 +27,7 @@ namespace RevisedReturn.ReturnForms.Return26
                 case 24: return new GridLayout { Pan = 3, FiledPan = 33, LastPan = 19, DeducteeChange = 22, Striped = 17, PanChange = null, Amount0 = 1, ChallanChange = 30, ChallanUpdate = "U" };
                 case 27: return new GridLayout { FiledPan = 47, DeducteeChange = 37, PanChange = "P", ChallanChange = 31, ChallanUpdate = "Changed" };
                 case 28: return new GridLayout { FiledPan = 40, LastPan = 24, DeducteeChange = 30, Striped = 22, PanChange = "PAN Change", ChallanChange = 32, ChallanUpdate = "E" };
-                default: return new GridLayout { FiledPan = 37, DeducteeChange = 27, PanChange = "PU", ChallanChange = 31, ChallanUpdate = "U" };
+                default: return new GridLayout { FiledPan = 37, DeducteeChange = 27, PanChange = "PU", DeducteeUpdate = "U", ChallanChange = 31, ChallanUpdate = "U" };
             }
         }
 
