@@ -20,24 +20,26 @@ namespace Tests
 
         public void Dispose() { Class_Util.IsEdited = false; page?.Dispose(); }
 
-        // The filed rows: two challans, two deductees under challan 1, one 2018 salary row; then those of more.
+        // The filed rows: two challans, two deductees under challan 1, one 2018 salary row.
+        internal static void Records(Class_Data data)
+        {
+            for (int i = 1; i <= 2; i++)
+            {
+                var c = data.ChalanDetails;
+                c.SerialNo = i; c.RateAmount = 1000m * i; c.TotalTaxAmt = 1000m * i; c.BranchCode = "051000" + i; c.BranchChallanNo = "1234" + i;
+                c.dateOfPayment = c.LastDateOnWhichTaxDeposited = new DateTime(2025, 1, 7); c.TaxSection = "192"; c.BaseIndexCD = i - 1;
+                c.BookEntry = "False"; c.TypeofChange = ""; c.ChallanStatus = "";
+                data.AddChalanDetails();
+            }
+            for (int i = 1; i <= 2; i++) Deductee(data, 1, i, "");
+            data.SalaryDetails.EmpSerial = "1"; data.SalaryDetails.EmpPAN = "ABCPE1231F"; data.SalaryDetails.EmpName = "Employee 1";
+            data.AddSalaryDetailsNew2018();
+        }
+
+        // The filed rows, then those of more.
         void Open(Action<Class_Data> more = null, string finYear = "202425")
         {
-            page = Filed.Reopen(data =>
-            {
-                for (int i = 1; i <= 2; i++)
-                {
-                    var c = data.ChalanDetails;
-                    c.SerialNo = i; c.RateAmount = 1000m * i; c.TotalTaxAmt = 1000m * i; c.BranchCode = "051000" + i; c.BranchChallanNo = "1234" + i;
-                    c.dateOfPayment = c.LastDateOnWhichTaxDeposited = new DateTime(2025, 1, 7); c.TaxSection = "192"; c.BaseIndexCD = i - 1;
-                    c.BookEntry = "False"; c.TypeofChange = ""; c.ChallanStatus = "";
-                    data.AddChalanDetails();
-                }
-                for (int i = 1; i <= 2; i++) Deductee(data, 1, i, "");
-                data.SalaryDetails.EmpSerial = "1"; data.SalaryDetails.EmpPAN = "ABCPE1231F"; data.SalaryDetails.EmpName = "Employee 1";
-                data.AddSalaryDetailsNew2018();
-                more?.Invoke(data);
-            }, "24Q", finYear);
+            page = Filed.Reopen(data => { Records(data); more?.Invoke(data); }, "24Q", finYear);
             form = (RevisedReturn24)page.MdiChildren.Single();
         }
 

@@ -183,13 +183,13 @@ namespace Tests
         public void AddDeducteeRefusesWrongPanAndUnexplainedRate()
         {
             int[] rows = new int[3];
-            // The refusals' message boxes show while the dialog's timer acts: a second timer answers them.
-            int boxes = Filed.Answer(() => Filed.Dialog<AddNewDeductee>(() => Key(form.tabDeducteeDetails, Keys.I), d =>
+            int boxes = 0;
+            Filed.Dialog<AddNewDeductee>(() => Key(form.tabDeducteeDetails, Keys.I), d =>
             {
-                Fill(d, "AAAPA11", "3", "600"); d.btnSave_Click(d, EventArgs.Empty); rows[0] = form.lvDeducteeDetail.Items.Count;
-                d.txtDeducteePan.Text = "AAAPA1111A"; d.btnSave_Click(d, EventArgs.Empty); rows[1] = form.lvDeducteeDetail.Items.Count;
-                d.cmbReason.SelectedValue = "A"; d.btnSave_Click(d, EventArgs.Empty); rows[2] = form.lvDeducteeDetail.Items.Count;
-            }), DialogResult.OK);
+                Fill(d, "AAAPA11", "3", "600"); boxes += Filed.Answer(() => d.btnSave_Click(d, EventArgs.Empty), DialogResult.OK); rows[0] = form.lvDeducteeDetail.Items.Count;
+                d.txtDeducteePan.Text = "AAAPA1111A"; boxes += Filed.Answer(() => d.btnSave_Click(d, EventArgs.Empty), DialogResult.OK); rows[1] = form.lvDeducteeDetail.Items.Count;
+                d.cmbReason.SelectedValue = "A"; boxes += Filed.Answer(() => d.btnSave_Click(d, EventArgs.Empty), DialogResult.OK); rows[2] = form.lvDeducteeDetail.Items.Count;
+            });
             Assert.Equal(new[] { 2, 2, 3 }, rows);
             Assert.Equal(2, boxes);
             Assert.Equal("A", form.lvDeducteeDetail.Items[2].SubItems[19].Text);

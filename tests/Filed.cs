@@ -13,7 +13,7 @@ namespace Tests
     /// </summary>
     static class Filed
     {
-        public const string Tan = "TESTF1234F";
+        public const string Tan = "TEST12345F";
 
         // The company of the return files, chosen as the launcher chooses it; its saved returns are removed.
         public static int Company()
@@ -34,20 +34,34 @@ namespace Tests
             bd[0] = "2"; bd[1] = "BD"; bd[4] = form; bd[7] = "123456789012345"; bd[12] = Tan; bd[14] = "AAACF1234F";
             bd[15] = (Class_Util.ConvertInt(finYear.Substring(0, 4)) + 1) + (Class_Util.ConvertInt(finYear.Substring(4)) + 1).ToString("00");
             bd[16] = finYear; bd[17] = quarter; bd[18] = "Filed Co"; bd[25] = "27"; bd[30] = "N"; bd[31] = deductorType; bd[39] = "27"; bd[45] = "N";
+            // A complete deductor: branch, address, PIN, telephone; the responsible person's name, designation,
+            // address, PIN, telephone and PAN.
+            bd[19] = "Main"; bd[20] = "1 Fort Road"; bd[26] = "400001"; bd[28] = "022"; bd[29] = "22334455";
+            bd[32] = "Ravi"; bd[33] = "Officer"; bd[34] = "2 Fort Road"; bd[40] = "400001"; bd[43] = "022"; bd[47] = "9876543210"; bd[58] = "ABCPR1234F";
             return string.Join("^", fh) + "\n" + string.Join("^", bd) + "\n";
         }
 
         // Runs a job on the UI thread; meanwhile message boxes get the answer, the company master saves, the open or
         // save dialog takes the path and the remarks dialog gets the remark. Returns the number of message boxes and
-        // remarks dialogs answered.
+        // remarks dialogs answered. Message boxes have a timer of their own: they are answered also while a handler of
+        // the other timer waits on one, by the innermost Answer running.
+        static int depth;
+
         public static int Answer(Action run, DialogResult answer = DialogResult.Yes, string path = null, Action<Form> other = null, string remark = "")
         {
-            int asked = 0;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            int asked = 0, level = ++depth;
+            var messages = new Timer { Interval = 50 };
+            messages.Tick += (s, e) =>
             {
+                if (level != depth) return;
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     if (f.GetType().Name.Contains("MessageBox")) { asked++; f.DialogResult = answer; f.Close(); }
+            };
+            var dialogs = new Timer { Interval = 50 };
+            dialogs.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Name.Contains("MessageBox")) continue;
                     else if (f is Frm_CompanyMaster) f.Controls[0].Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
                     else if (f is FrmRemarks r && r.Visible) { asked++; r.txtRemarks.Text = remark; r.btnOk.PerformClick(); }
                     else if (path != null && f.GetType().FullName.Contains("DialogForm"))
@@ -57,8 +71,9 @@ namespace Tests
                     }
                     else other?.Invoke(f);
             };
-            timer.Start();
-            try { run(); } finally { timer.Stop(); timer.Dispose(); }
+            messages.Start();
+            dialogs.Start();
+            try { run(); } finally { messages.Dispose(); dialogs.Dispose(); depth--; }
             return asked;
         }
 

@@ -57,6 +57,7 @@ namespace Tests
         public void ASavedReturnIsListedWithItsRemarkAndReopensWithItsEdits()
         {
             EditFirstPan();
+            Editor.ucDeducteeDetail1.txtPANofDeductor.Text = "AAACF9999F";
             string[][] challans = Rows(Editor.lvChallanDetail), deductees = Rows(Editor.lvDeducteeDetail);
             Assert.Equal("PU", deductees[0][27]);
             Answer(() => page.tsSave_Click(page, EventArgs.Empty), "first edit");
@@ -73,6 +74,9 @@ namespace Tests
             Assert.Equal(challans, Rows(Editor.lvChallanDetail));
             Assert.Equal(deductees, Rows(Editor.lvDeducteeDetail));
             Assert.Equal("ZZZPZ9999Z", Editor.lvDeducteeDetail.Items[0].SubItems[2].Text);
+            // The deductor panel's edit and the return's year come back too.
+            Assert.Equal("AAACF9999F", Editor.ucDeducteeDetail1.txtPANofDeductor.Text);
+            Assert.Contains("2024-25", Editor.Text);
 
             // A save of the reopened return replaces its row; Delete takes it off the list.
             Answer(() => page.saveToolStripMenuItem.PerformClick(), "second");

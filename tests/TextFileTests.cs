@@ -1,12 +1,12 @@
 using System;
-using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using RevisedReturn;
 using RevisedReturn.BLL;
-using RevisedReturn.Controls;
 using RevisedReturn.Other;
 using RevisedReturn.ReturnForms;
+using RevisedReturn.ReturnForms.Return24;
 using RevisedReturn.ReturnForms.Return26;
 using Xunit;
 
@@ -16,76 +16,6 @@ namespace Tests
     [Collection("open return")]
     public class TextFileTests
     {
-        static Class_Data Return26()
-        {
-            var data = new Class_Data { FormType = "26Q", strFinYear = "2024", QtrPeriod = "1" };
-            data.fileheader.f3 = "R";
-            data.Addfileheader();
-            data.Deductordetails.TANNo = "BLRA12345B";
-            data.Deductordetails.FinancialYear = "202425";
-            data.Deductordetails.ChangeType = "C";
-            data.Deductordetails.Period = "1";
-            data.Deductordetails.DeductorType = "K";
-            data.AddDeductordetails();
-
-            data.ChalanDetails.SerialNo = 1;
-            data.ChalanDetails.TaxSectionGrid = "194C";
-            data.ChalanDetails.RateAmount = 1000m;
-            data.ChalanDetails.TotalTaxAmt = 1000m;
-            data.ChalanDetails.OthChqno = "445566";
-            data.ChalanDetails.BranchCode = "0510002";
-            data.ChalanDetails.BranchChallanNo = "12345";
-            data.ChalanDetails.VoucherNo = "";
-            data.ChalanDetails.BookEntry = "N";
-            data.ChalanDetails.MinorHead = 200;
-            data.ChalanDetails.dateOfPayment = new DateTime(2024, 5, 7);
-            data.ChalanDetails.TypeofChange = "U";
-            data.AddChalanDetails();
-
-            data.Party.TaxSectionGrid = "194C";
-            data.Party.DeducteeCode = "02";
-            data.Party.PANNo = "ABCPE1234F";
-            data.Party.pname = "Ram Kumar";
-            data.Party.AmtOfTax = 50000m;
-            data.Party.RateAmount = 1000m;
-            data.Party.TotalAmountoftax = 1000m;
-            data.Party.TotalAmountOfTaxDeducted = 1000m;
-            data.Party.AmountPaid = 50000m;
-            data.Party.taxdepno = 1;
-            data.Party.SrNo = 1;
-            data.Party.DteAmountPaid = new DateTime(2024, 4, 10);
-            data.Party.DteOfDeduction = new DateTime(2024, 4, 10);
-            data.Party.TypeofChange = "U";
-            data.AddParty();
-            return data;
-        }
-
-        static ComboBox Select(ComboBox combo, string value)
-        {
-            combo.BindingContext = new BindingContext();
-            combo.DisplayMember = "Key";
-            combo.ValueMember = "Value";
-            combo.DataSource = new List<KeyValuePair<string, string>> { new KeyValuePair<string, string>(value, value) };
-            return combo;
-        }
-
-        static ucDeducteeDetail Panel(DeductorDetails d)
-        {
-            var uc = new ucDeducteeDetail();
-            Select(uc.cboTypeofChange, d.ChangeType);
-            Select(uc.cboState, "29");
-            Select(uc.cboRespState, "29");
-            Select(uc.cboChangeofAddressDeductor, "N");
-            Select(uc.cboRespChangeofAddress, "N");
-            Select(uc.cboDeductorStatus, d.DeductorType);
-            uc.txtTANofDeductor.Text = d.TANNo;
-            uc.txtNameofDeductor.Text = "Acme Traders";
-            uc.txtAssessmentYear.Text = "2025-26";
-            uc.txtPreviousYear.Text = "2024-25";
-            uc.txtQuarter.Text = d.Period;
-            return uc;
-        }
-
         // A reopened 26Q return whose first deductee's tax is edited to 700 in the editor, written as File > Generate
         // writes it after validation (Validate lists every changed 26Q deductee, as its last check tests a hidden
         // string, so Generate itself stops there).
@@ -129,42 +59,42 @@ namespace Tests
             finally { Class_Util.IsEdited = false; page.Dispose(); }
         }
 
+        // File > Generate of a reopened 24Q return whose first challan's tax is edited to 1500 in the editor writes the
+        // correction file chosen in the save dialog.
         [Fact]
         public void Generate24QWritesHeaderBatchChallanAndDeducteeRecords()
         {
-            var data = Return26();
-            data.FormType = "24Q";
-            data.GetChalanDetails()[0].TaxSectionGrid = data.GetParty()[0].TaxSectionGrid = "192";
-            A.GlobalData.Data = data;
-            var methods = new ClsMethods(24, data);
-            var lvChallan = new ListView();
-            var lvDeductee = new ListView();
-            methods.FillChallanDetails(ref lvChallan);
-            methods.FillDeducteeDetails(ref lvDeductee);
-
-            var textFile = new Class_TextFile(data);
-            textFile.start24(Panel(data.Deductordetails), lvChallan, lvDeductee, new ListView());
-            string[] lines = textFile.GetTextData().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
-
-            // File header; batch 1 (party details, nothing for 24Q); batch 2 (the edited challan,
-            // not yet mapped); batch 3 (missed deductees); batch 4 (the challans with their deductees).
-            string[][] expected =
+            MainPage page = Filed.Reopen(Editor24Tests.Records, "24Q");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+            try
             {
-                new[] { "1", "FH" },
-                new[] { "2", "BH", "1" },
-                new[] { "3", "BH", "2" },
-                new[] { "4", "CHALLAN", "2", "1" },
-                new[] { "5", "BH", "3" },
-                new[] { "6", "BH", "4" },
-                new[] { "7", "-1", "4", "1" },
-                new[] { "8", "", "4", "1" },
-            };
-            Assert.Equal(expected.Length, lines.Length);
-            for (int i = 0; i < lines.Length; i++)
-                Assert.Equal(expected[i], lines[i].Split('^').Take(expected[i].Length).ToArray());
-            Assert.Contains("^12345^", lines[3]);
-            Assert.Contains("^1000.00^", lines[6]);
-            Assert.Contains("^ABCPE1234F^", lines[7]);
+                var editor = (RevisedReturn24)page.MdiChildren.Single();
+                editor.tab24.SelectedTab = editor.tabChallanDetails;
+                editor.lvChallanDetail.Items[0].Focused = editor.lvChallanDetail.Items[0].Selected = true;
+                Filed.Dialog<EditChallanDetail24>(() => Filed.Invoke(editor, "RevisedReturn24_KeyDown", null, new KeyEventArgs(Keys.Alt | Keys.C)), d => { d.txtTDS.Text = "1500"; d.Save(); });
+                // Generate looks for the data archive beside the program (the build copies it there).
+                File.Copy(Path.Combine(Path.GetDirectoryName(typeof(MainPage).Assembly.Location), "RevisedReturn_Data.zip"), Path.Combine(Application.StartupPath, "RevisedReturn_Data.zip"), true);
+                Filed.Answer(() => page.generateToolStripMenuItem.PerformClick(), DialogResult.OK, file, f => { if (f is CSIFromToDate) f.Close(); });
+                string[] lines = File.ReadAllLines(file);
+
+                // File header; the batch header with the deductor; the challans, the edited one with its new tax (the
+                // 24Q deductee loader compares hidden strings, so no deductee record follows).
+                string[][] expected =
+                {
+                    new[] { "1", "FH" },
+                    new[] { "2", "BH", "1" },
+                    new[] { "3", "-1", "1", "1" },
+                    new[] { "4", "-1", "1", "2" },
+                };
+                Assert.Equal(expected.Length, lines.Length);
+                for (int i = 0; i < lines.Length; i++)
+                    Assert.Equal(expected[i], lines[i].Split('^').Take(expected[i].Length).ToArray());
+                Assert.Equal(new[] { Filed.Tan, "2" }, lines[0].Split('^').Skip(7).Take(2));
+                Assert.Equal("Filed Co", lines[1].Split('^')[17]);
+                Assert.Equal(new[] { "12341", "1500.00" }, new[] { 10, 21 }.Select(f => lines[2].Split('^')[f]));
+                Assert.Equal(new[] { "12342", "2000.00" }, new[] { 11, 21 }.Select(f => lines[3].Split('^')[f]));
+            }
+            finally { Class_Util.IsEdited = false; page.Dispose(); File.Delete(file); }
         }
     }
 }
