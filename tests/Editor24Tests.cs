@@ -173,11 +173,7 @@ namespace Tests
         {
             Open();
             EditDeductee(0, "624");
-            Save();
-            form.Close();
-            var saved = (ListView)page.pnlMain.Controls["lstvwReturn"];
-            saved.Items[0].Focused = saved.Items[0].Selected = true;
-            Filed.Answer(() => Filed.Invoke(page, "lstvwReturn_ItemActivate", saved));
+            Filed.SaveAndReopen(page);
             form = (RevisedReturn24)page.MdiChildren.Single();
             Assert.Equal(new[] { "624.00", "624.00" }, new[] { form.lvDeducteeDetail.Items[0].SubItems[7].Text, form.lvDeducteeDetail.Items[0].SubItems[10].Text });
         }

@@ -175,13 +175,7 @@ namespace Tests
         {
             var f = Open();
             string[][] challans = Rows(f.lvChallanDetail), collectees = Rows(f.lvCollecteeDetails);
-            string hash = A.GlobalData.Data.HashValue;
-            Filed.Answer(() => page.saveToolStripMenuItem.PerformClick());
-            Filed.Answer(() => f.Close());
-            page.FillListView();
-            var saved = (ListView)page.pnlMain.Controls["lstvwReturn"];
-            saved.Items.Cast<ListViewItem>().Single(i => i.Text == hash).Focused = true;
-            Filed.Answer(() => Filed.Invoke(page, "lstvwReturn_ItemActivate", saved));
+            Filed.SaveAndReopen(page);
 
             Assert.Equal(new[] { "206CE", "206CE", "100000", "1000" }, new[] { Editor.lvChallanDetail.Items[1].SubItems[1].Text, Editor.lvCollecteeDetails.Items[1].Text,
                 Editor.lvCollecteeDetails.Items[1].SubItems[5].Text, Editor.lvCollecteeDetails.Items[1].SubItems[14].Text });

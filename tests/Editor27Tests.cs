@@ -45,11 +45,7 @@ namespace Tests
         RevisedReturn27 Reopened()
         {
             Filed.Answer(() => ed.Close());
-            page.FillListView();
-            var saved = (ListView)page.pnlMain.Controls["lstvwReturn"];
-            ListViewItem row = saved.Items.Cast<ListViewItem>().Single();
-            row.Focused = row.Selected = true;
-            Filed.Answer(() => Filed.Invoke(page, "lstvwReturn_ItemActivate", saved));
+            Filed.ReopenFromList(page);
             return ed = (RevisedReturn27)page.MdiChildren.Single();
         }
 

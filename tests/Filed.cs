@@ -129,12 +129,27 @@ namespace Tests
             var d = data.ObservDeductordetails[0];
             new Class_BLL().SaveData("INSERT INTO TDSRevisedReturnDetail (CompanyId, CompanyName, Type, ActionDate, IsDelete, FileData, Remarks, Quarter, FinYear, TAN, ReturnType, ImportDate, ModifiedDate, HashValue) VALUES (@p0, @p1, 'Save', 0, 0, @p2, '', @p3, @p4, @p5, @p6, '', '', @p7)",
                 new object[] { Class_Util.Global_CompID, d.NameOFDeductor, Convert.ToBase64String(WebControlCS.ConvertinByte.GetObjectByte(data)), d.Period, d.FinancialYear, d.TANNo, data.FormType, data.HashValue }, Class_Util.DBRevisedMain);
+            ReopenFromList(page);
+            return page;
+        }
+
+        // Enter on the open return's row of the saved-return list, refilled first.
+        public static void ReopenFromList(MainPage page)
+        {
+            string hash = A.GlobalData.Data.HashValue;
             page.FillListView();
             var saved = (ListView)page.pnlMain.Controls["lstvwReturn"];
-            ListViewItem row = saved.Items.Cast<ListViewItem>().Single(i => i.Text == data.HashValue);
+            ListViewItem row = saved.Items.Cast<ListViewItem>().Single(i => i.Text == hash);
             row.Focused = row.Selected = true;
             Answer(() => Invoke(page, "lstvwReturn_ItemActivate", saved));
-            return page;
+        }
+
+        // File > Save to DB, the editor closed and the return reopened from the saved-return list.
+        public static void SaveAndReopen(MainPage page)
+        {
+            Answer(() => page.saveToolStripMenuItem.PerformClick());
+            Answer(() => page.MdiChildren.Single().Close(), DialogResult.No);
+            ReopenFromList(page);
         }
     }
 }

@@ -37,14 +37,7 @@ namespace Tests
         // File > Save to DB, the editor closed, the return reopened from the saved-return list.
         RevisedReturn24 SaveAndReopen()
         {
-            string hash = A.GlobalData.Data.HashValue;
-            Filed.Answer(() => page.tsSave_Click(page, EventArgs.Empty));
-            Filed.Answer(() => Editor.Close(), DialogResult.No);
-            page.FillListView();
-            var saved = (ListView)page.pnlMain.Controls["lstvwReturn"];
-            ListViewItem item = saved.Items.Cast<ListViewItem>().Single(i => i.Text == hash);
-            item.Focused = item.Selected = true;
-            Filed.Answer(() => Filed.Invoke(page, "lstvwReturn_ItemActivate", saved));
+            Filed.SaveAndReopen(page);
             return Editor;
         }
 

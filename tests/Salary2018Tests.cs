@@ -35,17 +35,6 @@ namespace Tests
         void Open<T>(string menu, Func<T, Button> save, Action<T, Func<int>> act) where T : Form =>
             Filed.Dialog<T>(() => Filed.Invoke(Editor, menu), d => act(d, () => Filed.Answer(save(d).PerformClick, DialogResult.OK)));
 
-        // Save to DB, close the editor and reopen the return from the saved-return list.
-        void SaveAndReopen()
-        {
-            Filed.Answer(() => page.saveToolStripMenuItem.PerformClick());
-            Filed.Answer(() => Editor.Close(), DialogResult.No);
-            page.FillListView();
-            var saved = (ListView)page.pnlMain.Controls["lstvwReturn"];
-            saved.Items[0].Focused = saved.Items[0].Selected = true;
-            Filed.Answer(() => Filed.Invoke(page, "lstvwReturn_ItemActivate", saved));
-        }
-
         [Fact]
         public void AddRefusesABadAmountAndPeriodAndAddsTheEmployeeMarkedAdd()
         {
@@ -66,7 +55,7 @@ namespace Tests
             string[] added = { "2", "ABCPE1237F", "New Employee", "G", "01/02/2025", "31/03/2025", "500000", "Add" };
             int[] columns = { 0, 1, 2, 3, 4, 5, 6, 90 };
             Assert.Equal(added, Cells(Editor.lvSalarydetailnew.Items[1], columns));
-            SaveAndReopen();
+            Filed.SaveAndReopen(page);
             Assert.Equal(2, Editor.lvSalarydetailnew.Items.Count);
             Assert.Equal(added, Cells(Editor.lvSalarydetailnew.Items[1], columns));
         }
@@ -97,7 +86,7 @@ namespace Tests
             int[] columns = { 1, 2, 3, 4, 6, 7, 45, 90 };
             Assert.Equal(edited, Cells(row, columns));
             string[] all = Cells(row, Enumerable.Range(0, 97).ToArray());
-            SaveAndReopen();
+            Filed.SaveAndReopen(page);
             Assert.Equal(all, Cells(Editor.lvSalarydetailnew.Items[0], Enumerable.Range(0, 97).ToArray()));
         }
     }

@@ -27,6 +27,20 @@ namespace RevisedReturn.ReturnForms.Return24
             CancelButton = btnCancel;
         }
 
+        /// <summary>Frames a dialog laid out on a list's columns (fixed, centred, keys previewed) and gives it a scrolling panel.</summary>
+        internal static Panel ScrollPanel(Form form, string caption, int width, int height)
+        {
+            form.Text = caption;
+            form.FormBorderStyle = FormBorderStyle.FixedDialog;
+            form.MaximizeBox = form.MinimizeBox = false;
+            form.StartPosition = FormStartPosition.CenterParent;
+            form.KeyPreview = true;
+            Panel pnl = new Panel { AutoScroll = true };
+            pnl.SetBounds(0, 0, width, height);
+            form.Controls.Add(pnl);
+            return pnl;
+        }
+
         protected T Field<T>(string caption, T c) where T : Control
         {
             Controls.Add(new Label { Text = caption, Left = 12, Top = nextTop + 3, Width = 150 });

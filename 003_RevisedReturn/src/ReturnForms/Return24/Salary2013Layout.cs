@@ -35,14 +35,7 @@ namespace RevisedReturn.ReturnForms.Return24
 
         internal Salary2013Layout(Form form, string caption)
         {
-            form.Text = caption;
-            form.FormBorderStyle = FormBorderStyle.FixedDialog;
-            form.MaximizeBox = form.MinimizeBox = false;
-            form.StartPosition = FormStartPosition.CenterParent;
-            form.KeyPreview = true;
-            Panel pnl = new Panel { AutoScroll = true };
-            pnl.SetBounds(0, 0, 490, 480);
-            form.Controls.Add(pnl);
+            Panel pnl = Dialog24.ScrollPanel(form, caption, 490, 480);
             for (int i = 0, top = 6; i < Status; i++)
             {
                 if (i == 30) continue;

@@ -59,14 +59,7 @@ namespace RevisedReturn.ReturnForms.Return24
         /// </summary>
         public static void Layout(Form form, Control[] columns, Label regime, Button save, Button cancel, string caption)
         {
-            form.Text = caption;
-            form.FormBorderStyle = FormBorderStyle.FixedDialog;
-            form.MaximizeBox = form.MinimizeBox = false;
-            form.StartPosition = FormStartPosition.CenterParent;
-            form.KeyPreview = true;
-            Panel pnl = new Panel { AutoScroll = true };
-            pnl.SetBounds(0, 0, 500, 440);
-            form.Controls.Add(pnl);
+            Panel pnl = Dialog24.ScrollPanel(form, caption, 500, 440);
             int top = 6;
             for (int i = 0; i < columns.Length; i++)
             {
