@@ -57,6 +57,8 @@ namespace RevisedReturn
                     c2a8e9a39e1a82d99877e7dafc5f317ad.Party.SurchargeAmount = Convert.ToDecimal(c471ab07130cc50eb1f4adbe113a5a703.Items[i].SubItems[12].Text);
                     c2a8e9a39e1a82d99877e7dafc5f317ad.Party.CessAmount = Convert.ToDecimal(c471ab07130cc50eb1f4adbe113a5a703.Items[i].SubItems[13].Text);
                     c2a8e9a39e1a82d99877e7dafc5f317ad.Party.TotalAmountOfTaxDeducted = Convert.ToDecimal(c471ab07130cc50eb1f4adbe113a5a703.Items[i].SubItems[14].Text);
+                    // The deductee-record writer (Class_TextFile.41) reads the tax as TotalAmountoftax.
+                    c2a8e9a39e1a82d99877e7dafc5f317ad.Party.TotalAmountoftax = c2a8e9a39e1a82d99877e7dafc5f317ad.Party.TotalAmountOfTaxDeducted;
                     // An empty deduction date becomes 01/01/2000 instead of throwing; both date
                     // fields below are filled from the same cell (subitem 15).
                     c2a8e9a39e1a82d99877e7dafc5f317ad.Party.DteOfDeduction = c471ab07130cc50eb1f4adbe113a5a703.Items[i].SubItems[15].Text == "" ? Class_Util.ConvertDate("01/01/2000") : Convert.ToDateTime(c471ab07130cc50eb1f4adbe113a5a703.Items[i].SubItems[15].Text);

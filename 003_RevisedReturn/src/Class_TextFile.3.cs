@@ -41,6 +41,8 @@ namespace RevisedReturn
                         c2a8e9a39e1a82d99877e7dafc5f317ad.Party.SurchargeAmount = Convert.ToDecimal(c471ab07130cc50eb1f4adbe113a5a703.Items[count].SubItems[8].Text);
                         c2a8e9a39e1a82d99877e7dafc5f317ad.Party.CessAmount = Convert.ToDecimal(c471ab07130cc50eb1f4adbe113a5a703.Items[count].SubItems[9].Text);
                         c2a8e9a39e1a82d99877e7dafc5f317ad.Party.TotalAmountOfTaxDeducted = Convert.ToDecimal(c471ab07130cc50eb1f4adbe113a5a703.Items[count].SubItems[10].Text);
+                        // The deductee-record writer (Class_TextFile.41) reads the tax as TotalAmountoftax.
+                        c2a8e9a39e1a82d99877e7dafc5f317ad.Party.TotalAmountoftax = c2a8e9a39e1a82d99877e7dafc5f317ad.Party.TotalAmountOfTaxDeducted;
                         c2a8e9a39e1a82d99877e7dafc5f317ad.Party.taxdepno = Convert.ToInt32(c471ab07130cc50eb1f4adbe113a5a703.Items[count].SubItems[11].Text);
                         c2a8e9a39e1a82d99877e7dafc5f317ad.Party.AmountPaid = Convert.ToDecimal(c471ab07130cc50eb1f4adbe113a5a703.Items[count].SubItems[12].Text);
                         // Both deduction-date fields come from column 13. When it is empty they

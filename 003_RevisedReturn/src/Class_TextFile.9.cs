@@ -47,6 +47,8 @@ namespace RevisedReturn
                     c2a8e9a39e1a82d99877e7dafc5f317ad.Party.SurchargeAmount = Convert.ToDecimal(c471ab07130cc50eb1f4adbe113a5a703.Items[i].SubItems[11].Text);
                     c2a8e9a39e1a82d99877e7dafc5f317ad.Party.CessAmount = Convert.ToDecimal(c471ab07130cc50eb1f4adbe113a5a703.Items[i].SubItems[12].Text);
                     c2a8e9a39e1a82d99877e7dafc5f317ad.Party.TotalAmountOfTaxDeducted = Convert.ToDecimal(c471ab07130cc50eb1f4adbe113a5a703.Items[i].SubItems[13].Text);
+                    // The deductee-record writer (Class_TextFile.41) reads the tax as TotalAmountoftax.
+                    c2a8e9a39e1a82d99877e7dafc5f317ad.Party.TotalAmountoftax = c2a8e9a39e1a82d99877e7dafc5f317ad.Party.TotalAmountOfTaxDeducted;
                     // A blank deduction date falls back to Class_Util's default value instead of
                     // letting Convert.ToDateTime throw on an empty string.
                     c2a8e9a39e1a82d99877e7dafc5f317ad.Party.DteOfDeduction = c471ab07130cc50eb1f4adbe113a5a703.Items[i].SubItems[14].Text == "" ? Class_Util.ConvertDate(Class_Util.DefaultValue()) : Convert.ToDateTime(c471ab07130cc50eb1f4adbe113a5a703.Items[i].SubItems[14].Text);
