@@ -33,8 +33,9 @@ namespace Tests
         public void StartArgumentsSetTheCompanyDatabaseAndYear()
         {
             File.WriteAllText(ReviseInc, "1");
-            RunMain("5", "1", "2024", "2025");
-            Assert.Equal(5, Class_Util.Global_CompID);
+            int company = Filed.Company();
+            RunMain(company.ToString(), "1", "2024", "2025");
+            Assert.Equal(company, Class_Util.Global_CompID);
             Assert.Equal(1, Class_Util.Global_DBType);
             Assert.Equal("2024", Class_Util.Global_FinYear);
             Assert.Equal("2025", Class_Util.RegUptoYear);
@@ -66,6 +67,41 @@ namespace Tests
                 Assert.Equal(1, tan.Items.Count);
                 Assert.Equal("TEST00002B", tan.Text);
                 Assert.Equal(Class_Util.ConvertInt(rows[1].SubItems[1].Text), Class_Util.Global_CompID);
+            }
+        }
+
+        // The TAN combo shows the company worked on (whose saved returns are listed): after the chosen company is
+        // deleted, and after a PAN with two TANs is chosen (the chosen company stays chosen while that PAN lists it).
+        [Fact]
+        public void TheTanComboShowsTheCompanyWorkedOn()
+        {
+            Db.Run("DELETE FROM mstCompany WHERE TANNO LIKE 'TEST%'");
+            Db.Run("INSERT INTO mstCompany (displayname, TANNO, PANNO, financialyear, IsCompDel) VALUES ('Alpha', 'TEST00001A', 'AAAPA1111A', 2024, 0), ('Beta', 'TEST00002B', 'BBBPB2222B', 2024, 0), ('Beta Branch', 'TEST00004D', 'BBBPB2222B', 2024, 0), ('Gamma', 'TEST00005E', 'CCCPC3333C', 2024, 0)");
+            using (var page = new MainPage())
+            {
+                page.Show();
+                var list = (ListView)page.pnlMain.Controls["LVCompList"];
+                var pan = (ComboBox)page.pnlMain.Controls["comboPAN"];
+                var tan = (ComboBox)page.pnlMain.Controls["comboTAN"];
+                void Choose(string tanNo)
+                {
+                    ListViewItem row = list.Items.Cast<ListViewItem>().Single(i => i.SubItems[3].Text == tanNo);
+                    row.Focused = row.Selected = true;
+                    Filed.Invoke(page, "DisplayComp", list);
+                }
+                string Shown() => tan.SelectedIndex < 0 ? null : Class_Util.ConvertInt(tan.SelectedValue) == Class_Util.Global_CompID ? tan.Text : "not the company worked on";
+
+                Choose("TEST00001A");
+                Filed.Answer(() => Filed.Invoke(page, "deleteEntryToolStripMenuItem_Click"));
+                Assert.NotNull(Shown());
+                Assert.NotEqual("TEST00001A", Shown());
+
+                Choose("TEST00004D");
+                pan.SelectedIndex = pan.FindStringExact("BBBPB2222B");
+                Assert.Equal("TEST00004D", Shown());
+                Choose("TEST00005E");
+                pan.SelectedIndex = pan.FindStringExact("BBBPB2222B");
+                Assert.Equal("TEST00002B", Shown());
             }
         }
     }

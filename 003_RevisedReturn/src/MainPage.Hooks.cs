@@ -104,7 +104,7 @@ namespace RevisedReturn
                 comboTAN.DataSource = new DataView(companies);
                 comboTAN.DisplayMember = "TANNO";
                 comboTAN.ValueMember = "orgcode";
-                comboTAN.SelectedValue = company;
+                ChooseCompany(company);
             }
             catch (Exception ex)
             {
@@ -116,8 +116,19 @@ namespace RevisedReturn
         private void comboPAN_SelectedIndexChanged(object sender, EventArgs e)
         {
             DataView view = comboTAN.DataSource as DataView;
-            if (view != null && comboPAN.SelectedIndex >= 0)
-                view.RowFilter = "PANNO = '" + comboPAN.Text.Replace("'", "''") + "'";
+            if (view == null || comboPAN.SelectedIndex < 0)
+                return;
+            int company = Class_Util.Global_CompID;
+            view.RowFilter = "PANNO = '" + comboPAN.Text.Replace("'", "''") + "'";
+            ChooseCompany(company);
+        }
+
+        // The TAN combo shows the company when it lists it, else its first; the TAN shown is the company worked on.
+        private void ChooseCompany(int company)
+        {
+            comboTAN.SelectedValue = company;
+            if (comboTAN.SelectedIndex < 0 && comboTAN.Items.Count > 0)
+                comboTAN.SelectedIndex = 0;
         }
 
         // The TAN chosen is the company the program works on.
