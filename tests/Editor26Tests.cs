@@ -17,7 +17,7 @@ namespace Tests
     public class Editor26Tests : IDisposable
     {
         readonly MainPage page;
-        readonly RevisedReturn26 form;
+        RevisedReturn26 form;
 
         public Editor26Tests()
         {
@@ -105,6 +105,32 @@ namespace Tests
             Assert.Equal(new[] { "ABCPE5678G", "50000", "" }, Cells(deductee, 2, 5, 27));
             Key(form.tabDeducteeDetails, Keys.D);
             Assert.Equal("Delete", deductee.SubItems[27].Text);
+        }
+
+        // Refresh of an added challan (Alt+I, 725) or deductee leaves it as it is, also once saved and reopened.
+        [Fact]
+        public void RefreshLeavesAddedRowsAsTheyAreAlsoAfterSaveAndReopen()
+        {
+            Filed.Dialog<ChallanEntry26>(() => Key(form.tabChallanDetails, Keys.I), d =>
+            {
+                d.cmbSection.SelectedIndex = 0; d.txtBSR.Text = "0510009"; d.txtChallanNo.Text = "777"; d.txtTDS.Text = "725";
+                d.btnSave_Click(d, EventArgs.Empty);
+            });
+            Filed.Dialog<AddNewDeductee>(() => Key(form.tabDeducteeDetails, Keys.I), d => { Fill(d, "AAAPA1111A", "0", "1500"); d.btnSave_Click(d, EventArgs.Empty); });
+            for (int reopened = 0; reopened < 2; reopened++)
+            {
+                if (reopened == 1)
+                {
+                    Filed.SaveAndReopen(page);
+                    form = (RevisedReturn26)page.MdiChildren.Single();
+                }
+                Focus(form.lvChallanDetail, 2);
+                Menu(true, "Refresh");
+                Focus(form.lvDeducteeDetail, 2);
+                Menu(false, "Refresh");
+                Assert.Equal(new[] { "3", "725.00", "Added" }, Cells(form.lvChallanDetail.Items[2], 0, 8, 31));
+                Assert.Equal(new[] { "AAAPA1111A", "1500.00", "Added" }, Cells(form.lvDeducteeDetail.Items[2], 2, 13, 27));
+            }
         }
 
         // Undo PAN (Alt+B) of an updated row keeps it updated; Revert of a PAN-only change leaves the row unchanged.

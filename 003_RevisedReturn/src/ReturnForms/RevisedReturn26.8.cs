@@ -24,7 +24,8 @@ namespace RevisedReturn.ReturnForms
             // Column 37 of the focused challan row holds the base index to compare. FocusedItem is
             // null when no row has focus, so this throws unless a row is focused. Equals compares
             // against the converted column text.
-            return baseIndex.Equals(Class_Util.ConvertInt(lvChallanDetail.FocusedItem.SubItems[37].Text));
+            // A record saved from an added row ("Added") is no filed record: it matches no row.
+            return deduction.TypeofChange != "Added" && baseIndex.Equals(Class_Util.ConvertInt(lvChallanDetail.FocusedItem.SubItems[37].Text));
         }
 
         /// <summary>
@@ -41,7 +42,8 @@ namespace RevisedReturn.ReturnForms
             var baseIndex = party.BaseIndexDD;
             // The deductee list keeps its base index in column 33 rather than 37, and this also
             // requires a focused row.
-            return baseIndex.Equals(Class_Util.ConvertInt(lvDeducteeDetail.FocusedItem.SubItems[33].Text));
+            // A record saved from an added row ("Added") matches no row.
+            return party.TypeofChange != "Added" && baseIndex.Equals(Class_Util.ConvertInt(lvDeducteeDetail.FocusedItem.SubItems[33].Text));
         }
     }
 }

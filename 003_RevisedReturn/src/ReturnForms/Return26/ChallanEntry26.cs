@@ -94,6 +94,7 @@ namespace RevisedReturn.ReturnForms.Return26
                 string[] cells = Enumerable.Repeat("", 38).ToArray();
                 cells[0] = (list.Items.Count + 1).ToString();
                 cells[31] = "Added";
+                cells[37] = DeducteeEntry26.NewKey(list, 37, A.GlobalData.Data.ObservChalanDetails.Select(c => c.BaseIndexCD));
                 // The deductee totals and the last deposit are numbers, as ClsMethods lays them out (validation reads them).
                 for (int i = 18; i <= 25; i++) cells[i] = "0.00";
                 row = list.Items.Add(new ListViewItem(cells));

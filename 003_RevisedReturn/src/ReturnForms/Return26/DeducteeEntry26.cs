@@ -93,14 +93,27 @@ namespace RevisedReturn.ReturnForms.Return26
             row.SubItems[18].Text = serial;
         }
 
-        /// <summary>A new row of the full layout (41 cells) marked "Added", with the next serial; numeric cells hold 0.</summary>
+        /// <summary>
+        /// A new row of the full layout (41 cells) marked "Added", with the next serial and a key of its own (column 33);
+        /// numeric cells hold 0.
+        /// </summary>
         public static ListViewItem NewRow(ListView list)
         {
             string[] cells = Enumerable.Repeat("", 41).ToArray();
-            foreach (int i in new[] { 24, 25, 30, 32, 33, 34, 35, 36, 38, 39, 40 }) cells[i] = "0";
+            foreach (int i in new[] { 24, 25, 30, 32, 34, 35, 36, 38, 39, 40 }) cells[i] = "0";
+            cells[33] = NewKey(list, 33, A.GlobalData.Data.ObservParty.Select(p => p.BaseIndexDD));
             cells[22] = (list.Items.Cast<ListViewItem>().Select(r => Class_Util.ConvertInt(r.SubItems[22].Text)).DefaultIfEmpty(0).Max() + 1).ToString();
             cells[27] = "Added";
             return list.Items.Add(new ListViewItem(cells));
+        }
+
+        /// <summary>
+        /// The key of an added row (challan column 37, deductee column 33), by which Refresh finds its record: past the
+        /// keys of the list's rows and of the open return's records, so it names no filed record. Save keeps it.
+        /// </summary>
+        public static string NewKey(ListView list, int column, IEnumerable<int> keys)
+        {
+            return (list.Items.Cast<ListViewItem>().Select(r => Class_Util.ConvertInt(r.SubItems[column].Text)).Concat(keys).DefaultIfEmpty(-1).Max() + 1).ToString();
         }
     }
 }
