@@ -87,6 +87,14 @@ namespace Tests
             form.lvSummary.Items[1].Focused = true;
             Filed.Invoke(form, "lvSummary_DoubleClick");
             Assert.Single(form.lvParticulars.Items);
+            // The changed rows' drill-down lists the rows edited: challan 2 (row 1), the first deductee (row 0).
+            string[] listed = new[] { 2, 3 }.Select(i =>
+            {
+                form.lvSummary.Items[i].Focused = true;
+                Filed.Invoke(form, "lvSummary_DoubleClick");
+                return string.Join(" ", form.lvParticulars.Items.Cast<ListViewItem>().Select(r => r.Text + ":" + r.SubItems[i == 2 ? 1 : 2].Text));
+            }).ToArray();
+            Assert.Equal(new[] { "1:2", "0:ABCPE1234F" }, listed);
         }
 
         [Fact]

@@ -102,19 +102,22 @@ namespace RevisedReturn.ReturnForms
             Class_Util.IsEdited = false;
         }
 
-        /// <summary>Recounts the five summary rows from the open return and the lists; LoadParticulars lists the return's collections.</summary>
+        /// <summary>
+        /// Recounts the five summary rows, the filed ones from the open return, the changed challans and deductees from
+        /// the lists, which the editor's jobs mark; LoadParticulars lists these collections.
+        /// </summary>
         private void FillSummary()
         {
             Class_Data data = c3872f61849244e6cb5c143b2f27efd93;
+            Class_Data rows = new ClsMethods(26, data).ListRows(ref lvChallanDetail, ref lvDeducteeDetail);
             ccb27f41ac7beb04f90e722d23d4109f5 = data.GetChalanDetails().ToList();
             c4fb5e9e53c8b247560b71e1571719533 = data.GetChalanDetails().Where(c => data.GetParty().Any(p => p.taxdepno == c.SerialNo)).ToList();
-            cab532345830a75dd6fb7edc0c418fcb8 = data.GetChalanDetails().Where(c => (c.TypeofChange ?? "") != "").ToList();
-            c8b028997734b6138e07708543cf022b8 = data.GetParty().Where(p => (p.TypeofChange ?? "") != "").ToList();
+            cab532345830a75dd6fb7edc0c418fcb8 = rows.GetChalanDetails().Where(c => (c.TypeofChange ?? "") != "").ToList();
+            c8b028997734b6138e07708543cf022b8 = rows.GetParty().Where(p => (p.TypeofChange ?? "") != "").ToList();
             IShortDeductions = data.GetShortDeductions().ToList();
             string[] captions = { "Details of Challans (Based on CD1 Section):", "Details of Deductee (Based on DD1 Section):", "*Details of Challans (Based on DD1 Section):", "*Details of Deductees (Based on DD1 Section):", "Details of Short Deductions Deductee Id Wise (As per IdinSDD):" };
-            // The changed challans and deductees are counted from the lists, which the editor's jobs mark.
-            int[] counts = { ccb27f41ac7beb04f90e722d23d4109f5.Count(), c4fb5e9e53c8b247560b71e1571719533.Count(), lvChallanDetail.Items.Cast<ListViewItem>().Count(r => r.SubItems[31].Text != ""),
-                lvDeducteeDetail.Items.Cast<ListViewItem>().Count(r => r.SubItems[27].Text != ""), IShortDeductions.Count() };
+            int[] counts = { ccb27f41ac7beb04f90e722d23d4109f5.Count(), c4fb5e9e53c8b247560b71e1571719533.Count(), cab532345830a75dd6fb7edc0c418fcb8.Count(),
+                c8b028997734b6138e07708543cf022b8.Count(), IShortDeductions.Count() };
             for (int i = 0; i < captions.Length; i++)
             {
                 ListViewItem row = lvSummary.Items[i];
