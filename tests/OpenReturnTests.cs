@@ -18,12 +18,16 @@ namespace Tests
 
         public void Dispose() { Class_Util.IsEdited = false; page?.Dispose(); }
 
+        // Closing a freshly imported return asks whether to save it.
         [Fact]
-        public void EachEditorShowsTheImportedYearAndA24QReturnTheSalaryListOfItsYear()
+        public void EachEditorShowsTheImportedYearAndAsksToSaveOnCloseAndA24QReturnTheSalaryListOfItsYear()
         {
             foreach (string form in new[] { "24Q", "26Q", "27Q", "27EQ" })
                 using (MainPage p = Filed.Import(form))
+                {
                     Assert.Contains("FY: 2024-25", p.MdiChildren.Single().Text);
+                    Assert.Equal(1, Filed.Answer(() => p.MdiChildren.Single().Close(), DialogResult.No));
+                }
             page = Filed.Reopen(d => { }, "24Q", "201516");
             var editor = (RevisedReturn24)page.MdiChildren.Single();
             Assert.Contains("2015-16", editor.Text);

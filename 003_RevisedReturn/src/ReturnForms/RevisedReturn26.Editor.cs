@@ -99,7 +99,6 @@ namespace RevisedReturn.ReturnForms
             getChallanCode();
             FillSummary();
             tab26.SelectedTab = tabParticulars26;
-            Class_Util.IsEdited = false;
         }
 
         /// <summary>
