@@ -59,42 +59,57 @@ namespace Tests
             finally { Class_Util.IsEdited = false; page.Dispose(); }
         }
 
-        // File > Generate of a reopened 24Q return whose first challan's tax is edited to 1500 in the editor writes the
-        // correction file chosen in the save dialog.
+        // File > Generate of the open return (the data archive it looks for beside the program copied there by the
+        // build): the lines of the file chosen in the save dialog.
+        internal static string[] Generate(MainPage page)
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+            try
+            {
+                File.Copy(Path.Combine(Path.GetDirectoryName(typeof(MainPage).Assembly.Location), "RevisedReturn_Data.zip"), Path.Combine(Application.StartupPath, "RevisedReturn_Data.zip"), true);
+                Filed.Answer(() => page.generateToolStripMenuItem.PerformClick(), DialogResult.OK, file, f => { if (f is CSIFromToDate) f.Close(); });
+                return File.ReadAllLines(file);
+            }
+            finally { File.Delete(file); }
+        }
+
+        // File > Generate of a reopened 24Q return whose first challan's tax is edited to 1500 and first deductee's tax
+        // to 624 in the editor.
         [Fact]
         public void Generate24QWritesHeaderBatchChallanAndDeducteeRecords()
         {
             MainPage page = Filed.Reopen(Editor24Tests.Records, "24Q");
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
             try
             {
                 var editor = (RevisedReturn24)page.MdiChildren.Single();
-                editor.tab24.SelectedTab = editor.tabChallanDetails;
-                editor.lvChallanDetail.Items[0].Focused = editor.lvChallanDetail.Items[0].Selected = true;
-                Filed.Dialog<EditChallanDetail24>(() => Filed.Invoke(editor, "RevisedReturn24_KeyDown", null, new KeyEventArgs(Keys.Alt | Keys.C)), d => { d.txtTDS.Text = "1500"; d.Save(); });
-                // Generate looks for the data archive beside the program (the build copies it there).
-                File.Copy(Path.Combine(Path.GetDirectoryName(typeof(MainPage).Assembly.Location), "RevisedReturn_Data.zip"), Path.Combine(Application.StartupPath, "RevisedReturn_Data.zip"), true);
-                Filed.Answer(() => page.generateToolStripMenuItem.PerformClick(), DialogResult.OK, file, f => { if (f is CSIFromToDate) f.Close(); });
-                string[] lines = File.ReadAllLines(file);
+                void Edit(TabPage tab, ListView list) { editor.tab24.SelectedTab = tab; list.Items[0].Focused = list.Items[0].Selected = true; Filed.Invoke(editor, "RevisedReturn24_KeyDown", null, new KeyEventArgs(Keys.Alt | Keys.C)); }
+                Filed.Dialog<EditChallanDetail24>(() => Edit(editor.tabChallanDetails, editor.lvChallanDetail), d => { d.txtTDS.Text = "1500"; d.Save(); });
+                Filed.Dialog<EditDeducteeDetail24>(() => Edit(editor.tabDeducteeDetails, editor.lvDeducteeDetail), d => { d.txtTDS.Text = "624"; d.Save(); });
+                string[] lines = Generate(page);
 
-                // File header; the batch header with the deductor; the challans, the edited one with its new tax (the
-                // 24Q deductee loader compares hidden strings, so no deductee record follows).
+                // File header; batches 1 and 2 (party details, missed deductees: none); batch 3, the challans, the edited
+                // one with its new tax and its edited deductee (unchanged deductees are not written).
                 string[][] expected =
                 {
                     new[] { "1", "FH" },
                     new[] { "2", "BH", "1" },
-                    new[] { "3", "-1", "1", "1" },
-                    new[] { "4", "-1", "1", "2" },
+                    new[] { "3", "BH", "2" },
+                    new[] { "4", "BH", "3" },
+                    new[] { "5", "-1", "3", "1" },
+                    new[] { "6", "", "3", "1" },
+                    new[] { "7", "-1", "3", "2" },
                 };
                 Assert.Equal(expected.Length, lines.Length);
                 for (int i = 0; i < lines.Length; i++)
                     Assert.Equal(expected[i], lines[i].Split('^').Take(expected[i].Length).ToArray());
                 Assert.Equal(new[] { Filed.Tan, "2" }, lines[0].Split('^').Skip(7).Take(2));
                 Assert.Equal("Filed Co", lines[1].Split('^')[17]);
-                Assert.Equal(new[] { "12341", "1500.00" }, new[] { 10, 21 }.Select(f => lines[2].Split('^')[f]));
-                Assert.Equal(new[] { "12342", "2000.00" }, new[] { 11, 21 }.Select(f => lines[3].Split('^')[f]));
+                Assert.Equal(new[] { "12341", "1500.00" }, new[] { 10, 21 }.Select(f => lines[4].Split('^')[f]));
+                Assert.Equal(new[] { "12342", "2000.00" }, new[] { 11, 21 }.Select(f => lines[6].Split('^')[f]));
+                // The deductee record: its PAN and its tax.
+                Assert.Equal(new[] { "ABCPE1231F", "624.00" }, new[] { 9, 17 }.Select(f => lines[5].Split('^')[f]));
             }
-            finally { Class_Util.IsEdited = false; page.Dispose(); File.Delete(file); }
+            finally { Class_Util.IsEdited = false; page.Dispose(); }
         }
     }
 }
