@@ -159,12 +159,21 @@ namespace Tests
             Assert.Equal(new[] { "ABCPE1232F", "Employee 2", "500.00", "" }, new[] { row.SubItems[3].Text, row.SubItems[4].Text, row.SubItems[7].Text, row.SubItems[22].Text });
         }
 
+        // Move (Alt+K) writes the challan into columns 0 and 11; after a save and a reopen, File > Generate writes the
+        // deductee's record under that challan's record.
         [Fact]
         public void MoveDeducteePutsTheRowUnderAnotherChallan()
         {
             Open();
             Filed.Dialog<MoveDeductee24>(() => Key(form.tabDeducteeDetails, form.lvDeducteeDetail, 1, Keys.K), d => { d.cboChallan.SelectedItem = "2"; d.Save(); });
-            Assert.Equal(new[] { "2", "U" }, new[] { form.lvDeducteeDetail.Items[1].Text, form.lvDeducteeDetail.Items[1].SubItems[22].Text });
+            Filed.SaveAndReopen(page);
+            form = (RevisedReturn24)page.MdiChildren.Single();
+            var row = form.lvDeducteeDetail.Items[1];
+            Assert.Equal(new[] { "2", "2", "U" }, new[] { row.Text, row.SubItems[11].Text, row.SubItems[22].Text });
+            string[] lines = TextFileTests.Generate(page);
+            // The last lines: challan 2's record, then the deductee's (PAN, tax).
+            Assert.Equal(new[] { "6", "-1", "3", "2" }, lines[5].Split('^').Take(4));
+            Assert.Equal(new[] { "7", "", "3", "2", "ABCPE1232F", "500.00" }, new[] { 0, 1, 2, 3, 9, 17 }.Select(f => lines.Last().Split('^')[f]));
         }
 
         // File > Save, then the return closed and reopened from the saved-return list.

@@ -4,8 +4,9 @@ using System.Windows.Forms;
 namespace RevisedReturn.ReturnForms.Return24
 {
     /// <summary>
-    /// Moves the focused deductee row of the 24Q deductee list under another challan of the editor: column 0 takes
-    /// the challan's serial and column 14 its deposit date; a row that is not "Added" is marked "U".
+    /// Moves the focused deductee row of the 24Q deductee list under another challan of the editor: columns 0 and 11
+    /// (the challan the text file's deductee loader reads) take the challan's serial and column 14 its deposit date; a
+    /// row that is not "Added" is marked "U".
     /// </summary>
     public class MoveDeductee24 : Dialog24
     {
@@ -41,7 +42,7 @@ namespace RevisedReturn.ReturnForms.Return24
             if (row == null || cboChallan.Text == "") { Warn(cboChallan, "Choose the challan to move the deductee to."); return false; }
             foreach (ListViewItem c in objRevisedReturn.lvChallanDetail.Items)
                 if (c.Text == cboChallan.Text) row.SubItems[14].Text = c.SubItems[10].Text;
-            row.Text = cboChallan.Text;
+            row.Text = row.SubItems[11].Text = cboChallan.Text;
             bool added = row.SubItems[22].Text == "Added";
             if (!added) row.SubItems[22].Text = "U";
             Paint(row, 17, added);
