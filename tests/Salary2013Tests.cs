@@ -97,6 +97,14 @@ namespace Tests
             Assert.Equal(new[] { "2", "ABCPE1236F", "New Hire", "S", "01/04/2016", "31/03/2017", "300000", "310000", "310000", "Added" },
                 new[] { 0, 1, 2, 3, 4, 5, 8, 14, 30, 59 }.Select(i => added.SubItems[i].Text));
             Assert.True(Class_Util.IsEdited);
+            // A second add of the name, so far only in the list, is refused too.
+            Filed.Dialog<AddNewSalaryDetails>(() => Filed.Invoke(editor, "addNewToolStripMenuItem7_Click"), d =>
+            {
+                d.txtEmpPAN.Text = "ABCPE1238F"; d.txtNameofEmployee.Text = "New Hire";
+                Assert.Equal(1, Filed.Answer(d.Save));
+                Assert.True(d.Visible);
+            });
+            Assert.Equal(2, editor.lvSalDetNew.Items.Count);
 
             editor = SaveAndReopen();
             added = Row(editor.lvSalDetNew, 1);

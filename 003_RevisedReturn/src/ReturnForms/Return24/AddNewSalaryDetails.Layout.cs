@@ -82,10 +82,12 @@ namespace RevisedReturn.ReturnForms.Return24
         // The lender section's category handler that SecondaryOptionChanged hands on to is .2's.
         void c143b0e917a56000a6a05180ba8b2c0bb(object sender, EventArgs e) { cmbPrewithoempActive_SelectedIndexChanged(sender, e); }
 
-        /// <summary>Refuses a name the return already holds (.3), else appends the row and closes.</summary>
+        /// <summary>Refuses a name the list already holds (.3; the rows the return is saved from), else appends the row and closes.</summary>
         internal void Save()
         {
-            if (objClass_Data.GetSalaryDetailsNew().Exists(ExistsByName))
+            ClsMethods listed = new ClsMethods(24, objClass_Data);
+            listed.SalaryDetailsToEntity(ref lvSalary);
+            if (listed.GetFinalData().GetSalaryDetailsNew().Exists(ExistsByName))
             {
                 MessageBox.Show("An employee of this name is already in the return.", "Information", MessageBoxButtons.OK);
                 txtNameofEmployee.Focus();
