@@ -304,6 +304,21 @@ namespace Tests
             Assert.False(opened);
         }
 
+        // The import reads no salary records: the Add button below the tabs adds the first employee of the 2018 list.
+        [Fact]
+        public void TheAddButtonAddsTheFirstEmployeeOf2018()
+        {
+            page = Filed.Import("24Q");
+            form = (RevisedReturn24)page.MdiChildren.Single();
+            form.tab24.SelectedTab = form.tabSalaryDetailNew2018;
+            var add = (Button)typeof(RevisedReturn24).GetField("btnAdd", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            Filed.Dialog<AddSalaryDetailsNew>(add.PerformClick, d =>
+            {
+                d.txtEmpPAN.Text = "ABCPE1237F"; d.txtNameofEmployee.Text = "First"; ((ComboBox)d.columns[3]).SelectedValue = "G"; d.btnSave.PerformClick();
+            });
+            Assert.Equal(new[] { "1", "ABCPE1237F", "First", "Add" }, new[] { 0, 1, 2, 90 }.Select(i => form.lvSalarydetailnew.Items.Cast<ListViewItem>().Single().SubItems[i].Text));
+        }
+
         [Fact]
         public void SalaryList2018Views()
         {

@@ -63,7 +63,8 @@ namespace RevisedReturn.ReturnForms
             Controls.Add(panel1);
             Controls.Add(chkParty);
             grpParticulars.Controls.Add(lblParticularsCount);
-            btnAdd.Click += (s, e) => RevisedReturn24_KeyDown(s, new KeyEventArgs(Keys.Alt | Keys.A));
+            // The Alt-key dispatcher has no block for the 2018 list: the Add button opens that list's Add.
+            btnAdd.Click += (s, e) => { if (tab24.SelectedTab == tabSalaryDetailNew2018) mnuAddSalaryDet_Click(s, e); else RevisedReturn24_KeyDown(s, new KeyEventArgs(Keys.Alt | Keys.A)); };
             btnEdit.Click += (s, e) => RevisedReturn24_KeyDown(s, new KeyEventArgs(Keys.Alt | Keys.C));
             btnDelete.Click += (s, e) => RevisedReturn24_KeyDown(s, new KeyEventArgs(Keys.Alt | Keys.D));
             btnSelectAll.Click += (s, e) => { ListView lv = CurrentList(); if (lv != null) foreach (ListViewItem li in lv.Items) li.Selected = true; };
