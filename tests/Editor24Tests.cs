@@ -304,6 +304,21 @@ namespace Tests
             Assert.False(opened);
         }
 
+        // A delete (Alt+D) of an added row of the list up to 2012 and of the 2013-2017 list leaves the return changed.
+        [Fact]
+        public void SalaryListDeletesAskOnClose()
+        {
+            foreach (string year in new[] { "201112", "201516" })
+            {
+                page?.Dispose();
+                Open(d => { d.SalaryDetails.EmpSerial = "1"; d.SalaryDetails.EmpName = "Added"; d.SalaryDetails.TypeofChange = "Added"; d.AddSalaryDetailsNew(); d.AddSalaryDetails(); }, year);
+                var (tab, list) = year == "201112" ? (form.tabSalaryDetails, form.lvSalDet) : (form.tabSalaryDetailNew, form.lvSalDetNew);
+                Filed.Answer(() => Key(tab, list, 0, Keys.D), DialogResult.OK);
+                Assert.Empty(list.Items);
+                Assert.Equal(1, Filed.Answer(() => form.Close(), DialogResult.No));
+            }
+        }
+
         // The import reads no salary records: the Add button below the tabs adds the first employee of the 2018 list.
         [Fact]
         public void TheAddButtonAddsTheFirstEmployeeOf2018()

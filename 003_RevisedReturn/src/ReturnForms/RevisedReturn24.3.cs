@@ -203,6 +203,7 @@ namespace RevisedReturn.ReturnForms
                 if (dialogResult == DialogResult.OK)
                 {
                     lvSalDetNew.FocusedItem.Remove();
+                    Class_Util.IsEdited = true;
                     DialogResult dialog = MessageBox.Show("Deductee successfully deleted", "Information", MessageBoxButtons.OK);
                     for (int K = 0; K < lvSalDetNew.Items.Count; K++)
                     {
@@ -284,6 +285,7 @@ namespace RevisedReturn.ReturnForms
                 if (dialogResult == DialogResult.OK)
                 {
                     lvSalDet.FocusedItem.Remove();
+                    Class_Util.IsEdited = true;
                     DialogResult dialog = MessageBox.Show("Deductee successfully deleted", "Information", MessageBoxButtons.OK);
                     for (int K = 0; K < lvSalDet.Items.Count; K++)
                     {
