@@ -159,12 +159,21 @@ namespace Tests
             Assert.Equal(new[] { "ABCPE1232F", "Employee 2", "500.00", "" }, new[] { row.SubItems[3].Text, row.SubItems[4].Text, row.SubItems[7].Text, row.SubItems[22].Text });
         }
 
+        // Move (Alt+K) writes the challan into columns 0 and 11; after a save and a reopen, File > Generate writes the
+        // deductee's record under that challan's record.
         [Fact]
         public void MoveDeducteePutsTheRowUnderAnotherChallan()
         {
             Open();
             Filed.Dialog<MoveDeductee24>(() => Key(form.tabDeducteeDetails, form.lvDeducteeDetail, 1, Keys.K), d => { d.cboChallan.SelectedItem = "2"; d.Save(); });
-            Assert.Equal(new[] { "2", "U" }, new[] { form.lvDeducteeDetail.Items[1].Text, form.lvDeducteeDetail.Items[1].SubItems[22].Text });
+            Filed.SaveAndReopen(page);
+            form = (RevisedReturn24)page.MdiChildren.Single();
+            var row = form.lvDeducteeDetail.Items[1];
+            Assert.Equal(new[] { "2", "2", "U" }, new[] { row.Text, row.SubItems[11].Text, row.SubItems[22].Text });
+            string[] lines = TextFileTests.Generate(page);
+            // The last lines: challan 2's record, then the deductee's (PAN, tax).
+            Assert.Equal(new[] { "6", "-1", "3", "2" }, lines[5].Split('^').Take(4));
+            Assert.Equal(new[] { "7", "", "3", "2", "ABCPE1232F", "500.00" }, new[] { 0, 1, 2, 3, 9, 17 }.Select(f => lines.Last().Split('^')[f]));
         }
 
         // File > Save, then the return closed and reopened from the saved-return list.
@@ -293,6 +302,36 @@ namespace Tests
             bool opened = false;
             Assert.Equal(1, Filed.Answer(() => Menu(list, 1, "lvSalDetNew_ItemActivate"), DialogResult.OK, null, f => { if (f is EditNewSalaryDetails) { opened = true; f.Close(); } }));
             Assert.False(opened);
+        }
+
+        // A delete (Alt+D) of an added row of the list up to 2012 and of the 2013-2017 list leaves the return changed.
+        [Fact]
+        public void SalaryListDeletesAskOnClose()
+        {
+            foreach (string year in new[] { "201112", "201516" })
+            {
+                page?.Dispose();
+                Open(d => { d.SalaryDetails.EmpSerial = "1"; d.SalaryDetails.EmpName = "Added"; d.SalaryDetails.TypeofChange = "Added"; d.AddSalaryDetailsNew(); d.AddSalaryDetails(); }, year);
+                var (tab, list) = year == "201112" ? (form.tabSalaryDetails, form.lvSalDet) : (form.tabSalaryDetailNew, form.lvSalDetNew);
+                Filed.Answer(() => Key(tab, list, 0, Keys.D), DialogResult.OK);
+                Assert.Empty(list.Items);
+                Assert.Equal(1, Filed.Answer(() => form.Close(), DialogResult.No));
+            }
+        }
+
+        // The import reads no salary records: the Add button below the tabs adds the first employee of the 2018 list.
+        [Fact]
+        public void TheAddButtonAddsTheFirstEmployeeOf2018()
+        {
+            page = Filed.Import("24Q");
+            form = (RevisedReturn24)page.MdiChildren.Single();
+            form.tab24.SelectedTab = form.tabSalaryDetailNew2018;
+            var add = (Button)typeof(RevisedReturn24).GetField("btnAdd", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            Filed.Dialog<AddSalaryDetailsNew>(add.PerformClick, d =>
+            {
+                d.txtEmpPAN.Text = "ABCPE1237F"; d.txtNameofEmployee.Text = "First"; ((ComboBox)d.columns[3]).SelectedValue = "G"; d.btnSave.PerformClick();
+            });
+            Assert.Equal(new[] { "1", "ABCPE1237F", "First", "Add" }, new[] { 0, 1, 2, 90 }.Select(i => form.lvSalarydetailnew.Items.Cast<ListViewItem>().Single().SubItems[i].Text));
         }
 
         [Fact]
