@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using RevisedReturn;
 using RevisedReturn.BLL;
+using RevisedReturn.Other;
 using RevisedReturn.ReturnForms;
 using RevisedReturn.ReturnForms.Return26;
 using RevisedReturn.ReturnForms.Return27;
@@ -25,7 +27,7 @@ namespace Tests
             for (int i = 1; i <= 2; i++)
             {
                 var c = d.ChalanDetails; c.SerialNo = i; c.BaseIndexCD = i - 1; c.RateAmount = c.TotalTaxAmt = 1000 * i; c.MinorHead = 200;
-                c.BranchCode = "051000" + i; c.BranchChallanNo = "1234" + i; c.dateOfPayment = new DateTime(2012, 5, i);
+                c.BranchCode = "051000" + i; c.BranchChallanNo = "1234" + i; c.dateOfPayment = new DateTime(2012, 5, i); c.TaxSectionGrid27 = "194LBA";
                 c.ChallanStatus = i == 2 ? "M" : "F"; c.LastVoucherNo = i == 2 ? "V2" : ""; c.BalanceChallanAmt = i == 2 ? 100 : 0;
                 d.AddChalanDetails();
                 var p = d.Party; p.TaxSectionGrid27 = "195"; p.DeducteeCode = "2"; p.PANNo = "ABCPE123" + i + "F"; p.pname = "Payee " + i; p.AmtOfTax = 10000 * i;
@@ -63,18 +65,26 @@ namespace Tests
         void DeducteeKey(Keys key, int row = -1) => Key(ed.tabDeducteeDetails, key, row);
 
         static string[] Cells(ListViewItem row, params int[] columns) => columns.Select(c => row.SubItems[c].Text).ToArray();
+        static string[] Cells(string[] record, params int[] fields) => fields.Select(f => record[f]).ToArray();
         string Count(int summaryRow) => ed.lvSummary.Items[summaryRow].SubItems[2].Text;
+
+        // A challan of 194LBA (a section Validate takes up to FY 2012-13) through the add dialog (Alt+K).
+        void AddChallan(string challanNo, string tax)
+        {
+            Filed.Dialog<AddNewChallan27>(() => ChallanKey(Keys.K), f =>
+            {
+                string[] v = { tax, "0", "0", "0", "0", "0", "0510009", "03/02/2013", challanNo };
+                for (int i = 0; i < v.Length; i++) f.boxes[i].Text = v[i];
+                f.txtSection.Text = "194LBA";
+                f.btnOK_Click(null, EventArgs.Empty);
+            }, DialogResult.OK);
+        }
 
         [Fact]
         public void AnAddedChallanStaysAddedWhenEditedIsCountedAndIsRemoved()
         {
             Open("201213", "S");
-            Filed.Dialog<AddNewChallan27>(() => ChallanKey(Keys.K), f =>
-            {
-                string[] v = { "500", "0", "0", "0", "0", "0", "0510009", "03/02/2013", "777" };
-                for (int i = 0; i < v.Length; i++) f.boxes[i].Text = v[i];
-                f.btnOK_Click(null, EventArgs.Empty);
-            }, DialogResult.OK);
+            AddChallan("777", "500");
             Assert.Equal(new[] { "3", "500.00", "0510009", "777", "Added New" }, Cells(ed.lvChallanDetail.Items[2], 0, 8, 10, 13, 31));
             Assert.Equal("3", Count(0));
             Filed.Dialog<EditChallanDetail27>(() => ChallanKey(Keys.J, 2), f => { f.boxes[1].Text = "12"; f.btnOK_Click(null, EventArgs.Empty); });
@@ -102,12 +112,14 @@ namespace Tests
             Assert.Equal(new[] { "2000.00", "02/05/2012", "" }, Cells(ed.lvChallanDetail.Items[1], 8, 11, 31));
         }
 
-        void AddDeductee(int challan, string total)
+        // The code list is hidden strings (empty here): the test gives it one entry.
+        void AddDeductee(int challan, string total, string name = "New Payee", string section = "196A")
         {
             Filed.Dialog<AddNewDeductee27>(() => DeducteeKey(Keys.K), f =>
             {
-                f.cmbSection.Text = "196A"; f.txtPANno.Text = "ABCPE9999F"; f.cbxIndividual.Text = "New Payee"; f.txtDedamtcredit.Text = "1234.567";
-                f.txtchqamtdate.Text = total; f.cmbEarlierSerialNo.SelectedIndex = challan;
+                f.cmbDeducteeType.DataSource = new List<cls_DeducteeCode> { new cls_DeducteeCode("2", "Other") };
+                f.cmbSection.Text = section; f.txtPANno.Text = "ABCPE9999F"; f.cbxIndividual.Text = name; f.txtDedamtcredit.Text = "1234.567";
+                f.txtchqamtdate.Text = f.txtChqdetails.Text = total; f.cmbEarlierSerialNo.SelectedIndex = challan;
                 Filed.Invoke(f, "Amt_Leave");
                 Filed.Invoke(f, "btnEnter_Click");
             });
@@ -214,6 +226,24 @@ namespace Tests
             ed.LVUnutilisedChallan.Items.Cast<ListViewItem>().Single().Focused = true;
             Filed.Invoke(ed, "selecttoolStripMenuItem_Click");
             Assert.True(ed.lvChallanDetail.Items[1].Selected);
+        }
+
+        // FY 2012-13, when challans may be added: a challan added with its section and a deductee added on it pass File >
+        // Validate (again after save and reopen), and File > Generate writes their records with the amounts given.
+        [Fact]
+        public void AnAddedChallanAndDeducteePassValidateAndAreGenerated()
+        {
+            Open("201213", "S");
+            AddChallan("777", "500");
+            AddDeductee(2, "50", section: "194LBA");
+            Assert.Equal(new[] { ValidateTests.Clean }, ValidateTests.Validate(page).Select(e => e.SubItems[4].Text));
+            string[][] records = TextFileTests.Generate(page).Select(l => l.Split('^')).ToArray();
+            // The added challan's record (serial, deductees, section, amount) and its deductee's (challan, serial, PAN, tax, deposited).
+            int c = Array.FindIndex(records, r => r.Length > 21 && r[11] == "777");
+            Assert.Equal(new[] { "3", "1", "194LBA", "500.00" }, Cells(records[c], 3, 4, 20, 21));
+            Assert.Equal(new[] { "3", "1", "ABCPE9999F", "50.00", "50.00" }, Cells(records[c + 1], 3, 4, 9, 17, 19));
+            Filed.SaveAndReopen(page);
+            Assert.Equal(new[] { ValidateTests.Clean }, ValidateTests.Validate(page).Select(e => e.SubItems[4].Text));
         }
 
         // Validate rebuilds the deductees from the list: an edited one adds its rise over the filed tax, an added one its whole tax.

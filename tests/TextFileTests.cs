@@ -59,23 +59,29 @@ namespace Tests
             finally { Class_Util.IsEdited = false; page.Dispose(); }
         }
 
+        // File > Generate through the main window's menu: the lines of the correction file chosen in the save dialog.
+        internal static string[] Generate(MainPage page)
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+            // Generate looks for the data archive beside the program (the build copies it there).
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(MainPage).Assembly.Location), "RevisedReturn_Data.zip"), Path.Combine(Application.StartupPath, "RevisedReturn_Data.zip"), true);
+            Filed.Answer(() => page.generateToolStripMenuItem.PerformClick(), DialogResult.OK, file, f => { if (f is CSIFromToDate) f.Close(); });
+            try { return File.ReadAllLines(file); } finally { File.Delete(file); }
+        }
+
         // File > Generate of a reopened 24Q return whose first challan's tax is edited to 1500 in the editor writes the
         // correction file chosen in the save dialog.
         [Fact]
         public void Generate24QWritesHeaderBatchChallanAndDeducteeRecords()
         {
             MainPage page = Filed.Reopen(Editor24Tests.Records, "24Q");
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
             try
             {
                 var editor = (RevisedReturn24)page.MdiChildren.Single();
                 editor.tab24.SelectedTab = editor.tabChallanDetails;
                 editor.lvChallanDetail.Items[0].Focused = editor.lvChallanDetail.Items[0].Selected = true;
                 Filed.Dialog<EditChallanDetail24>(() => Filed.Invoke(editor, "RevisedReturn24_KeyDown", null, new KeyEventArgs(Keys.Alt | Keys.C)), d => { d.txtTDS.Text = "1500"; d.Save(); });
-                // Generate looks for the data archive beside the program (the build copies it there).
-                File.Copy(Path.Combine(Path.GetDirectoryName(typeof(MainPage).Assembly.Location), "RevisedReturn_Data.zip"), Path.Combine(Application.StartupPath, "RevisedReturn_Data.zip"), true);
-                Filed.Answer(() => page.generateToolStripMenuItem.PerformClick(), DialogResult.OK, file, f => { if (f is CSIFromToDate) f.Close(); });
-                string[] lines = File.ReadAllLines(file);
+                string[] lines = Generate(page);
 
                 // File header; the batch header with the deductor; the challans, the edited one with its new tax (the
                 // 24Q deductee loader compares hidden strings, so no deductee record follows).
@@ -94,7 +100,7 @@ namespace Tests
                 Assert.Equal(new[] { "12341", "1500.00" }, new[] { 10, 21 }.Select(f => lines[2].Split('^')[f]));
                 Assert.Equal(new[] { "12342", "2000.00" }, new[] { 11, 21 }.Select(f => lines[3].Split('^')[f]));
             }
-            finally { Class_Util.IsEdited = false; page.Dispose(); File.Delete(file); }
+            finally { Class_Util.IsEdited = false; page.Dispose(); }
         }
     }
 }

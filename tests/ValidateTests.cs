@@ -19,7 +19,7 @@ namespace Tests
 
         public void Dispose() { Class_Util.IsEdited = false; page?.Dispose(); }
 
-        const string Clean = "No Validation Error, Please Generate File..";
+        internal const string Clean = "No Validation Error, Please Generate File..";
 
         T Open<T>(Action<Class_Data> records, string form) where T : Form
         {
@@ -28,7 +28,10 @@ namespace Tests
             return (T)page.MdiChildren.Single();
         }
 
-        ListViewItem[] Validate()
+        ListViewItem[] Validate() => Validate(page);
+
+        // File > Validate through the main window's menu: the rows of its error list.
+        internal static ListViewItem[] Validate(MainPage page)
         {
             Filed.Answer(() => page.validateToolStripMenuItem.PerformClick(), DialogResult.OK);
             return page.LVErrorList.Items.Cast<ListViewItem>().ToArray();

@@ -141,6 +141,8 @@ namespace RevisedReturn.Other
                         // is the section lookup used for column 1.
                         ccc72c95f1bba1d8094e36646767cbd32.ChalanDetails.SerialNo = Class_Util.ConvertInt(LV.Items[rCounter].SubItems[0].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.ChalanDetails.TaxSection = Class_Util.GetSectionGrid27(LV.Items[rCounter].SubItems[1].Text);
+                        // The list shows TaxSectionGrid27 in column 1 (FillChallanDetails): kept so a saved return reopens with it.
+                        ccc72c95f1bba1d8094e36646767cbd32.ChalanDetails.TaxSectionGrid27 = LV.Items[rCounter].SubItems[1].Text;
                         ccc72c95f1bba1d8094e36646767cbd32.ChalanDetails.RateAmount = Class_Util.ConvertDecimal(LV.Items[rCounter].SubItems[2].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.ChalanDetails.SurchargeAmount = Class_Util.ConvertDecimal(LV.Items[rCounter].SubItems[3].Text);
                         ccc72c95f1bba1d8094e36646767cbd32.ChalanDetails.CessAmount = Class_Util.ConvertDecimal(LV.Items[rCounter].SubItems[4].Text);
