@@ -80,6 +80,33 @@ namespace Tests
             Assert.Equal(2, f.lvChallanDetail.Items.Count);
         }
 
+        // FY 2012-13, when challans may be added (filed challans of section 172, one Validate takes then, with BSR codes): a
+        // challan added with its section and a collectee added on it pass File > Validate, and File > Generate writes the
+        // challan and its collectee with the amounts given.
+        [Fact]
+        public void AnAddedChallanAndCollecteePassValidateAndAreGenerated()
+        {
+            var f = Open("201213", "1", d => { foreach (var filed in d.ObservChalanDetails) { filed.TaxSectionGrid27EQ = "172"; filed.BranchCode = "0510002"; } });
+            Filed.Dialog<AddNewChallan27EQ>(() => Filed.Invoke(f, "button5_Click"), add =>
+            {
+                Set(add, "txtSection", "172"); Set(add, "txtTCS", "500"); Set(add, "txtBSRCode", "0510009"); Set(add, "txtChallanNo", "777");
+                Set(add, "dtpDeposit", "03/02/2013");
+                ((Button)add.AcceptButton).PerformClick();
+            }, DialogResult.OK);
+            AddCollectee(f, "194BA", 3, d =>
+            {
+                d.txtTaxAmt.Text = d.txtRateTax.Text = "50000"; d.txtRate1.Text = "1";
+                Filed.Invoke(d, "txtRate1_LostFocus");
+                d.txtAmtPaid.Text = "500";
+            });
+            Assert.Equal(new[] { ValidateTests.Clean }, ValidateTests.Validate(page).Select(e => e.SubItems[4].Text));
+            string[][] records = TextFileTests.Generate(page).Select(l => l.Split('^')).ToArray();
+            // The added challan's record with its collectees (count, date, amount) and the collectee's (challan, PAN, TCS, deposited).
+            int c = Array.FindIndex(records, r => r[1] == "C" && r[3] == "3");
+            Assert.Equal(new[] { "1", "03/Feb/2013", "500.00" }, new[] { 4, 16, 27 }.Select(i => records[c][i]));
+            Assert.Equal(new[] { "3", "ABCPE1233F", "500", "500" }, new[] { 3, 9, 17, 19 }.Select(i => records[c + 1][i]));
+        }
+
         [Fact]
         public void EditChallanWritesBackAndMarksUpdate()
         {
@@ -89,28 +116,32 @@ namespace Tests
             Assert.Equal(new[] { "25.00", "1025.00", "Update" }, new[] { row.SubItems[5].Text, row.SubItems[8].Text, row.SubItems[32].Text });
         }
 
-        // The add dialog's code and section lists are hidden strings (empty here): the test gives them one entry each.
+        // Add Collectee of Buyer 3 on the challan chosen, amounts as given. The dialog's code and section lists are hidden
+        // strings (empty here): the test gives them one entry each. Filled and clicked after the timer's tick, so the
+        // timer can answer a refusal's message box.
+        static void AddCollectee(RevisedReturn27EQ f, string section, int challan, Action<AddNewDeductee27EQ> amounts) =>
+            Filed.Answer(() => Filed.Invoke(f, "lvCollecteeDetails_AddNew_Click"), DialogResult.OK, null, o =>
+            {
+                if (!(o is AddNewDeductee27EQ d) || !d.Visible || d.Tag != null) return;
+                d.Tag = section;
+                d.BeginInvoke((Action)(() =>
+                {
+                    d.cmbSection.DataSource = new List<cls_section> { new cls_section(section, section + " Collection") };
+                    d.cmbDeducteeType.DataSource = new List<cls_DeducteeCode> { new cls_DeducteeCode("01", "Company") };
+                    d.cmbTaxdepNo.SelectedIndex = challan;
+                    d.cmbDeducteeName.Text = "Buyer 3"; d.txtPan.Text = "ABCPE1233F";
+                    amounts(d);
+                    d.btnAdd.PerformClick();
+                    if (d.Visible) d.Close();
+                }));
+            });
+
         // A TCS below amount x rate is refused; an added collectee cannot be edited (its PAN neither) and can be deleted.
         [Fact]
         public void AddCollecteeRefusesTooLittleTcsAndItsRowIsNotEditedButDeleted()
         {
             var f = Open();
-            // Filled and clicked after the timer's tick, so the timer can answer the refusal's message box.
-            Action<string> add = tcs => Filed.Answer(() => Filed.Invoke(f, "lvCollecteeDetails_AddNew_Click"), DialogResult.OK, null, o =>
-            {
-                if (!(o is AddNewDeductee27EQ d) || !d.Visible || d.Tag != null) return;
-                d.Tag = tcs;
-                d.BeginInvoke((Action)(() =>
-                {
-                    d.cmbSection.DataSource = new List<cls_section> { new cls_section("206CE", "206CE Scrap") };
-                    d.cmbDeducteeType.DataSource = new List<cls_DeducteeCode> { new cls_DeducteeCode("01", "Company") };
-                    d.cmbTaxdepNo.SelectedIndex = 2;
-                    d.cmbDeducteeName.Text = "Buyer 3"; d.txtPan.Text = "ABCPE1233F";
-                    d.txtRateTax.Text = "20000"; d.txtRate1.Text = "1"; d.txtAmtRate.Text = tcs;
-                    d.btnAdd.PerformClick();
-                    if (d.Visible) d.Close();
-                }));
-            });
+            Action<string> add = tcs => AddCollectee(f, "206CE", 2, d => { d.txtRateTax.Text = "20000"; d.txtRate1.Text = "1"; d.txtAmtRate.Text = tcs; });
             add("199");
             Assert.Equal(2, f.lvCollecteeDetails.Items.Count);
             add("200");

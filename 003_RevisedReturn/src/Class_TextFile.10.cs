@@ -160,6 +160,8 @@ namespace RevisedReturn
                     // set an identifier or flag. Matching is case-sensitive, so "change" sets
                     // neither.
                     c2a8e9a39e1a82d99877e7dafc5f317ad.Party.TypeofChange = c471ab07130cc50eb1f4adbe113a5a703.Items[i].SubItems[30].Text;
+                    // The challan-with-collectees writer (GetFormSetting_Form27EQ) writes the selected parties: the changed ones read here.
+                    c2a8e9a39e1a82d99877e7dafc5f317ad.Party.IsSelect = true;
                     if (c471ab07130cc50eb1f4adbe113a5a703.Items[i].SubItems[30].Text == "Change")
                     {
                         c2a8e9a39e1a82d99877e7dafc5f317ad.Party.Identifier = "Revised";

@@ -80,7 +80,8 @@ namespace RevisedReturn.ReturnForms.Return27EQ
             return error == "";
         }
 
-        // Writes the fields into the row's columns 2-16 and 25.
+        // Writes the fields into the row's columns 2-16 and 25; an added row's section also into column 1, where the list
+        // shows it and Validate checks it.
         protected void WriteRow(ListViewItem row)
         {
             string[] amounts = { txtTCS.Text, txtSurcharge.Text, txtCess.Text, txtInterest.Text, txtOthers.Text, txtFee.Text };
@@ -96,6 +97,7 @@ namespace RevisedReturn.ReturnForms.Return27EQ
             row.SubItems[15].Text = txtRemarks.Text.Trim();
             row.SubItems[16].Text = Class_Util.ConvertInt(txtMinorHead.Text).ToString();
             row.SubItems[25].Text = txtSection.Text.Trim();
+            if (row.SubItems[32].Text == "Add New") row.SubItems[1].Text = row.SubItems[25].Text;
         }
 
         protected virtual void btnOk_Click(object sender, EventArgs e)
