@@ -151,6 +151,26 @@ namespace Tests
             Assert.Equal(new[] { "Payee 1", "Payee 2" }, Reopened().lvDeducteeDetail.Items.Cast<ListViewItem>().Select(i => i.SubItems[4].Text));
         }
 
+        // The open return holds exactly the list's rows after removing an added row, adding one and removing it.
+        [Fact]
+        public void RemovingAnAddedRowRemovesItsOwnRecord()
+        {
+            Open("201213", "S");
+            AddChallan("771", "100");
+            AddChallan("772", "200");
+            Filed.Answer(() => ChallanKey(Keys.L, 2), DialogResult.OK);
+            AddChallan("773", "300");
+            Filed.Answer(() => ChallanKey(Keys.L, 3), DialogResult.OK);
+            foreach (string name in new[] { "D", "E" }) AddDeductee(1, "10", name);
+            Filed.Answer(() => DeducteeKey(Keys.L, 2), DialogResult.OK);
+            AddDeductee(1, "10", "F");
+            Filed.Answer(() => DeducteeKey(Keys.L, 3), DialogResult.OK);
+            Assert.Equal(new[] { "12341", "12342", "772" }, A.GlobalData.Data.ObservChalanDetails.Select(c => c.BranchChallanNo));
+            Assert.Equal(new[] { "Payee 1", "Payee 2", "E" }, A.GlobalData.Data.ObservParty.Select(p => p.pname));
+            Assert.Equal(new[] { "12341", "12342", "772" }, Reopened().lvChallanDetail.Items.Cast<ListViewItem>().Select(i => i.SubItems[13].Text));
+            Assert.Equal(new[] { "Payee 1", "Payee 2", "E" }, ed.lvDeducteeDetail.Items.Cast<ListViewItem>().Select(i => i.SubItems[4].Text));
+        }
+
         [Fact]
         public void AnEditedDeducteeIsRevertedFromItsOwnRecord()
         {

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace RevisedReturn.ReturnForms.Return27
@@ -41,7 +42,8 @@ namespace RevisedReturn.ReturnForms.Return27
             foreach (int c in new[] { 18, 19, 20, 21, 22, 23, 24, 25, 30 }) row.SubItems[c].Text = "0.00";
             row.SubItems[16].Text = "200";
             row.SubItems[33].Text = "0";
-            row.SubItems[37].Text = count.ToString();
+            // One past the highest index of the open return's challans: a removed row's index is not taken again.
+            row.SubItems[37].Text = A.GlobalData.Data.ObservChalanDetails.Select(c => c.BaseIndexCD + 1).DefaultIfEmpty(0).Max().ToString();
             row.Focused = true;
             row.Selected = true;
             return row;

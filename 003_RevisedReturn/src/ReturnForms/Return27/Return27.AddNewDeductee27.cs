@@ -108,9 +108,9 @@ namespace RevisedReturn.ReturnForms.Return27
         #region Methods
         private void SetListView()
         {
-            // The row count before the add becomes the new row's index; it is stored in the row
+            // One past the highest index of the open return's parties becomes the new row's index; it is stored in the row
             // and as BaseIndexDD so the list row and the party record can be matched later.
-            int indx = lv1.Items.Count;
+            int indx = A.GlobalData.Data.ObservParty.Select(p => p.BaseIndexDD + 1).DefaultIfEmpty(0).Max();
             try
             {
 
