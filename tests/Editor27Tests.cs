@@ -68,6 +68,15 @@ namespace Tests
         static string[] Cells(string[] record, params int[] fields) => fields.Select(f => record[f]).ToArray();
         string Count(int summaryRow) => ed.lvSummary.Items[summaryRow].SubItems[2].Text;
 
+        // The summary row's drill-down; its caption is a hidden string, so the test gives it the numeral setColumns knows.
+        ListViewItem[] DrillDown(int summaryRow, string numeral)
+        {
+            ed.lvSummary.Items[summaryRow].Text = numeral;
+            ed.lvSummary.Items[summaryRow].Focused = true;
+            Filed.Invoke(ed, "lvSummary_DoubleClick");
+            return ed.lvParticulars.Items.Cast<ListViewItem>().ToArray();
+        }
+
         // A challan of 194LBA (a section Validate takes up to FY 2012-13) through the add dialog (Alt+K).
         void AddChallan(string challanNo, string tax)
         {
@@ -136,11 +145,7 @@ namespace Tests
             string[] added = { "196A", "ABCPE9999F", "New Payee", "1234.57", "123.46", "2", "Added New" };
             Assert.Equal(added, Cells(ed.lvDeducteeDetail.Items[2], 0, 2, 4, 5, 13, 18, 37));
             Assert.Equal("3", Count(3));
-            // The summary captions are hidden strings; "IV" stands in for the deductees' caption.
-            ed.lvSummary.Items[3].Text = "IV";
-            ed.lvSummary.Items[3].Focused = true;
-            Filed.Invoke(ed, "lvSummary_DoubleClick");
-            Assert.Equal(new[] { "2", "196A", "New Payee", 123.46m.ToString("####0.50") }, Cells(ed.lvParticulars.Items[2], 0, 1, 3, 7));
+            Assert.Equal(new[] { "2", "196A", "New Payee", 123.46m.ToString("####0.50") }, Cells(DrillDown(3, "IV")[2], 0, 1, 3, 7));
             ed.lvParticulars.Items[2].Focused = true;
             Filed.Invoke(ed, "GoToParticularRow");
             Assert.True(ed.lvDeducteeDetail.Items[2].Selected);
@@ -169,6 +174,19 @@ namespace Tests
             Assert.Equal(new[] { "Payee 1", "Payee 2", "E" }, A.GlobalData.Data.ObservParty.Select(p => p.pname));
             Assert.Equal(new[] { "12341", "12342", "772" }, Reopened().lvChallanDetail.Items.Cast<ListViewItem>().Select(i => i.SubItems[13].Text));
             Assert.Equal(new[] { "Payee 1", "Payee 2", "E" }, ed.lvDeducteeDetail.Items.Cast<ListViewItem>().Select(i => i.SubItems[4].Text));
+        }
+
+        // The drill-down lists the rows as the lists hold them: an edited challan's amount, an added challan, an edited
+        // deductee's name and PAN.
+        [Fact]
+        public void TheDrillDownShowsTheEditedAndAddedRows()
+        {
+            Open("201213", "S");
+            Filed.Dialog<EditChallanDetail27>(() => ChallanKey(Keys.J, 0), f => { f.boxes[0].Text = "1135"; f.btnOK_Click(null, EventArgs.Empty); });
+            AddChallan("777", "500");
+            Filed.Dialog<EditDeducteeDetail27>(() => DeducteeKey(Keys.J, 1), f => { f.cmbdeducteeName.Text = "New Name"; f.txtPanNoEditDedDetail.Text = "ABCPN1234F"; f.btnOK_Click(null, EventArgs.Empty); });
+            Assert.Equal(new[] { "1135.00", "2000.00", "500.00" }, DrillDown(0, "I").Select(i => i.SubItems[2].Text));
+            Assert.Equal(new[] { "ABCPN1234F", "New Name" }, Cells(DrillDown(3, "IV")[1], 2, 3));
         }
 
         [Fact]

@@ -41,6 +41,19 @@ namespace RevisedReturn.Other
         }
 
         /// <summary>
+        /// The rows of a challan and a deductee list as they stand (read as Save reads them), each record keyed by its
+        /// row in its list (BaseIndexCD, BaseIndexDD): the editors' summary drill-downs list them and lead to the row.
+        /// </summary>
+        public Class_Data ListedRows(ref ListView challans, ref ListView deductees)
+        {
+            ChallanDetailsToEntity(ref challans);
+            DeducteeDetailsToEntity(ref deductees);
+            for (int i = 0; i < ccc72c95f1bba1d8094e36646767cbd32.ObservChalanDetails.Count; i++) ccc72c95f1bba1d8094e36646767cbd32.ObservChalanDetails[i].BaseIndexCD = i;
+            for (int i = 0; i < ccc72c95f1bba1d8094e36646767cbd32.ObservParty.Count; i++) ccc72c95f1bba1d8094e36646767cbd32.ObservParty[i].BaseIndexDD = i;
+            return GetFinalData();
+        }
+
+        /// <summary>
         /// Fills the deductor panel from the open return's deductor record: the inverse of
         /// DeductorInfoToEntity. Each combo lists its codes; a code of the return that the list
         /// lacks is added, so the value read back is the one the return holds.

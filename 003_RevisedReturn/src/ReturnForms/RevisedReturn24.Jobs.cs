@@ -150,15 +150,11 @@ namespace RevisedReturn.ReturnForms
             Other.ClsMethods shown = new Other.ClsMethods(24, objClass_Data);
             int year = Class_Util.ConvertInt(objClass_Data.ObservDeductordetails[0].FFinYear);
             ListView salary = year > 2017 ? lvSalarydetailnew : year > 2012 ? lvSalDetNew : lvSalDet;
-            shown.ChallanDetailsToEntity(ref lvChallanDetail);
-            shown.DeducteeDetailsToEntity(ref lvDeducteeDetail);
+            Class_Data rows = shown.ListedRows(ref lvChallanDetail, ref lvDeducteeDetail);
             shown.SalaryDetailsToEntity(ref salary);
-            Class_Data rows = shown.GetFinalData();
             taxDedList = rows.GetChalanDetails().ToList();
-            for (int i = 0; i < taxDedList.Count; i++) taxDedList[i].BaseIndexCD = i;
             challanBalanceList = taxDedList.Where(c => c.BalanceChallanAmt != 0).ToList();
             deducteeList = rows.GetParty().ToList();
-            for (int i = 0; i < deducteeList.Count; i++) deducteeList[i].BaseIndexDD = i;
             salaryChallanList = taxDedList.Where(c => deducteeList.Any(d => d.SerialNo == c.SerialNo)).ToList();
             salaryDetailList = year > 2017 ? rows.ObservSalaryDetailNew2018 : year > 2012 ? rows.ObservSalaryDetailNew : rows.ObservSalaryDetail;
             for (int i = 0; i < salaryDetailList.Count; i++) salaryDetailList[i].BaseIndexSD = i;

@@ -37,20 +37,22 @@ namespace RevisedReturn.ReturnForms
             grpParticulars_SectionIV = "*Details of Deductees (Based on DD1 Section):";
 
         /// <summary>
-        /// Section lists behind the summary rows: I every challan, II challans with a balance left,
-        /// III challans changed in this return, IV every deductee.
+        /// Section lists behind the summary rows, from the lists as they stand (each keyed by its row): I every challan,
+        /// II challans with a balance left, III challans changed in this return, IV every deductee.
         /// </summary>
         private void FillParticulars()
         {
-            ISection = objCData.ObservChalanDetails;
-            IISection = objCData.ObservChalanDetails.Where(c => c.BalanceChallanAmt > 0);
-            IIISection = objCData.ObservChalanDetails.Where(c => c.TypeofChange != "");
-            IVSection = objCData.ObservParty;
+            Class_Data rows = new Other.ClsMethods(27, objCData).ListedRows(ref lvChallanDetail, ref lvDeducteeDetail);
+            ISection = rows.ObservChalanDetails;
+            IISection = rows.ObservChalanDetails.Where(c => c.BalanceChallanAmt > 0);
+            IIISection = rows.ObservChalanDetails.Where(c => c.TypeofChange != "");
+            IVSection = rows.ObservParty;
         }
 
         private void lvSummary_DoubleClick(object sender, EventArgs e)
         {
             if (lvSummary.FocusedItem == null) return;
+            FillParticulars();
             setColumns();
             fillDetails();
         }
