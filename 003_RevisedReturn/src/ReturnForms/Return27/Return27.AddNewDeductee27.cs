@@ -108,9 +108,9 @@ namespace RevisedReturn.ReturnForms.Return27
         #region Methods
         private void SetListView()
         {
-            // The row count before the add becomes the new row's index; it is stored in the row
+            // One past the highest index of the open return's parties becomes the new row's index; it is stored in the row
             // and as BaseIndexDD so the list row and the party record can be matched later.
-            int indx = lv1.Items.Count;
+            int indx = A.GlobalData.Data.ObservParty.Select(p => p.BaseIndexDD + 1).DefaultIfEmpty(0).Max();
             try
             {
 
@@ -225,6 +225,8 @@ namespace RevisedReturn.ReturnForms.Return27
 
                 lv1Item.SubItems.Add(txtAmtWithdrwalSec194NF20lac.Text);
                 lv1Item.SubItems.Add(txtAmtWithdrwal194NF.Text);
+                // Amounts and rate as numbers, blank ones 0.00 (the text file's deductee loader converts them).
+                foreach (int c in new[] { 5, 8, 10, 11, 12, 13, 15, 49, 50, 51 }) lv1Item.SubItems[c].Text = Class_Util.ConvertDecimal(lv1Item.SubItems[c].Text).ToString("0.00");
 
                 //Set color to differentiate Add New data
                 lv1Item.BackColor = Color.LightGreen;
