@@ -176,15 +176,18 @@ namespace Tests
             Assert.Equal(new[] { "7", "", "3", "2", "ABCPE1232F", "500.00" }, new[] { 0, 1, 2, 3, 9, 17 }.Select(f => lines.Last().Split('^')[f]));
         }
 
-        // File > Save, then the return closed and reopened from the saved-return list.
+        // File > Save, then the return closed and reopened from the saved-return list; File > Generate then writes the
+        // added deductee as the first of its challan (field 4).
         [Fact]
         public void TheDeducteesTotalTaxIsSavedAndReopened()
         {
             Open();
             EditDeductee(0, "624");
+            AddDeductee("2", "300");
             Filed.SaveAndReopen(page);
             form = (RevisedReturn24)page.MdiChildren.Single();
             Assert.Equal(new[] { "624.00", "624.00" }, new[] { form.lvDeducteeDetail.Items[0].SubItems[7].Text, form.lvDeducteeDetail.Items[0].SubItems[10].Text });
+            Assert.Equal(new[] { "2", "1", "ABCPE1239F" }, new[] { 3, 4, 9 }.Select(f => TextFileTests.Generate(page).Last().Split('^')[f]));
         }
 
         // Edit challan (Alt+C) keeps the filed values; File > Validate then totals the lists in the deductor panel
