@@ -159,21 +159,22 @@ namespace Tests
             Assert.Equal(new[] { "ABCPE1232F", "Employee 2", "500.00", "" }, new[] { row.SubItems[3].Text, row.SubItems[4].Text, row.SubItems[7].Text, row.SubItems[22].Text });
         }
 
-        // Move (Alt+K) writes the challan into columns 0 and 11; after a save and a reopen, File > Generate writes the
-        // deductee's record under that challan's record.
+        // Move (Alt+K) writes the challan into columns 0 and 11 and the next serial within it into column 18; after a save
+        // and a reopen, File > Generate writes the deductee's record under that challan's record, after the one added there.
         [Fact]
         public void MoveDeducteePutsTheRowUnderAnotherChallan()
         {
             Open();
-            Filed.Dialog<MoveDeductee24>(() => Key(form.tabDeducteeDetails, form.lvDeducteeDetail, 1, Keys.K), d => { d.cboChallan.SelectedItem = "2"; d.Save(); });
+            AddDeductee("2", "300");
+            Filed.Dialog<MoveDeductee24>(() => Key(form.tabDeducteeDetails, form.lvDeducteeDetail, 0, Keys.K), d => { d.cboChallan.SelectedItem = "2"; d.Save(); });
             Filed.SaveAndReopen(page);
             form = (RevisedReturn24)page.MdiChildren.Single();
-            var row = form.lvDeducteeDetail.Items[1];
+            var row = form.lvDeducteeDetail.Items[0];
             Assert.Equal(new[] { "2", "2", "U" }, new[] { row.Text, row.SubItems[11].Text, row.SubItems[22].Text });
             string[] lines = TextFileTests.Generate(page);
-            // The last lines: challan 2's record, then the deductee's (PAN, tax).
-            Assert.Equal(new[] { "6", "-1", "3", "2" }, lines[5].Split('^').Take(4));
-            Assert.Equal(new[] { "7", "", "3", "2", "ABCPE1232F", "500.00" }, new[] { 0, 1, 2, 3, 9, 17 }.Select(f => lines.Last().Split('^')[f]));
+            // The last lines: challan 2's record (two deductees), then its deductees' (challan, serial, PAN, tax).
+            Assert.Equal(new[] { "6", "-1", "3", "2", "2" }, lines[5].Split('^').Take(5));
+            Assert.Equal(new[] { "2 1 ABCPE1239F 300.00", "2 2 ABCPE1231F 500.00" }, lines.Skip(6).Select(l => string.Join(" ", new[] { 3, 4, 9, 17 }.Select(f => l.Split('^')[f]))));
         }
 
         // File > Save, then the return closed and reopened from the saved-return list; File > Generate then writes the

@@ -203,8 +203,10 @@ namespace Tests
             Filed.Dialog<EditDeducteeDetail>(() => Key(form.tabDeducteeDetails, Keys.E), d => { d.c14282157582699b1a45354007937bbdf.Text = "700"; d.btnSave_Click(d, EventArgs.Empty); });
             Assert.Equal(new[] { "700.00", "500", "U" }, Cells(row, 13, 24, 27));
 
+            // Moved, the added row takes challan 2 and the first serial within it.
+            Focus(form.lvDeducteeDetail, 2);
             Filed.Dialog<MoveDeductee>(() => Key(form.tabDeducteeDetails, Keys.R), d => { d.lvChallans.Items[1].Selected = true; d.btnMove_Click(d, EventArgs.Empty); });
-            Assert.Equal(new[] { "0510002", "2" }, Cells(row, 16, 18));
+            Assert.Equal(new[] { "0510002", "2", "1" }, Cells(added, 16, 18, 22));
 
             Focus(form.lvDeducteeDetail, 2);
             Menu(false, "Revert");

@@ -82,7 +82,7 @@ namespace Tests
 
         // FY 2012-13, when challans may be added (filed challans of section 172, one Validate takes then, with BSR codes): a
         // challan added with its section and a collectee added on it pass File > Validate, and File > Generate writes the
-        // challan and its collectee with the amounts given.
+        // challan and its collectee with the amounts given (the collectee as the first of its challan, also after save and reopen).
         [Fact]
         public void AnAddedChallanAndCollecteePassValidateAndAreGenerated()
         {
@@ -104,7 +104,9 @@ namespace Tests
             // The added challan's record with its collectees (count, date, amount) and the collectee's (challan, PAN, TCS, deposited).
             int c = Array.FindIndex(records, r => r[1] == "C" && r[3] == "3");
             Assert.Equal(new[] { "1", "03/Feb/2013", "500.00" }, new[] { 4, 16, 27 }.Select(i => records[c][i]));
-            Assert.Equal(new[] { "3", "ABCPE1233F", "500", "500" }, new[] { 3, 9, 17, 19 }.Select(i => records[c + 1][i]));
+            Assert.Equal(new[] { "3", "1", "ABCPE1233F", "500", "500" }, new[] { 3, 4, 9, 17, 19 }.Select(i => records[c + 1][i]));
+            Filed.SaveAndReopen(page);
+            Assert.Equal(new[] { "3", "1", "ABCPE1233F" }, new[] { 3, 4, 9 }.Select(i => TextFileTests.Generate(page).Last().Split('^')[i]));
         }
 
         [Fact]
@@ -232,7 +234,7 @@ namespace Tests
             var f = Open();
             var row = Focus(f.lvCollecteeDetails, 0);
             Filed.Dialog<MoveDeductee27EQ>(() => Filed.Invoke(f, "lvCollecteeDetails_MoveDeductee"), mv => { mv.cboChallan.SelectedIndex = 1; mv.btnMove_Click(mv, EventArgs.Empty); });
-            Assert.Equal(new[] { "2", "10002", "Updated" }, new[] { row.SubItems[19].Text, row.SubItems[18].Text, row.SubItems[30].Text });
+            Assert.Equal(new[] { "2", "10002", "1", "Updated" }, new[] { row.SubItems[19].Text, row.SubItems[18].Text, row.SubItems[23].Text, row.SubItems[30].Text });
         }
 
         [Fact]

@@ -249,9 +249,10 @@ namespace Tests
         {
             Open();
             Filed.Dialog<MoveDeductee27>(() => DeducteeKey(Keys.N, 0), f => { f.cmbChallan.SelectedIndex = 1; f.btnOK_Click(null, EventArgs.Empty); });
-            string[] moved = { "0510002", "12342", "2", "Original" };
-            Assert.Equal(moved, Cells(ed.lvDeducteeDetail.Items[0], 16, 17, 18, 37));
-            Assert.Equal(moved, Cells(Reopened().lvDeducteeDetail.Items[0], 16, 17, 18, 37));
+            // Challan 2's BSR code, number and serial, and the first deductee serial within it.
+            string[] moved = { "0510002", "12342", "2", "1", "Original" };
+            Assert.Equal(moved, Cells(ed.lvDeducteeDetail.Items[0], 16, 17, 18, 22, 37));
+            Assert.Equal(moved, Cells(Reopened().lvDeducteeDetail.Items[0], 16, 17, 18, 22, 37));
             EditPan(0, "ZZZPZ0000Z");
             Assert.Equal("ZZZPZ0000Z", ed.lvDeducteeDetail.Items[0].SubItems[2].Text);
         }
@@ -267,7 +268,8 @@ namespace Tests
         }
 
         // FY 2012-13, when challans may be added: a challan added with its section and a deductee added on it pass File >
-        // Validate (again after save and reopen), and File > Generate writes their records with the amounts given.
+        // Validate (again after save and reopen), and File > Generate writes their records with the amounts given (again
+        // after save and reopen, the deductee as the first of its challan).
         [Fact]
         public void AnAddedChallanAndDeducteePassValidateAndAreGenerated()
         {
@@ -282,6 +284,7 @@ namespace Tests
             Assert.Equal(new[] { "3", "1", "ABCPE9999F", "50.00", "50.00" }, Cells(records[c + 1], 3, 4, 9, 17, 19));
             Filed.SaveAndReopen(page);
             Assert.Equal(new[] { ValidateTests.Clean }, ValidateTests.Validate(page).Select(e => e.SubItems[4].Text));
+            Assert.Equal(new[] { "3", "1", "ABCPE9999F" }, Cells(TextFileTests.Generate(page).Last().Split('^'), 3, 4, 9));
         }
 
         // Validate rebuilds the deductees from the list: an edited one adds its rise over the filed tax, an added one its whole tax.

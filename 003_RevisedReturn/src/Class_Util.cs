@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace RevisedReturn
@@ -57,6 +58,16 @@ namespace RevisedReturn
         {
             try { return Convert.ToInt32(Value); }
             catch (Exception) { return 0; }
+        }
+
+        /// <summary>
+        /// The serial of a deductee row within its challan (the DD record's, which Save stores): one past the highest serial
+        /// (column <paramref name="serialColumn"/>) of the list's other rows of its challan (column <paramref name="challanColumn"/>).
+        /// </summary>
+        public static string NextSerial(ListView list, ListViewItem row, int challanColumn, int serialColumn)
+        {
+            return (list.Items.Cast<ListViewItem>().Where(r => r != row && r.SubItems[challanColumn].Text == row.SubItems[challanColumn].Text)
+                .Select(r => ConvertInt(r.SubItems[serialColumn].Text)).DefaultIfEmpty(0).Max() + 1).ToString();
         }
 
         public static string ConvertString(object Value)

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using RevisedReturn.BLL;
 using RevisedReturn.Other;
@@ -95,7 +94,7 @@ namespace RevisedReturn.ReturnForms.Return24
             li.SubItems[1].Text = (lvDeductee.Items.Count + 1).ToString();
             li.SubItems[11].Text = li.Text;
             // Column 18 is the deductee's serial within its challan (the DD record's, saved as DDSerialNum).
-            li.SubItems[18].Text = (lvDeductee.Items.Cast<ListViewItem>().Where(r => r.SubItems[11].Text == li.Text).Select(r => Class_Util.ConvertInt(r.SubItems[18].Text)).DefaultIfEmpty(0).Max() + 1).ToString();
+            li.SubItems[18].Text = Class_Util.NextSerial(lvDeductee, li, 11, 18);
             li.SubItems[22].Text = "Added";
             li.SubItems[26].Text = "0";
             li.SubItems[29].Text = lvDeductee.Items.Count.ToString();

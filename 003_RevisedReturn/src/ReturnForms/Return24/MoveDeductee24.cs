@@ -5,8 +5,8 @@ namespace RevisedReturn.ReturnForms.Return24
 {
     /// <summary>
     /// Moves the focused deductee row of the 24Q deductee list under another challan of the editor: columns 0 and 11
-    /// (the challan the text file's deductee loader reads) take the challan's serial and column 14 its deposit date; a
-    /// row that is not "Added" is marked "U".
+    /// (the challan the text file's deductee loader reads) take the challan's serial, column 14 its deposit date and
+    /// column 18 the next deductee serial within it; a row that is not "Added" is marked "U".
     /// </summary>
     public class MoveDeductee24 : Dialog24
     {
@@ -43,6 +43,7 @@ namespace RevisedReturn.ReturnForms.Return24
             foreach (ListViewItem c in objRevisedReturn.lvChallanDetail.Items)
                 if (c.Text == cboChallan.Text) row.SubItems[14].Text = c.SubItems[10].Text;
             row.Text = row.SubItems[11].Text = cboChallan.Text;
+            row.SubItems[18].Text = Class_Util.NextSerial(lvDeductee, row, 11, 18);
             bool added = row.SubItems[22].Text == "Added";
             if (!added) row.SubItems[22].Text = "U";
             Paint(row, 17, added);

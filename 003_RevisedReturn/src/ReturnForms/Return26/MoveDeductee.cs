@@ -68,6 +68,7 @@ namespace RevisedReturn.ReturnForms.Return26
             ListViewItem challan = (ListViewItem)lvChallans.SelectedItems[0].Tag;
             if (challan.SubItems[0].Text == row.SubItems[18].Text) { DialogResult = DialogResult.Cancel; Close(); return; }
             row.SubItems[18].Text = challan.SubItems[0].Text;
+            row.SubItems[22].Text = Class_Util.NextSerial(list, row, 18, 22);
             row.SubItems[16].Text = challan.SubItems[10].Text;
             row.SubItems[17].Text = challan.SubItems[13].Text;
             row.SubItems[7].Text = challan.SubItems[12].Text;

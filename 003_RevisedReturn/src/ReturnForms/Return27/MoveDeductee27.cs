@@ -55,7 +55,9 @@ namespace RevisedReturn.ReturnForms.Return27
             ListViewItem row = lvDeductee.FocusedItem;
             row.SubItems[16].Text = challan.SubItems[10].Text;
             row.SubItems[17].Text = challan.SubItems[13].Text;
+            bool moved = row.SubItems[18].Text != challan.SubItems[0].Text;
             row.SubItems[18].Text = challan.SubItems[0].Text;
+            if (moved) row.SubItems[22].Text = RevisedReturn.Class_Util.NextSerial(lvDeductee, row, 18, 22);
             if (row.SubItems[37].Text.Trim() == "") row.SubItems[37].Text = "Original";
             row.UseItemStyleForSubItems = false;
             for (int i = 16; i <= 18; i++) row.SubItems[i].BackColor = Color.Orange;

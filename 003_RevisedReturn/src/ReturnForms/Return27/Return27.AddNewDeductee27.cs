@@ -227,6 +227,8 @@ namespace RevisedReturn.ReturnForms.Return27
                 lv1Item.SubItems.Add(txtAmtWithdrwal194NF.Text);
                 // Amounts and rate as numbers, blank ones 0.00 (the text file's deductee loader converts them).
                 foreach (int c in new[] { 5, 8, 10, 11, 12, 13, 15, 49, 50, 51 }) lv1Item.SubItems[c].Text = Class_Util.ConvertDecimal(lv1Item.SubItems[c].Text).ToString("0.00");
+                // Column 22 is the deductee's serial within its challan (column 18), saved as SrNo.
+                lv1Item.SubItems[22].Text = Class_Util.NextSerial(lv1, lv1Item, 18, 22);
 
                 //Set color to differentiate Add New data
                 lv1Item.BackColor = Color.LightGreen;

@@ -110,6 +110,8 @@ namespace RevisedReturn.ReturnForms.Return27EQ
 					lvi27EQ.SubItems.Add("");
 				}
 
+				// Column 23 is the collectee's serial within its challan (column 19), saved as SrNo.
+				lvi27EQ.SubItems[23].Text = Class_Util.NextSerial(lvw27EQ, lvi27EQ, 19, 23);
 				lvi27EQ.BackColor = Color.LightGreen;
 
 				mCommon27EQ.Party.SectionDetail = cmbSection.Text;

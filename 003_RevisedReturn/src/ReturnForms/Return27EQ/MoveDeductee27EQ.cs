@@ -43,7 +43,9 @@ namespace RevisedReturn.ReturnForms.Return27EQ
             ListViewItem row = lvCollectee.FocusedItem;
             row.SubItems[17].Text = challan.SubItems[10].Text;
             row.SubItems[18].Text = challan.SubItems[13].Text;
+            bool moved = row.SubItems[19].Text != challan.Text;
             row.SubItems[19].Text = challan.Text;
+            if (moved) row.SubItems[23].Text = Class_Util.NextSerial(lvCollectee, row, 19, 23);
             if (row.SubItems[30].Text != "New") row.SubItems[30].Text = "Updated";
             Class_Util.IsEdited = true;
             DialogResult = DialogResult.OK;
