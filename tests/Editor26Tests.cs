@@ -261,8 +261,8 @@ namespace Tests
             Assert.False(page.tsSave.Enabled);
         }
 
-        [Fact]
-        public void ImportsShortDeductionsFromZip()
+        // Deductee list > Import short deductions of an archive of one record: the deductee of serial ddSerial and PAN pan.
+        void ImportShortDeductions(string ddSerial, string pan)
         {
             string zip = Path.Combine(Path.GetTempPath(), "sd" + Guid.NewGuid().ToString("N"));
             string entry = Guid.NewGuid().ToString("N") + ".txt";
@@ -271,7 +271,7 @@ namespace Tests
                 // The record tags and the archive extension are hidden strings (empty here): lines start with "^",
                 // and the archive has no extension. Password: TAN + period + financial year.
                 string header = "^" + Filed.Tan + "^^^^Q4^2024-25" + string.Concat(Enumerable.Repeat("^0", 12));
-                string record = "^x^1^1^^ABCPE1234F^Deductee^194C^50000^400^1^0.8^1^0^50000^500^100^0^100";
+                string record = "^x^1^" + ddSerial + "^^" + pan + "^Deductee^194C^50000^400^1^0.8^1^0^50000^500^100^0^100";
                 using (var z = new Ionic.Zip.ZipFile())
                 {
                     z.Password = Filed.Tan + "Q4" + "2024-25";
@@ -279,13 +279,63 @@ namespace Tests
                     z.Save(zip);
                 }
                 Filed.Answer(() => Menu(false, "Import short deductions"), DialogResult.OK, zip);
-                Assert.Contains(A.GlobalData.Data.GetShortDeductions(), s => s.PermanentAccountNumber == "ABCPE1234F" && s.TDS_Deducted == 400m);
-                Assert.Equal(A.GlobalData.Data.GetShortDeductions().Count().ToString(), form.lvSummary.Items[4].SubItems[2].Text);
             }
             finally
             {
                 File.Delete(zip);
                 File.Delete(Path.Combine(Application.StartupPath, entry));
+            }
+        }
+
+        [Fact]
+        public void ImportsShortDeductionsFromZip()
+        {
+            ImportShortDeductions("1", "ABCPE1234F");
+            Assert.Contains(A.GlobalData.Data.GetShortDeductions(), s => s.PermanentAccountNumber == "ABCPE1234F" && s.TDS_Deducted == 400m);
+            Assert.Equal(A.GlobalData.Data.GetShortDeductions().Count().ToString(), form.lvSummary.Items[4].SubItems[2].Text);
+        }
+
+        // The summary row's drill-down, then a double-click on its last row: the challan or deductee row it selects.
+        ListViewItem DrillDown(int summaryRow)
+        {
+            form.tab26.SelectedTab = form.tabParticulars26;
+            Filed.Invoke(form, "cbo26ColumnName_Click");
+            form.lvSummary.Items[summaryRow].Focused = true;
+            Filed.Invoke(form, "lvSummary_DoubleClick");
+            form.lvParticulars.Items[form.lvParticulars.Items.Count - 1].Focused = true;
+            Filed.Invoke(form, "lvParticulars_DoubleClick");
+            return (summaryRow < 3 ? form.lvChallanDetail : form.lvDeducteeDetail).SelectedItems.Cast<ListViewItem>().Single();
+        }
+
+        // Once an added challan (Alt+D) and an added deductee (Revert) are deleted, the records' keys and the rows part:
+        // the drill-downs of the challans and of the short deductions still select the record's own row, in the session
+        // and after save and reopen.
+        [Fact]
+        public void DrillDownsSelectTheirOwnRowsOnceAnAddedRowIsDeleted()
+        {
+            foreach (string no in new[] { "777", "778" })
+                Filed.Dialog<ChallanEntry26>(() => Key(form.tabChallanDetails, Keys.I), d =>
+                {
+                    d.cmbSection.SelectedIndex = 0; d.txtBSR.Text = "0510009"; d.txtChallanNo.Text = no; d.txtTDS.Text = "725";
+                    d.btnSave_Click(d, EventArgs.Empty);
+                });
+            Focus(form.lvChallanDetail, 2);
+            Filed.Answer(() => Key(form.tabChallanDetails, Keys.D), DialogResult.OK);
+            foreach (string pan in new[] { "AAAPA1111A", "AAAPA2222A" })
+                Filed.Dialog<AddNewDeductee>(() => Key(form.tabDeducteeDetails, Keys.I), d => { Fill(d, pan, "0", "1500"); d.btnSave_Click(d, EventArgs.Empty); });
+            Focus(form.lvDeducteeDetail, 2);
+            Menu(false, "Revert");
+            for (int reopened = 0; reopened < 2; reopened++)
+            {
+                if (reopened == 1)
+                {
+                    Filed.SaveAndReopen(page);
+                    form = (RevisedReturn26)page.MdiChildren.Single();
+                }
+                Assert.Equal("778", DrillDown(0).SubItems[13].Text);
+                // The added deductee left has serial 4 (after the filed 1 and 2 and the deleted 3).
+                ImportShortDeductions("4", "AAAPA2222A");
+                Assert.Equal("AAAPA2222A", DrillDown(4).SubItems[2].Text);
             }
         }
     }

@@ -21,6 +21,8 @@ namespace RevisedReturn.ReturnForms
         private Class_Data c3872f61849244e6cb5c143b2f27efd93;
         private Class_Data c0d84518551fa9cbb436d6f27e4a052c5;
         private ClsMethods c25fa1a62ad6cc0fc13857e4bc3b901ab;
+        // The lists' rows, each keyed by its row (ClsMethods.ListRows): what the summary's drill-downs list and point to.
+        private Class_Data listRows;
         // The dialogs, kept while shown.
         private AddNewDeductee c0ab9a9012e168a93a5d5f41a155b4e56;
         private EditDeducteeDetail c08f5a8286131705b838bd1fcdf05c52a;
@@ -102,15 +104,15 @@ namespace RevisedReturn.ReturnForms
         }
 
         /// <summary>
-        /// Recounts the five summary rows, the filed ones from the open return, the changed challans and deductees from
-        /// the lists, which the editor's jobs mark; LoadParticulars lists these collections.
+        /// Recounts the five summary rows from the lists (the challans, those with deductees, the challans and deductees
+        /// the editor's jobs mark) and the open return's short deductions; LoadParticulars lists these collections.
         /// </summary>
         private void FillSummary()
         {
             Class_Data data = c3872f61849244e6cb5c143b2f27efd93;
-            Class_Data rows = new ClsMethods(26, data).ListRows(ref lvChallanDetail, ref lvDeducteeDetail);
-            ccb27f41ac7beb04f90e722d23d4109f5 = data.GetChalanDetails().ToList();
-            c4fb5e9e53c8b247560b71e1571719533 = data.GetChalanDetails().Where(c => data.GetParty().Any(p => p.taxdepno == c.SerialNo)).ToList();
+            Class_Data rows = listRows = new ClsMethods(26, data).ListRows(ref lvChallanDetail, ref lvDeducteeDetail);
+            ccb27f41ac7beb04f90e722d23d4109f5 = rows.GetChalanDetails().ToList();
+            c4fb5e9e53c8b247560b71e1571719533 = rows.GetChalanDetails().Where(c => rows.GetParty().Any(p => p.taxdepno == c.SerialNo)).ToList();
             cab532345830a75dd6fb7edc0c418fcb8 = rows.GetChalanDetails().Where(c => (c.TypeofChange ?? "") != "").ToList();
             c8b028997734b6138e07708543cf022b8 = rows.GetParty().Where(p => (p.TypeofChange ?? "") != "").ToList();
             IShortDeductions = data.GetShortDeductions().ToList();

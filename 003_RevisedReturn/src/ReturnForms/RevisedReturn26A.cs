@@ -88,7 +88,7 @@ namespace RevisedReturn.ReturnForms
 			{
 				foreach (BLL.ShortDeductionsDeducteeInfo shortDeduction in this.IShortDeductions)
 				{
-					List<BLL.mstParty> parties = (from t in this.c3872f61849244e6cb5c143b2f27efd93.ObservParty
+					List<BLL.mstParty> parties = (from t in this.listRows.ObservParty
 					where t.SrNo == shortDeduction.DDSerialNo
 					select t).ToList<BLL.mstParty>();
 					// Holds how many parties share this deductee serial number; the loop below
