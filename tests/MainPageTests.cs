@@ -71,7 +71,8 @@ namespace Tests
         }
 
         // The TAN combo shows the company worked on (whose saved returns are listed): after the chosen company is
-        // deleted, and after a PAN with two TANs is chosen (the chosen company stays chosen while that PAN lists it).
+        // deleted, after a PAN with two TANs is chosen (the chosen company stays chosen while that PAN lists it), and after
+        // a company of another PAN is double-clicked (no PAN is chosen then).
         [Fact]
         public void TheTanComboShowsTheCompanyWorkedOn()
         {
@@ -102,6 +103,9 @@ namespace Tests
                 Choose("TEST00005E");
                 pan.SelectedIndex = pan.FindStringExact("BBBPB2222B");
                 Assert.Equal("TEST00002B", Shown());
+                pan.SelectedIndex = pan.FindStringExact("CCCPC3333C");
+                Choose("TEST00004D");
+                Assert.Equal(new object[] { -1, "TEST00004D" }, new object[] { pan.SelectedIndex, Shown() });
             }
         }
     }

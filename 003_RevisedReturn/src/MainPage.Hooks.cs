@@ -144,7 +144,11 @@ namespace RevisedReturn
         {
             if (LVCompList.FocusedItem == null)
                 return;
+            // A data-bound combo reaches no item at the second -1 (the first lands on item 0), which no PAN filter follows.
+            comboPAN.SelectedIndexChanged -= comboPAN_SelectedIndexChanged;
             comboPAN.SelectedIndex = -1;
+            comboPAN.SelectedIndex = -1;
+            comboPAN.SelectedIndexChanged += comboPAN_SelectedIndexChanged;
             ((DataView)comboTAN.DataSource).RowFilter = "";
             comboTAN.SelectedValue = Class_Util.ConvertInt(LVCompList.FocusedItem.SubItems[1].Text);
         }
