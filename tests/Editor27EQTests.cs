@@ -235,6 +235,11 @@ namespace Tests
             var row = Focus(f.lvCollecteeDetails, 0);
             Filed.Dialog<MoveDeductee27EQ>(() => Filed.Invoke(f, "lvCollecteeDetails_MoveDeductee"), mv => { mv.cboChallan.SelectedIndex = 1; mv.btnMove_Click(mv, EventArgs.Empty); });
             Assert.Equal(new[] { "2", "10002", "1", "Updated" }, new[] { row.SubItems[19].Text, row.SubItems[18].Text, row.SubItems[23].Text, row.SubItems[30].Text });
+            // An added collectee moved stays added, after the moved one.
+            AddCollectee(f, "206CE", 1, d => { d.txtRateTax.Text = "20000"; d.txtRate1.Text = "1"; d.txtAmtRate.Text = "200"; });
+            row = Focus(f.lvCollecteeDetails, 2);
+            Filed.Dialog<MoveDeductee27EQ>(() => Filed.Invoke(f, "lvCollecteeDetails_MoveDeductee"), mv => { mv.cboChallan.SelectedIndex = 1; mv.btnMove_Click(mv, EventArgs.Empty); });
+            Assert.Equal(new[] { "2", "2", "Add New" }, new[] { row.SubItems[19].Text, row.SubItems[23].Text, row.SubItems[30].Text });
         }
 
         [Fact]

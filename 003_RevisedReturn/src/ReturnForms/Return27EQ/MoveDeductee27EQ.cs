@@ -46,7 +46,7 @@ namespace RevisedReturn.ReturnForms.Return27EQ
             bool moved = row.SubItems[19].Text != challan.Text;
             row.SubItems[19].Text = challan.Text;
             if (moved) row.SubItems[23].Text = Class_Util.NextSerial(lvCollectee, row, 19, 23);
-            if (row.SubItems[30].Text != "New") row.SubItems[30].Text = "Updated";
+            if (row.SubItems[30].Text != "Add New") row.SubItems[30].Text = "Updated";
             Class_Util.IsEdited = true;
             DialogResult = DialogResult.OK;
             Close();
