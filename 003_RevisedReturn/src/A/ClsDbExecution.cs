@@ -260,7 +260,7 @@ namespace A
                     this.sqlCmd.Connection = this.sqlConn;
                     this.sqlCmd.Transaction = this.sqlTrans;
                     this.sqlCmd.CommandType = CommandType.Text;
-                    this.sqlCmd.CommandText = "show table status;";
+                    this.sqlCmd.CommandText = "SELECT TABLE_NAME AS Name, * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_TYPE = 'BASE TABLE';";
                     this.sqlAdapter = new SqlDataAdapter(this.sqlCmd);
                     dsTemp = new DataSet();
                     this.sqlAdapter.Fill(dsTemp);
