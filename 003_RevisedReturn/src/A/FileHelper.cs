@@ -92,9 +92,9 @@ namespace A
 			bool result = true;
 			try
 			{
-				// FileMode.Open requires the file to exist already. Writing starts at offset 0 and
-				// overwrites bytes in place without truncating the file.
-				BinaryWriter writer = new BinaryWriter(new FileStream(path, FileMode.Open, FileAccess.Write));
+				// FileMode.Create creates the file if needed and truncates an existing one, so
+				// writing starts at offset 0 on an empty file.
+				BinaryWriter writer = new BinaryWriter(new FileStream(path, FileMode.Create, FileAccess.Write));
 				writer.Write(data);
 				writer.Close();
 			}
@@ -108,9 +108,9 @@ namespace A
 		public static bool CopyFile(string sourcePath, string destinationPath, bool overwrite)
 		{
 			bool result = true;
-			// File.Copy without an overwrite flag throws when the destination exists. The
+			// File.Copy throws when the destination exists and overwrite is false. The
 			// exception is not caught here, so it reaches the caller.
-			File.Copy(sourcePath, destinationPath);
+			File.Copy(sourcePath, destinationPath, overwrite);
 			return result;
 		}
 		public static bool CopyFileWithOverwrite(string sourcePath, string destinationPath, bool overwrite)
@@ -150,6 +150,7 @@ namespace A
 			}
 			catch(Exception ex)
 			{
+				result = false;
 				RevisedReturn.Class_Util.CreateLog(ref ex,c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(0xFFDF),c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(0x10082));
 			}
 			return result;
@@ -159,9 +160,9 @@ namespace A
 			bool result = true;
 			try 
 			{
-				// Directory.Delete without a recursive flag throws on a folder that is not empty,
+				// Directory.Delete throws on a folder that is not empty unless recursive is true,
 				// so the method returns false in that case.
-				Directory.Delete(directoryPath);
+				Directory.Delete(directoryPath, recursive);
 			}
 			catch(Exception ex)
 			{
