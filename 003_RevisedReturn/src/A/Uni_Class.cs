@@ -72,7 +72,7 @@ namespace A
             else if (dbtype == 2)
             {
                 maindb = "";
-                maindb = "Server=" + RevisedReturn.Class_Util.ServerName + ";Database=" + DBname + ";User Id=app_user;Password=<DB_PASSWORD>;allow zero datetime = true;Ignore Prepare=false;default command timeout=120;Connection Timeout=120";
+                maindb = "Server=" + RevisedReturn.Class_Util.ServerName + ";Database=" + DBname + ";User Id=app_user;Password=<DB_PASSWORD>;Connection Timeout=120";
             }
             // An unknown database type, or a caught error, returns an empty string.
             return maindb;
@@ -352,7 +352,7 @@ namespace A
                     sqlcmd.Connection = sqlconn;
                     sqlcmd.Transaction = sqltran;
                     sqlcmd.CommandType = CommandType.Text;
-                    sqlcmd.CommandText = "show tables;";
+                    sqlcmd.CommandText = "SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_TYPE = 'BASE TABLE';";
                     sqlda = new SqlDataAdapter(sqlcmd);
                     ds = new DataSet();
                     int ErrValue = sqlda.Fill(ds);
