@@ -87,7 +87,7 @@ namespace RevisedReturn
                         //Cin No
                         IfacesEnumsStructsClasses.IHTMLElement ele1 = wb.GetElementByID(true, "example-cin-input");
                         ele1.innerText = txtUsername.Text;
-                        mshtml.HTMLSelectElement ss1 = wb.GetElementByID(true, "fromYear") as mshtml.HTMLSelectElement;
+                        mshtml.HTMLInputElement ss1 = wb.GetElementByID(true, "example-cin-input") as mshtml.HTMLInputElement;
                         object obj1 = new object();
                         // The site's scripts react to these events rather than to a changed value,
                         // so they are fired to make the page register the entered CIN.
@@ -139,7 +139,6 @@ namespace RevisedReturn
                             // moved up one level to path\CSI.txt so the next download does not
                             // collide with it.
                             string CIN_Filepath = path + @"\CSI.txt";
-                            if (File.Exists(path + @"\CSI\CSI.txt"))
                             {
                                 // File.Copy below is called without overwrite, so a stale target
                                 // file has to be removed first or every copy would throw.
@@ -238,14 +237,14 @@ namespace RevisedReturn
             pnlCaptcha.Visible = false;
             this.Text = "Loading TaxPayer Page";
             Application.DoEvents();
-            // A leftover CSI.txt under filepath is removed before a new download; a failed delete
+            // A leftover CSI.txt under path is removed before a new download; a failed delete
             // is only logged.
-            if (File.Exists(filepath + @"\CSI\CSI.txt"))
+            if (File.Exists(path + @"\CSI\CSI.txt"))
             {
                 Class_Util.CreateLog("Log_RevisedReturn.txt", "CSI:LoadPage():2");
                 try
                 {
-                    File.Delete(filepath + @"\CSI\CSI.txt");
+                    File.Delete(path + @"\CSI\CSI.txt");
                 }
                 catch (Exception ex)
                 {

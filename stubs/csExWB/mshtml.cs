@@ -6,6 +6,11 @@ namespace mshtml
         bool FireEvent(string bstrEventName, ref object pvarEventObject);
     }
 
+    public interface HTMLInputElement : IfacesEnumsStructsClasses.IHTMLElement
+    {
+        bool FireEvent(string bstrEventName, ref object pvarEventObject);
+    }
+
     public interface HTMLInputTextElement : IfacesEnumsStructsClasses.IHTMLElement
     {
         string value { get; set; }
