@@ -331,9 +331,9 @@ namespace RevisedReturn
             strBldr.Append("FH" + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strBldr.Append("Z" + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strBldr.Append("Y" + cb9f6ffe0182e5d28bebc9f407f189a9e);
-            // DateTime.Now.ToString() follows the current culture's format, unlike the fixed
-            // yyyyMMddHHmmss used in the consolidated header.
-            string strline2 = DateTime.Now.ToString();
+            // The timestamp uses the same fixed yyyyMMddHHmmss format as the consolidated
+            // header.
+            string strline2 = DateTime.Now.ToString("yyyyMMddHHmmss");
             strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
             strline2 = "NSDL-TIN";
             strBldr.Append(strline2 + cb9f6ffe0182e5d28bebc9f407f189a9e);
