@@ -4,6 +4,7 @@ using System.Data;
 using System.Text;
 using RevisedReturn.BLL;
 using System.Linq;
+using System.Globalization;
 
 namespace RevisedReturn
 {
@@ -178,11 +179,10 @@ namespace RevisedReturn
                     }
 
                     // With this format string the date comes out as, for example, 05/04/2012. The
-                    // Replace removes only hyphens, which could appear if the culture's date
-                    // separator is "-".
-                    RValue = objTDD.dateOfPayment.ToString("dd/MM/yyyy").Replace("-", "");
+                    // invariant culture keeps the slash separator, so the Replace finds no hyphens.
+                    RValue = objTDD.dateOfPayment.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture).Replace("-", "");
                     line.Append(RValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
-                    RValue = objTDD.dateOfPayment.ToString("dd/MM/yyyy").Replace("-", "");
+                    RValue = objTDD.dateOfPayment.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture).Replace("-", "");
                     line.Append(RValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     RValue = "";
                     line.Append(RValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
