@@ -39,11 +39,11 @@ namespace RevisedReturn
                 psOut1 = "";
                 sbOTD.Append(psOut1 + _fieldDelimiter);   //    5        3      Sub Serial No.
 
-                // A positive tax amount writes "Y", anything else (zero or negative) writes "Yes".
+                // A positive tax amount writes "Y", anything else (zero or negative) writes "N".
                 if (t.RateAmount > 0)
                     psOut1 = "Y";
                 else
-                    psOut1 = "Yes";
+                    psOut1 = "N";
                 sbOTD.Append(psOut1 + _fieldDelimiter);   //    6        1      MinorhdCodeFlag
 
                 psOut1 = "";
@@ -66,8 +66,8 @@ namespace RevisedReturn
                     psOut1 = "";
                 sbOTD.Append(psOut1 + _fieldDelimiter);   //    11       5      Last CIN BSR Code
 
-                // For company deductors only the first book-entry challan gets its Last CIN serial
-                // number; once _iflagChn is set, later book-entry challans leave this field blank.
+                // For company deductors the first book-entry challan leaves its Last CIN serial
+                // number blank; once _iflagChn is set, later book-entry challans get it.
                 if (_ClassData.GetDeductordetails()[0].DeductorType == "Company-Direct" || _ClassData.GetDeductordetails()[0].DeductorType == "Company-Branch")
                 {
 
@@ -83,8 +83,8 @@ namespace RevisedReturn
                     else
                         psOut1 = ConverStringNull(t.BranchChallanNo, 5).ToString();
                     // Set after any company challan, book-entry or not, so a non-book-entry
-                    // challan earlier in the list also blanks the serial number for book-entry
-                    // challans after it.
+                    // challan earlier in the list also lets book-entry challans after it carry the
+                    // serial number.
                     _iflagChn = 1;
                 }
                 else
