@@ -345,9 +345,8 @@ namespace RevisedReturn
                         {
                             foreach (var item in ChallanDetails)
                             {
-                                // In this form the loop has no break, so a challan batch header
-                                // and body are written for each unmapped challan, and flRowBatch
-                                // increases once per batch.
+                                // As in the other forms, the break keeps the challan batch to a
+                                // single header and body however many challans are unmapped.
                                 if (!Check_ChallanMapping(item.SerialNo))
                                 {
                                     bolDedPayBatch = false;
@@ -356,6 +355,7 @@ namespace RevisedReturn
                                     SBuilder.Append(GetDedPayBatchHeader("7", FinYear));
                                     SBuilder.Append(CreateChallanDetail_Form27EQ(FinYear));
                                     Bol_TanBatch = true;
+                                    break;
                                 }
                             }
                         }
