@@ -174,14 +174,14 @@ namespace RevisedReturn
                                         }
                                         else
                                         {
-                                            // When BranchChallanNo is blank, lstVNO is not
-                                            // reassigned. The value written is the book-entry flag
-                                            // set above.
+                                            // When BranchChallanNo is blank, the voucher field is
+                                            // written empty.
                                             if (td.BranchChallanNo.Trim().Length > 0)
                                             {
                                                 lstVNO = td.LastVoucherNo;
 
                                             }
+                                            else lstVNO = "";
                                             myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             myData.Append(td.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         }
@@ -207,14 +207,18 @@ namespace RevisedReturn
                                                 // This branch runs only when LastVoucherNo is blank,
                                                 // so iCT2 is whatever ConvertInt returns for an
                                                 // empty string. When the number is not blank, iCT2
-                                                // stays 0 in this pre-2010 path.
+                                                // is parsed from its trailing nine characters.
                                                 if (td.LastVoucherNo.Trim() =="")
                                                 {
                                                     lstVNO = td.LastVoucherNo.Trim();
                                                     iCT2 = Class_Util.ConvertInt(lstVNO);
 
                                                 }
-                                                else lstVNO = Right(td.LastVoucherNo, 9);
+                                                else
+                                                {
+                                                    lstVNO = Right(td.LastVoucherNo, 9);
+                                                    iCT2 = Class_Util.ConvertInt(lstVNO);
+                                                }
                                             }
                                             else
                                             {
@@ -331,9 +335,8 @@ namespace RevisedReturn
                                         {
                                             if (Class_Util.ConvertDouble(fY) > 2009)
                                             {
-                                                // From 2010, a blank BranchCode leaves lstVNO
-                                                // unchanged, and the value from the previous field
-                                                // is written again. Before 2010, the first field is
+                                                // From 2010, a blank BranchCode leaves the first
+                                                // field empty. Before 2010, the first field is
                                                 // always empty and only the branch code field
                                                 // carries the code.
                                                 if (td.BranchCode.Trim().Length > 0)
@@ -342,6 +345,7 @@ namespace RevisedReturn
                                                     branchcode = Right(td.BranchCode, 7);
 
                                                 }
+                                                else lstVNO = "";
                                             }
                                             else
                                             {
