@@ -54,14 +54,16 @@ namespace RevisedReturn
                         str = cur.SrNo.ToString();
                     strexcel.Append(str + lineDelimiter);
                     // The checks run in the order update, then delete, then add. A party flagged
-                    // both updated and deleted is written as an update. If no flag is set, str
-                    // still holds the previous field's value and that value is repeated.
+                    // both updated and deleted is written as an update. If no flag is set, the
+                    // field is left blank.
                     if (cur.IsUpdate == 1)
                         str = MyThaiStr(67110);
                     else if (cur.IsDelete == 1)
                         str = MyThaiStr(4167);
                     else if (cur.IsAddNew == 1)
                         str = MyThaiStr(4161);
+                    else
+                        str = "";
                     strexcel.Append(str + lineDelimiter);
                     str = "";
                     if (d.FormType == MyThaiStr(182))
