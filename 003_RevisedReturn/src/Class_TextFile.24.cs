@@ -71,6 +71,8 @@ namespace RevisedReturn
                         s1 = Class_Util.ConvertFromString(4167);
                     else if (party.IsAddNew == 1)
                         s1 = Class_Util.ConvertFromString(4161);
+                    else
+                        s1 = "";
 
                     sbTan.Append(s1 + cdelimit);
                     //8
@@ -94,6 +96,7 @@ namespace RevisedReturn
                                 {
                                     s1 = ReplaceSpecialChar(party.PANREFNO, 10);
                                 }
+                                else s1 = "";
                             }
                         }
                         else
@@ -102,6 +105,7 @@ namespace RevisedReturn
                             {
                                 s1 = ReplaceSpecialChar(party.PANREFNO, 10);
                             }
+                            else s1 = "";
                         }
                     }
                     else
@@ -226,7 +230,7 @@ namespace RevisedReturn
                     }
                     else
                     {
-                        if (party.LstPartyEmpPANRefNo.Trim().Length > 0)
+                        if (party.LstPartyEmpPANRefNo != null && party.LstPartyEmpPANRefNo.Trim().Length > 0)
                         {
                             s1 = ReplaceSpecialChar(party.PANREFNO, 10);
                         }
