@@ -69,6 +69,7 @@ namespace RevisedReturn
 
                     // The checks run in this order, so a party flagged both update and delete is
                     // written as change type 2.
+                    Add = "";
                     if (p1.IsUpdate == 1)
                     {
                         Add = "2";
@@ -88,6 +89,7 @@ namespace RevisedReturn
                     // for added or updated parties. Every other form type writes it empty.
                     if (objData.FormType == "24Q")
                     {
+                        Add = "";
                         if (Class_Util.ConvertDouble(Date) > 2009)
                         {
                             if (p1.PANNo == "PANAPPLIED" || p1.PANNo == "PANAPPLIED" || p1.PANNo == "PANAPPLIED")
@@ -96,7 +98,7 @@ namespace RevisedReturn
                             }
                             else
                             {
-                                if (p1.PANREFNO.Length > 0)
+                                if (!string.IsNullOrEmpty(p1.PANREFNO))
                                 {
                                     Add = PadLeftZeros(p1.PANREFNO, 10);
                                 }
@@ -226,7 +228,7 @@ namespace RevisedReturn
                     }
                     else
                     {
-                        if (p1.LstPartyEmpPANRefNo.Trim().Length > 0)
+                        if (p1.LstPartyEmpPANRefNo != null && p1.LstPartyEmpPANRefNo.Trim().Length > 0)
                         {
                             Add = PadLeftZeros(p1.PANREFNO, 10);
                         }
