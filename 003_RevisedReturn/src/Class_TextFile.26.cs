@@ -186,9 +186,9 @@ namespace RevisedReturn
                 text = "";
                 stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 DateTime dateTime = current.dateOfPayment;
-                // In a custom format string, "/" is replaced by the current culture's date
-                // separator, so the output is only "05/04/2011" when that separator is a slash.
-                text = dateTime.ToString("dd/MM/yyyy").Replace("'", string.Empty);
+                // In a custom format string, "/" is replaced by the culture's date separator, so
+                // the invariant culture is used to keep the output as "05/04/2011".
+                text = dateTime.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture).Replace("'", string.Empty);
                 stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
                 text = "";
                 stringBuilder.Append(text + this.cb9f6ffe0182e5d28bebc9f407f189a9e);
