@@ -197,10 +197,9 @@ namespace RevisedReturn
 
 
                     System.DateTime dtDateOfPayment = o.dateOfPayment;
-                    // The month name comes from the current culture, for example "05-Jan-2013"
-                    // under English. The Replace only takes out slashes if a culture puts them in
-                    // the output.
-                    Str1 = dtDateOfPayment.ToString("dd-MMM-yyyy").Replace("/", "");
+                    // The month name comes from the invariant culture, for example "05-Jan-2013" on
+                    // every machine. The Replace only takes out slashes, and the pattern has none.
+                    Str1 = dtDateOfPayment.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture).Replace("/", "");
                     sbTemp.Append(Str1 + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     Str1 = "";
