@@ -3,6 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Text;
 using System.IO;
+using System.Globalization;
 using RevisedReturn.BLL;
 
 namespace RevisedReturn
@@ -177,9 +178,9 @@ namespace RevisedReturn
                     sbnew.Append(nullValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     nullValue = "";
                     sbnew.Append(nullValue + cb9f6ffe0182e5d28bebc9f407f189a9e); // (...) 25246 Challan Number
-                    // The "dd/MM/yyyy" format gives e.g. 05/03/2011. The Replace strips any '-'
-                    // that a culture date separator might insert in place of '/'.
-                    nullValue = drow.dateOfPayment.ToString("dd/MM/yyyy").Replace("-", "");
+                    // The "dd/MM/yyyy" format gives e.g. 05/03/2011. The invariant culture keeps '/'
+                    // as the separator, so the Replace finds no '-' to strip.
+                    nullValue = drow.dateOfPayment.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture).Replace("-", "");
                     sbnew.Append(nullValue + cb9f6ffe0182e5d28bebc9f407f189a9e); // (2627)	    Date of deposit (DD/MM/YYYY)	
                     nullValue = "";
                     sbnew.Append(nullValue + cb9f6ffe0182e5d28bebc9f407f189a9e); //(...) 25251 Amount as per bank statement
