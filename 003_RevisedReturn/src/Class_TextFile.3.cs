@@ -164,12 +164,12 @@ namespace RevisedReturn
                         c2a8e9a39e1a82d99877e7dafc5f317ad.AddParty();
                     }
                 }
-                // An empty string is returned on success and on failure alike.
+                // An empty string is returned on success; a failure returns the error message.
                 return "";
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return "";
+                return ex.Message;
             }
         }
 
@@ -277,9 +277,9 @@ namespace RevisedReturn
                 }
                 return "";
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return "";
+                return ex.Message;
             }
         }
     }
