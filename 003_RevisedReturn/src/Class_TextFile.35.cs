@@ -168,10 +168,9 @@ namespace RevisedReturn {
                         _Value = "";
                         sb.Append(_Value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                        // The date is written as dd/MM/yyyy, for example 05/07/2014. The Replace
-                        // only has an effect if the current culture's date separator renders as
-                        // "-".
-                        _Value = _taxRow.dateOfPayment.ToString("dd/MM/yyyy").Replace("-", "");
+                        // The date is written as dd/MM/yyyy, for example 05/07/2014. The invariant
+                        // culture always renders the separator as "/", so the Replace has no effect.
+                        _Value = _taxRow.dateOfPayment.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture).Replace("-", "");
                         sb.Append(_Value + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                         _Value = "";
@@ -255,9 +254,9 @@ namespace RevisedReturn {
 
                 _Value = _salary.EmpPAN;
                 sb.Append(_Value + cb9f6ffe0182e5d28bebc9f407f189a9e);
-                // The reference field is appended only for the three placeholder PAN values. For
-                // any other PAN nothing is appended here, so those lines carry one field fewer
-                // than placeholder lines.
+                // The reference field is filled only for the three placeholder PAN values. For
+                // any other PAN the field is appended empty, so every line has the same field
+                // count.
                 if (_salary.EmpPAN.Trim().ToUpper() == "PANAPPLIED" || _salary.EmpPAN.Trim().ToUpper() == "PANINVALID" || _salary.EmpPAN.Trim().ToUpper() == "PANNOTFURNISHED") {
                     if (_salary.PANRef.Trim().Length > 0) {
                         // The reference is right-aligned to width 10.
@@ -267,6 +266,9 @@ namespace RevisedReturn {
                         _Value = "";
                         sb.Append(_Value + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
+                } else {
+                    _Value = "";
+                    sb.Append(_Value + cb9f6ffe0182e5d28bebc9f407f189a9e);
                 }
                 
                 _Value = "";
