@@ -171,12 +171,12 @@ namespace RevisedReturn
                 }
                 return "";
             }
-            // Any error returns an empty string
-            catch (Exception)
+            // Any error returns the error message
+            catch (Exception ex)
             {
-                // This is the same empty string as on success, so the return value does not tell
-                // the caller whether any row failed.
-                return "";
+                // This differs from the empty string returned on success, so the return value
+                // tells the caller that a row failed.
+                return ex.Message;
             }
         }
 
