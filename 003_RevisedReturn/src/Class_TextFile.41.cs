@@ -390,9 +390,9 @@ namespace RevisedReturn
                 }
             }
 
-            // The result is brno minus that count; with two matching challans that both have
-            // parties and brno = 5, the return is 3.
-            return brno - k;
+            // The result is that count; with two matching challans that both have
+            // parties, the return is 2.
+            return k;
         }
 
         bool PANtobeInvalid(int brno)
