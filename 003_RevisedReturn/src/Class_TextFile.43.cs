@@ -39,7 +39,7 @@ namespace RevisedReturn
                     }
                     else if (taxdua.IsDelete == 1)
                     {
-                        NewDetail += Class_Util.ConvertDouble(taxdua.AmountPaid.ToString());
+                        DeleteDetail += Class_Util.ConvertDouble(taxdua.AmountPaid.ToString());
                     }
                 }
                 else
@@ -54,7 +54,7 @@ namespace RevisedReturn
                     }
                     else if (taxdua.IsDelete == 1)
                     {
-                        NewDetail += Class_Util.ConvertDouble(taxdua.AmountPaid.ToString());
+                        DeleteDetail += Class_Util.ConvertDouble(taxdua.AmountPaid.ToString());
                     }
                 }
             }
