@@ -10,8 +10,8 @@ namespace RevisedReturn
         /// <summary>
         /// Walks every row of the salary grid and stores only rows whose change type (column 90) is
         /// filled in. Stored rows go into MyData.ObservSalaryDetailNew2018, which is recreated here
-        /// on each call, so earlier results are dropped. Returns an empty string both on success
-        /// and when any exception is caught.
+        /// on each call, so earlier results are dropped. Returns an empty string on success and
+        /// the exception message when any exception is caught.
         /// </summary>
         public string GetSalaryDataNew24QNew(int Finyear)
         {
@@ -196,9 +196,9 @@ namespace RevisedReturn
                 }
                 return "";
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return "";
+                return ex.Message;
             }
         }
     }
