@@ -410,9 +410,9 @@ namespace RevisedReturn
             // having no fraction.
             if (arrAmount.Length > 1)
             {
-                // The digits after the point are read as an Int32. Trailing zeros therefore count
+                // The digits after the point are read as a decimal. Trailing zeros therefore count
                 // as zero, so "00" gives 0, and any non-zero digit makes the value positive.
-                if (System.Convert.ToInt32(arrAmount[1]) > 0)
+                if (System.Convert.ToDecimal(arrAmount[1]) > 0)
                 {
                     flagRet = true;
                 }
