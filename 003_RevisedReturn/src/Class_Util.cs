@@ -392,6 +392,10 @@ namespace RevisedReturn
             {
                 return "";
             }
+            else if (TaxSection27EQ.Trim().ToUpper() == "194M-EQ")
+            {
+                return "194M";
+            }
             else if (TaxSection27EQ.Trim().ToUpper() == "195IB1" || TaxSection27EQ.Trim().ToUpper() == "195IA1" || TaxSection27EQ.Trim().ToUpper() == "195IA1R" || TaxSection27EQ.Trim().ToUpper() == "195IA1-EQ" || TaxSection27EQ.Trim().ToUpper() == "195IA" || TaxSection27EQ.Trim().ToUpper() == "195IB-R" || TaxSection27EQ.Trim().ToUpper() == "195IB-EQ" || TaxSection27EQ.Trim().ToUpper() == "195IB1R" || TaxSection27EQ.Trim().ToUpper() == "195N1" || TaxSection27EQ.Trim().ToUpper() == "195-NRI-EQ" || TaxSection27EQ.Trim().ToUpper() == "194M-EQ" || TaxSection27EQ.Trim().ToUpper() == "195-NRI" || TaxSection27EQ.Trim().ToUpper() == "195-NRI-R" || TaxSection27EQ.Trim().ToUpper() == "195IA-R" || TaxSection27EQ.Trim().ToUpper() == "206CC2" || TaxSection27EQ.Trim().ToUpper() == "195N1R")
             {
                 return "195";
