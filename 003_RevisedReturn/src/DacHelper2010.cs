@@ -165,7 +165,7 @@ namespace RevisedReturn
         {
             string TableName = string.Empty;
             try {
-                //Repeat until DBRevisedMain exists, creating it when missing
+                //Repeat until DBRevisedMain exists, creating it when missing; stop if it cannot be created
                 while (true)
                 {
                     // For SQLite the check always returns true, so nothing is copied or created
@@ -214,7 +214,14 @@ namespace RevisedReturn
                         // MySQL mode: the statement runs against DBMain, because DBRevisedMain
                         // cannot be connected to until it exists.
                         TableName = StringTable.Decode(167997);
-                        Ex_Exec_SQL(TableName, Class_Util.DBMain);
+                        if (!Ex_Exec_SQL(TableName, Class_Util.DBMain))
+                        {
+                            break;
+                        }
+                    }
+                    else
+                    {
+                        break;
                     }
                 }
 
