@@ -124,9 +124,9 @@ namespace RevisedReturn
             bool blnStatus = true;
             try
             {
-                // FileMode.Open throws when the file does not exist, and it does not truncate, so
-                // bytes past the length of bData keep their old values.
-                BinaryWriter writer = new BinaryWriter(new System.IO.FileStream(Path, FileMode.Open, FileAccess.Write));
+                // FileMode.Create creates the file when it is missing and truncates an existing
+                // file, so only the bytes of bData remain.
+                BinaryWriter writer = new BinaryWriter(new System.IO.FileStream(Path, FileMode.Create, FileAccess.Write));
                 writer.Write(bData);
                 writer.Close();
             }
@@ -209,7 +209,7 @@ namespace RevisedReturn
         /// <returns>Status of Exception</returns>
         public static bool DeleteFile(string FileSpec, bool Force)
         {
-            // Stays true even when File.Delete throws, because the catch only logs. Force is not
+            // Becomes false when File.Delete throws; the exception is logged. Force is not
             // read.
             bool blnStatus = true;
             try
@@ -219,6 +219,7 @@ namespace RevisedReturn
             }
             catch (Exception Exp)
             {
+                blnStatus = false;
                 Class_Util.CreateLog(ref Exp, "FileReader", "DeleteFile");
             }
             return blnStatus;
@@ -236,9 +237,9 @@ namespace RevisedReturn
             bool blnStatus = true;
             try
             {
-                // This overload only removes an empty folder; a folder with contents throws, and
-                // the result becomes false. Force is not read.
-                Directory.Delete(FolderSpec);
+                // When Force is true the folder and its contents are removed; otherwise only an
+                // empty folder is removed, a folder with contents throws, and the result becomes false.
+                Directory.Delete(FolderSpec, Force);
             }
             catch (Exception Exp)
             {
