@@ -56,6 +56,7 @@ namespace RevisedReturn
         private bool csiReturn = true;
         string TDSCSIFile = "";
         string TANNoForCSI = "";
+        private bool captchaRetrying = false;
         public FrmCsiDate()
         {
             InitializeComponent();
@@ -95,7 +96,7 @@ namespace RevisedReturn
                 }
                 else
                 {
-                    CSIfromdate = Convert.ToDateTime("01/04/2026");
+                    CSIfromdate = new DateTime(2026, 4, 1);
                 }
 
                 Class_Util.CSIfromdate = CSIfromdate;
@@ -213,11 +214,19 @@ namespace RevisedReturn
             if (errorMsg != "")
             {
                 Class_Util.IsCSINeeded = false;
-                if (errorMsg.Contains("Parameter is not valid."))
+                if (errorMsg.Contains("Parameter is not valid.") && !captchaRetrying)
                 {
                     txtCapcha.Text = "";
                     txtCapcha.Focus();
-                    this.btnRefresh_Click(null, null);
+                    captchaRetrying = true;
+                    try
+                    {
+                        this.btnRefresh_Click(null, null);
+                    }
+                    finally
+                    {
+                        captchaRetrying = false;
+                    }
                     return;
                 }
                 System.Windows.Forms.MessageBox.Show(errorMsg, "Captcha", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -247,7 +256,7 @@ namespace RevisedReturn
             }
             else
             {
-                CSIfromdate = Convert.ToDateTime("01/04/2026");
+                CSIfromdate = new DateTime(2026, 4, 1);
             }
             if (this.rdbtnIncomeTax.Checked)
             {
@@ -409,6 +418,7 @@ namespace RevisedReturn
                             if (frm.ShowDialog() == DialogResult.OK)
                             {
                                 Password = frm.txtpass.Text;
+                                obj_BLL.SaveData("update mstcompany set ITDPassword = @p0 where TANNo = @p1", new object[] { Password.Trim(), TANNoForCSI ?? "" }, Class_Util.DBMain);
                             }
                         }
                         return;
@@ -423,7 +433,7 @@ namespace RevisedReturn
                     }
                     else
                     {
-                        CSIfromdate = Convert.ToDateTime("01/04/2026");
+                        CSIfromdate = new DateTime(2026, 4, 1);
                     }
 
                     CSICaptcha = this.txtCapcha.Text;
