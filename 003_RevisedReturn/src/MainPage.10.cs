@@ -36,6 +36,10 @@ namespace RevisedReturn
         private void lstvwReturn_SelectedIndexChanged(object sender, EventArgs e)
         {
             DataRow[] drowsXmlData = null;
+            if (cfc26828f81223a204efcde4420dc49f3.FocusedItem == null || cfc26828f81223a204efcde4420dc49f3.SelectedItems.Count == 0)
+            {
+                return;
+            }
             Class_Util.IsFirstTimeCSI = "";
             ceefe9c5af90742ce1967bc681da5461b = cfc26828f81223a204efcde4420dc49f3.FocusedItem.SubItems[12].Text;
 
@@ -326,7 +330,7 @@ namespace RevisedReturn
 
                 if (strFile.Trim().Length > 0)
                 {
-                    c5fe82e5d93541764a3cc8841adeeb795 = new StreamWriter(strFile, true);
+                    c5fe82e5d93541764a3cc8841adeeb795 = new StreamWriter(strFile, false);
                     headerStr = objHTMLString.ToString();
                     newstr = objHTMLString.ToString();
                     c5fe82e5d93541764a3cc8841adeeb795.Write(newstr);
