@@ -74,7 +74,7 @@ namespace RevisedReturn
             {
                 open1.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             }
-            open1.Filter = "Export Files|*.tds;*.txt";
+            open1.Filter = "Export Files|*.tds;*.txt;*.tbs";
 
             #endregion
 
