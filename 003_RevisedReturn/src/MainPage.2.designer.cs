@@ -29,7 +29,7 @@ namespace RevisedReturn
                 txtCheckMessage();
                 ReoGridControl gridControlMain = new ReoGridControl();
                 gridControlMain.Worksheets.Clear();
-                ds_3 = sk.ExecSQLReturnDataSet("Select Student_ID from Revised_Return_Student where  Exam_ID ='2' and Year='2022'", "RevisedReturnDB");
+                ds_3 = sk.ExecSQLReturnDataSet("Select Class, Student_NO from Revised_Return_Student where  Exam_ID ='2' and Year='2022'", "RevisedReturnDB");
                 for (int i = 0; i < ds_3.Tables[0].Rows.Count; i++)
                 {
                     string _sClass = ds_3.Tables[0].Rows[i][0].ToString();
@@ -78,7 +78,7 @@ namespace RevisedReturn
                                 worksheet.Cells[j + 1, 3].Data = ds_Step2.Tables[0].Rows[j][9].ToString();
                                 worksheet.Cells[j + 1, 4].Data = ds_Step2.Tables[0].Rows[j][8].ToString();
                                 worksheet.Cells[j + 1, 5].Data = ds_Step2.Tables[0].Rows[j][12].ToString();
-                                worksheet.Cells[j + 1, 6].Data = ds_Step2.Tables[0].Rows[j][13].ToString();
+                                worksheet.Cells[j + 1, 6].Data = ds_Step2.Tables[0].Rows[j][8].ToString();
                                 worksheet.Cells[j + 1, 7].Data = ds_Step2.Tables[0].Rows[j][7].ToString();
                                 worksheet.Cells[j + 1, 8].Data = ds_Step2.Tables[0].Rows[j][3].ToString();
                                 sExportFile = ds_Step2.Tables[0].Rows[j][10].ToString();
