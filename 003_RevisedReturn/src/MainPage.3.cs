@@ -158,10 +158,9 @@ namespace RevisedReturn
                         Globals.ReturnData.Deductordetails.RespSTD = fields[43];
                         Globals.ReturnData.Deductordetails.RespTelephone = fields[47];
                         Globals.ReturnData.Deductordetails.LastSalaryDetailsRecordNo = fields[48];
-                        // Fields 54 to 60 and 68 exist only on longer deductor lines. The guard
-                        // checks only for more than 52 fields, so a line with 53 to 68 fields
-                        // throws partway, is logged, and the deductor is never added.
-                        if (fields.Length > 52)
+                        // Fields 54 to 60 and 68 exist only on longer deductor lines, so they are
+                        // read only when the line reaches them.
+                        if (fields.Length > 60)
                             {
                             Globals.ReturnData.Deductordetails.PAOCode = fields[54];
                             Globals.ReturnData.Deductordetails.DDOCode = fields[55];
@@ -170,7 +169,8 @@ namespace RevisedReturn
                             Globals.ReturnData.Deductordetails.RespPANNo = fields[58];
                             Globals.ReturnData.Deductordetails.PAORegNo = fields[59];
                             Globals.ReturnData.Deductordetails.DDORegNo = fields[60];
-                            Globals.ReturnData.Deductordetails.AINo = fields[68];
+                            if (fields.Length > 68)
+                                Globals.ReturnData.Deductordetails.AINo = fields[68];
                             }
 
                         // Shown whenever the header carries a file date; fileDate stays empty when
@@ -336,10 +336,10 @@ namespace RevisedReturn
                                 amountText = amount.ToString(StringPool.Get(35604));
                                 Globals.ReturnData.ChalanDetails.Latefee = Convert.ToDecimal(amountText);
 
-                                // With exactly 40 fields, fields[40] is out of range, so the late
-                                // fee is set but the minor head line throws and the challan is
-                                // never added.
-                                Globals.ReturnData.ChalanDetails.MinorHead = Class_Util.ConvertInt(fields[40]);
+                                // With exactly 40 fields there is no field 40, so the minor head
+                                // is taken as zero.
+                                Globals.ReturnData.ChalanDetails.MinorHead =
+                                    fields.Length > 40 ? Class_Util.ConvertInt(fields[40]) : 0;
                                 // A missing or zero minor head defaults to 200.
                                 if (Globals.ReturnData.ChalanDetails.MinorHead == 0)
                                     {
@@ -581,9 +581,9 @@ namespace RevisedReturn
                             Globals.ReturnData.Party.Permanent_Establishment_India = "";
                             }
 
-                        // A deduction date equal to DateTime.Now counts as no deduction date, and
-                        // the payment date is used instead. The comparison is to the tick.
-                        if (Globals.ReturnData.Party.DteOfDeduction == DateTime.Now)
+                        // An empty deduction date field counts as no deduction date, and the
+                        // payment date is used instead.
+                        if (fields[23].ToString().Trim() == "")
                             Globals.ReturnData.Party.Dateonwhichtaxdeducted =
                                 Globals.ReturnData.Party.DteAmountPaid;
                         else
@@ -595,8 +595,8 @@ namespace RevisedReturn
                         if (Class_Util.ConvertInt(Globals.ReturnData.GetDeductordetails(0).FFinYear) >
                             2012)
                             {
-                            // With exactly 38 fields, fields[38] is out of range, so the
-                            // country-code line throws and this deductee is not added.
+                            // With exactly 38 fields there is no field 38, so the country code
+                            // is left blank.
                             if (fields.Length >= 38)
                                 {
                                 Globals.ReturnData.Party.SectionDetail = fields[33].ToString().ToUpper();
@@ -605,14 +605,14 @@ namespace RevisedReturn
                                 Globals.ReturnData.Party.TDSCODE = fields[35].ToString().ToUpper();
                                 Globals.ReturnData.Party.Remittancecode = fields[36].ToString().ToUpper();
                                 Globals.ReturnData.Party.AckNoForm15CA = fields[37].ToString().ToUpper();
-                                Globals.ReturnData.Party.CountryCode = fields[38].ToString().ToUpper();
+                                Globals.ReturnData.Party.CountryCode =
+                                    fields.Length > 38 ? fields[38].ToString().ToUpper() : "";
                                 if (fields.Length > 39)
                                     {
                                     // Contact details are read only for forms other than entry 182
-                                    // and are blanked for that form. They need fields up to 42, so
-                                    // a 40 to 42 field line throws here.
+                                    // on lines with fields up to 42, and are blanked otherwise.
                                     if (Globals.ReturnData.GetDeductordetails(0).FormName !=
-                                        StringPool.Get(182))
+                                        StringPool.Get(182) && fields.Length > 42)
                                         {
                                         Globals.ReturnData.Party.Emailid_Deductee =
                                             fields[39].ToString().ToUpper();
@@ -674,6 +674,9 @@ namespace RevisedReturn
                         // grossSalary is kept after this line so the section 16 lines that follow
                         // can subtract from it; it is not reset until the next salary line.
                         grossSalary = 0;
+                        deduction16iii = 0;
+                        deduction16ii = 0;
+                        deduction16ia = 0;
                         Globals.ReturnData.SalaryDetails.TotalSalary =
                             Class_Util.ConvertDecimal(fields[12]).ToString();
 
@@ -923,12 +926,8 @@ namespace RevisedReturn
                         {
                         if (fields[5] != null)
                             {
-                            // The three deductions reset on every section 16 line, so the totals
-                            // below include only the one deduction this line carries, not those
-                            // from earlier lines for the same employee.
-                            deduction16iii = 0;
-                            deduction16ii = 0;
-                            deduction16ia = 0;
+                            // The three deductions reset on each salary line, so the totals below
+                            // include every deduction read so far for the same employee.
                             if (fields[5].ToString().Trim().ToUpper() == StringPool.Get(35742))
                                 {
                                 // Years 2018 on write to the 2018 list, 2013 to 2017 to the
