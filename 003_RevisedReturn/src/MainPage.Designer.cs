@@ -7,6 +7,8 @@ namespace RevisedReturn
     {
         private void btnValidate_Click(object sender, EventArgs e)
         {
+            if (LVErrorList.FocusedItem == null)
+                return;
             if (HRA.MainMasters.objFormDetails.FormType == HRA.Masters.FormType.FormID_24Q)
             {
                 if (LVErrorList.FocusedItem.SubItems[1].Text == "Deductor Details")
