@@ -379,9 +379,9 @@ namespace RevisedReturn.Other
             // pass one-character substrings, so that always holds here.
             chr = Convert.ToChar(pstrcharacter);
             // Only the code point of the single character is tested, against the inclusive range
-            // 65 to 97, so this does not call Char.IsLetter. For example, 'A' (65) and 'Z' (90)
+            // 65 to 90, so this does not call Char.IsLetter. For example, 'A' (65) and 'Z' (90)
             // pass, and '5' (53) fails.
-            if ((Convert.ToInt32(chr) >= 65) && (Convert.ToInt32(chr) <= 97))
+            if ((Convert.ToInt32(chr) >= 65) && (Convert.ToInt32(chr) <= 90))
             {
                 return true;
             }
