@@ -46,11 +46,11 @@ namespace RevisedReturn.Other
             {
                 return true;
             }
-            else if (TaxSection.Trim().ToUpper() == "194A(Others)" || TaxSection.Trim().ToUpper() == "94A(3)")
+            else if (TaxSection.Trim().ToUpper() == "194A(OTHERS)" || TaxSection.Trim().ToUpper() == "94A(3)")
             {
                 return true;
             }
-            else if (TaxSection.Trim().ToUpper() == "194A(Banks)" || TaxSection.Trim().ToUpper() == "94A(1)")
+            else if (TaxSection.Trim().ToUpper() == "194A(BANKS)" || TaxSection.Trim().ToUpper() == "94A(1)")
             {
                 return true;
             }
@@ -285,8 +285,8 @@ namespace RevisedReturn.Other
             {
                 return true;
             }
-            else if (TaxSection27.Trim().ToUpper() == "194A(Banks)" ||
-                     TaxSection27.Trim().ToUpper() == "194A(Others)")
+            else if (TaxSection27.Trim().ToUpper() == "194A(BANKS)" ||
+                     TaxSection27.Trim().ToUpper() == "194A(OTHERS)")
             {
                 return true;
             }
