@@ -106,9 +106,8 @@ namespace RevisedReturn.Other
                 ccc72c95f1bba1d8094e36646767cbd32.Deductordetails.OtherInformation = uc.txtOtherInformation.Text;
                 ccc72c95f1bba1d8094e36646767cbd32.Deductordetails.Remark = uc.txtRemarks.Text;
 
-                // This assignment replaces the TAN set from txtTANofDeductor earlier, so the
-                // record keeps txtLastTAN. Moving either line changes which TAN is stored.
-                ccc72c95f1bba1d8094e36646767cbd32.Deductordetails.TANNo = uc.txtLastTAN.Text;
+                // The record keeps the TAN taken from txtTANofDeductor.
+                ccc72c95f1bba1d8094e36646767cbd32.Deductordetails.TANNo = uc.txtTANofDeductor.Text;
                 ccc72c95f1bba1d8094e36646767cbd32.Deductordetails.PreviousRRR = uc.txtPreviousRRR.Text;
 
                 ccc72c95f1bba1d8094e36646767cbd32.Deductordetails.PAOCode = uc.txtPOACode.Text;
