@@ -79,7 +79,10 @@ namespace RevisedReturn
                             Class_Util.Global_FinYear = args[2].ToString();
                             Class_Util.CreateLog("Step -1.2 :", "Global_FinYear " + Class_Util.Global_FinYear);
                             Class_Util.RegUptoYear = Class_Util.Global_FinYear;
-                            Class_Util.RegUptoYear = args[3].ToString();
+                            if (args.Length > 3)
+                            {
+                                Class_Util.RegUptoYear = args[3].ToString();
+                            }
                             Class_Util.CreateLog("Step -1.3 :", "RegUptoYear " + Class_Util.RegUptoYear);
 
                             // Server name and port are taken only when more than four fields are
