@@ -42,7 +42,7 @@ namespace RevisedReturn.ReturnForms.Return24
           ce10d0c901a3449f3a48d2ac11b29241a.Enabled = false;
           c952690942904787b2e1ab566ec67cc6d.Enabled = false;
         }
-        else if (cd2646bf1b8d612ee578bb97d76727fb9.SelectedValue == (object)"2")
+        else if (object.Equals(cd2646bf1b8d612ee578bb97d76727fb9.SelectedValue, "2"))
         {
           c8ee7e831bcf6af564e462d680649316b.Enabled = true;
           cb0d7eefc96bde0ea861aec2c58fa3d8d.Enabled = true;
@@ -61,7 +61,7 @@ namespace RevisedReturn.ReturnForms.Return24
           ce10d0c901a3449f3a48d2ac11b29241a.BackColor = System.Drawing.Color.Gainsboro;
           c952690942904787b2e1ab566ec67cc6d.BackColor = System.Drawing.Color.Gainsboro;
         }
-        else if (cd2646bf1b8d612ee578bb97d76727fb9.SelectedValue == (object)"3")
+        else if (object.Equals(cd2646bf1b8d612ee578bb97d76727fb9.SelectedValue, "3"))
         {
           c8ee7e831bcf6af564e462d680649316b.Enabled = true;
           cb0d7eefc96bde0ea861aec2c58fa3d8d.Enabled = true;
@@ -80,7 +80,7 @@ namespace RevisedReturn.ReturnForms.Return24
           ce10d0c901a3449f3a48d2ac11b29241a.BackColor = System.Drawing.Color.Gainsboro;
           c952690942904787b2e1ab566ec67cc6d.BackColor = System.Drawing.Color.Gainsboro;
         }
-        else if (cd2646bf1b8d612ee578bb97d76727fb9.SelectedValue == (object)"4")
+        else if (object.Equals(cd2646bf1b8d612ee578bb97d76727fb9.SelectedValue, "4"))
         {
           c8ee7e831bcf6af564e462d680649316b.Enabled = true;
           cb0d7eefc96bde0ea861aec2c58fa3d8d.Enabled = true;
@@ -99,7 +99,7 @@ namespace RevisedReturn.ReturnForms.Return24
           ce10d0c901a3449f3a48d2ac11b29241a.BackColor = System.Drawing.Color.Gainsboro;
           c952690942904787b2e1ab566ec67cc6d.BackColor = System.Drawing.Color.Gainsboro;
         }
-        else if (cd2646bf1b8d612ee578bb97d76727fb9.SelectedValue == (object)"5")
+        else if (object.Equals(cd2646bf1b8d612ee578bb97d76727fb9.SelectedValue, "5"))
         {
           c8ee7e831bcf6af564e462d680649316b.Enabled = true;
           cb0d7eefc96bde0ea861aec2c58fa3d8d.Enabled = true;
