@@ -209,7 +209,7 @@ namespace RevisedReturn.ReturnForms.Return24
         private void AddTotalReceivableAmount(object sender, EventArgs e)
         {
             double dTotal = Class_Util.ConvertDouble(AddReliefPercentage.Text.ToString()) + Class_Util.ConvertDouble(AddYearsReliefPercent.Text.ToString());
-            AddReliefPercentage.Text = dTotal.ToString("#,##0.00");
+            AddTotalAmountReceivable.Text = dTotal.ToString("#,##0.00");
         }
 
         private void AddNoOfPerson_TextChanged(object sender, EventArgs e)
