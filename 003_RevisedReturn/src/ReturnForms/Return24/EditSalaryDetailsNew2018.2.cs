@@ -238,7 +238,7 @@ namespace RevisedReturn.ReturnForms.Return24
 					ca836fa7b8692349e01ec0b375dcfecbe.Enabled = false;
 					cefc1768ecd48458e932677d1c4a883d4.Enabled = false;
 				}
-				else if (c52e788035be1f8f7eca55734cafaab09.SelectedValue == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41409))
+				else if (Convert.ToString(c52e788035be1f8f7eca55734cafaab09.SelectedValue) == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(41409))
 				{
 					c2afaf20cf5f2be640aab28ace93f8cae.Enabled = true;
 					c1f57dc2e042480c887c7595b27bd90ba.Enabled = true;
@@ -257,7 +257,7 @@ namespace RevisedReturn.ReturnForms.Return24
 					ca836fa7b8692349e01ec0b375dcfecbe.BackColor = Color.Gainsboro;
 					cefc1768ecd48458e932677d1c4a883d4.BackColor = Color.Gainsboro;
 				}
-				else if (c52e788035be1f8f7eca55734cafaab09.SelectedValue == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(37601))
+				else if (Convert.ToString(c52e788035be1f8f7eca55734cafaab09.SelectedValue) == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(37601))
 				{
 					c2afaf20cf5f2be640aab28ace93f8cae.Enabled = true;
 					c1f57dc2e042480c887c7595b27bd90ba.Enabled = true;
@@ -276,7 +276,7 @@ namespace RevisedReturn.ReturnForms.Return24
 					ca836fa7b8692349e01ec0b375dcfecbe.BackColor = Color.Gainsboro;
 					cefc1768ecd48458e932677d1c4a883d4.BackColor = Color.Gainsboro;
 				}
-				else if (c52e788035be1f8f7eca55734cafaab09.SelectedValue == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50448))
+				else if (Convert.ToString(c52e788035be1f8f7eca55734cafaab09.SelectedValue) == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(50448))
 				{
 					c2afaf20cf5f2be640aab28ace93f8cae.Enabled = true;
 					c1f57dc2e042480c887c7595b27bd90ba.Enabled = true;
@@ -295,7 +295,7 @@ namespace RevisedReturn.ReturnForms.Return24
 					ca836fa7b8692349e01ec0b375dcfecbe.BackColor = Color.Gainsboro;
 					cefc1768ecd48458e932677d1c4a883d4.BackColor = Color.Gainsboro;
 				}
-				else if (c52e788035be1f8f7eca55734cafaab09.SelectedValue == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(52060))
+				else if (Convert.ToString(c52e788035be1f8f7eca55734cafaab09.SelectedValue) == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(52060))
 				{
 					c2afaf20cf5f2be640aab28ace93f8cae.Enabled = true;
 					c1f57dc2e042480c887c7595b27bd90ba.Enabled = true;
