@@ -94,7 +94,7 @@ namespace RevisedReturn.ReturnForms.Return26
             // parse them. The tax is rounded to two places and then formatted with "0", so the box
             // shows a whole number: gross 12345 at rate 10 gives 1234.5, shown as "1235" under the
             // usual rounding to even.
-            this.txtBoundTaxDeducted.Text = Math.Round(Convert.ToDouble(this.txtTDSGrossAmount.Text) * Convert.ToDouble(this.txt_tax_rate.Text) / 100.0, 2).ToString("0");
+            this.txtBoundTaxDeducted.Text = Math.Round(Convert.ToDouble(this.txtTDSGrossAmount.Text) * Class_Util.ConvertDouble(this.txt_tax_rate.Text) / 100.0, 2).ToString("0");
             // The total is rebuilt from the shown tax text, so it adds the whole-number tax, not
             // the unrounded value.
             this.txttotaltaxdeposited.Text = (Convert.ToDouble(this.txtBoundTaxDeducted.Text) + Convert.ToDouble(this.txtBoundSurcharge.Text) + Convert.ToDouble(this.txtBoundHECess.Text)).ToString("0");
@@ -326,11 +326,10 @@ namespace RevisedReturn.ReturnForms.Return26
         {
             try
             {
-                // The conditional operator binds looser than &&, so the name and company tests go
-                // into the condition and the year test becomes the whole filter. The paygrp match
+                // The name, company and year tests always apply. The paygrp match
                 // applies only on the second branch.
                 var checkval = from parties in DeducteeMaster.GetParty()
-                               where parties.pname.ToString() == (com_party.Text) && parties.CompName == ScreenDetails._comp && (Class_Util.subfrmname() == ".") ? parties.grid == ScreenDetails._year : parties.grid == ScreenDetails._year && payGrp == parties.paygrp
+                               where parties.pname.ToString() == (com_party.Text) && parties.CompName == ScreenDetails._comp && ((Class_Util.subfrmname() == ".") ? parties.grid == ScreenDetails._year : parties.grid == ScreenDetails._year && payGrp == parties.paygrp)
                                select parties;
                 foreach (var avalue in checkval)
                 {
@@ -403,11 +402,23 @@ namespace RevisedReturn.ReturnForms.Return26
                     }
                     else if (txt_deducteePAN.Text.Trim().ToUpper().Substring(3, 1).ToString() == ".")
                     {
+                        if (!com_Remittancereason.Enabled)
+                        {
+                            if (Convert.ToString(com_Remittancereason.SelectedValue) == ".")
+                                com_Remittancereason.SelectedValue = "";
+                            com_Remittancereason.Enabled = true;
+                        }
                         com_Deductee_status.SelectedIndex = 1;
                         com_Deductee_status.Enabled = false;
                     }
                     else if (txt_deducteePAN.Text.Trim().ToUpper().Substring(3, 1).ToString() != ".")
                     {
+                        if (!com_Remittancereason.Enabled)
+                        {
+                            if (Convert.ToString(com_Remittancereason.SelectedValue) == ".")
+                                com_Remittancereason.SelectedValue = "";
+                            com_Remittancereason.Enabled = true;
+                        }
                         com_Deductee_status.SelectedIndex = 2;
                         com_Deductee_status.Enabled = false;
                     }
