@@ -56,8 +56,8 @@ namespace RevisedReturn.ReturnForms.Return26
                 bool flag = this.txtDeducteePan.Focus();
                 return false;
             }
-            double value = Math.Round(Convert.ToDouble(this.txtAmountPaid.Text) * Convert.ToDouble(this.txtTdsRate.Text) / 100.0, 3);
-            if (Convert.ToDouble(this.txtTaxDeducted.Text) < value)
+            double value = Math.Round(Class_Util.ConvertDouble(this.txtAmountPaid.Text) * Class_Util.ConvertDouble(this.txtTdsRate.Text) / 100.0, 3);
+            if (Class_Util.ConvertDouble(this.txtTaxDeducted.Text) < value)
             {
                 DialogResult dialogResult = System.Windows.Forms.MessageBox.Show("Check Amount Group !");
                 bool flag = this.txtTaxDeducted.Focus();
@@ -376,7 +376,7 @@ namespace RevisedReturn.ReturnForms.Return26
                         }
                     }
                 }
-                if (this.txtLimitAmount.Visible && Convert.ToDouble(this.txtLimitAmount.Text) < Convert.ToDouble(this.txtPaidAmount.Text))
+                if (this.txtLimitAmount.Visible && Class_Util.ConvertDouble(this.txtLimitAmount.Text) < Class_Util.ConvertDouble(this.txtPaidAmount.Text))
                 {
                     DialogResult dialogResult = System.Windows.Forms.MessageBox.Show("Please Check Paid Amount !!!");
                     bool flag = this.txtPaidAmount.Focus();
