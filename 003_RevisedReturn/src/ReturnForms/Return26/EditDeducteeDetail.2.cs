@@ -180,7 +180,7 @@ namespace RevisedReturn.ReturnForms.Return26
         /// </summary>
         private void _webInterest_TextChanged(object sender, EventArgs e)
         {
-            c61289af389307480678231ad3936c0b7.Text = (Convert.ToDouble(c14282157582699b1a45354007937bbdf.Text) + Convert.ToDouble(c04380b48a82819b4b36a00847ac40937.Text) + Convert.ToDouble(c531affe0f2d168c4bb1956b4e1330955.Text)).ToString("0");
+            c61289af389307480678231ad3936c0b7.Text = (Class_Util.ConvertDouble(c14282157582699b1a45354007937bbdf.Text) + Class_Util.ConvertDouble(c04380b48a82819b4b36a00847ac40937.Text) + Class_Util.ConvertDouble(c531affe0f2d168c4bb1956b4e1330955.Text)).ToString("0");
         }
 
 
@@ -194,7 +194,7 @@ namespace RevisedReturn.ReturnForms.Return26
 
 
         /// <summary>
-        /// An emptied rate box becomes "1000" rather than "0", so CalculateTax runs on a non-empty
+        /// An emptied rate box becomes "0", so CalculateTax runs on a non-empty
         /// rate. Setting Text here raises this handler again, but the second pass sees a non-empty
         /// value and only recalculates.
         /// </summary>
@@ -202,7 +202,7 @@ namespace RevisedReturn.ReturnForms.Return26
         {
             if (c1ed6efa895b8f756e4a644456e7d303e.Text == "")
             {
-                c1ed6efa895b8f756e4a644456e7d303e.Text = ("1000");
+                c1ed6efa895b8f756e4a644456e7d303e.Text = ("0");
             }
             CalculateTax();
         }
