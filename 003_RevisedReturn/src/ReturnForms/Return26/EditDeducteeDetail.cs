@@ -329,7 +329,7 @@ namespace RevisedReturn.ReturnForms.Return26
                             return false;
                         }
                     }
-                    if (GetTotalDeductedAmount(0) > Convert.ToDouble(textBoxChequeNo.Text))
+                    if (textBoxChequeNo.Text != "NA" && GetTotalDeductedAmount(0) > Convert.ToDouble(textBoxChequeNo.Text))
                     {
                         MessageBox.Show("कुल कटौती राशि सही नहीं है , कृपया सुधार करें |");
                         this.textBoxChequeNo.Focus();
