@@ -398,11 +398,21 @@ namespace RevisedReturn.ReturnForms.Return27
                     {
                         cmbDeducteeStatus.SelectedIndex = 1;
                         cmbDeducteeStatus.Enabled = false;
+                        if (!cmbReason.Enabled)
+                        {
+                            cmbReason.SelectedValue = "";
+                            cmbReason.Enabled = true;
+                        }
                     }
                     else if (txtPANNo.Text.Trim().ToUpper().Substring(3, 1).ToString() != Common.Validation.TempMsgBox(51209))
                     {
                         cmbDeducteeStatus.SelectedIndex = 2;
                         cmbDeducteeStatus.Enabled = false;
+                        if (!cmbReason.Enabled)
+                        {
+                            cmbReason.SelectedValue = "";
+                            cmbReason.Enabled = true;
+                        }
                     }
                     else
                     {
