@@ -154,9 +154,9 @@ namespace RevisedReturn.ReturnForms.Return27
 		    {
                 if (this.cmboHHDeducteeType.SelectedValue.ToString().Trim() == "158")
                 {
-                    // The first test is implied by the second, so only the value "52a" triggers
-                    // this.
-                    if (this.cmboVioLevelDed.SelectedValue.ToString() != "" && this.cmboVioLevelDed.SelectedValue.ToString()=="52a")
+                    // The first test is implied by the second, so only the value "52a" with a
+                    // deposit date before 01-Apr-2021 triggers this.
+                    if (Convert.ToString(this.cmboVioLevelDed.SelectedValue) != "" && Convert.ToString(this.cmboVioLevelDed.SelectedValue)=="52a" && this.mskDtTDSDeposited.Value < Convert.ToDateTime("01-Apr-2021"))
                     {
                         MessageBox.Show("Section 52a can be selected for period only from 01-Apr-2021");
                         this.cmboVioLevelDed.Focus();
@@ -225,12 +225,12 @@ namespace RevisedReturn.ReturnForms.Return27
                     return false;
                 }
             }
-            // For type 158 on or after 01-Apr-2020, a rate below 1 with reason "20" or "211" is
+            // For type 158 on or after 01-Apr-2020, a rate above 0 and below 1 with reason "20" or "211" is
             // rejected. This branch is reached only when line 150 did not already reject the
             // entry.
             if (this.cmboHHDeducteeType.SelectedValue.ToString().Trim() == "158")
             {
-                if (this.mskDtTDSDeposited.Value >= Convert.ToDateTime("01-Apr-2020") && Class_Util.ConvertDouble(this.txtCerRate.Text) < 1)
+                if (this.mskDtTDSDeposited.Value >= Convert.ToDateTime("01-Apr-2020") && Class_Util.ConvertDouble(this.txtCerRate.Text) > 0 && Class_Util.ConvertDouble(this.txtCerRate.Text) < 1)
                 {
                     if (this.cmboCerRateReason.SelectedValue.ToString() == "20" || this.cmboCerRateReason.SelectedValue.ToString() == "211")
                     {
@@ -326,7 +326,7 @@ namespace RevisedReturn.ReturnForms.Return27
 
             // The earlier-filing year is compared only while that field is visible. Both values
             // must parse as numbers.
-            if (this.erfin.Visible && Convert.ToDouble(this.erfin.Text) < Convert.ToDouble(this.txtFinYear.Text))
+            if (this.erfin.Visible && Convert.ToDouble(this.erfin.Text) >= Convert.ToDouble(this.txtFinYear.Text))
             {
                 DialogResult dr = MessageBox.Show("Financial Year of Earlier Filing should be less than Current Financial");
                 this.txtFinYear.Focus();
