@@ -358,7 +358,7 @@ namespace RevisedReturn.ReturnForms.Return27
 
             if (_update_IsLowerDeductionCertificateReceived.SelectedValue.ToString() == ResourceString.GetString(51215))
             {
-                if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != ResourceString.GetString(51561) || Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != ResourceString.GetString(51585) || Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != ResourceString.GetString(51609))
+                if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != ResourceString.GetString(51561) && Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != ResourceString.GetString(51585) && Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() != ResourceString.GetString(51609))
                 {
                     DialogResult _msg = MessageBox.Show(ResourceString.GetString(106265));
                     _update_IsLowerDeductionCertificateReceived.Focus();
@@ -412,7 +412,7 @@ namespace RevisedReturn.ReturnForms.Return27
             {
                 if (Challan_DeducteeWise_A_B_E_F.SelectedValue.ToString().Trim() == ResourceString.GetString(51788))
                 {
-                    if(Deductee_NatureOfPayment.SelectedValue.ToString() != ResourceString.GetString(38337) && Deductee_NatureOfPayment.SelectedValue.ToString() == ResourceString.GetString(52740))
+                    if(Convert.ToString(Deductee_NatureOfPayment.SelectedValue) != ResourceString.GetString(38337) && Convert.ToString(Deductee_NatureOfPayment.SelectedValue) == ResourceString.GetString(52740))
                     {
                         MessageBox.Show(ResourceString.GetString(106533));
                         Deductee_NatureOfPayment.Focus();
