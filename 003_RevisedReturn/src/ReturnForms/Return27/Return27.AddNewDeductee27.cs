@@ -94,12 +94,15 @@ namespace RevisedReturn.ReturnForms.Return27
             // the form stays open with its input.
             if (CheckDataValidation())
             {
-                SetListView();
-
                 // Raised only after SetListView returns; an exception inside SetListView is logged
-                // there and swallowed, so this flag is still set and the form still closes.
-                Class_Util.IsEdited = true;
-                Close();
+                // there and removes the row, so the flag is set and the form closes only when a row was added.
+                int countBefore = lv1.Items.Count;
+                SetListView();
+                if (lv1.Items.Count > countBefore)
+                {
+                    Class_Util.IsEdited = true;
+                    Close();
+                }
             }
         }
 
@@ -119,7 +122,7 @@ namespace RevisedReturn.ReturnForms.Return27
                 lv1Item = lv1.Items.Add(cmbSection.Text);
 
                 // SelectedValue must be non-null here and on the other SelectedValue.ToString
-                // calls below, or the add stops part-way, leaving a partly filled row in the list.
+                // calls below, or the add stops part-way and the partly filled row is removed again.
                 lv1Item.SubItems.Add(cmbDeducteeType.SelectedValue.ToString());
                 lv1Item.SubItems.Add(txtPANno.Text);
                 lv1Item.SubItems.Add(txtPANRinNumber.Text);
@@ -278,6 +281,10 @@ namespace RevisedReturn.ReturnForms.Return27
             catch (Exception ex)
             {
                 Class_Util.CreateLog(ref ex, "Return:AddNewDeductee", "SetListView");
+                if (lv1Item != null && lv1Item.ListView == lv1)
+                {
+                    lv1.Items.Remove(lv1Item);
+                }
             }
         }
 
