@@ -11,9 +11,13 @@ namespace RevisedReturn.ReturnForms.Return27EQ
 		{
 			if (isValidChildTable())
 			{
+				int countBefore = lvw27EQ.Items.Count;
 				AddDeductee();
-				Class_Util.IsEdited = true;
-				Close();
+				if (lvw27EQ.Items.Count > countBefore)
+				{
+					Class_Util.IsEdited = true;
+					Close();
+				}
 			}
 		}
 
@@ -25,9 +29,8 @@ namespace RevisedReturn.ReturnForms.Return27EQ
 
 			try
 			{
-				// Adds the row to the grid before any party field is filled, so a failure later in
-				// this method leaves the row in the grid with no matching party record; the
-				// exception is only logged.
+				// Adds the row to the grid before any party field is filled; on a failure later in
+				// this method the catch takes the row out of the grid again and logs the exception.
 				lvi27EQ = lvw27EQ.Items.Add(cmbSection.Text.Substring(0, 5));
 				lvi27EQ.SubItems.Add(cmbDeducteeType.SelectedValue.ToString());
 				lvi27EQ.SubItems.Add(((Control)txtPan).Text);
@@ -133,10 +136,9 @@ namespace RevisedReturn.ReturnForms.Return27EQ
 				mCommon27EQ.Party.taxdepno = Class_Util.ConvertInt(cmbTaxdepNo.SelectedValue.ToString());
 				mCommon27EQ.Party.Reason = cmbReason.SelectedValue.ToString();
 				mCommon27EQ.Party.CertificateNumber = txtCertNo.Text;
-				// Unlike the grid columns above, these read SelectedValue without a null check, so
-				// a null selection throws here after the row is already added.
-				mCommon27EQ.Party.CollecteeNonResident = cmbCollNonResident.SelectedValue.ToString();
-				mCommon27EQ.Party.Permanent_Establishment_India = cmbPermEstabInd.SelectedValue.ToString();
+				// As in the grid columns above, a null selection is stored as an empty string.
+				mCommon27EQ.Party.CollecteeNonResident = cmbCollNonResident.SelectedValue == null ? "" : cmbCollNonResident.SelectedValue.ToString();
+				mCommon27EQ.Party.Permanent_Establishment_India = cmbPermEstabInd.SelectedValue == null ? "" : cmbPermEstabInd.SelectedValue.ToString();
 
 				mCommon27EQ.Party.Whether_TDS_Deducted_FG = cmbTDSDeducted.SelectedValue.ToString();
 
@@ -162,6 +164,8 @@ namespace RevisedReturn.ReturnForms.Return27EQ
 			}
 			catch (Exception ex)
 			{
+				if (lvw27EQ.Items.Count > index)
+					lvw27EQ.Items.Remove(lvi27EQ);
 				Class_Util.CreateLog(ref ex, Class_Util.FormAddEdit27EQ, Class_Util.ExtraLogFile);
 			}
 		}
