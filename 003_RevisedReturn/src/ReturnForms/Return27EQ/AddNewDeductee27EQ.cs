@@ -47,7 +47,8 @@ namespace RevisedReturn.ReturnForms.Return27EQ
                 // collection of 99.99 is refused.
                 double computedTax = 0;
                 computedTax = Math.Round(Class_Util.ConvertDouble(c2d12cd306631ccea45917547a15c5aa0.Text) * Class_Util.ConvertDouble(c1ed6efa895b8f756e4a644456e7d303e.Text) / 100, 2);
-                if (Convert.ToDouble(c0f149eb956b97bde899004719095467a.Text) < computedTax)
+                double collectedAmount;
+                if (!double.TryParse(c0f149eb956b97bde899004719095467a.Text, out collectedAmount) || collectedAmount < computedTax)
                 {
                     DialogResult dialogResult = MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(106055));
                     bool focused = c0f149eb956b97bde899004719095467a.Focus();
