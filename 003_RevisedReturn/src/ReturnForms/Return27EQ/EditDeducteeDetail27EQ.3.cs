@@ -81,7 +81,7 @@ namespace RevisedReturn.ReturnForms.Return27EQ
                                     }
                                     else
                                     {
-                                        if (this.c9acab299b7781b27bb22965990297cdd.FocusedItem.SubItems[8].Text != this.cf6fd304ad97862a74d9c28b2eac290e3.Text)
+                                        if (this.c9acab299b7781b27bb22965990297cdd.FocusedItem.SubItems[8].Text != this.cf6fd304ad97862a74d9c28b2eac290e3.Text && !(this.c9acab299b7781b27bb22965990297cdd.FocusedItem.SubItems[8].Text == "" && this.cf6fd304ad97862a74d9c28b2eac290e3.Text == Strings.Get(189)))
                                         {
                                             flag = true;
                                         }
@@ -93,7 +93,7 @@ namespace RevisedReturn.ReturnForms.Return27EQ
                                             }
                                             else
                                             {
-                                                if (this.c9acab299b7781b27bb22965990297cdd.FocusedItem.SubItems[10].Text != this.cfddbcf3bdac0a9cb5076700df59a08d4.Text)
+                                                if (this.c9acab299b7781b27bb22965990297cdd.FocusedItem.SubItems[10].Text != this.cfddbcf3bdac0a9cb5076700df59a08d4.Text && !(this.c9acab299b7781b27bb22965990297cdd.FocusedItem.SubItems[10].Text == "" && this.cfddbcf3bdac0a9cb5076700df59a08d4.Text == Strings.Get(189)))
                                                 {
                                                     flag = true;
                                                 }
@@ -273,11 +273,21 @@ namespace RevisedReturn.ReturnForms.Return27EQ
                         // 2 when it does not. The selector's item order must match these indexes.
                         this.cd6f88e7eaa29a959d47573ab69c30af0.SelectedIndex = 1;
                         this.cd6f88e7eaa29a959d47573ab69c30af0.Enabled = false;
+                        if (!this.c88032851b5c01ee25e35ed04346c77e8.Enabled)
+                        {
+                            this.c88032851b5c01ee25e35ed04346c77e8.SelectedValue = "";
+                            this.c88032851b5c01ee25e35ed04346c77e8.Enabled = true;
+                        }
                     }
                     else if (this.c31f7320457f52edf88d7fb7f46c6f08a.Text.Trim().ToUpper().Substring(3, 1).ToString() != Strings.Get(51209))
                     {
                         this.cd6f88e7eaa29a959d47573ab69c30af0.SelectedIndex = 2;
                         this.cd6f88e7eaa29a959d47573ab69c30af0.Enabled = false;
+                        if (!this.c88032851b5c01ee25e35ed04346c77e8.Enabled)
+                        {
+                            this.c88032851b5c01ee25e35ed04346c77e8.SelectedValue = "";
+                            this.c88032851b5c01ee25e35ed04346c77e8.Enabled = true;
+                        }
                     }
                     else
                     {
