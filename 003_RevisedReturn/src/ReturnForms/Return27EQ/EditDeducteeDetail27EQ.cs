@@ -249,7 +249,7 @@ namespace RevisedReturn.ReturnForms.Return27EQ
                         // when no certificate value is chosen.
                         if (Class_Util.ConvertDouble(this.txtRate.Text) > 0.1)
                         {
-                            if (this.dtpCheque.Value >= Convert.ToDateTime("1-Jun-20"))
+                            if (this.dtpCheque.Value >= Convert.ToDateTime("14-May-20"))
                             {
                                 // The rate is passed as the text form of the parsed double, so the
                                 // table is matched on its default string form, for example "1"
@@ -350,7 +350,7 @@ namespace RevisedReturn.ReturnForms.Return27EQ
                                     }
                                 }
                             }
-                            if (this.GetTotalAmount(0.0) > Convert.ToDouble(this.cmbCertNo.Text))
+                            if (this.cmbCertNo.Text != RevFunctions.X && this.GetTotalAmount(0.0) > Convert.ToDouble(this.cmbCertNo.Text))
                             {
                                 DialogResult dialogResult21 = MessageBox.Show(Class_Util.GetStrLessAmtCreditCBDTLocalise);
                                 bool flag31 = this.cmbCertNo.Focus();
