@@ -64,11 +64,13 @@ namespace RevisedReturn.ReturnForms
                             lvDeducteeDetail.Items[i].SubItems[4].BackColor = Color.Red;
                             mainpage.AddErrorInList("BalancSheetDA-1", (i + 1), lvDeducteeDetail.Items[i].SubItems[0].Text, "Empty or Invalid state code for Employee/Deductee.", "Refer.Err.Code.'173'");
                         }
-                        if (Convert.ToDouble(lvDeducteeDetail.Items[i].SubItems[10].Text) <= 0 && !Class_Util.IsDateValid(lvDeducteeDetail.Items[i].SubItems[13].Text))
+                        double amount;
+                        double.TryParse(lvDeducteeDetail.Items[i].SubItems[10].Text, out amount);
+                        if (amount <= 0 && !Class_Util.IsDateValid(lvDeducteeDetail.Items[i].SubItems[13].Text))
                         {
                             lvDeducteeDetail.Items[i].SubItems[13].Text = "";
                         }
-                        else if (Convert.ToDouble(lvDeducteeDetail.Items[i].SubItems[10].Text) > 0 && !Class_Util.IsDateValid(lvDeducteeDetail.Items[i].SubItems[13].Text))
+                        else if (amount > 0 && !Class_Util.IsDateValid(lvDeducteeDetail.Items[i].SubItems[13].Text))
                         {
                             lvDeducteeDetail.Items[i].UseItemStyleForSubItems = false;
                             lvDeducteeDetail.Items[i].SubItems[13].BackColor = Color.Red;
