@@ -399,8 +399,9 @@ namespace RevisedReturn.ReturnForms
         {
             try
             {
-                // FocusedItem is null when no row has focus, and that also lands in the catch.
-                lvChallanDetail.FocusedItem.Selected = false;
+                // FocusedItem is null when no row has focus, and then there is nothing to deselect.
+                if (lvChallanDetail.FocusedItem != null)
+                    lvChallanDetail.FocusedItem.Selected = false;
                 // Column 0 of the unused-challan row holds a challan serial number, and it is used
                 // as a row index into lvChallanDetail. This assumes the rows are in serial order
                 // starting at 1, so serial 5 maps to row index 4. A serial with no matching row
@@ -416,8 +417,9 @@ namespace RevisedReturn.ReturnForms
             catch (Exception ex)
             {
                 // Fallback after any failure: focus moves to the first challan row and the error
-                // is logged. If the list is empty, this line throws in turn.
-                lvChallanDetail.Items[0].Focused = true;
+                // is logged. If the list is empty, no row is focused.
+                if (lvChallanDetail.Items.Count > 0)
+                    lvChallanDetail.Items[0].Focused = true;
                 Class_Util.CreateLog(ref ex, clsExpertMessage.TaxCalculationError, "FillUtilisedChallan");
             }
         }
