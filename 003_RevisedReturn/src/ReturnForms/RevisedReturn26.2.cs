@@ -188,10 +188,10 @@ namespace RevisedReturn.ReturnForms
                         // Identifier is the current time in the long time format. Rows handled
                         // within the same second therefore get the same value.
                         this.c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.Identifier = DateTime.Now.ToLongTimeString();
-                        // Only IsUpdate is set here. IsAddNew, and on the other path IsUpdate, are
-                        // never reset in this branch, so a flag set on an earlier row is carried
-                        // over to this one.
+                        // IsUpdate is set and IsAddNew is cleared here, and the Added path does the
+                        // reverse, so a flag set on an earlier row is not carried over to this one.
                         this.c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IsUpdate = 1;
+                        this.c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IsAddNew = 0;
                     }
                     else
                     {
@@ -200,6 +200,7 @@ namespace RevisedReturn.ReturnForms
                         {
                             this.c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.Identifier = DateTime.Now.ToLongTimeString();
                             this.c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IsAddNew = 1;
+                            this.c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.IsUpdate = 0;
                         }
                     }
                     
