@@ -16,7 +16,7 @@ namespace RevisedReturn.ReturnForms
         /// </summary>
         public double getRevisedDeducted(int serialnum)
         {
-            // SusbVal is never added to, so the result is always AddVal + SubVal.
+            // SusbVal holds the tax of deleted parties and is subtracted from AddVal + SubVal.
             double AddVal = 0, SubVal = 0, SusbVal = 0;
             var lst = from party in c0d84518551fa9cbb436d6f27e4a052c5.GetParty()
                       where party.taxdepno == serialnum
@@ -36,10 +36,10 @@ namespace RevisedReturn.ReturnForms
                 }
                 else if (parties.IsDelete == 1)
                 {
-                    // A deleted party adds TotalAmountoftax, a different member from
+                    // A deleted party subtracts TotalAmountoftax, a different member from
                     // TotalAmountOfTaxDeducted used for new parties; the two are not
                     // interchangeable here.
-                    AddVal += Convert.ToDouble(parties.TotalAmountoftax);
+                    SusbVal += Convert.ToDouble(parties.TotalAmountoftax);
                 }
 
             }
