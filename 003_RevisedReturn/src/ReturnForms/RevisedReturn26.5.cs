@@ -464,7 +464,7 @@ namespace RevisedReturn.ReturnForms
                 DialogResult result1 = MessageBox.Show("Original Correction Statement does not contain this record, deletion not allowed.", "Revised Return Utility",
             MessageBoxButtons.OK);
             }
-            else if (lvDeducteeDetail.FocusedItem.SubItems[27].Text == "Delete")
+            else if (lvDeducteeDetail.FocusedItem.SubItems[27].Text == "Delete" || lvDeducteeDetail.FocusedItem.SubItems[27].Text.Trim() == "Initial" || lvDeducteeDetail.FocusedItem.SubItems[27].Text.Trim() == "Blank")
             {
                 c0fea7ce34dbd7abbab1d2be0c20d900d = new MultipleUndoPAN();
                 c0fea7ce34dbd7abbab1d2be0c20d900d.start(c25fa1a62ad6cc0fc13857e4bc3b901ab);
