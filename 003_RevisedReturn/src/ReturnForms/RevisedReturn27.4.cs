@@ -88,14 +88,18 @@ namespace RevisedReturn.ReturnForms
                             strTANcase = @"01/07/" + Convert.ToString(Convert.ToInt32(ss) + 1);
                             // Column 7 is filled only when it is empty and column 14 holds a date.
                             // An exact match with the cut-off gives N, and any other date gives Y.
-                            // A text in column 14 that does not parse throws here.
-                            if (Convert.ToDateTime(lvDeducteeDetail.Items[lv1].SubItems[14].Text) == Convert.ToDateTime(strTANcase))
+                            // A text in column 14 that does not parse leaves column 7 as it is.
+                            DateTime dtCol14;
+                            if (DateTime.TryParse(lvDeducteeDetail.Items[lv1].SubItems[14].Text, out dtCol14))
                             {
-                                lvDeducteeDetail.Items[lv1].SubItems[7].Text = @"N";
-                            }
-                            else
-                            {
-                                lvDeducteeDetail.Items[lv1].SubItems[7].Text = @"Y";
+                                if (dtCol14 == Convert.ToDateTime(strTANcase))
+                                {
+                                    lvDeducteeDetail.Items[lv1].SubItems[7].Text = @"N";
+                                }
+                                else
+                                {
+                                    lvDeducteeDetail.Items[lv1].SubItems[7].Text = @"Y";
+                                }
                             }
                         }
                     }
