@@ -285,8 +285,9 @@ namespace RevisedReturn.ReturnForms
         {
             try
             {
-                // FocusedItem is null when nothing has focus, and the exception is caught below.
-                lvChallanDetail.FocusedItem.Selected = false;
+                // FocusedItem is null when nothing has focus, in which case there is nothing to deselect.
+                if (lvChallanDetail.FocusedItem != null)
+                    lvChallanDetail.FocusedItem.Selected = false;
                 // The first column of the unused-challan list holds a 1-based record number, so
                 // "3" maps to index 2 in lvChallanDetail. A non-numeric value or an out-of-range
                 // index throws and lands in the catch.
@@ -301,9 +302,9 @@ namespace RevisedReturn.ReturnForms
             }
             catch (Exception ex)
             {
-                // Falls back to the first challan row. This line is outside the try, so it throws
-                // again if lvChallanDetail is empty.
-                lvChallanDetail.Items[0].Focused = true;
+                // Falls back to the first challan row when lvChallanDetail has any rows.
+                if (lvChallanDetail.Items.Count > 0)
+                    lvChallanDetail.Items[0].Focused = true;
                 Class_Util.CreateLog(ref ex, "RevisedReturn27", "selecttoolStripMenuItem_Click");
             }
         }
