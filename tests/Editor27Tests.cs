@@ -145,7 +145,7 @@ namespace Tests
             string[] added = { "196A", "ABCPE9999F", "New Payee", "1234.57", "123.46", "2", "Added New" };
             Assert.Equal(added, Cells(ed.lvDeducteeDetail.Items[2], 0, 2, 4, 5, 13, 18, 37));
             Assert.Equal("3", Count(3));
-            Assert.Equal(new[] { "2", "196A", "New Payee", 123.46m.ToString("####0.50") }, Cells(DrillDown(3, "IV")[2], 0, 1, 3, 7));
+            Assert.Equal(new[] { "2", "196A", "New Payee", "123.46" }, Cells(DrillDown(3, "IV")[2], 0, 1, 3, 7));
             ed.lvParticulars.Items[2].Focused = true;
             Filed.Invoke(ed, "GoToParticularRow");
             Assert.True(ed.lvDeducteeDetail.Items[2].Selected);

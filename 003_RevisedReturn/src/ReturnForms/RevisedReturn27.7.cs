@@ -135,7 +135,7 @@ namespace RevisedReturn.ReturnForms
                             lvItem.SubItems.Add(tbl.dateOfPayment.ToString("dd/MM/yyyy"));
                             lvItem.SubItems.Add(tbl.BranchChallanNo.ToString());
                             lvItem.SubItems.Add(tbl.AmountDeducted.ToString());
-                            lvItem.SubItems.Add(tbl.BalanceChallanAmt.ToString("####0.50"));
+                            lvItem.SubItems.Add(tbl.BalanceChallanAmt.ToString("####0.00"));
                         }
                         break;
                     case "III":
@@ -162,8 +162,8 @@ namespace RevisedReturn.ReturnForms
                             lvItem.SubItems.Add(tbl.pname.ToString());
                             lvItem.SubItems.Add(tbl.AmtOfTax.ToString());
                             lvItem.SubItems.Add(tbl.DteAmountPaid.ToString("dd/MM/yyyy"));
-                            lvItem.SubItems.Add(tbl.RateOfTax.ToString("####0.50"));
-                            lvItem.SubItems.Add(tbl.TotalAmountoftax.ToString("####0.50"));
+                            lvItem.SubItems.Add(tbl.RateOfTax.ToString("####0.00"));
+                            lvItem.SubItems.Add(tbl.TotalAmountoftax.ToString("####0.00"));
                             lvItem.SubItems.Add(tbl.ChallanNo.ToString());
                             // This is the tenth cell, completing the 10 columns that setColumns
                             // declares for section IV.
