@@ -9,6 +9,8 @@ namespace RevisedReturn.ReturnForms
 {
 	public partial class RevisedReturn27 : System.Windows.Forms.Form
 	{
+        [DllImport("user32.dll")]
+        private static extern int GetWindowThreadProcessId(IntPtr hWnd, out int lpdwProcessId);
         /// <summary>
         /// Fills the e_TDS27.xlsx template with the deductor fields, the challan rows and the
         /// deductee rows, then saves a copy under a name the user picks. When strTypeOfChange
@@ -460,13 +462,14 @@ namespace RevisedReturn.ReturnForms
                         // extension the dialog enforces. DisplayAlerts being off means an existing
                         // file is replaced without asking.
                         workbook.SaveCopyAs(fileName);
-                        // Every running process whose name equals this table entry is ended, not
-                        // just the instance started here. Any other open session of that program
-                        // is closed as well.
+                        // Only the process of the instance started here is ended. Any other open
+                        // session of that program is left running.
+                        int excelProcessId;
+                        GetWindowThreadProcessId(new IntPtr(application.Hwnd), out excelProcessId);
                         Process[] processes = Process.GetProcesses();
                         for (int n = 0; n < processes.Length; n++)
                         {
-                            if (processes[n].ProcessName == StringTable.Get(93740))
+                            if (processes[n].ProcessName == StringTable.Get(93740) && processes[n].Id == excelProcessId)
                             {
                                 processes[n].Kill();
                             }
