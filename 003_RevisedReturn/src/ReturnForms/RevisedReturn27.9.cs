@@ -232,11 +232,10 @@ namespace RevisedReturn.ReturnForms
 					worksheet.Cells[53, 1].Data = RuntimeHelpers.GetObjectValue(this.ucDeducteeDetail1.txtPOARegistration.Text);
 					worksheet.Cells[54, 1].Data = RuntimeHelpers.GetObjectValue(this.ucDeducteeDetail1.txtDDORegistration.Text);
 				}
-				worksheet.Cells[55, 1].Data = RuntimeHelpers.GetObjectValue(this.ucDeducteeDetail1.txtaltTanRegNo.Text);
-				worksheet.Cells[56, 1].Data = RuntimeHelpers.GetObjectValue(this.ucDeducteeDetail1.txtaltSTDCode.Text);
-				worksheet.Cells[57, 1].Data = RuntimeHelpers.GetObjectValue(this.ucDeducteeDetail1.txtaltTelephone.Text);
-				worksheet.Cells[55, 1].Data = RuntimeHelpers.GetObjectValue(this.ucDeducteeDetail1.txtaltEmail.Text);
-				worksheet.Cells[59, 1].Data = RuntimeHelpers.GetObjectValue(this.ucDeducteeDetail1.txtaltSTDCode.Text);
+				worksheet.Cells[56, 1].Data = RuntimeHelpers.GetObjectValue(this.ucDeducteeDetail1.txtaltTanRegNo.Text);
+				worksheet.Cells[57, 1].Data = RuntimeHelpers.GetObjectValue(this.ucDeducteeDetail1.txtaltSTDCode.Text);
+				worksheet.Cells[58, 1].Data = RuntimeHelpers.GetObjectValue(this.ucDeducteeDetail1.txtaltTelephone.Text);
+				worksheet.Cells[59, 1].Data = RuntimeHelpers.GetObjectValue(this.ucDeducteeDetail1.txtaltEmail.Text);
 				worksheet.Cells[60, 1].Data = RuntimeHelpers.GetObjectValue(this.ucDeducteeDetail1.txtAINNo.Text);
 				// Column widths are fitted after all values are written so that they reflect the
 				// longest label and value. The return value is not used afterwards.
