@@ -24,11 +24,23 @@ namespace RevisedReturn.ReturnForms
                     DialogResult drMsgforsuccesful = MessageBox.Show("Records Deleted Successfully", "Information", MessageBoxButtons.OK);
                     // Renumber the serial column so serials stay 1..n with no gaps. For example,
                     // deleting row 2 of 4 leaves serials 1, 2, 3. SetSectionForUpdate matches this
-                    // serial against collectee column 19, so renumbering changes which collectee
-                    // rows a challan pairs with.
+                    // serial against collectee column 19, so collectee links are moved to the new
+                    // serial as each challan is renumbered.
                     for (int i = 0; i < lvChallanDetail.Items.Count; i++)
                     {
-                        lvChallanDetail.Items[i].SubItems[0].Text = (i + 1).ToString();
+                        string oldSerial = lvChallanDetail.Items[i].SubItems[0].Text;
+                        string newSerial = (i + 1).ToString();
+                        if (oldSerial != newSerial)
+                        {
+                            for (int j = 0; j < lvCollecteeDetails.Items.Count; j++)
+                            {
+                                if (lvCollecteeDetails.Items[j].SubItems[19].Text == oldSerial)
+                                {
+                                    lvCollecteeDetails.Items[j].SubItems[19].Text = newSerial;
+                                }
+                            }
+                        }
+                        lvChallanDetail.Items[i].SubItems[0].Text = newSerial;
                     }
                 }
             }
