@@ -26,8 +26,8 @@ namespace RevisedReturn.ReturnForms
 
 			//Get all the  Excel Processes
 			Process [] allExcelProcesses = Process.GetProcesses();
-			// Walks every process on the machine, not only this application's children, so any
-			// matching process of another user or session is also killed.
+			// Walks every process on the machine, but only kills a matching process of this session
+			// that shows no window, so instances the user has open are left running.
 			for (int iCounter = 0; iCounter < allExcelProcesses.Length; iCounter++) 
 			{
 				// The name to match comes from a call that is not a literal; ToUpper means the
@@ -36,9 +36,16 @@ namespace RevisedReturn.ReturnForms
 					A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(
 					93740
 					)
+					&& allExcelProcesses[iCounter].SessionId == Process.GetCurrentProcess().SessionId
+					&& allExcelProcesses[iCounter].MainWindowHandle == IntPtr.Zero
 				   ) 
 				{
-					allExcelProcesses [iCounter].Kill();
+					try
+					{
+						allExcelProcesses [iCounter].Kill();
+					}
+					catch (Exception)
+					{}
 				}
 			}
 		}
