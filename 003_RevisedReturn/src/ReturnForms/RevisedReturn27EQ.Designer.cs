@@ -89,7 +89,7 @@ namespace RevisedReturn.ReturnForms
                             {
                                 this.lvChallanDetail.BeginUpdate();
                                 this.lvChallanDetail.Items[i].SubItems[22].Text = (challanTax - revisedDeducted).ToString("0.00");
-                                this.lvChallanDetail.RedrawItems(0, LVUnutilisedChallan.Items.Count - 1, false);
+                                this.lvChallanDetail.RedrawItems(0, lvChallanDetail.Items.Count - 1, false);
                                 this.lvChallanDetail.EndUpdate();
                                 this.lvChallanDetail.Refresh();
                                 this.LVUnutilisedChallan.BeginUpdate();
