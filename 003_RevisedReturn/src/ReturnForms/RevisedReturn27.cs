@@ -281,8 +281,8 @@ namespace RevisedReturn.ReturnForms
 
         /// <summary>
         /// Rebuilds the party list from every list row, in row order. Text that will not parse
-        /// throws: column 6 and, when not empty, column 14 go through Convert.ToDateTime, and
-        /// column 18 goes through Convert.ToInt32.
+        /// throws: column 6 goes through Convert.ToDateTime and column 18 through Convert.ToInt32.
+        /// A column 14 that will not parse is stored as DateTime.MinValue.
         /// </summary>
         public string GetDeducteeData27Q(int Finyear)
         {
@@ -310,8 +310,8 @@ namespace RevisedReturn.ReturnForms
                 objClassData.Party.CessAmount = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[12].Text);
                 objClassData.Party.TotalAmountOfTaxDeducted = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[13].Text);
                 // An empty deduction date becomes 01/01/1900 in both date fields.
-                objClassData.Party.DteOfDeduction = lvDeducteeDetail.Items[i].SubItems[14].Text != "" ? Convert.ToDateTime(lvDeducteeDetail.Items[i].SubItems[14].Text) : Class_Util.ConvertDate("01/01/1900");
-                objClassData.Party.Dateonwhichtaxdeducted = lvDeducteeDetail.Items[i].SubItems[14].Text == "" ? Class_Util.ConvertDate("01/01/1900") : Convert.ToDateTime(lvDeducteeDetail.Items[i].SubItems[14].Text);
+                objClassData.Party.DteOfDeduction = lvDeducteeDetail.Items[i].SubItems[14].Text != "" ? Class_Util.ConvertDate(lvDeducteeDetail.Items[i].SubItems[14].Text) : Class_Util.ConvertDate("01/01/1900");
+                objClassData.Party.Dateonwhichtaxdeducted = lvDeducteeDetail.Items[i].SubItems[14].Text == "" ? Class_Util.ConvertDate("01/01/1900") : Class_Util.ConvertDate(lvDeducteeDetail.Items[i].SubItems[14].Text);
                 objClassData.Party.AmountPaid = Class_Util.ConvertDecimal(lvDeducteeDetail.Items[i].SubItems[15].Text);
                 objClassData.Party.BankBrCode = lvDeducteeDetail.Items[i].SubItems[16].Text;
                 objClassData.Party.ChallanNo = lvDeducteeDetail.Items[i].SubItems[17].Text;

@@ -49,8 +49,8 @@ namespace RevisedReturn.ReturnForms
                 objClass_Data2.Party.TotalAmountOfTaxDeducted =Convert.ToDecimal(lvCollecteeDetails.Items[i].SubItems[14].Text);
                 // A blank deduction date becomes 01/01/1900 instead of throwing. Both date fields
                 // read subitem 15.
-                objClass_Data2.Party.DteOfDeduction = ((lvCollecteeDetails.Items[i].SubItems[15].Text) != "") ? Convert.ToDateTime(lvCollecteeDetails.Items[i].SubItems[15].Text) : Class_Util.ConvertDate("01/01/1900");
-                objClass_Data2.Party.Dateonwhichtaxdeducted = ((lvCollecteeDetails.Items[i].SubItems[15].Text) != "") ? Convert.ToDateTime(lvCollecteeDetails.Items[i].SubItems[15].Text) : Class_Util.ConvertDate("01/01/1900");
+                objClass_Data2.Party.DteOfDeduction = ((lvCollecteeDetails.Items[i].SubItems[15].Text) != "") ? Class_Util.ConvertDate(lvCollecteeDetails.Items[i].SubItems[15].Text) : Class_Util.ConvertDate("01/01/1900");
+                objClass_Data2.Party.Dateonwhichtaxdeducted = ((lvCollecteeDetails.Items[i].SubItems[15].Text) != "") ? Class_Util.ConvertDate(lvCollecteeDetails.Items[i].SubItems[15].Text) : Class_Util.ConvertDate("01/01/1900");
                 objClass_Data2.Party.AmountPaid = Convert.ToDecimal(lvCollecteeDetails.Items[i].SubItems[16].Text);
                 objClass_Data2.Party.BankBrCode = lvCollecteeDetails.Items[i].SubItems[17].Text;
                 objClass_Data2.Party.ChallanNo = lvCollecteeDetails.Items[i].SubItems[18].Text;

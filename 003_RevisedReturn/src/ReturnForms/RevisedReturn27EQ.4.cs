@@ -124,14 +124,18 @@ namespace RevisedReturn.ReturnForms
                             // "15/06/2014".
                             string dt = "15/06/" + Convert.ToString(Convert.ToInt32(sfinyear) + 1);
                             // A row dated exactly on that day gets "Cheque", any other date gets
-                            // "e-Mode"; a row with no date in column 15 keeps its blank mode.
-                            if (Convert.ToDateTime(lvCollecteeDetails.Items[i].SubItems[15].Text) == Class_Util.ConvertDate(dt))
+                            // "e-Mode"; a row with no parsable date in column 15 keeps its blank mode.
+                            DateTime dtCol15;
+                            if (DateTime.TryParse(lvCollecteeDetails.Items[i].SubItems[15].Text, out dtCol15))
                             {
-                                lvCollecteeDetails.Items[i].SubItems[8].Text = "Cheque";
-                            }
-                            else
-                            {
-                                lvCollecteeDetails.Items[i].SubItems[8].Text = "e-Mode";
+                                if (dtCol15 == Class_Util.ConvertDate(dt))
+                                {
+                                    lvCollecteeDetails.Items[i].SubItems[8].Text = "Cheque";
+                                }
+                                else
+                                {
+                                    lvCollecteeDetails.Items[i].SubItems[8].Text = "e-Mode";
+                                }
                             }
                         }
                     }
