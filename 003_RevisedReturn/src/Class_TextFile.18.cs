@@ -222,9 +222,12 @@ namespace RevisedReturn
                                             {
                                                 PartyName = TD.LastVoucherNo;
                                             }
-                                            // When BranchChallanNo is blank, PartyName is not
-                                            // reassigned before this append. The column then
-                                            // carries the value last stored at 61.
+                                            else
+                                            {
+                                                PartyName = "";
+                                            }
+                                            // When BranchChallanNo is blank, the column is written
+                                            // empty.
                                             Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             Data.Append(TD.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         }
@@ -246,8 +249,7 @@ namespace RevisedReturn
                                     {
 
                                         // Before 2010 and from 2010 on, the branches differ in
-                                        // digit count and in whether Check_Cert_No is set: 9
-                                        // digits versus 5 for other deductor types.
+                                        // digit count: 9 digits versus 5 for other deductor types.
                                         if (Class_Util.ConvertDouble(financialyear) < 2010)
                                         {
                                             if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161) || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164))
@@ -262,10 +264,10 @@ namespace RevisedReturn
                                                 }
                                                 else
                                                 {
-                                                    // Check_Cert_No is not set on this path, so it stays
-                                                    // 0 and the counter reference at 288 is empty even
-                                                    // though a certificate number is written.
+                                                    // Check_Cert_No is parsed from the nine trailing
+                                                    // characters, as from 2010 on.
                                                     PartyName = Right(TD.LastVoucherNo, 9);
+                                                    Check_Cert_No = Class_Util.ConvertInt(PartyName);
                                                 }
                                             }
                                             else
@@ -392,13 +394,16 @@ namespace RevisedReturn
                                         {
                                             if (Class_Util.ConvertDouble(financialyear) > 2009)
                                             {
-                                                // If BranchCode is blank after 2009, neither
-                                                // PartyName nor Form_Type is reassigned, so both
-                                                // columns repeat earlier values.
+                                                // If BranchCode is blank after 2009, the first column
+                                                // is written empty; Form_Type is not reassigned.
                                                 if (TD.BranchCode.Trim().Length > 0)
                                                 {
                                                     PartyName = Right(TD.BranchCode, 7);
                                                     Form_Type = Right(TD.BranchCode, 7);
+                                                }
+                                                else
+                                                {
+                                                    PartyName = "";
                                                 }
                                             }
                                             else
@@ -949,6 +954,10 @@ namespace RevisedReturn
                                     {
                                         PartyName = TD.LastVoucherNo;
                                     }
+                                    else
+                                    {
+                                        PartyName = "";
+                                    }
                                     Data.Append(PartyName + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     Data.Append(TD.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
@@ -978,6 +987,7 @@ namespace RevisedReturn
                                         else
                                         {
                                             PartyName = Right(TD.LastVoucherNo, 9);
+                                            Check_Cert_No = Class_Util.ConvertInt(PartyName);
                                         }
                                     }
                                     else
@@ -1092,6 +1102,10 @@ namespace RevisedReturn
                                         {
                                             PartyName = Right(TD.BranchCode, 7);
                                             Form_Type = Right(TD.BranchCode, 7);
+                                        }
+                                        else
+                                        {
+                                            PartyName = "";
                                         }
                                     }
                                     else

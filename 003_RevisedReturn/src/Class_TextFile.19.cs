@@ -182,12 +182,15 @@ namespace RevisedReturn
                                 }
                                 else
                                 {
-                                    // When the branch challan number is blank, fieldValue still
-                                    // holds the value assigned for an earlier field and is
-                                    // appended as it stands.
+                                    // When the branch challan number is blank, the voucher
+                                    // field is written empty.
                                     if (itemgrid.BranchChallanNo.Trim().Length > 0)
                                     {
                                         fieldValue = itemgrid.LastVoucherNo;
+                                    }
+                                    else
+                                    {
+                                        fieldValue = "";
                                     }
                                     str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     str.Append(itemgrid.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
@@ -221,9 +224,9 @@ namespace RevisedReturn
                                         else
                                         {
                                             // In this pre-2010 path for the listed deductor types,
-                                            // valcheque is not set, so it stays 0 for the later
-                                            // test.
+                                            // valcheque is parsed from the voucher field too.
                                             fieldValue = Right(itemgrid.LastVoucherNo, 9);
+                                            valcheque = Class_Util.ConvertInt(fieldValue);
                                         }
                                     }
                                     else
@@ -338,12 +341,16 @@ namespace RevisedReturn
                                     // the code.
                                     if (Class_Util.ConvertDouble(AY) > 2009)
                                     {
-                                        // If the branch code is blank, fieldValue and Password
-                                        // keep their earlier values.
+                                        // If the branch code is blank, fieldValue is cleared and
+                                        // Password keeps its earlier value.
                                         if (itemgrid.BranchCode.Trim().Length > 0)
                                         {
                                             fieldValue = Right(itemgrid.BranchCode, 7);
                                             Password = Right(itemgrid.BranchCode, 7);
+                                        }
+                                        else
+                                        {
+                                            fieldValue = "";
                                         }
                                     }
                                     else
@@ -733,6 +740,10 @@ namespace RevisedReturn
                                 {
                                     fieldValue = itemgrid.LastVoucherNo;
                                 }
+                                else
+                                {
+                                    fieldValue = "";
+                                }
                                 str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 str.Append(itemgrid.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                             }
@@ -758,6 +769,7 @@ namespace RevisedReturn
                                     else
                                     {
                                         fieldValue = Right(itemgrid.LastVoucherNo, 9);
+                                        valcheque = Class_Util.ConvertInt(fieldValue);
                                     }
                                 }
                                 else
@@ -862,6 +874,10 @@ namespace RevisedReturn
                                     {
                                         fieldValue = Right(itemgrid.BranchCode, 7);
                                         Password = Right(itemgrid.BranchCode, 7);
+                                    }
+                                    else
+                                    {
+                                        fieldValue = "";
                                     }
                                 }
                                 else

@@ -797,13 +797,14 @@ namespace RevisedReturn
                                 }
                                 else
                                 {
-                                    // When BranchChallanNo is blank, lstVNO still holds the
-                                    // book-entry flag set above, and that is what gets written.
+                                    // When BranchChallanNo is blank, the voucher field is
+                                    // written empty.
                                     if (td.BranchChallanNo.Trim().Length > 0)
                                     {
                                         lstVNO = td.LastVoucherNo;
 
                                     }
+                                    else lstVNO = "";
                                     myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     myData.Append(td.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                 }
@@ -830,6 +831,7 @@ namespace RevisedReturn
                                         else
                                         {
                                             lstVNO = Right(td.LastVoucherNo, 9);
+                                            iCT = Class_Util.ConvertInt(lstVNO);
                                         }
                                     }
                                     else
@@ -941,6 +943,7 @@ namespace RevisedReturn
                                             branchcode = Right(td.BranchCode, 7);
 
                                         }
+                                        else lstVNO = "";
                                     }
                                     else
                                     {

@@ -191,13 +191,14 @@ namespace RevisedReturn
                                             }
                                             else
                                             {
-                                                // If BranchChallanNo is blank, sectionCode is not
-                                                // reassigned. The value appended at 62 is then
-                                                // written again here.
+                                                // If BranchChallanNo is blank, the voucher field is
+                                                // written empty.
                                                 if (taxdepDtl.BranchChallanNo.Trim().Length > 0)
                                                 {
                                                     sectionCode = taxdepDtl.LastVoucherNo;
                                                 }
+                                                else
+                                                    sectionCode = "";
                                                 stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                 stringBuilder.Append(taxdepDtl.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                             }
@@ -229,7 +230,7 @@ namespace RevisedReturn
                                                     // LastVoucherNo is converted only when it is blank
                                                     // after trimming, which gives ConvertInt an empty
                                                     // string. In the non-blank case below, InttaxvocNo
-                                                    // stays 0.
+                                                    // is parsed from the trailing nine characters.
                                                     if (taxdepDtl.LastVoucherNo.Trim() == "")
                                                     {
                                                         sectionCode = taxdepDtl.LastVoucherNo.Trim();
@@ -240,6 +241,7 @@ namespace RevisedReturn
                                                     {
 
                                                         sectionCode = Right(taxdepDtl.LastVoucherNo, 9);
+                                                        InttaxvocNo = Class_Util.ConvertInt(sectionCode);
                                                     }
                                                 }
                                                 else
@@ -263,7 +265,7 @@ namespace RevisedReturn
                                             {
                                                 if ((c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4161)) || (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(4164)))
                                                 {
-                                                    // Unlike the pre-2010 branch, from 2010 the
+                                                    // As in the pre-2010 branch, from 2010 the
                                                     // non-blank case also sets InttaxvocNo.
                                                     if (taxdepDtl.LastVoucherNo.Trim() == "")
                                                     {
@@ -371,8 +373,8 @@ namespace RevisedReturn
                                             {
                                                 // From 2010, both fields hold a LeftSubstr of length
                                                 // 7 of BranchCode. If BranchCode is blank,
-                                                // sectionCode and branchcode keep their earlier
-                                                // values.
+                                                // sectionCode is cleared and branchcode keeps its
+                                                // earlier value.
                                                 if (Class_Util.ConvertDouble(revfilePeriodstr) > 2009)
                                                 {
                                                     if (taxdepDtl.BranchCode.Trim().Length > 0)
@@ -380,6 +382,8 @@ namespace RevisedReturn
                                                         sectionCode = Right(taxdepDtl.BranchCode, 7);
                                                         branchcode = Right(taxdepDtl.BranchCode, 7);
                                                     }
+                                                    else
+                                                        sectionCode = "";
                                                 }
                                                 else
                                                 {
@@ -816,12 +820,14 @@ namespace RevisedReturn
                                     }
                                     else
                                     {
-                                        // As at 133, a blank BranchChallanNo rewrites the value
-                                        // left in sectionCode.
+                                        // As at 133, a blank BranchChallanNo writes an empty
+                                        // voucher field.
                                         if (taxdepDtl.BranchChallanNo.Trim().Length > 0)
                                         {
                                             sectionCode = taxdepDtl.LastVoucherNo;
                                         }
+                                        else
+                                            sectionCode = "";
                                         stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         stringBuilder.Append(taxdepDtl.BranchChallanNo + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     }
@@ -848,6 +854,7 @@ namespace RevisedReturn
                                             else
                                             {
                                                 sectionCode = Right(taxdepDtl.LastVoucherNo, 9);
+                                                InttaxvocNo = Class_Util.ConvertInt(sectionCode);
                                             }
                                         }
                                         else
@@ -956,6 +963,8 @@ namespace RevisedReturn
                                                 sectionCode = Right(taxdepDtl.BranchCode, 7);
                                                 branchcode = Right(taxdepDtl.BranchCode, 7);
                                             }
+                                            else
+                                                sectionCode = "";
                                         }
                                         else
                                         {
