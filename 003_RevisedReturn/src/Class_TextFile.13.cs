@@ -173,9 +173,9 @@ namespace RevisedReturn
                     // The payment date is formatted with the configured DateFormat, and any
                     // slashes are removed, so a format giving dd/MM/yyyy yields ddMMyyyy. It is
                     // written twice.
-                    proposeDate = empInfo.dateOfPayment.ToString(global::RevisedReturn.Properties.Settings.Default.DateFormat).Replace("/", "");
+                    proposeDate = empInfo.dateOfPayment.ToString(global::RevisedReturn.Properties.Settings.Default.DateFormat, System.Globalization.CultureInfo.InvariantCulture).Replace("/", "");
                     DeducteetaxDetailss.Append(proposeDate + cb9f6ffe0182e5d28bebc9f407f189a9e);
-                    proposeDate = empInfo.dateOfPayment.ToString(global::RevisedReturn.Properties.Settings.Default.DateFormat).Replace("/", "");
+                    proposeDate = empInfo.dateOfPayment.ToString(global::RevisedReturn.Properties.Settings.Default.DateFormat, System.Globalization.CultureInfo.InvariantCulture).Replace("/", "");
                     DeducteetaxDetailss.Append(proposeDate + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     proposeDate = "";
                     DeducteetaxDetailss.Append(proposeDate + cb9f6ffe0182e5d28bebc9f407f189a9e);

@@ -143,13 +143,13 @@ namespace RevisedReturn
                 returnString.Append(temp + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                 //DateOfAmountPaid
-                temp = party.DteAmountPaid.ToString("dd/MMM/yyyy");
+                temp = party.DteAmountPaid.ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 returnString.Append(temp + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                 //Date On which tax is deducted
                 if (amtOfTax > 0)
                 {
-                    temp = party.Dateonwhichtaxdeducted.ToString("dd/MMM/yyyy");
+                    temp = party.Dateonwhichtaxdeducted.ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -160,7 +160,7 @@ namespace RevisedReturn
                 //Date of tax deposited
                 if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182))
                 {
-                    temp = party.dteofdeposit.ToString("dd/MMM/yyyy");
+                    temp = party.dteofdeposit.ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -582,7 +582,7 @@ namespace RevisedReturn
                         returnString.Append(temp + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                         //Date of payment
-                        temp = challan.dateOfPayment.ToString("dd/MMM/yyyy");
+                        temp = challan.dateOfPayment.ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                         returnString.Append(temp + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                         temp = "";

@@ -172,10 +172,9 @@ namespace RevisedReturn
                     sbpar.Append(breaktag + cb9f6ffe0182e5d28bebc9f407f189a9e);//Branchcode
                     breaktag = "";
                     sbpar.Append(breaktag + cb9f6ffe0182e5d28bebc9f407f189a9e);//BankAccNo
-                // In a custom format, "/" stands for the culture's date separator. On a culture
-                // whose separator is "-", 5 April 2010 first becomes 05-04-2010 and then 05042010
-                // once the Replace runs. On a "/" culture it stays 05/04/2010.
-                breaktag = cln.dateOfPayment.ToString("dd/MM/yyyy").Replace("-", "");
+                // In a custom format, "/" stands for the culture's date separator, so the invariant
+                // culture is used to keep 5 April 2010 as 05/04/2010 on every culture.
+                breaktag = cln.dateOfPayment.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture).Replace("-", "");
                 sbpar.Append(breaktag + cb9f6ffe0182e5d28bebc9f407f189a9e);//DateofChallanDep
                 breaktag = "";
                 sbpar.Append(breaktag + cb9f6ffe0182e5d28bebc9f407f189a9e);
@@ -367,8 +366,8 @@ namespace RevisedReturn
                 breaktag = "";
                     sbpar.Append(breaktag + cb9f6ffe0182e5d28bebc9f407f189a9e);//BankAccNo
                 // The same separator handling as the reconciled method applies, so the date is
-                // written as ddMMyyyy on a culture that uses "-".
-                breaktag = cln.dateOfPayment.ToString("dd/MM/yyyy").Replace("-", "");
+                // written as dd/MM/yyyy on every culture.
+                breaktag = cln.dateOfPayment.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture).Replace("-", "");
                     sbpar.Append(breaktag + cb9f6ffe0182e5d28bebc9f407f189a9e);//DateofChallanDep
                 breaktag = "";
                     sbpar.Append(breaktag + cb9f6ffe0182e5d28bebc9f407f189a9e);

@@ -150,10 +150,9 @@ namespace RevisedReturn.Other
             }
             else if (TaxSection.Trim().ToUpper() == "194" || TaxSection.Trim().ToUpper() == "94")
             {
-                // The date string is parsed with the current thread culture, so "12-07-2019" is
-                // read as day-month or month-day depending on the machine's settings. Deductions
-                // dated before that parsed date are rejected for section 194/94.
-                if (DateofDeduction < Convert.ToDateTime("12-07-2019"))
+                // The cutoff is 12 July 2019 on every culture. Deductions dated before it are
+                // rejected for section 194/94.
+                if (DateofDeduction < new DateTime(2019, 7, 12))
                 {
                     return false;
                 }
@@ -166,7 +165,7 @@ namespace RevisedReturn.Other
             {
                 // Same date cutoff as section 194; a deduction dated exactly on the cutoff day or
                 // later is accepted.
-                if (DateofDeduction < Convert.ToDateTime("12-07-2019"))
+                if (DateofDeduction < new DateTime(2019, 7, 12))
                 {
                     return false;
                 }
@@ -179,7 +178,7 @@ namespace RevisedReturn.Other
             {
                 // The match includes the space before "(B)", so a code typed without that space
                 // does not reach this date check.
-                if (DateofDeduction < Convert.ToDateTime("12-07-2019"))
+                if (DateofDeduction < new DateTime(2019, 7, 12))
                 {
                     return false;
                 }
@@ -292,8 +291,8 @@ namespace RevisedReturn.Other
             }
             else if (TaxSection27.Trim().ToUpper() == "194I (B)")
             {
-                // Uses the same culture-dependent cutoff date as CheckSection.
-                if (Dateofdeduction < Convert.ToDateTime("12-07-2019"))
+                // Uses the same cutoff date as CheckSection.
+                if (Dateofdeduction < new DateTime(2019, 7, 12))
                 {
                     return false;
                 }
@@ -304,7 +303,7 @@ namespace RevisedReturn.Other
             }
             else if (TaxSection27.Trim().ToUpper() == "194")
             {
-                if (Dateofdeduction < Convert.ToDateTime("12-07-2019"))
+                if (Dateofdeduction < new DateTime(2019, 7, 12))
                 {
                     return false;
                 }
@@ -360,9 +359,9 @@ namespace RevisedReturn.Other
             {
                 // Only the text after the first dot is read. "12.50" gives 50 and returns true,
                 // while "12.00" gives 0 and returns false. The fraction must be all digits: an
-                // empty part from "12." or text like "12.5a" makes Convert.ToInt32 throw
+                // empty part from "12." or text like "12.5a" makes Convert.ToDecimal throw
                 // FormatException, and anything after a second dot is ignored.
-                if (Convert.ToInt32(Value[1]) > 0)
+                if (Convert.ToDecimal(Value[1]) > 0)
                 {
                     Flag = true;
                 }

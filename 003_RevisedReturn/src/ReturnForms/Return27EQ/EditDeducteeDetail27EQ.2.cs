@@ -234,7 +234,7 @@ namespace RevisedReturn.ReturnForms.Return27EQ
 
                 // A remittance date before the cutoff blanks column 41. Only later dates copy the
                 // transferred-to-central-government choice into it.
-                if (dtDateTaxRemitted.Value < Convert.ToDateTime("01/09/2012"))
+                if (dtDateTaxRemitted.Value < new DateTime(2012, 9, 1))
                 {
                     lvCollecteeDetails.FocusedItem.SubItems[41].Text = "";
                 }
