@@ -112,7 +112,7 @@ namespace RevisedReturn
                 c2a8e9a39e1a82d99877e7dafc5f317ad.Deductordetails.TotalAnnexuresenclosed = Class_Util.ConvertInt(c9bed31d83e98566f62759d50f26e3ade.txtTotalAnnexures.Text);
                 c2a8e9a39e1a82d99877e7dafc5f317ad.Deductordetails.OtherInformation = c9bed31d83e98566f62759d50f26e3ade.txtOtherInformation.Text;
                 c2a8e9a39e1a82d99877e7dafc5f317ad.Deductordetails.Remark = c9bed31d83e98566f62759d50f26e3ade.txtRemarks.Text;
-                c2a8e9a39e1a82d99877e7dafc5f317ad.Deductordetails.TANNo = c9bed31d83e98566f62759d50f26e3ade.txtLastTAN.Text;
+                c2a8e9a39e1a82d99877e7dafc5f317ad.Deductordetails.TANNo = c9bed31d83e98566f62759d50f26e3ade.txtTANofDeductor.Text;
                 c2a8e9a39e1a82d99877e7dafc5f317ad.Deductordetails.PreviousRRR = c9bed31d83e98566f62759d50f26e3ade.txtPreviousRRR.Text;
                 c2a8e9a39e1a82d99877e7dafc5f317ad.Deductordetails.PAOCode = c9bed31d83e98566f62759d50f26e3ade.txtPOACode.Text;
                 c2a8e9a39e1a82d99877e7dafc5f317ad.Deductordetails.DDOCode = c9bed31d83e98566f62759d50f26e3ade.txtDDOCode.Text;
@@ -163,7 +163,7 @@ namespace RevisedReturn
                 for (int intcounter = 0; intcounter < c26b90df793708741f33198f250cffacc.Items.Count; intcounter++)
                 {
                     // Column 0 holds the serial number and must parse as an integer. Otherwise the
-                    // whole method falls to the catch and returns "".
+                    // whole method falls to the catch and returns the error message.
                     ca00b96bb9702e20793a8836cfdcb4d6b.ChalanDetails.SerialNo = Convert.ToInt32(c26b90df793708741f33198f250cffacc.Items[intcounter].SubItems[0].Text);
 
                     // Column 32 is the deductee serial number. A blank value, including one that
@@ -365,15 +365,14 @@ namespace RevisedReturn
                     // The row is added only after all its fields and flags are set.
                     c2a8e9a39e1a82d99877e7dafc5f317ad.AddChalanDetails();
                 }
-                // The method always returns an empty string, whether it succeeds or fails. Callers
-                // cannot tell the two outcomes apart from the return value.
+                // An empty string is returned on success; a failure returns the error message.
                 return "";
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // The exception is discarded without logging, unlike in GetDeductorData. Rows
+                // The error message is returned without logging, unlike in GetDeductorData. Rows
                 // added before the failing row remain in the lists.
-                return "";
+                return ex.Message;
             }
         }
     }
