@@ -258,8 +258,8 @@ namespace RevisedReturn.BLL
 			string text = string.Empty;
 			try
 			{
-				// If database creation keeps failing, SaveData only logs the error, so this loop
-				// never exits.
+				// If database creation fails, SaveData logs the error and the loop stops instead
+				// of repeating.
 				while (true)
 				{
 					if (this.CheckIfDBRevisedMainExist())
@@ -310,7 +310,14 @@ namespace RevisedReturn.BLL
 					else if (Class_Util.Global_DBType == 1)
 					{
 						text = "Create Database  TDSRevisedMain";
-						this.SaveData(text, Class_Util.DBMain);
+						if (!this.SaveData(text, Class_Util.DBMain))
+						{
+							break;
+						}
+					}
+					else
+					{
+						break;
 					}
 				}
 			}
