@@ -195,11 +195,13 @@ namespace RevisedReturn
                     {
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.Identifier = "EXPT_SR_NO";
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsUpdate = 1;
+                        c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsAddNew = 0;
                     }
                     else if (c26b90df793708741f33198f250cffacc.Items[i].SubItems[31].Text == "Added")
                     {
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.Identifier = "SUB_Treasury";
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsAddNew = 1;
+                        c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsUpdate = 0;
                     }
                     // An empty column 37 gets the row count as its base index. For example, with 5
                     // rows (indices 0 to 4) such a row gets 5, one past the last row index. Every

@@ -184,16 +184,17 @@ namespace RevisedReturn
                     // left on ChalanDetails.
                     if (c26b90df793708741f33198f250cffacc.Items[j].SubItems[31].Text == "Update")
                     {
-                        // IsUpdate is set here but IsAddNew is not reset, and the "New" branch
-                        // does the reverse. A row can therefore inherit the other flag from an
-                        // earlier row on the shared ChalanDetails object.
+                        // IsUpdate is set and IsAddNew is cleared here, and the "New" branch does
+                        // the reverse, so a row does not inherit the other flag from an earlier row.
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.Identifier = "ALTERCHL";
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsUpdate = 1;
+                        c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsAddNew = 0;
                     }
                     else  if (c26b90df793708741f33198f250cffacc.Items[j].SubItems[31].Text == "Added New")
                     {
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.Identifier = "NEWCHLN";
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsAddNew = 1;
+                        c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsUpdate = 0;
                     }
                     // If column 37 is blank, the row count is used as BaseIndexCD. For example,
                     // with 5 rows in the grid, a new row with no index gets 5.

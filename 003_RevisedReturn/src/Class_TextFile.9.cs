@@ -362,19 +362,21 @@ namespace RevisedReturn
                     // both with identifier "T"; an empty value clears all three markers.
                     if (c26b90df793708741f33198f250cffacc.Items[e].SubItems[32].Text != "")
                     {
-                        // The flags are not reset before this branch, so on an "Update" row IsAddNew
-                        // keeps the previous row's value, and on an "Add New" row IsUpdate does. A
+                        // Each branch sets its own flag and clears the other, so an "Update" or "Add
+                        // New" row does not keep the other flag from the previous row. A
                         // non-empty code other than "Update" or "Add New" (the 27EQ editor's) changes neither flag nor
                         // Identifier.
                         if (c26b90df793708741f33198f250cffacc.Items[e].SubItems[32].Text == "Update")
                         {
                             c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.Identifier = "T";
                             c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsUpdate = 1;
+                            c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsAddNew = 0;
                         }
                         else if (c26b90df793708741f33198f250cffacc.Items[e].SubItems[32].Text == "Add New")
                         {
                             c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.Identifier = "T";
                             c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsAddNew = 1;
+                            c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsUpdate = 0;
                         }
                     }
                     else

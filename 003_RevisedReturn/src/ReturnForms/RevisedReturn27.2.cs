@@ -176,11 +176,13 @@ namespace RevisedReturn.ReturnForms
                     {
                         objClassData.ChalanDetails.Identifier = "RegConove";
                         objClassData.ChalanDetails.IsUpdate = 1;
+                        objClassData.ChalanDetails.IsAddNew = 0;
                     }
                     else if (lvChallanDetail.Items[j].SubItems[31].Text == "Add New")
                     {
                         objClassData.ChalanDetails.Identifier = "DelRowSeries";
                         objClassData.ChalanDetails.IsAddNew = 1;
+                        objClassData.ChalanDetails.IsUpdate = 0;
                     }
 
                     // The record is handed over only after every field and flag for this row has

@@ -342,11 +342,13 @@ namespace RevisedReturn.ReturnForms
                     {
                         objClass_Data2.ChalanDetails.Identifier = "Upd";
                         objClass_Data2.ChalanDetails.IsUpdate = 1;
+                        objClass_Data2.ChalanDetails.IsAddNew = 0;
                     }
                     else if (lvChallanDetail.Items[i].SubItems[32].Text == "Add New")
                     {
                         objClass_Data2.ChalanDetails.Identifier = "Add";
                         objClass_Data2.ChalanDetails.IsAddNew = 1;
+                        objClass_Data2.ChalanDetails.IsUpdate = 0;
 
                     }
                 }
