@@ -120,9 +120,8 @@ namespace RevisedReturn.ReturnForms
                                 lvChallanDetail.Items[i].SubItems[22].Text = String.Format("{0:0.00}", (TDSAmt27Q - deducted));
 
 
-                                // The redraw range is taken from LVUnutilisedChallan's item count,
-                                // not from lvChallanDetail's.
-                                lvChallanDetail.RedrawItems(0, LVUnutilisedChallan.Items.Count - 1, false);
+                                // The redraw range is taken from lvChallanDetail's own item count.
+                                lvChallanDetail.RedrawItems(0, lvChallanDetail.Items.Count - 1, false);
                                 lvChallanDetail.EndUpdate();
                                 lvChallanDetail.Refresh();
 
