@@ -98,7 +98,8 @@ namespace RevisedReturn.ReturnForms
         {
             try
             {
-                this.lvChallanDetail.FocusedItem.Selected = false;
+                if (this.lvChallanDetail.FocusedItem != null)
+                    this.lvChallanDetail.FocusedItem.Selected = false;
                 // Column 0 of the unutilised row holds a 1-based challan serial, and the challan
                 // grid is 0-based, so serial "3" selects row index 2.
                 int n = Convert.ToInt32(this.LVUnutilisedChallan.FocusedItem.SubItems[0].Text) - 1;
@@ -112,7 +113,8 @@ namespace RevisedReturn.ReturnForms
             {
                 // Any failure, such as a serial with no matching row, falls back to focusing the
                 // first challan row.
-                this.lvChallanDetail.Items[0].Focused = true;
+                if (this.lvChallanDetail.Items.Count > 0)
+                    this.lvChallanDetail.Items[0].Focused = true;
                 Class_Util.CreateLog(ref ex, "Sample.Revised_26_LVDuplicateChallan_SelectedIndexChanged", "HA-094");
             }
         }

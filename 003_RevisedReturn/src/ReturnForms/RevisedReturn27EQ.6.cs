@@ -149,7 +149,8 @@ namespace RevisedReturn.ReturnForms
         {
             try
             {
-                lvChallanDetail.FocusedItem.Selected = false;
+                if (lvChallanDetail.FocusedItem != null)
+                    lvChallanDetail.FocusedItem.Selected = false;
                 // Column 0 of the unused-slip list holds a 1-based serial, so serial 3 selects row
                 // index 2 of the payment-slip list.
                 int indexNo = Convert.ToInt32(LVUnutilisedChallan.FocusedItem.SubItems[0].Text) - 1;
@@ -165,8 +166,9 @@ namespace RevisedReturn.ReturnForms
             catch (Exception exp)
             {
                 // If the serial cannot be parsed or is out of range, focus falls back to the first
-                // row. That line throws too when the list is empty.
-                lvChallanDetail.Items[0].Focused = true;
+                // row when the list has any rows.
+                if (lvChallanDetail.Items.Count > 0)
+                    lvChallanDetail.Items[0].Focused = true;
                 Class_Util.CreateLog(ref exp, A.Data.strErrorHandlingOption, A.Data.strMethod);
             }
         }
