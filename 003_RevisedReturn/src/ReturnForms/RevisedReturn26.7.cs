@@ -13,17 +13,24 @@ namespace RevisedReturn.ReturnForms
 	public partial class RevisedReturn26 : Form
 	{
 		/// <summary>
-		/// Kills every process whose upper-cased name matches the constant, including ones this
-		/// program did not start. Kill throws if a process can't be ended.
+		/// Kills each process of this session that shows no window and whose upper-cased name
+		/// matches the constant; one that can't be ended is skipped.
 		/// </summary>
 		public void RemoveActiveExcelInstance()
 		{
 			Process[] processes = Process.GetProcesses();
             for (int i = 0; i < processes.Length; i++)
             {
-				if (processes[i].ProcessName.ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(93740))
+				if (processes[i].ProcessName.ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(93740)
+					&& processes[i].SessionId == Process.GetCurrentProcess().SessionId
+					&& processes[i].MainWindowHandle == IntPtr.Zero)
 				{
-					processes[i].Kill();
+					try
+					{
+						processes[i].Kill();
+					}
+					catch (Exception)
+					{}
 				}
 			}
 		}

@@ -15,11 +15,18 @@ namespace RevisedReturn.ReturnForms
 			
 			for (int i = 0; i < processes.Length; i++)
 			{
-				// Matches by process name without case, so every spreadsheet process on the
-				// machine is ended, including ones this program did not start.
-				if (processes[i].ProcessName.ToUpper() == "EXCEL")
+				// Matches by process name without case, but only ends a spreadsheet process of this
+				// session that shows no window, so instances the user has open are left running.
+				if (processes[i].ProcessName.ToUpper() == "EXCEL"
+					&& processes[i].SessionId == Process.GetCurrentProcess().SessionId
+					&& processes[i].MainWindowHandle == IntPtr.Zero)
 				{
-					processes[i].Kill();
+					try
+					{
+						processes[i].Kill();
+					}
+					catch (Exception)
+					{}
 				}
 			}
 		}
