@@ -170,6 +170,18 @@ namespace Tests
             Assert.Equal(new[] { "ABCPE5678G", "" }, Cells(second, 2, 27));
         }
 
+        // A blanked (Initial) row opens the several-PAN undo as a deleted one does.
+        [Fact]
+        public void MultipleUndoOpensFromABlankedRow()
+        {
+            ListViewItem second = Focus(form.lvDeducteeDetail, 1);
+            EditPan("ZZZPZ8888Z");
+            Focus(form.lvDeducteeDetail, 0);
+            Key(form.tabDeducteeDetails, Keys.U);
+            Filed.Dialog<MultipleUndoPAN>(() => Key(form.tabDeducteeDetails, Keys.T), d => { d.btnAll.PerformClick(); d.btnUndo_Click(d, EventArgs.Empty); });
+            Assert.Equal(new[] { "ABCPE5678G", "" }, Cells(second, 2, 27));
+        }
+
         // Edit recomputes tax = amount x rate (the total and the deposited amount follow); a dialog saved unchanged
         // leaves the row unchanged.
         [Fact]
@@ -181,6 +193,9 @@ namespace Tests
             ListViewItem first = Focus(form.lvDeducteeDetail, 0);
             EditRate("2");
             Assert.Equal(new[] { "2.00", "1000.00", "1000.00", "1000.00", "U" }, Cells(first, 8, 10, 13, 15, 27));
+            // An emptied rate counts as 0, so no tax is computed.
+            EditRate("");
+            Assert.Equal(new[] { "0.00", "0.00" }, Cells(first, 8, 10));
         }
 
         // Fills the add-deductee dialog: section 194C, company code, resident, amount 20000 paid 2 Feb 2025, challan 1.
