@@ -15,8 +15,7 @@ namespace RevisedReturn
 {
     public partial class MainPage : System.Windows.Forms.Form
     {
-        // The saved-return list (the designer's listView1, filled by FillListView) and what its handlers share.
-        private ListView cfc26828f81223a204efcde4420dc49f3 { get { return listView1; } }
+        // The saved-return list (the designer's lstvwReturn, filled by FillListView) and what its handlers share.
         private ContextMenuStrip c08b33e085038918bc7812d542a565cb2;
         private DataSet c091eeef6e7a7171e3a8b6feecbc1a320, c6cdb075dceaf29b5296334c01802d8d1, c6a5874eca6086563eb01e89a71e4941a;
         private Class_Data cd055a24014f4983f6d84fb471e122e8a;
@@ -36,16 +35,16 @@ namespace RevisedReturn
         private void lstvwReturn_SelectedIndexChanged(object sender, EventArgs e)
         {
             DataRow[] drowsXmlData = null;
-            if (cfc26828f81223a204efcde4420dc49f3.FocusedItem == null || cfc26828f81223a204efcde4420dc49f3.SelectedItems.Count == 0)
+            if (lstvwReturn.FocusedItem == null || lstvwReturn.SelectedItems.Count == 0)
             {
                 return;
             }
             Class_Util.IsFirstTimeCSI = "";
-            ceefe9c5af90742ce1967bc681da5461b = cfc26828f81223a204efcde4420dc49f3.FocusedItem.SubItems[12].Text;
+            ceefe9c5af90742ce1967bc681da5461b = lstvwReturn.FocusedItem.SubItems[12].Text;
 
-            strRemarks = cfc26828f81223a204efcde4420dc49f3.FocusedItem.SubItems[8].Text;
+            strRemarks = lstvwReturn.FocusedItem.SubItems[8].Text;
 
-            drowsXmlData = c091eeef6e7a7171e3a8b6feecbc1a320.Tables[0].Select("XMLID ='" + cfc26828f81223a204efcde4420dc49f3.FocusedItem.SubItems[12].Text + "'");
+            drowsXmlData = c091eeef6e7a7171e3a8b6feecbc1a320.Tables[0].Select("XMLID ='" + lstvwReturn.FocusedItem.SubItems[12].Text + "'");
 
             string myStr = drowsXmlData[0]["DataField"].ToString();
 
@@ -158,12 +157,12 @@ namespace RevisedReturn
                 if (Class_Util.Global_DBType == 2)
                 {
                     Class_BLL objDAX = new Class_BLL();
-                    bool return_value = objDAX.SaveData("UPDATE TDSRevisedReturnDetail SET IsDelete = 1 WHERE ID = @p0", new object[] { cfc26828f81223a204efcde4420dc49f3.FocusedItem.SubItems[12].Text }, Class_Util.DBRevisedMain);
+                    bool return_value = objDAX.SaveData("UPDATE TDSRevisedReturnDetail SET IsDelete = 1 WHERE ID = @p0", new object[] { lstvwReturn.FocusedItem.SubItems[12].Text }, Class_Util.DBRevisedMain);
                 }
                 else
                 {
                     cb1355f96d319f570cb9bc58b17f9fb13 = new Class_BLL();
-                    cb1355f96d319f570cb9bc58b17f9fb13.SaveData("UPDATE TDSRevisedReturnDetail SET IsDelete = 1 WHERE ID = @p0", new object[] { cfc26828f81223a204efcde4420dc49f3.FocusedItem.SubItems[12].Text }, Class_Util.DBRevisedMain);
+                    cb1355f96d319f570cb9bc58b17f9fb13.SaveData("UPDATE TDSRevisedReturnDetail SET IsDelete = 1 WHERE ID = @p0", new object[] { lstvwReturn.FocusedItem.SubItems[12].Text }, Class_Util.DBRevisedMain);
                 }
                 FillListView();
             }
@@ -173,9 +172,9 @@ namespace RevisedReturn
 
         private void lstvwReturn_MouseDown(object sender, MouseEventArgs e)
         {
-            if (e.Button == System.Windows.Forms.MouseButtons.Right && cfc26828f81223a204efcde4420dc49f3.FocusedItem != null)
+            if (e.Button == System.Windows.Forms.MouseButtons.Right && lstvwReturn.FocusedItem != null)
             {
-                Rectangle rect = cfc26828f81223a204efcde4420dc49f3.FocusedItem.Bounds;
+                Rectangle rect = lstvwReturn.FocusedItem.Bounds;
                 if (rect.Contains(e.Location))
                 {
                     c08b33e085038918bc7812d542a565cb2.Show(Cursor.Position);
@@ -197,12 +196,12 @@ namespace RevisedReturn
 
                 cfe6ca39030864eaccc15395cbc220383 = "";
                 bool IsChecked = false;
-                for (int i = 0; i < cfc26828f81223a204efcde4420dc49f3.Items.Count; i++)
+                for (int i = 0; i < lstvwReturn.Items.Count; i++)
                 {
-                    if (cfc26828f81223a204efcde4420dc49f3.Items[i].Checked)
+                    if (lstvwReturn.Items[i].Checked)
                     {
                         IsChecked = true;
-                        cfe6ca39030864eaccc15395cbc220383 += cfc26828f81223a204efcde4420dc49f3.Items[i].SubItems[12].Text.Trim() + ",";
+                        cfe6ca39030864eaccc15395cbc220383 += lstvwReturn.Items[i].SubItems[12].Text.Trim() + ",";
                     }
                 }
                 if (IsChecked == false)

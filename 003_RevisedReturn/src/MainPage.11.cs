@@ -137,12 +137,12 @@ namespace RevisedReturn
             {
                  cfe6ca39030864eaccc15395cbc220383 = "";
                 bool blnCheck = false;
-                for (int i = 0; i < cfc26828f81223a204efcde4420dc49f3.Items.Count; i++)
+                for (int i = 0; i < lstvwReturn.Items.Count; i++)
                 {
-                    if (cfc26828f81223a204efcde4420dc49f3.Items[i].Checked == true)
+                    if (lstvwReturn.Items[i].Checked == true)
                     {
                         blnCheck = true;
-                        cfe6ca39030864eaccc15395cbc220383 += cfc26828f81223a204efcde4420dc49f3.Items[i].SubItems[12].Text.Trim()+";";
+                        cfe6ca39030864eaccc15395cbc220383 += lstvwReturn.Items[i].SubItems[12].Text.Trim()+";";
                     }
                 }
                 if (!blnCheck)
@@ -330,17 +330,17 @@ namespace RevisedReturn
             if (cc4c9427a58db4f7ed3723a5d0ab95625.Text == "Check All")
             {
                 cc4c9427a58db4f7ed3723a5d0ab95625.Text = "Uncheck All";
-                for (int i = 0; i < cfc26828f81223a204efcde4420dc49f3.Items.Count; i++)
+                for (int i = 0; i < lstvwReturn.Items.Count; i++)
                 {
-                    cfc26828f81223a204efcde4420dc49f3.Items[i].Checked = true;
+                    lstvwReturn.Items[i].Checked = true;
                 }
             }
             else
             {
                 cc4c9427a58db4f7ed3723a5d0ab95625.Text = "Check All";
-                for (int i = 0; i < cfc26828f81223a204efcde4420dc49f3.Items.Count; i++)
+                for (int i = 0; i < lstvwReturn.Items.Count; i++)
                 {
-                    cfc26828f81223a204efcde4420dc49f3.Items[i].Checked = false;
+                    lstvwReturn.Items[i].Checked = false;
                 }
             }
         }

@@ -27,7 +27,7 @@ namespace RevisedReturn
         
 
         private Frm_CompanyMaster frmcompmaster;
-        private ListView listView1;
+        private ListView lstvwReturn;
 
 
 
@@ -264,12 +264,12 @@ namespace RevisedReturn
                         // A return whose hash already appears in the list is not opened; its list
                         // entry is selected and scrolled into view instead.
                         DialogResult result = MessageBox.Show("Return Information already exist cannot open", "Check Information", MessageBoxButtons.OK);
-                        listView1.SelectedItems.Clear();
+                        lstvwReturn.SelectedItems.Clear();
                         // The hash value is the text searched for in the list.
-                        int intIndex1 = listView1.FindItemWithText(A.GlobalData.Data.HashValue).Index;
-                        listView1.Focus();
-                        listView1.Items[intIndex1].Selected = true;
-                        listView1.Items[intIndex1].EnsureVisible();
+                        int intIndex1 = lstvwReturn.FindItemWithText(A.GlobalData.Data.HashValue).Index;
+                        lstvwReturn.Focus();
+                        lstvwReturn.Items[intIndex1].Selected = true;
+                        lstvwReturn.Items[intIndex1].EnsureVisible();
                     }
                     else
                     {

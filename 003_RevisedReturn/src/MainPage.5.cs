@@ -26,7 +26,7 @@ namespace RevisedReturn
             {
                 pnlMain.Width = this.Width;
                 pnlMain.Height = this.Height - 40;
-                cfc26828f81223a204efcde4420dc49f3.Width = this.Width - 40;
+                lstvwReturn.Width = this.Width - 40;
 
                 // This check runs on every resize, so while the flag stays set the message box
                 // appears each time the window changes size.

@@ -268,8 +268,8 @@ namespace RevisedReturn
                 cs = new Class_BLL();
                 dsClassUpload = new DataSet();
                 A.GlobalData.CompanyData = new ClassCompany_Data();
-                listView1.Items.Clear();
-                listView1.Groups.Clear();
+                lstvwReturn.Items.Clear();
+                lstvwReturn.Groups.Clear();
                 if (Class_Util.Global_DBType == 2)
                 {
                     Class_Util.CreateLog("RevisedReturn.MainPage", "LISTVIEW");
@@ -296,7 +296,7 @@ namespace RevisedReturn
                             System.Windows.Forms.ListViewItem lvi;
                             // The first column holds the return's hash (the import finds a saved return by it);
                             // company name lands at SubItems[1], which AddToGroup relies on.
-                            lvi = listView1.Items.Add(dr["HashValue"].ToString());
+                            lvi = lstvwReturn.Items.Add(dr["HashValue"].ToString());
 
                             lvi.SubItems.Add((dr["CompanyName"].ToString()));
                             System.Windows.Forms.ListViewItem.ListViewSubItem lvsi2 = lvi.SubItems.Add(dr["TAN"].ToString());
@@ -346,7 +346,7 @@ namespace RevisedReturn
         {
             bool bFound = false;
 
-            foreach (ListViewGroup group in listView1.Groups)
+            foreach (ListViewGroup group in lstvwReturn.Groups)
             {
                 if (group.Header == item.SubItems[1].Text) //[1] because i added the empty checkbox item
                 {
@@ -358,7 +358,7 @@ namespace RevisedReturn
             if (!bFound)
             {
                 ListViewGroup lvG = new ListViewGroup(item.SubItems[1].Text);
-                int index = listView1.Groups.Add(lvG);
+                int index = lstvwReturn.Groups.Add(lvG);
                 item.Group = lvG;
 
             }

@@ -37,7 +37,7 @@ namespace RevisedReturn
         // The return with this hash is already in the saved-return list.
         private bool Getsnaptextvalidation(string hash)
         {
-            return hash != "" && listView1.FindItemWithText(hash) != null;
+            return hash != "" && lstvwReturn.FindItemWithText(hash) != null;
         }
 
         // Reads the file's header and deductor into the open return: only a consolidated file opens.

@@ -7,7 +7,7 @@ namespace RevisedReturn
 {
     /// <summary>
     /// The saved returns: one row per return in TDSRevisedReturnDetail, the table the saved-return list
-    /// (listView1, FillListView) reads; Tools > Auto Save saves the open return while it has changes.
+    /// (lstvwReturn, FillListView) reads; Tools > Auto Save saves the open return while it has changes.
     /// </summary>
     public partial class MainPage
     {
