@@ -25,7 +25,7 @@ namespace RevisedReturn
         private StringBuilder c4cb54a9d4ce4c4c8da6f23b90571bb60, c4940426616d0f04750133c2979b278da;
         private SaveFileDialog c9bab2c4e91f4d71a457ac73c5ad9d8b4;
         private OpenFileDialog c3432ec21e75dc02ddab3df1386a36b51;
-        private StreamWriter c5fe82e5d93541764a3cc8841adeeb795;
+        private StreamWriter fileWriter;
 
         #region EVENTS
 
@@ -329,13 +329,13 @@ namespace RevisedReturn
 
                 if (strFile.Trim().Length > 0)
                 {
-                    c5fe82e5d93541764a3cc8841adeeb795 = new StreamWriter(strFile, false);
+                    fileWriter = new StreamWriter(strFile, false);
                     headerStr = objHTMLString.ToString();
                     newstr = objHTMLString.ToString();
-                    c5fe82e5d93541764a3cc8841adeeb795.Write(newstr);
-                    c5fe82e5d93541764a3cc8841adeeb795.Close();
-                    c5fe82e5d93541764a3cc8841adeeb795.Dispose();
-                    c5fe82e5d93541764a3cc8841adeeb795 = null;
+                    fileWriter.Write(newstr);
+                    fileWriter.Close();
+                    fileWriter.Dispose();
+                    fileWriter = null;
                 }
 
                 MessageBox.Show("Deductee data exported.");

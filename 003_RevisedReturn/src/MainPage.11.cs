@@ -346,9 +346,9 @@ namespace RevisedReturn
         }
         void MainPageLoad(object sender, EventArgs e)
         {
-            c5fe82e5d93541764a3cc8841adeeb795 = new StreamWriter(System.Windows.Forms.Application.StartupPath + "\\Start" + ".txt", false);
-            c5fe82e5d93541764a3cc8841adeeb795.Close();
-            c5fe82e5d93541764a3cc8841adeeb795 = null;
+            fileWriter = new StreamWriter(System.Windows.Forms.Application.StartupPath + "\\Start" + ".txt", false);
+            fileWriter.Close();
+            fileWriter = null;
             OpenWinTelDownloader();
             Thread.Sleep(3000);
             if (!ca309ebff4bb107471487ca680b1218dc)

@@ -468,11 +468,11 @@ namespace RevisedReturn.ReturnForms
             }
             else if (lvDeducteeDetail.FocusedItem.SubItems[27].Text == "Delete" || lvDeducteeDetail.FocusedItem.SubItems[27].Text.Trim() == "Initial" || lvDeducteeDetail.FocusedItem.SubItems[27].Text.Trim() == "Blank")
             {
-                c0fea7ce34dbd7abbab1d2be0c20d900d = new MultipleUndoPAN();
-                c0fea7ce34dbd7abbab1d2be0c20d900d.start(c25fa1a62ad6cc0fc13857e4bc3b901ab);
-                c0fea7ce34dbd7abbab1d2be0c20d900d.start1(ref lvDeducteeDetail, "ListviewDeductee");
+                multipleUndoPAN = new MultipleUndoPAN();
+                multipleUndoPAN.start(c25fa1a62ad6cc0fc13857e4bc3b901ab);
+                multipleUndoPAN.start1(ref lvDeducteeDetail, "ListviewDeductee");
 
-                DialogResult result2 = c0fea7ce34dbd7abbab1d2be0c20d900d.ShowDialog();
+                DialogResult result2 = multipleUndoPAN.ShowDialog();
 
             }
             else
@@ -484,12 +484,12 @@ namespace RevisedReturn.ReturnForms
 
         private void tsmItmDeducteeMove_Click(object sender, EventArgs e)
         {
-            c928cdf658dd65d70ea4ab923354a1a18 = new MoveDeductee();
+            moveDeductee = new MoveDeductee();
             // The form itself is passed so the move dialog can reach this form's data.
-            c928cdf658dd65d70ea4ab923354a1a18.start(ref lvDeducteeDetail, this);
-            c928cdf658dd65d70ea4ab923354a1a18.FormClosed += frm_Move_FormClosed;
+            moveDeductee.start(ref lvDeducteeDetail, this);
+            moveDeductee.FormClosed += frm_Move_FormClosed;
 
-            DialogResult result1 = c928cdf658dd65d70ea4ab923354a1a18.ShowDialog();
+            DialogResult result1 = moveDeductee.ShowDialog();
         }
 
         /// <summary>

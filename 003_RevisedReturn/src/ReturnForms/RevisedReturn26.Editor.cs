@@ -27,8 +27,8 @@ namespace RevisedReturn.ReturnForms
         private AddNewDeductee c0ab9a9012e168a93a5d5f41a155b4e56;
         private EditDeducteeDetail c08f5a8286131705b838bd1fcdf05c52a;
         private EditPAN cab8f544320a0df65fa4a8e89c946380d;
-        private MultipleUndoPAN c0fea7ce34dbd7abbab1d2be0c20d900d;
-        private MoveDeductee c928cdf658dd65d70ea4ab923354a1a18;
+        private MultipleUndoPAN multipleUndoPAN;
+        private MoveDeductee moveDeductee;
         private EditChallanMatched editMatchedChallan;
         private ChallanEntry26 challanEntry;
         private Frm_Wait frmWait;
