@@ -149,8 +149,8 @@ namespace RevisedReturn.ReturnForms.Return24
                 c77161cc8ff86243e045afa02a6853c67, ca6e1b97fa76d3992198648155996a395, c24f6a9c64be4ad4b06c694708acf6d8e,
                 ce10d0c901a3449f3a48d2ac11b29241a, c952690942904787b2e1ab566ec67cc6d };
             object count = cd2646bf1b8d612ee578bb97d76727fb9.SelectedValue;
-            int open = cd2646bf1b8d612ee578bb97d76727fb9.Text == A.Data.GetProfile(126373) ? 0 : count == (object)A.Data.GetProfile(41409) ? 2
-                : count == (object)A.Data.GetProfile(37601) ? 4 : count == (object)A.Data.GetProfile(50448) ? 6 : count == (object)A.Data.GetProfile(52060) ? 8 : -1;
+            int open = cd2646bf1b8d612ee578bb97d76727fb9.Text == A.Data.GetProfile(126373) ? 0 : Equals(count, A.Data.GetProfile(41409)) ? 2
+                : Equals(count, A.Data.GetProfile(37601)) ? 4 : Equals(count, A.Data.GetProfile(50448)) ? 6 : Equals(count, A.Data.GetProfile(52060)) ? 8 : -1;
             if (open < 0) return;
             for (int i = 0; i < lenders.Length; i++)
             {
