@@ -58,6 +58,7 @@ namespace Tests
         {
             EditFirstPan();
             Editor.ucDeducteeDetail1.txtPANofDeductor.Text = "AAACF9999F";
+            Editor.ucDeducteeDetail1.txtTANofDeductor.Text = "TEST99999F";
             string[][] challans = Rows(Editor.lvChallanDetail), deductees = Rows(Editor.lvDeducteeDetail);
             Assert.Equal("PU", deductees[0][27]);
             Answer(() => page.tsSave_Click(page, EventArgs.Empty), "first edit");
@@ -76,6 +77,7 @@ namespace Tests
             Assert.Equal("ZZZPZ9999Z", Editor.lvDeducteeDetail.Items[0].SubItems[2].Text);
             // The deductor panel's edit and the return's year come back too.
             Assert.Equal("AAACF9999F", Editor.ucDeducteeDetail1.txtPANofDeductor.Text);
+            Assert.Equal("TEST99999F", Editor.ucDeducteeDetail1.txtTANofDeductor.Text);
             Assert.Contains("2024-25", Editor.Text);
 
             // A save of the reopened return replaces its row; Delete takes it off the list.
