@@ -17,10 +17,10 @@ namespace RevisedReturn
     {
         // The saved-return list (the designer's lstvwReturn, filled by FillListView) and what its handlers share.
         private ContextMenuStrip c08b33e085038918bc7812d542a565cb2;
-        private DataSet c091eeef6e7a7171e3a8b6feecbc1a320, c6cdb075dceaf29b5296334c01802d8d1, c6a5874eca6086563eb01e89a71e4941a;
+        private DataSet savedReturns, c6cdb075dceaf29b5296334c01802d8d1, c6a5874eca6086563eb01e89a71e4941a;
         private Class_Data cd055a24014f4983f6d84fb471e122e8a;
-        private Class_BLL cb1355f96d319f570cb9bc58b17f9fb13;
-        private string ceefe9c5af90742ce1967bc681da5461b, cfe6ca39030864eaccc15395cbc220383;
+        private Class_BLL classBLL;
+        private string selectedXmlId, cfe6ca39030864eaccc15395cbc220383;
         private bool ca44cbf5290583ed90ea12f82fa090550, c8c582caccd17302f10d10a5364bc35fa;
         private StringBuilder c4cb54a9d4ce4c4c8da6f23b90571bb60, c4940426616d0f04750133c2979b278da;
         private SaveFileDialog c9bab2c4e91f4d71a457ac73c5ad9d8b4;
@@ -40,11 +40,11 @@ namespace RevisedReturn
                 return;
             }
             Class_Util.IsFirstTimeCSI = "";
-            ceefe9c5af90742ce1967bc681da5461b = lstvwReturn.FocusedItem.SubItems[12].Text;
+            selectedXmlId = lstvwReturn.FocusedItem.SubItems[12].Text;
 
             strRemarks = lstvwReturn.FocusedItem.SubItems[8].Text;
 
-            drowsXmlData = c091eeef6e7a7171e3a8b6feecbc1a320.Tables[0].Select("XMLID ='" + lstvwReturn.FocusedItem.SubItems[12].Text + "'");
+            drowsXmlData = savedReturns.Tables[0].Select("XMLID ='" + lstvwReturn.FocusedItem.SubItems[12].Text + "'");
 
             string myStr = drowsXmlData[0]["DataField"].ToString();
 
@@ -161,8 +161,8 @@ namespace RevisedReturn
                 }
                 else
                 {
-                    cb1355f96d319f570cb9bc58b17f9fb13 = new Class_BLL();
-                    cb1355f96d319f570cb9bc58b17f9fb13.SaveData("UPDATE TDSRevisedReturnDetail SET IsDelete = 1 WHERE ID = @p0", new object[] { lstvwReturn.FocusedItem.SubItems[12].Text }, Class_Util.DBRevisedMain);
+                    classBLL = new Class_BLL();
+                    classBLL.SaveData("UPDATE TDSRevisedReturnDetail SET IsDelete = 1 WHERE ID = @p0", new object[] { lstvwReturn.FocusedItem.SubItems[12].Text }, Class_Util.DBRevisedMain);
                 }
                 FillListView();
             }
@@ -231,14 +231,14 @@ namespace RevisedReturn
         private void htmlBodyHeader(string pstrName)
         {
             c6cdb075dceaf29b5296334c01802d8d1 = new DataSet();
-            cb1355f96d319f570cb9bc58b17f9fb13 = new Class_BLL();
+            classBLL = new Class_BLL();
 
             string HeaderStr = string.Empty;
             string colname = string.Empty;
             string FinalHeadName = string.Empty;
             try
             {
-                c6cdb075dceaf29b5296334c01802d8d1 = cb1355f96d319f570cb9bc58b17f9fb13.GetData("SHOW COLUMNS FROM TDSRevisedReturnDetail", Class_Util.DBRevisedMain);
+                c6cdb075dceaf29b5296334c01802d8d1 = classBLL.GetData("SHOW COLUMNS FROM TDSRevisedReturnDetail", Class_Util.DBRevisedMain);
                 if (!File.Exists(Application.StartupPath + "\\DataFlatSchemaStatementsResolved.xml"))
                 {
                     DialogResult result = MessageBox.Show("\"DataFlatSchemaStatements.xml\" File is Missing at your directory.\nContact Your Vendor for this File");
@@ -283,7 +283,7 @@ namespace RevisedReturn
             xdoc.Load(Application.StartupPath + "\\DataFlatSchemaStatementsResolved.xml");
             objNL = xdoc.SelectNodes("/DataFlatSchema/TablesSchema");
             strSelectText = "SELECT " + cname + " FROM TDSRevisedReturnDetail WHERE " + cfe6ca39030864eaccc15395cbc220383;
-            c6a5874eca6086563eb01e89a71e4941a = cb1355f96d319f570cb9bc58b17f9fb13.GetData(strSelectText, Class_Util.DBRevisedMain);
+            c6a5874eca6086563eb01e89a71e4941a = classBLL.GetData(strSelectText, Class_Util.DBRevisedMain);
             foreach (DataRow drow in c6a5874eca6086563eb01e89a71e4941a.Tables[0].Rows)
             {
                 strColumn = "";
@@ -352,8 +352,8 @@ namespace RevisedReturn
         {
             try
             {
-                cb1355f96d319f570cb9bc58b17f9fb13 = new Class_BLL();
-                cb1355f96d319f570cb9bc58b17f9fb13.CheckDatabase();
+                classBLL = new Class_BLL();
+                classBLL.CheckDatabase();
 
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;

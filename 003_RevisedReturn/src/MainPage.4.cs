@@ -297,9 +297,9 @@ namespace RevisedReturn
 
         private bool checkDataexitsinDatabase(string strBranchCode)
         {
-            if (c091eeef6e7a7171e3a8b6feecbc1a320.Tables.Count > 0)
+            if (savedReturns.Tables.Count > 0)
             {
-                DataRow[] dr = c091eeef6e7a7171e3a8b6feecbc1a320.Tables[0].Select("BRANCHCODE= '" + EscapeSql(strBranchCode) + "'");
+                DataRow[] dr = savedReturns.Tables[0].Select("BRANCHCODE= '" + EscapeSql(strBranchCode) + "'");
                 if (dr.Length > 0)
                 {
                     return true;
@@ -327,7 +327,7 @@ namespace RevisedReturn
         private bool checkBranchConsolidateExccuportServer(string strBranchCode, string strbase64)
         {
             bool flag = false;
-            flag = cb1355f96d319f570cb9bc58b17f9fb13.CheckCompanyWithTANExist(strBranchCode, strbase64);
+            flag = classBLL.CheckCompanyWithTANExist(strBranchCode, strbase64);
             if (flag)
             {
                 Uni_Class Mydal = new Uni_Class();
@@ -351,7 +351,7 @@ namespace RevisedReturn
         private bool Branchtoconsolidate(string strBranchCode, string strCompleteCode)
         {
             bool flag = false;
-            flag = cb1355f96d319f570cb9bc58b17f9fb13.CheckCompanyWithTANExist(strBranchCode, strCompleteCode);
+            flag = classBLL.CheckCompanyWithTANExist(strBranchCode, strCompleteCode);
             Uni_Class Mydal = new Uni_Class();
             Mydal.FnBeginTran(Class_Util.DBRevisedMain);
             string strQry = "SELECT BRANCHCODE,COMPLETECODE FROM ALLBRANCHCODE WHERE BRANCHCODE= '" + EscapeSql(strBranchCode) + "'";
@@ -371,7 +371,7 @@ namespace RevisedReturn
                     {
                         strQuery = "SELECT TBLDEDUCTOR.DEDUCTORNAME FROM TBLDEDUCTOR";
                     }
-                    Branchds = cb1355f96d319f570cb9bc58b17f9fb13.GetData("SELECT BRANCH FROM EXPORTSESSION WHERE BRANCHCODE='" + EscapeSql(strBranchCode) + "'", Class_Util.DBMain);
+                    Branchds = classBLL.GetData("SELECT BRANCH FROM EXPORTSESSION WHERE BRANCHCODE='" + EscapeSql(strBranchCode) + "'", Class_Util.DBMain);
                     if (Branchds.Tables[0].Rows.Count > 0)
                     {
                         foreach (DataRow dr in Branchds.Tables[0].Rows)
@@ -387,7 +387,7 @@ namespace RevisedReturn
 
                     if (strQuery.Length > 0)
                     {
-                        cdfb9751cd60a74b24c30eada63fc6c15 = cb1355f96d319f570cb9bc58b17f9fb13.GetData("SELECT * FROM (" + strQuery + ") AS BRANCHLIST", Class_Util.DBMain);
+                        cdfb9751cd60a74b24c30eada63fc6c15 = classBLL.GetData("SELECT * FROM (" + strQuery + ") AS BRANCHLIST", Class_Util.DBMain);
                     }
                 }
                 else if (Class_Util.Global_DBType == 1)
@@ -400,7 +400,7 @@ namespace RevisedReturn
                     {
                         strQuery = "SELECT TBLDEDUCTOR.DEDUCTORNAME FROM TBLDEDUCTOR";
                     }
-                    Branchds = cb1355f96d319f570cb9bc58b17f9fb13.GetData("SELECT BRANCH FROM EXPORTSESSION WHERE BRANCHCODE='" + EscapeSql(strBranchCode) + "' ", Class_Util.DBMain);
+                    Branchds = classBLL.GetData("SELECT BRANCH FROM EXPORTSESSION WHERE BRANCHCODE='" + EscapeSql(strBranchCode) + "' ", Class_Util.DBMain);
                     if (Branchds.Tables[0].Rows.Count > 0)
                     {
                         foreach (DataRow dr in Branchds.Tables[0].Rows)
@@ -416,7 +416,7 @@ namespace RevisedReturn
 
                     if (strQuery.Length > 0)
                     {
-                        cdfb9751cd60a74b24c30eada63fc6c15 = cb1355f96d319f570cb9bc58b17f9fb13.GetData("SELECT * FROM (" + strQuery + ") AS BRANCHLIST", Class_Util.DBMain);
+                        cdfb9751cd60a74b24c30eada63fc6c15 = classBLL.GetData("SELECT * FROM (" + strQuery + ") AS BRANCHLIST", Class_Util.DBMain);
                     }
                 }
 

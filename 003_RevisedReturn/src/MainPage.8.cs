@@ -27,7 +27,7 @@ namespace RevisedReturn
             string sql = string.Empty;
             try
             {
-                cb1355f96d319f570cb9bc58b17f9fb13 = new Class_Main();
+                classBLL = new Class_Main();
                 if (Class_Util.Global_DBType == (int)DBTypes.Access)
                 {
                     sql = StringResources.Get(40023);
@@ -42,7 +42,7 @@ namespace RevisedReturn
                         + StringResources.Get(40414) + DateTime.Now.ToString(StringResources.Get(40423))
                         + StringResources.Get(40468) + SqlText(Class_Session.Current.company.Other1)
                         + StringResources.Get(22926);
-                    b = cb1355f96d319f570cb9bc58b17f9fb13.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
+                    b = classBLL.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
                 }
                 else if (Class_Util.Global_DBType == (int)DBTypes.SQLServer)
                 {
@@ -58,7 +58,7 @@ namespace RevisedReturn
                         + StringResources.Get(40414) + DateTime.Now.ToString(StringResources.Get(40423))
                         + StringResources.Get(40501) + SqlText(Class_Session.Current.company.Other1)
                         + StringResources.Get(22926);
-                    b = cb1355f96d319f570cb9bc58b17f9fb13.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
+                    b = classBLL.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
                 }
                 else if (Class_Util.Global_DBType == (int)DBTypes.Sqlite)
                 {
@@ -100,15 +100,15 @@ namespace RevisedReturn
             string sql = string.Empty;
             try
             {
-                cb1355f96d319f570cb9bc58b17f9fb13 = new Class_Main();
+                classBLL = new Class_Main();
                 if (Class_Util.Global_DBType == (int)DBTypes.Access)
                 {
                     sql = StringResources.Get(40688)
                         + Class_Session.Current.company.CompanyName.Replace(StringResources.Get(23018), StringResources.Get(25157))
                         + StringResources.Get(40783) + SqlText(Class_Session.Current.company.Remark1)
                         + StringResources.Get(40834) + DateTime.Now.ToString(StringResources.Get(40423))
-                        + StringResources.Get(40869) + ceefe9c5af90742ce1967bc681da5461b;
-                    b = cb1355f96d319f570cb9bc58b17f9fb13.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
+                        + StringResources.Get(40869) + selectedXmlId;
+                    b = classBLL.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
                 }
                 else if (Class_Util.Global_DBType == (int)DBTypes.SQLServer)
                 {
@@ -116,8 +116,8 @@ namespace RevisedReturn
                         + Class_Session.Current.company.CompanyName.Replace(StringResources.Get(23018), StringResources.Get(25157))
                         + StringResources.Get(40783) + SqlText(Class_Session.Current.company.Remark1)
                         + StringResources.Get(40834) + DateTime.Now.ToString(StringResources.Get(40423))
-                        + StringResources.Get(40932) + ceefe9c5af90742ce1967bc681da5461b;
-                    b = cb1355f96d319f570cb9bc58b17f9fb13.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
+                        + StringResources.Get(40932) + selectedXmlId;
+                    b = classBLL.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
                 }
                 else if (Class_Util.Global_DBType == (int)DBTypes.Sqlite)
                 {
@@ -125,7 +125,7 @@ namespace RevisedReturn
                         + Class_Session.Current.company.CompanyName.Replace(StringResources.Get(23018), StringResources.Get(25157))
                         + StringResources.Get(40783) + SqlText(Class_Session.Current.company.Remark1)
                         + StringResources.Get(40834) + DateTime.Now.ToString(StringResources.Get(40423))
-                        + StringResources.Get(40869) + ceefe9c5af90742ce1967bc681da5461b;
+                        + StringResources.Get(40869) + selectedXmlId;
                     Class_SQLite obj_SQLite = new Class_SQLite();
                     b = obj_SQLite.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
                 }
@@ -152,7 +152,7 @@ namespace RevisedReturn
             string sql = string.Empty;
             try
             {
-                cb1355f96d319f570cb9bc58b17f9fb13 = new Class_Main();
+                classBLL = new Class_Main();
                 if (Class_Util.Global_DBType == (int)DBTypes.Access)
                 {
                     sql = StringResources.Get(40688)
@@ -164,7 +164,7 @@ namespace RevisedReturn
                         + StringResources.Get(41132) + SqlText(Class_Session.Current.company.ReturnType)
                         + StringResources.Get(41169) + SqlText(Class_Session.Current.company.Quarter)
                         + StringResources.Get(23018);
-                    b = cb1355f96d319f570cb9bc58b17f9fb13.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
+                    b = classBLL.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
                 }
                 else if (Class_Util.Global_DBType == (int)DBTypes.SQLServer)
                 {
@@ -177,7 +177,7 @@ namespace RevisedReturn
                         + StringResources.Get(41132) + SqlText(Class_Session.Current.company.ReturnType)
                         + StringResources.Get(41169) + SqlText(Class_Session.Current.company.Quarter)
                         + StringResources.Get(23018);
-                    b = cb1355f96d319f570cb9bc58b17f9fb13.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
+                    b = classBLL.UpdateRecords(sql, tableName, Class_Util.DBRevisedMain);
                 }
                 else if (Class_Util.Global_DBType == (int)DBTypes.Sqlite)
                 {

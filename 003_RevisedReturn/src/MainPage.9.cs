@@ -285,7 +285,7 @@ namespace RevisedReturn
                 }
                 Class_Util.CreateLog("1.0-FillListView", "LISTVIEW");
                 // The rows with their data, for the list's open and export (MainPage.10).
-                c091eeef6e7a7171e3a8b6feecbc1a320 = dsClassUpload;
+                savedReturns = dsClassUpload;
                 if (dsClassUpload.Tables.Count > 0)
                 {
                     if (dsClassUpload.Tables[0].Rows.Count > 0)

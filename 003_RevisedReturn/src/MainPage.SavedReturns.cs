@@ -29,16 +29,16 @@ namespace RevisedReturn
             Class_BLL bll = new Class_BLL();
             string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             string type = autoSaving ? "Auto save" : "Save";
-            if (OpenType == 2 && ceefe9c5af90742ce1967bc681da5461b != null)
+            if (OpenType == 2 && selectedXmlId != null)
                 return bll.SaveData("UPDATE TDSRevisedReturnDetail SET FileData = @p0, Remarks = @p1, ModifiedDate = @p2, Type = @p3, ActionDate = @p4 WHERE ID = @p5",
-                    new object[] { fileData, company.Remark1, now, type, DateTime.Now.ToOADate(), ceefe9c5af90742ce1967bc681da5461b }, Class_Util.DBRevisedMain);
+                    new object[] { fileData, company.Remark1, now, type, DateTime.Now.ToOADate(), selectedXmlId }, Class_Util.DBRevisedMain);
 
             DataTable owner = bll.GetData("SELECT orgcode FROM mstCompany WHERE TANNO = @p0 AND IsCompDel = 0", new object[] { company.TAN }, Class_Util.DBMain).Tables[0];
             int companyId = owner.Rows.Count > 0 ? Class_Util.ConvertInt(owner.Rows[0][0]) : Class_Util.Global_CompID;
             if (!bll.SaveData("INSERT INTO TDSRevisedReturnDetail (CompanyId, CompanyName, Type, ActionDate, IsDelete, FileData, Remarks, Quarter, FinYear, TAN, ReturnType, ImportDate, ModifiedDate, HashValue) VALUES (@p0, @p1, @p2, @p3, 0, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p10, @p11)",
                     new object[] { companyId, company.CompanyName, type, DateTime.Now.ToOADate(), fileData, company.Remark1, company.Quarter, company.FinancialYear, company.TAN, company.ReturnType, now, company.Other1 }, Class_Util.DBRevisedMain))
                 return false;
-            ceefe9c5af90742ce1967bc681da5461b = bll.GetData("SELECT MAX(ID) FROM TDSRevisedReturnDetail WHERE TAN = @p0 AND ReturnType = @p1",
+            selectedXmlId = bll.GetData("SELECT MAX(ID) FROM TDSRevisedReturnDetail WHERE TAN = @p0 AND ReturnType = @p1",
                 new object[] { company.TAN, company.ReturnType }, Class_Util.DBRevisedMain).Tables[0].Rows[0][0].ToString();
             OpenType = 2;
             return true;
