@@ -159,25 +159,16 @@ namespace Tests
             Assert.Equal(new[] { "ABCPE5678G", "" }, Cells(second, 2, 27));
         }
 
-        [Fact]
-        public void MultipleUndoBringsBackTheTickedPans()
+        // The several-PAN undo (Alt+T) opens from a row tagged for deletion (Alt+D) and from a blanked, "Initial" one (Alt+U).
+        [Theory]
+        [InlineData(Keys.D)]
+        [InlineData(Keys.U)]
+        public void MultipleUndoBringsBackTheTickedPans(Keys mark)
         {
             ListViewItem second = Focus(form.lvDeducteeDetail, 1);
             EditPan("ZZZPZ8888Z");
             Focus(form.lvDeducteeDetail, 0);
-            Key(form.tabDeducteeDetails, Keys.D);
-            Filed.Dialog<MultipleUndoPAN>(() => Key(form.tabDeducteeDetails, Keys.T), d => { d.btnAll.PerformClick(); d.btnUndo_Click(d, EventArgs.Empty); });
-            Assert.Equal(new[] { "ABCPE5678G", "" }, Cells(second, 2, 27));
-        }
-
-        // A blanked (Initial) row opens the several-PAN undo as a deleted one does.
-        [Fact]
-        public void MultipleUndoOpensFromABlankedRow()
-        {
-            ListViewItem second = Focus(form.lvDeducteeDetail, 1);
-            EditPan("ZZZPZ8888Z");
-            Focus(form.lvDeducteeDetail, 0);
-            Key(form.tabDeducteeDetails, Keys.U);
+            Key(form.tabDeducteeDetails, mark);
             Filed.Dialog<MultipleUndoPAN>(() => Key(form.tabDeducteeDetails, Keys.T), d => { d.btnAll.PerformClick(); d.btnUndo_Click(d, EventArgs.Empty); });
             Assert.Equal(new[] { "ABCPE5678G", "" }, Cells(second, 2, 27));
         }
