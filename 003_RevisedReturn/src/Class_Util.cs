@@ -70,6 +70,16 @@ namespace RevisedReturn
                 .Select(r => ConvertInt(r.SubItems[serialColumn].Text)).DefaultIfEmpty(0).Max() + 1).ToString();
         }
 
+        /// <summary>
+        /// Moves the rows of a list whose challan link (column <paramref name="challanColumn"/>) holds a renumbered challan's
+        /// old serial to its new one.
+        /// </summary>
+        public static void MoveChallanLinks(ListView list, int challanColumn, string oldSerial, string newSerial)
+        {
+            foreach (ListViewItem row in list.Items)
+                if (row.SubItems[challanColumn].Text == oldSerial) row.SubItems[challanColumn].Text = newSerial;
+        }
+
         public static string ConvertString(object Value)
         {
             return Value == null ? "" : Value.ToString();

@@ -41,13 +41,7 @@ namespace RevisedReturn.ReturnForms
 					{
 						ListViewItem.ListViewSubItem serialSubItem = this.lvChallanDetail.Items[i].SubItems[0];
 						int num = i + 1;
-						for (int j = 0; j < this.lvDeducteeDetail.Items.Count; j++)
-						{
-							if (this.lvDeducteeDetail.Items[j].SubItems[18].Text == serialSubItem.Text)
-							{
-								this.lvDeducteeDetail.Items[j].SubItems[18].Text = num.ToString();
-							}
-						}
+						Class_Util.MoveChallanLinks(this.lvDeducteeDetail, 18, serialSubItem.Text, num.ToString());
 						serialSubItem.Text = num.ToString();
 						i = num;
 					}

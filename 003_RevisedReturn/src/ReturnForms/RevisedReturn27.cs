@@ -33,13 +33,7 @@ namespace RevisedReturn.ReturnForms
                     // as a row index, so it must not have gaps.
                     for (int i = 0; i < lvChallanDetail.Items.Count; i++)
                     {
-                        for (int j = 0; j < lvDeducteeDetail.Items.Count; j++)
-                        {
-                            if (lvDeducteeDetail.Items[j].SubItems[18].Text == lvChallanDetail.Items[i].SubItems[0].Text)
-                            {
-                                lvDeducteeDetail.Items[j].SubItems[18].Text = "" + (i + 1);
-                            }
-                        }
+                        Class_Util.MoveChallanLinks(lvDeducteeDetail, 18, lvChallanDetail.Items[i].SubItems[0].Text, "" + (i + 1));
                         lvChallanDetail.Items[i].SubItems[0].Text = "" + (i + 1);
                     }
                 }

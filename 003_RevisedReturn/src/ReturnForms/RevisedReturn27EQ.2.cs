@@ -28,19 +28,8 @@ namespace RevisedReturn.ReturnForms
                     // serial as each challan is renumbered.
                     for (int i = 0; i < lvChallanDetail.Items.Count; i++)
                     {
-                        string oldSerial = lvChallanDetail.Items[i].SubItems[0].Text;
-                        string newSerial = (i + 1).ToString();
-                        if (oldSerial != newSerial)
-                        {
-                            for (int j = 0; j < lvCollecteeDetails.Items.Count; j++)
-                            {
-                                if (lvCollecteeDetails.Items[j].SubItems[19].Text == oldSerial)
-                                {
-                                    lvCollecteeDetails.Items[j].SubItems[19].Text = newSerial;
-                                }
-                            }
-                        }
-                        lvChallanDetail.Items[i].SubItems[0].Text = newSerial;
+                        Class_Util.MoveChallanLinks(lvCollecteeDetails, 19, lvChallanDetail.Items[i].SubItems[0].Text, (i + 1).ToString());
+                        lvChallanDetail.Items[i].SubItems[0].Text = (i + 1).ToString();
                     }
                 }
             }
