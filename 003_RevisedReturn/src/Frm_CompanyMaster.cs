@@ -55,14 +55,14 @@ namespace RevisedReturn
             ds = new DataSet();
             try
             {
-                ds = objRetData.GetData("select CompID,Username,Password,First_Name,Middle_Name,Last_Name,IsDeactiveUser,IsGroupPermission,Last_LogIN from TruePageMaster2019.Login_Master where CompID='" + Class_Util.Global_CompID + "' and Username='" + Class_Util.Login_Username + "'", Class_Util.DBMain);
+                ds = objRetData.GetData("select CompID,Username,Password,First_Name,Middle_Name,Last_Name,IsDeactiveUser,IsGroupPermission,Last_LogIN from TruePageMaster2019.Login_Master where CompID=@p0 and Username=@p1", new object[] { Class_Util.Global_CompID, Class_Util.Login_Username }, Class_Util.DBMain);
                 string ins = string.Empty;
                 if (Optuser == 2)
                 {
                     if (ds.Tables[0].Rows.Count < 1)
                     {
-                        ins = "insert into TruePageMaster2019.Login_Master (CompID,Username,Password,First_Name,Middle_Name,Last_Name,IsDeactiveUser,IsGroupPermission,Last_LogIN,IsAdd,IsModify,IsDelete,IsView,All_Location,All_Function,All_Sub_Function,State_Permission,v3_ISDEFAULT_APPLICABLE,v3_DEFAULT_USER,v3_UseThis) Values('" + Class_Util.Global_CompID + "','" + Class_Util.Login_Username + "','123','" + Class_Util.Login_Username + "','','',0,0,'',0,0,0,0,1,1,1,0,0,0,1)";
-                        objRetData.SaveData(ins, Class_Util.DBMain);
+                        ins = "insert into TruePageMaster2019.Login_Master (CompID,Username,Password,First_Name,Middle_Name,Last_Name,IsDeactiveUser,IsGroupPermission,Last_LogIN,IsAdd,IsModify,IsDelete,IsView,All_Location,All_Function,All_Sub_Function,State_Permission,v3_ISDEFAULT_APPLICABLE,v3_DEFAULT_USER,v3_UseThis) Values(@p0,@p1,'123',@p1,'','',0,0,'',0,0,0,0,1,1,1,0,0,0,1)";
+                        objRetData.SaveData(ins, new object[] { Class_Util.Global_CompID, Class_Util.Login_Username }, Class_Util.DBMain);
                     }
                 }
             }
