@@ -316,7 +316,7 @@ namespace Liveupdate
 				do
 				{
 				} while (!(dl.State == DownloaderState.Ended || dl.State == DownloaderState.EndedWithError));
-				functionReturnValue = true;
+				functionReturnValue = dl.State == DownloaderState.Ended;
 				WriteLog("xml Download Complete");
 			}
 			return functionReturnValue;
