@@ -223,10 +223,8 @@ namespace RevisedReturn.BLL
 			foreach (DataRow row in dataSet2.Tables[0].Rows)
 			{
 				DataRow dataRow = dataSet3.Tables[0].NewRow();
-				// A space sits before the closing quote, so the literal compared is the TAN
-				// followed by a space. If no row comes back, Rows[0] throws, and nothing here
-				// catches it.
-				DataSet dataSet4 = dBHelper.fnGetDataSet("SELECT orgcode,displayname as Name,tanno FROM mstcompany where Tanno ='" + row[0].ToString().Replace("'", "''") + " ' limit 1");
+				// If no row comes back, Rows[0] throws, and nothing here catches it.
+				DataSet dataSet4 = dBHelper.fnGetDataSet("SELECT orgcode,displayname as Name,tanno FROM mstcompany where Tanno ='" + row[0].ToString().Replace("'", "''") + "' limit 1");
 				dataRow["orgcode"] = Convert.ToInt32(dataSet4.Tables[0].Rows[0]["orgcode"]);
 				dataRow["Name"] = Convert.ToString(dataSet4.Tables[0].Rows[0]["Name"]);
 				dataRow["tanno"] = Convert.ToString(dataSet4.Tables[0].Rows[0]["tanno"]);
