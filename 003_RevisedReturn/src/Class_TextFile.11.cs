@@ -71,14 +71,12 @@ namespace RevisedReturn
                         // is the running count.
                         int cno = 0, dno = 0;
                         // Parties with taxdepno 0 are skipped, so a 0 held in cno never hides a
-                        // real match.
-                        foreach (var x in c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty().Where(x => x.taxdepno != 0 && x.NameType == "D"))
+                        // real match. Parties are grouped by taxdepno, so each is counted once.
+                        foreach (var x in c2a8e9a39e1a82d99877e7dafc5f317ad.GetParty().Where(x => x.taxdepno != 0 && x.NameType == "D").GroupBy(x => x.taxdepno).Select(g => g.First()))
                         {
                             foreach (var y in c2a8e9a39e1a82d99877e7dafc5f317ad.GetChalanDetails().Where(c => c.taxDeductee.Trim() == "27Q" && c.SerialNo == x.taxdepno))
                             {
-                                // Skips further chalans for the same taxdepno. A party that
-                                // appears again after a different one is counted again, so the
-                                // count depends on the order of the parties.
+                                // Skips further chalans for the same taxdepno.
                                 if (y.SerialNo == cno)
                                 {
                                     continue;

@@ -335,8 +335,8 @@ namespace RevisedReturn
                                         {
                                             if (Class_Util.ConvertDouble(fY) > 2009)
                                             {
-                                                // From 2010, a blank BranchCode leaves the first
-                                                // field empty. Before 2010, the first field is
+                                                // From 2010, a blank BranchCode leaves both
+                                                // fields empty. Before 2010, the first field is
                                                 // always empty and only the branch code field
                                                 // carries the code.
                                                 if (td.BranchCode.Trim().Length > 0)
@@ -345,11 +345,12 @@ namespace RevisedReturn
                                                     branchcode = Right(td.BranchCode, 7);
 
                                                 }
-                                                else lstVNO = "";
+                                                else lstVNO = branchcode = "";
                                             }
                                             else
                                             {
                                                 if (td.BranchCode.Trim().Length > 0) branchcode = Right(td.BranchCode, 7);
+                                                else branchcode = "";
                                                 lstVNO = "";
                                             }
                                             myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);
@@ -943,11 +944,12 @@ namespace RevisedReturn
                                             branchcode = Right(td.BranchCode, 7);
 
                                         }
-                                        else lstVNO = "";
+                                        else lstVNO = branchcode = "";
                                     }
                                     else
                                     {
                                         if (td.BranchCode.Trim().Length > 0) branchcode = Right(td.BranchCode, 7);
+                                        else branchcode = "";
                                         lstVNO = "";
                                     }
                                     myData.Append(lstVNO + cb9f6ffe0182e5d28bebc9f407f189a9e);

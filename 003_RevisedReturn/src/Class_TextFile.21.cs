@@ -373,8 +373,7 @@ namespace RevisedReturn
                                             {
                                                 // From 2010, both fields hold a LeftSubstr of length
                                                 // 7 of BranchCode. If BranchCode is blank,
-                                                // sectionCode is cleared and branchcode keeps its
-                                                // earlier value.
+                                                // both are cleared.
                                                 if (Class_Util.ConvertDouble(revfilePeriodstr) > 2009)
                                                 {
                                                     if (taxdepDtl.BranchCode.Trim().Length > 0)
@@ -383,7 +382,7 @@ namespace RevisedReturn
                                                         branchcode = Right(taxdepDtl.BranchCode, 7);
                                                     }
                                                     else
-                                                        sectionCode = "";
+                                                        sectionCode = branchcode = "";
                                                 }
                                                 else
                                                 {
@@ -394,6 +393,8 @@ namespace RevisedReturn
                                                         branchcode = Right(taxdepDtl.BranchCode, 7);
 
                                                     }
+                                                    else
+                                                        branchcode = "";
                                                     sectionCode = "";
                                                 }
                                                 stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
@@ -458,12 +459,10 @@ namespace RevisedReturn
                                                 else
                                                     sectionCode = "";
                                             }
-                                            // This block is reached only when FormType differs
-                                            // from the value at 182 exactly but matches it after
-                                            // Trim and ToUpper. Otherwise, when BranchChallanNo is
-                                            // blank, no branch-code fields are written at all and
-                                            // the record has fewer columns.
-                                            if (c3874b8e0a785fea9c178c866d84267f3.FormType.Trim().ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182))
+                                            // This block is reached when FormType matches the value
+                                            // at 182 after Trim and ToUpper, or when BranchChallanNo
+                                            // is blank, so that the branch-code fields are written.
+                                            if (c3874b8e0a785fea9c178c866d84267f3.FormType.Trim().ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182) || taxdepDtl.BranchChallanNo.Trim().Length <= 0)
                                             {
                                                 stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                                 if ((taxdepDtl.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167)))
@@ -964,7 +963,7 @@ namespace RevisedReturn
                                                 branchcode = Right(taxdepDtl.BranchCode, 7);
                                             }
                                             else
-                                                sectionCode = "";
+                                                sectionCode = branchcode = "";
                                         }
                                         else
                                         {
@@ -972,6 +971,8 @@ namespace RevisedReturn
                                             {
                                                 branchcode = Right(taxdepDtl.BranchCode, 7);
                                             }
+                                            else
+                                                branchcode = "";
                                             sectionCode = "";
                                         }
                                         stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
@@ -1014,9 +1015,8 @@ namespace RevisedReturn
                                     else
                                     {
                                         // Unlike the first path, the book-entry-25167 case appends
-                                        // nothing here. The non-25167 case appends two fields at
-                                        // once, and the second of them is the branchcode carried
-                                        // over from earlier records.
+                                        // nothing here. The non-25167 case appends two empty
+                                        // fields at once.
                                         if ((taxdepDtl.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167)))
                                         {
                                             if ((Class_Util.ConvertDouble(revfilePeriodstr) > 2009))
@@ -1036,12 +1036,13 @@ namespace RevisedReturn
                                         {
                                             sectionCode = "";
                                             stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
-                                            stringBuilder.Append(branchcode + cb9f6ffe0182e5d28bebc9f407f189a9e);
+                                            stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                         }
                                     }
-                                    // As at 340, this is reached only when FormType matches the
-                                    // value at 182 after Trim and ToUpper but not exactly.
-                                    if (c3874b8e0a785fea9c178c866d84267f3.FormType.Trim().ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182))
+                                    // As at 340, this is reached when FormType matches the value
+                                    // at 182 after Trim and ToUpper, or for a book-entry challan
+                                    // with a blank BranchChallanNo, which wrote no fields above.
+                                    if (c3874b8e0a785fea9c178c866d84267f3.FormType.Trim().ToUpper() == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(182) || (taxdepDtl.BranchChallanNo.Trim().Length <= 0 && taxdepDtl.BookEntry == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(25167)))
                                     {
                                         stringBuilder.Append(sectionCode + cb9f6ffe0182e5d28bebc9f407f189a9e);
 

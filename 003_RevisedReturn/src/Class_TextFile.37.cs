@@ -79,7 +79,7 @@ namespace RevisedReturn
                     else { strOuputTxt = ""; }
                     sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                    if (item.IsDelete == 1)
+                    if (item.IsAddNew != 1)
                     {
                         strOuputTxt = "";
                         sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
@@ -145,7 +145,7 @@ namespace RevisedReturn
                         strOuputTxt = item.EmpTo.ToString("ddMMyyyy").Replace(Class_Constants.DefaultDateIndicator, "");
                         sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
-                    else if (item.IsDelete == 1)
+                    else
                     {
                         strOuputTxt = "";
                         sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
@@ -161,7 +161,7 @@ namespace RevisedReturn
                         strOuputTxt = Class_Util.ConvertDouble(item.TotalSalary).ToString("000000.00");
                         sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
-                    else if (item.IsDelete == 1)
+                    else
                     {
                         strOuputTxt = "";
                         sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
@@ -711,7 +711,7 @@ namespace RevisedReturn
                     else { strOuputTxt = ""; }
                     sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
-                    if (item.IsDelete == 1)
+                    if (item.IsAddNew != 1)
                     {
                         strOuputTxt = "";
                         sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
@@ -768,7 +768,7 @@ namespace RevisedReturn
                         strOuputTxt = item.EmpTo.ToString("ddMMyyyy").Replace(Class_Constants.DefaultDateIndicator, "");
                         sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     }
-                    else if (item.IsDelete == 1)
+                    else
                     {
                         strOuputTxt = "";
                         sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);

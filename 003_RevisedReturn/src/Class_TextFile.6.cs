@@ -190,7 +190,7 @@ namespace RevisedReturn
                     c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.TypeofChange = c26b90df793708741f33198f250cffacc.Items[i].SubItems[31].Text;
                     // "U" marks an updated row and "Added" a newly added row, as the 26Q editor
                     // writes them in the challan grid (ClsMethods.FillChallanDetails, RevisedReturn26).
-                    // Each sets its own identifier and flag.
+                    // Each sets its own identifier and flag; any other change type clears them.
                     if (c26b90df793708741f33198f250cffacc.Items[i].SubItems[31].Text == "U")
                     {
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.Identifier = "EXPT_SR_NO";
@@ -202,6 +202,12 @@ namespace RevisedReturn
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.Identifier = "SUB_Treasury";
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsAddNew = 1;
                         c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsUpdate = 0;
+                    }
+                    else
+                    {
+                        c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.Identifier = "";
+                        c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsUpdate = 0;
+                        c2a8e9a39e1a82d99877e7dafc5f317ad.ChalanDetails.IsAddNew = 0;
                     }
                     // An empty column 37 gets the row count as its base index. For example, with 5
                     // rows (indices 0 to 4) such a row gets 5, one past the last row index. Every
