@@ -63,6 +63,9 @@ namespace Tests
         [Fact]
         public void ExportToExcelWritesEveryChallanAndDeducteeRow()
         {
+            // The parent item only opens its submenu.
+            Filed.Answer(() => page.tsExportToExcel.PerformClick(), DialogResult.OK, path);
+            Assert.False(File.Exists(path));
             using (XLWorkbook book = Export(page.ExportToExcelMenuItem))
             {
                 Assert.Equal(new[] { "Control", "ChallanDetail", "DeducteeDetail" }, book.Worksheets.Select(s => s.Name));

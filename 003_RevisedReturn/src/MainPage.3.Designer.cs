@@ -301,7 +301,6 @@ namespace RevisedReturn
             this.tsExportToExcel.Name = "tsExportToExcel";
             this.tsExportToExcel.Size = new System.Drawing.Size(202, 22);
             this.tsExportToExcel.Text = "Export to Excel";
-            this.tsExportToExcel.Click += new System.EventHandler(this.btnExcelExport_Click);
             // 
             // ExportToExcelMenuItem
             // 
