@@ -219,21 +219,23 @@ namespace Tests
             Assert.Equal(2, form.lvDeducteeDetail.Items.Count);
         }
 
-        // ValidateDeductee: a malformed PAN, then 3 % under 194C (not a rate of the section) without a reason, are
-        // refused; with reason A (lower deduction certificate) the row is added.
+        // ValidateDeductee: a malformed PAN, then 3 % under 194C (not a rate of the section), then the reduced 0.75 %
+        // paid before 14 May 2020, without a reason, are refused; with reason A (lower deduction certificate) the row is added.
         [Fact]
         public void AddDeducteeRefusesWrongPanAndUnexplainedRate()
         {
-            int[] rows = new int[3];
+            int[] rows = new int[4];
             int boxes = 0;
             Filed.Dialog<AddNewDeductee>(() => Key(form.tabDeducteeDetails, Keys.I), d =>
             {
                 Fill(d, "AAAPA11", "3", "600"); boxes += Filed.Answer(() => d.btnSave_Click(d, EventArgs.Empty), DialogResult.OK); rows[0] = form.lvDeducteeDetail.Items.Count;
                 d.txtDeducteePan.Text = "AAAPA1111A"; boxes += Filed.Answer(() => d.btnSave_Click(d, EventArgs.Empty), DialogResult.OK); rows[1] = form.lvDeducteeDetail.Items.Count;
-                d.cmbReason.SelectedValue = "A"; boxes += Filed.Answer(() => d.btnSave_Click(d, EventArgs.Empty), DialogResult.OK); rows[2] = form.lvDeducteeDetail.Items.Count;
+                d.txtTdsRate.Text = "0.75"; d.txtTaxDeducted.Text = d.txtTaxDeposited.Text = "150"; d.dtpPaymentDate.Value = d.dtpDeductionDate.Value = new DateTime(2020, 1, 15);
+                boxes += Filed.Answer(() => d.btnSave_Click(d, EventArgs.Empty), DialogResult.OK); rows[2] = form.lvDeducteeDetail.Items.Count;
+                d.cmbReason.SelectedValue = "A"; boxes += Filed.Answer(() => d.btnSave_Click(d, EventArgs.Empty), DialogResult.OK); rows[3] = form.lvDeducteeDetail.Items.Count;
             });
-            Assert.Equal(new[] { 2, 2, 3 }, rows);
-            Assert.Equal(2, boxes);
+            Assert.Equal(new[] { 2, 2, 2, 3 }, rows);
+            Assert.Equal(3, boxes);
             Assert.Equal("A", form.lvDeducteeDetail.Items[2].SubItems[19].Text);
             Assert.True(Class_Util.CheckNewTDSRate26Q("194C", "2") && Class_Util.CheckNewTDSRate26Q("194J", "7.5") && !Class_Util.CheckNewTDSRate26QBefore14May20("194J", "7.5"));
         }

@@ -248,10 +248,10 @@ namespace RevisedReturn.ReturnForms.Return26
                 // the section rate table check.
                 if (Class_Util.ConvertDouble(this.txtTdsRate.Text) > 0.10000000000000001)
                 {
-                    // Payments from 1 September 2019 are checked against one rate table, earlier
+                    // Payments from 14 May 2020 are checked against one rate table, earlier
                     // ones against the table named for dates before 14 May 2020. A mismatching
                     // rate is allowed only when a reason is selected.
-                    if (this.dtpPaymentDate.Value >= Convert.ToDateTime("2019-09-01"))
+                    if (this.dtpPaymentDate.Value >= Convert.ToDateTime("2020-05-14"))
                     {
                         if (Class_Util.CheckNewTDSRate26Q(this.cmbSection.Text.ToString().Trim(), Class_Util.ConvertDouble(this.txtTdsRate.Text).ToString()) == false && this.cmbReason.SelectedValue.ToString() == "")
                         {
