@@ -158,12 +158,12 @@ namespace Tests
             Assert.Equal(2, f.lvCollecteeDetails.Items.Count);
         }
 
-        // Save without a change writes nothing (the section is compared with column 31, where the list has it);
-        // a changed amount marks the row; closing with No then drops the edits.
+        // Save without a change writes nothing (the section is compared with column 31, where the list has it, here
+        // a short one); a changed amount marks the row; closing with No then drops the edits.
         [Fact]
         public void EditCollecteeMarksTheRowOnlyWhenAFieldChanged()
         {
-            var f = Open();
+            var f = Open(more: d => d.ObservParty[0].SectionDetail = "6CE");
             var row = Focus(f.lvCollecteeDetails, 0);
             Filed.Dialog<EditDeducteeDetail27EQ>(() => Filed.Invoke(f, "lvCollecteeDetails_Edit_Click"), d => d.btnSave.PerformClick());
             Assert.Equal("", row.SubItems[30].Text);

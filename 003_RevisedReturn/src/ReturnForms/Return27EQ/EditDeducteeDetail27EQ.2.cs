@@ -164,10 +164,9 @@ namespace RevisedReturn.ReturnForms.Return27EQ
 
             try
             {
-                // The status text is cut to its first five characters, so a status shorter than
-                // five characters throws. The catch below then logs it and the write-back stops
-                // part way.
-                lvCollecteeDetails.FocusedItem.SubItems[0].Text = cmbDeducteeStatus.Text.Substring(0, 5);
+                // The status text is cut to at most its first five characters; a shorter status
+                // is written whole.
+                lvCollecteeDetails.FocusedItem.SubItems[0].Text = cmbDeducteeStatus.Text.Substring(0, Math.Min(5, cmbDeducteeStatus.Text.Length));
                 lvCollecteeDetails.FocusedItem.SubItems[1].Text = cmbDeducteeCode.SelectedValue.ToString();
                 lvCollecteeDetails.FocusedItem.SubItems[2].Text = cmbSection.Text;
                 lvCollecteeDetails.FocusedItem.SubItems[3].Text = txtDeducteePAN.Text;
