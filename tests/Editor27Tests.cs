@@ -182,6 +182,7 @@ namespace Tests
         public void TheDrillDownShowsTheEditedAndAddedRows()
         {
             Open("201213", "S");
+            Assert.Equal("1", Count(1));
             Filed.Dialog<EditChallanDetail27>(() => ChallanKey(Keys.J, 0), f => { f.boxes[0].Text = "1135"; f.btnOK_Click(null, EventArgs.Empty); });
             AddChallan("777", "500");
             Filed.Dialog<EditDeducteeDetail27>(() => DeducteeKey(Keys.J, 1), f => { f.cmbdeducteeName.Text = "New Name"; f.txtPanNoEditDedDetail.Text = "ABCPN1234F"; f.btnOK_Click(null, EventArgs.Empty); });

@@ -315,7 +315,7 @@ namespace RevisedReturn.ReturnForms
         {
             dstdchalan = objCData.GetChalanDetails().Where(c => (c.formType == "" || c.formType == "27"));
             chalancount = dstdchalan.Count();
-            dsdeductee = objCData.GetChalanDetails().Where(c => (c.formType == "" || c.formType == "27"));
+            dsdeductee = objCData.GetChalanDetails().Where(c => (c.formType == "" || c.formType == "27") && c.BalanceChallanAmt > 0);
             deducteecount = dsdeductee.Count();
             dstdschalan = objCData.GetChalanDetails().Where(c => (c.formType == "" || c.formType == "27") && c.charDeducteeReferenceNumber != "");
             tdsdebitcount = dstdschalan.Count();
