@@ -345,6 +345,7 @@ namespace RevisedReturn.ReturnForms
                 else
                 {
                     objclsdata.ChalanDetails.RateAmount = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[1].Text);
+                    objclsdata.ChalanDetails.TaxSection = lvChallanDetail.Items[i].SubItems[33].Text;
                 }
                 objclsdata.ChalanDetails.SurchargeAmount = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[2].Text);
                 objclsdata.ChalanDetails.CessAmount = Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[3].Text);

@@ -116,8 +116,8 @@ namespace RevisedReturn.ReturnForms
                 if (d.IsUpdate == 1)
                 {
 
-                    // Updated rows add their full surcharge, not a difference.
-                    mTax = mTax + Convert.ToDouble(d.SurchargeAmount);
+                    // Updated rows count the surcharge difference, as the cess helper does.
+                    mTax = mTax + Convert.ToDouble(d.SurchargeAmount) - Convert.ToDouble(d.LastSurcharge);
 
                 }
                 else if (d.IsAddNew == 1)
