@@ -40,12 +40,12 @@ namespace RevisedReturn.ReturnForms
                 // column 22 reset further down.
                 if (Convert.ToDouble(lvChallanDetail.Items[i].SubItems[6].Text) > 0)
                 {
-                    if (CheckAddModifyDeductee(Convert.ToDecimal(lvChallanDetail.Items[i].SubItems[0].Text), c0d84518551fa9cbb436d6f27e4a052c5))
+                    if (CheckAddModifyDeductee(Class_Util.ConvertDecimal(lvChallanDetail.Items[i].SubItems[0].Text), c0d84518551fa9cbb436d6f27e4a052c5))
                     {
                         // The figure returned for the challan ID in column 0 is taken as the
                         // revised deducted amount. It is compared with the sum of columns 2, 3 and
                         // 4.
-                        double RevisedAmount = getRevisedDeducted(Convert.ToInt32(lvChallanDetail.Items[i].SubItems[0].Text));
+                        double RevisedAmount = getRevisedDeducted(Class_Util.ConvertInt(lvChallanDetail.Items[i].SubItems[0].Text));
 
                         
                         double DeductedAfterChange = (Convert.ToDouble(lvChallanDetail.Items[i].SubItems[2].Text) + Convert.ToDouble(lvChallanDetail.Items[i].SubItems[3].Text) + Convert.ToDouble(lvChallanDetail.Items[i].SubItems[4].Text));
@@ -174,9 +174,9 @@ namespace RevisedReturn.ReturnForms
                 }
 
                 // The deductee totals are recounted for every row, including rows that were
-                // skipped above. Party records are matched by the integer challan ID, so column 0
-                // must parse as an integer.
-                IEnumerable<mstParty> party = c0d84518551fa9cbb436d6f27e4a052c5.GetParty().Where(c => c.taxdepno == Convert.ToInt32(lvChallanDetail.Items[i].SubItems[0].Text));
+                // skipped above. Party records are matched by the integer challan ID; a blank or
+                // "[Empty]" ID reads as 0 and is flagged by the error check below.
+                IEnumerable<mstParty> party = c0d84518551fa9cbb436d6f27e4a052c5.GetParty().Where(c => c.taxdepno == Class_Util.ConvertInt(lvChallanDetail.Items[i].SubItems[0].Text));
                 foreach (mstParty l1 in party)
                 {
                     k++;
@@ -198,8 +198,8 @@ namespace RevisedReturn.ReturnForms
                 lvChallanDetail.Items[i].SubItems[24].Text = r.ToString("0.00");//AmountPaid
 
                 #region Error List
-                // Column 0 is converted to a number earlier in the loop, so an empty ID can throw
-                // before this check is ever reached.
+                // Column 0 is read as 0 earlier in the loop when it is empty, so an empty ID
+                // reaches this check.
                 if (lvChallanDetail.Items[i].SubItems[0].Text == "" || lvChallanDetail.Items[i].SubItems[0].Text == "[Empty]")
                 {
                     lvChallanDetail.Items[i].UseItemStyleForSubItems = false;

@@ -658,6 +658,7 @@ namespace RevisedReturn.ReturnForms
                 {
                     frmWait.Close();
                     MessageBox.Show("No records found for export");
+                    return;
                 }
 
                 SaveFileDialog objSaveFile = new SaveFileDialog();

@@ -722,6 +722,7 @@ namespace RevisedReturn.ReturnForms
 					// behind it.
 					frm_Wait.Close();
 					MessageBox.Show(A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(93630));
+					return;
 				}
 				// The filter and the default file name come from fixed strings. The file name is a
 				// fixed prefix followed by today's date in a fixed format.
