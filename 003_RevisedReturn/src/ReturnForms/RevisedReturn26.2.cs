@@ -174,10 +174,8 @@ namespace RevisedReturn.ReturnForms
                         this.c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastDateOnWhichTaxDeposited = Convert.ToDateTime(this.lvChallanDetail.Items[i].SubItems[27].Text);
                     }
                     this.c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastVoucherNo = this.lvChallanDetail.Items[i].SubItems[28].Text;
-                    // Column 30 is read only on this path, and it goes through
-                    // Class_Util.ConvertDecimal instead of Convert.ToDecimal. The unchanged-row
-                    // branch never sets BalanceChallanAmt, so it keeps whatever the last revised
-                    // row left there.
+                    // Column 30 goes through Class_Util.ConvertDecimal instead of
+                    // Convert.ToDecimal, here and in the unchanged-row branch.
                     this.c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.BalanceChallanAmt = Class_Util.ConvertDecimal(this.lvChallanDetail.Items[i].SubItems[30].Text);
                     this.c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TypeofChange = this.lvChallanDetail.Items[i].SubItems[31].Text;
                     // The match against "U" and "Added" (the codes the 26Q editor writes) is exact and case-sensitive. Any
@@ -339,6 +337,7 @@ namespace RevisedReturn.ReturnForms
                         this.c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastDateOnWhichTaxDeposited = Convert.ToDateTime(this.lvChallanDetail.Items[i].SubItems[27].Text);
                     }
                     this.c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.LastVoucherNo = this.lvChallanDetail.Items[i].SubItems[28].Text;
+                    this.c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.BalanceChallanAmt = Class_Util.ConvertDecimal(this.lvChallanDetail.Items[i].SubItems[30].Text);
                     this.c0d84518551fa9cbb436d6f27e4a052c5.ChalanDetails.TypeofChange = this.lvChallanDetail.Items[i].SubItems[31].Text;
                     // Clearing all three revision markers keeps an unchanged row from inheriting a
                     // flag or Identifier from the previous row.

@@ -313,6 +313,7 @@ namespace RevisedReturn.ReturnForms
                         objClassData.ChalanDetails.LastDateOnWhichTaxDeposited = Convert.ToDateTime(lvChallanDetail.Items[j].SubItems[27].Text);
                     }
                     objClassData.ChalanDetails.LastVoucherNo = lvChallanDetail.Items[j].SubItems[28].Text;
+                    objClassData.ChalanDetails.BalanceChallanAmt = Class_Util.ConvertDecimal(lvChallanDetail.Items[j].SubItems[30].Text);
 
                     objClassData.ChalanDetails.TypeofChange = lvChallanDetail.Items[j].SubItems[31].Text;
                     // Unchanged rows explicitly set IsUpdate and IsAddNew to 0 and Identifier to

@@ -191,9 +191,9 @@ namespace RevisedReturn.ReturnForms
             for (int i = (lvDeducteeDetail.Items.Count - 1); i >= 0; i--)
             {
                 // A row is linked when its column 43 holds the same text as the focused row's
-                // column 37. The focused row must still be focused, which it is because only other
+                // column 40. The focused row must still be focused, which it is because only other
                 // rows are removed before the break.
-                if (lvDeducteeDetail.FocusedItem.SubItems[37].Text.Trim() == lvDeducteeDetail.Items[i].SubItems[43].Text.Trim())
+                if (lvDeducteeDetail.FocusedItem.SubItems[40].Text.Trim() == lvDeducteeDetail.Items[i].SubItems[43].Text.Trim())
                 {
                     lvDeducteeDetail.Items[i].Remove();
                     break;

@@ -57,7 +57,7 @@ namespace RevisedReturn.ReturnForms
         }
         private bool ERate(mstParty p, decimal ERate)
         {
-            return p.taxdepno == ERate;
+            return p.RateOfTax == ERate;
         }
         private bool BaseIndexDD(mstParty c)
         {
