@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
+using ClosedXML.Excel;
 using System.Linq;
 using System.Windows.Forms;
 using RevisedReturn;
@@ -261,6 +263,7 @@ namespace Tests
             typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f.lvSummary, new object[] { EventArgs.Empty });
             Assert.Equal(10, f.lvParticulars.Columns.Count);
             Assert.Equal("ABCPE1232F", f.lvParticulars.Items[1].SubItems[2].Text);
+            Assert.Equal(new[] { "1.00", "1000.00" }, new[] { f.lvParticulars.Items[1].SubItems[6].Text, f.lvParticulars.Items[1].SubItems[7].Text });
 
             Focus(f.lvParticulars, 1);
             Filed.Invoke(f, "ShowParticularDetail");
@@ -282,6 +285,23 @@ namespace Tests
             Focus(f.lvChallanDetail, 1);
             Filed.Invoke(f, "button7_Click");
             Assert.NotEqual(Color.Red, c2.SubItems[10].BackColor);
+        }
+
+        // File > Export to Excel writes each deductor value beside its own label on the batch sheet.
+        [Fact]
+        public void ExportWritesEachDeductorValueBesideItsLabel()
+        {
+            var f = Open();
+            string path = Path.Combine(Path.GetTempPath(), "export" + Guid.NewGuid().ToString("N") + ".xlsx");
+            Filed.Answer(() => page.ExportToExcelMenuItem.PerformClick(), DialogResult.OK, path);
+            using (var book = new XLWorkbook(path))
+            {
+                var batch = book.Worksheet("BatchTemplate");
+                Func<string, string> value = label => batch.Column(1).CellsUsed().First(c => c.GetString() == label).CellRight().GetString();
+                Assert.Equal(new[] { Filed.Tan, f.ucDeducteeDetail1.txtAssessmentYear.Text, f.ucDeducteeDetail1.txtQuarter.Text },
+                    new[] { value("Deductor TAN"), value("Assessment Year"), value("Quarter") });
+            }
+            File.Delete(path);
         }
     }
 }

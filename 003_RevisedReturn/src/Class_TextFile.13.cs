@@ -28,6 +28,7 @@ namespace RevisedReturn
                 // SerialNo yields at most the records that check lets through.
                 if(!Check_ChallanMapping(empInfo.SerialNo))
                 {
+                    c0918a9d0e0aceac4fcbba4279ed433ca = 0;
                     // The line counter lives outside this method and is incremented before use, so
                     // numbering continues from whatever value earlier sections left, e.g. 3
                     // becomes 4 for this record.
@@ -76,9 +77,9 @@ namespace RevisedReturn
                             else
                                 proposeDate = Right(empInfo.BranchChallanNo, 5).ToString();
 
-                            // This flag is set for type A or B deductors and read later by the
-                            // non-26 branch. Its value carries over between records and between
-                            // calls, so the outcome there depends on earlier records.
+                            // This flag is set for type A or B deductors and read by the non-26
+                            // branch. It is cleared at the start of each record, so no record
+                            // depends on an earlier one.
                             c0918a9d0e0aceac4fcbba4279ed433ca = 1;
                         }
                         else
@@ -92,8 +93,8 @@ namespace RevisedReturn
                         {
                             if (empInfo.BookEntry == "PLUS")
                             {
-                                // A PLUS book entry gets a challan number only once the flag has
-                                // been set, whether by an earlier record or an earlier call.
+                                // The flag is cleared for each record, so a PLUS book entry gets
+                                // a blank challan number, as in the 26 branch.
                                 if (c0918a9d0e0aceac4fcbba4279ed433ca == 1)
                                     proposeDate = Right(empInfo.BranchChallanNo, 5).ToString();
                                 else

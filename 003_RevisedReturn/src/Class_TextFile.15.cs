@@ -30,6 +30,7 @@ namespace RevisedReturn
                 // stay consecutive over the lines actually written.
                 if (!Check_ChallanMapping(objTDD.SerialNo))
                 {
+                    c0918a9d0e0aceac4fcbba4279ed433ca = 0;
                     // This counter is a field, not a local, so it carries on from any lines
                     // written earlier into the same file; each line takes the next number.
                     c55d2e15c59b420199601615a9670e148++;
@@ -66,7 +67,7 @@ namespace RevisedReturn
                     line.Append(RValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
 
                     // For deductor types B and C the challan number is blanked on book entry.
-                    // Either way the flag field is set to 1, and it stays set for all later rows.
+                    // The flag field is set to 1 here and cleared at the start of each row.
                     if (c3874b8e0a785fea9c178c866d84267f3.FormType == "27E")
                     {
                         if (c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == "B" || c3874b8e0a785fea9c178c866d84267f3.GetDeductordetails()[0].DeductorType == "C")
@@ -90,10 +91,8 @@ namespace RevisedReturn
                         {
                             if (objTDD.BookEntry == "Y")
                             {
-                                // Under the other form types, a book-entry row for B or C still
-                                // gets its challan number once the flag has been set by an earlier
-                                // row. The output of a row can therefore depend on rows processed
-                                // before it in this run or an earlier one.
+                                // The flag is cleared for each row, so under the other form types
+                                // a book-entry row for B or C also gets a blank challan number.
                                 if (c0918a9d0e0aceac4fcbba4279ed433ca == 1)
                                 {
                                     RValue = Right(objTDD.BranchChallanNo, 5).ToString();

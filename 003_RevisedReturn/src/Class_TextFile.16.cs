@@ -30,6 +30,7 @@ namespace RevisedReturn
             {
                 if (!Check_ChallanMapping(objTaxDed.SerialNo))
                 {
+                    c0918a9d0e0aceac4fcbba4279ed433ca = 0;
                     #region While Loop Start
                     // sNo is a field, not a local, so numbering continues from earlier calls and
                     // is never reset here; it counts only the lines actually written, so skipped
@@ -80,10 +81,8 @@ namespace RevisedReturn
                             {
                                 if (objTaxDed.BookEntry == "B")
                                 {
-                                    // For a non-26Q form, a book-entry challan of a CO or CQ
-                                    // deductor keeps the last five characters of its number only
-                                    // once f26Q has been set by an earlier line; the very first
-                                    // such challan gets a blank.
+                                    // f26Q is cleared for each challan, so for a non-26Q form a
+                                    // book-entry challan of a CO or CQ deductor gets a blank.
                                     if (c0918a9d0e0aceac4fcbba4279ed433ca == 1)
                                     {
                                         BCNo = Right(objTaxDed.BranchChallanNo, 5).ToString();
@@ -95,10 +94,7 @@ namespace RevisedReturn
                                 {
                                     BCNo = Right(objTaxDed.BranchChallanNo, 5).ToString(); ;
                                 }
-                                // f26Q is a field that stays set once any CO or CQ deductor is
-                                // seen, so for later challans (and later calls on this instance) a
-                                // book-entry challan keeps its bank challan number instead of
-                                // getting a blank.
+                                // f26Q is set here and cleared at the start of each challan.
                                 c0918a9d0e0aceac4fcbba4279ed433ca = 1;
                             }
                             else

@@ -473,9 +473,7 @@ namespace RevisedReturn
                                 }
                                 else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34664))
                                 {
-                                    // These section lookups read from the deposit in the inner
-                                    // loop, not from the deposit being written.
-                                    fieldValue = Class_Util.GetSectionGrid27EQ(itemchallan.TaxSectionText27EQ.Trim());
+                                    fieldValue = Class_Util.GetSectionGrid27EQ(itemgrid.TaxSectionText27EQ.Trim());
                                 }
                             }
                             else
@@ -504,7 +502,7 @@ namespace RevisedReturn
                                     }
                                     else if (c3874b8e0a785fea9c178c866d84267f3.FormType == A.c942ffec9954fea19ee6343155bd719d4.c3f845ff5541adc7e53aeec69b39bf406(34664))
                                     {
-                                        fieldValue = Class_Util.GetSectionGrid27EQ(itemchallan.TaxSectionGrid27EQ.Trim());
+                                        fieldValue = Class_Util.GetSectionGrid27EQ(itemgrid.TaxSectionGrid27EQ.Trim());
                                     }
                                 }
                                 else

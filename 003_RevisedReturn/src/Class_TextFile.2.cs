@@ -652,13 +652,10 @@ namespace RevisedReturn
             }
             catch (Exception ex)
             {
-                // The exception is logged with the application version. The method does not
-                // rethrow, so callers cannot tell a failed build from a complete one by the return
-                // value alone.
+                // The exception is logged with the application version and rethrown, so no caller
+                // saves the part of the file built so far.
                 Class_Util.CreateLog(ref ex, "Text file Creation failed.", Application.ProductVersion);
-                // After a failure the text built so far is still returned. It may end in the
-                // middle of a batch whose header was written but whose body was not.
-                TextData = SBuilder.ToString();
+                throw;
             }
             return TextData;
         }

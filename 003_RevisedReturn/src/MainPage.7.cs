@@ -233,6 +233,7 @@ namespace RevisedReturn
             catch (Exception ex)
             {
                 Class_Util.CreateLog(ref ex, "RevisedMain", "tsSaveLocalData_Click_Error");
+                MessageBox.Show("Cannot save revised information");
                 return;
             }
 
@@ -278,7 +279,6 @@ namespace RevisedReturn
                 if (Class_Util.Global_DBType == 0)
                 {
                     Query = "insert into AllPrevRetData(CompanyName,Remarks1,Quarters,FinancialYear,TAN,ReturnType,Date1,Date2,Other1,Other2,Company)values(";
-                    Query += Class_Util.Global_CompID.ToString() + ",";
                     Query += "'" + SqlText(A.GlobalData.CurrentCompany.CompanyName, false) + "',";
                     Query += "'" + SqlText(A.GlobalData.CurrentCompany.Remark1, false) + "',";
                     Query += "'" + SqlText(A.GlobalData.CurrentCompany.Quarter, false) + "',";
@@ -288,14 +288,13 @@ namespace RevisedReturn
                     Query += "'" + System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "',";
                     Query += "'" + System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "',";
                     Query += "'" + SqlText(A.GlobalData.CurrentCompany.Other1, false) + "',";
-                    Query += "'0');";
+                    Query += "'0'," + Class_Util.Global_CompID.ToString() + ");";
 
                     result = SaveReturnRow(R_Data);
                 }
                 else if (Class_Util.Global_DBType == 2)
                 {
                     Query = "insert into AllPrevRetData(CompanyName,Remarks1,Quarters,FinancialYear,TAN,ReturnType,Date1,Date2,Other1,Other2,Company)values(";
-                    Query += Class_Util.Global_CompID.ToString() + ",";
                     Query += "'" + SqlText(A.GlobalData.CurrentCompany.CompanyName, false) + "',";
                     Query += "'" + SqlText(A.GlobalData.CurrentCompany.Remark1, false) + "',";
                     Query += "'" + SqlText(A.GlobalData.CurrentCompany.Quarter, false) + "',";
@@ -305,14 +304,13 @@ namespace RevisedReturn
                     Query += "'" + System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "',";
                     Query += "'" + System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "',";
                     Query += "'" + SqlText(A.GlobalData.CurrentCompany.Other1, false) + "',";
-                    Query += "'0');";
+                    Query += "'0'," + Class_Util.Global_CompID.ToString() + ");";
 
                     result = SaveReturnRow(R_Data);
                 }
                 else if (Class_Util.Global_DBType == 1)
                 {
                     Query = "insert into AllPrevRetData(CompanyName,Remarks1,Quarters,FinancialYear,TAN,ReturnType,Date1,Date2,Other1,Other2,Company)values(";
-                    Query += Class_Util.Global_CompID.ToString() + ",";
                     Query += "'" + SqlText(A.GlobalData.CurrentCompany.CompanyName, true) + "',";
                     Query += "'" + SqlText(A.GlobalData.CurrentCompany.Remark1, true) + "',";
                     Query += "'" + SqlText(A.GlobalData.CurrentCompany.Quarter, true) + "',";
@@ -322,7 +320,7 @@ namespace RevisedReturn
                     Query += "'" + DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "',";
                     Query += "'" + DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "',";
                     Query += "'" + SqlText(A.GlobalData.CurrentCompany.Other1, true) + "',";
-                    Query += "'0');";
+                    Query += "'0'," + Class_Util.Global_CompID.ToString() + ");";
 
                     var DBPrevm = new BLL.Class_BLL();
                     result = SaveReturnRow(R_Data);

@@ -150,10 +150,10 @@ namespace RevisedReturn
                                 result = result + row[0].ToString() + ",";
                             }
                             // Trims the trailing comma. If no rows came back, result stays empty
-                            // and the next query is sent with an empty IN () list.
+                            // and the next query lists NULL, which matches no company.
                             result = result.Substring(0, result.Length - 1);
                         }
-                        dsComp = cs.GetData("SELECT companyid,companyname from " + Class_Util.Global_FinYear + ".companyname where CompanyID in (" + result + ")", Class_Util.DBMain);
+                        dsComp = cs.GetData("SELECT companyid,companyname from " + Class_Util.Global_FinYear + ".companyname where CompanyID in (" + (result == "" ? "NULL" : result) + ")", Class_Util.DBMain);
                         companies = "";
                         if (dsComp.Tables[0].Rows.Count > 0)
                         {

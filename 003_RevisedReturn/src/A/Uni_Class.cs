@@ -53,7 +53,7 @@ namespace A
                 // leading and trailing slashes. For example, "C:\App" + "\Data\" + "main.db" gives
                 // "C:\App\Data\main.db".
                 cmddata = Application.StartupPath + Class_Variables.DBFolder + DBname;
-                maindb = "Data Source=" + cmddata + "";
+                maindb = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + cmddata + "";
             }
             else if (dbtype == 1)
             {

@@ -11,8 +11,7 @@ namespace RevisedReturn.Other
         /// Copies every row of LV into the return's challan data, one row at a time. The same
         /// ChalanDetails object is refilled for each row and then stored by AddChalanDetails, so a
         /// field that a layout does not read keeps the value from the previous row. Any exception
-        /// stops the copy part-way. Rows already added stay added, the error is only logged, and
-        /// the caller gets no signal.
+        /// stops the copy part-way; it is logged and passed on to the caller.
         /// </summary>
         public void ChallanDetailsToEntity(ref ListView LV)
         {
@@ -235,9 +234,10 @@ namespace RevisedReturn.Other
             }
             catch(Exception ex)
             {
-                // The exception is logged and not rethrown. A caller cannot tell a full copy from
-                // a partial one by the return value.
+                // The exception is logged and rethrown, so the caller does not go on with a
+                // partial copy.
                 Class_Util.CreateLog(ref ex, "RevisedReturn.Other.ClsMethods.ChallanDetailsToEntity(ref ListView LV)", "REV-1.0");
+                throw;
             }
         }
     }

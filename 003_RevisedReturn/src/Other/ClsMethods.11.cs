@@ -13,8 +13,8 @@ namespace RevisedReturn.Other
         /// depends on the form value in ccd75f8dcd231574241445cfb78f05feb: 24, 26 and 27 have their
         /// own layouts, and any other value uses the last layout. Each row must have at least as
         /// many subitems as the highest index its branch reads (33 for 24, 40 for 26, 51 for 27, 43
-        /// otherwise). A shorter row throws ArgumentOutOfRangeException on SubItems. Errors are
-        /// logged, never rethrown, so the caller gets no sign that rows were dropped.
+        /// otherwise). A shorter row throws ArgumentOutOfRangeException on SubItems. Errors outside
+        /// the 26 layout's per-row catch are logged and passed on to the caller.
         /// </summary>
         public void DeducteeDetailsToEntity(ref ListView LV)
         {
@@ -154,8 +154,7 @@ namespace RevisedReturn.Other
                 else if (this.ccd75f8dcd231574241445cfb78f05feb == 27)
                 {
                     // This loop has no per-row catch. The first bad row ends the import through
-                    // the outer catch. Rows before it have already been added and stay added. Rows
-                    // after it are never read.
+                    // the outer catch, which passes the error on to the caller.
                     for (x = 0; x < LV.Items.Count; x++)
                     {
                         //16 Section Code as per 27Q 
@@ -292,9 +291,10 @@ namespace RevisedReturn.Other
             {
                 // Catches whatever the branch loops do not. For 24, 27 and the fallback layout,
                 // this includes a failure on any single row. For 26, only failures outside the
-                // per-row try reach this point. Entries added before the failure are not rolled
-                // back.
+                // per-row try reach this point. It is rethrown, so the caller does not go on as
+                // if every row was read.
                 Class_Util.CreateLog(ref objex, "DeducteeDetailsToEntity", "201, Class Method");
+                throw;
             }
         }
         #endregion

@@ -407,7 +407,7 @@ namespace RevisedReturn.Other
                         }
                         if (c9a0d90906e7174a75d9cf8cc00dea710.ObservSalaryDetailNew2018[_Cnt].ContributionDateFrom != null)
                         {
-                            if (c9a0d90906e7174a75d9cf8cc00dea710.ObservSalaryDetailNew2018[_Cnt].ContributionDateFrom.ToString("dd/MM/yyyy") == "01/01/0001 00:00:00")
+                            if (c9a0d90906e7174a75d9cf8cc00dea710.ObservSalaryDetailNew2018[_Cnt].ContributionDateFrom.ToString("dd/MM/yyyy") == "01/01/0001")
                                 _with16.SubItems.Add("");
                             else
                                 _with16.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservSalaryDetailNew2018[_Cnt].ContributionDateFrom.ToString("dd/MM/yyyy"));
@@ -418,7 +418,7 @@ namespace RevisedReturn.Other
                         }
                         if (c9a0d90906e7174a75d9cf8cc00dea710.ObservSalaryDetailNew2018[_Cnt].ContributionDateTo != null)
                         {
-                            if (c9a0d90906e7174a75d9cf8cc00dea710.ObservSalaryDetailNew2018[_Cnt].ContributionDateTo.ToString("dd/MM/yyyy") == "01/01/0001 00:00:00")
+                            if (c9a0d90906e7174a75d9cf8cc00dea710.ObservSalaryDetailNew2018[_Cnt].ContributionDateTo.ToString("dd/MM/yyyy") == "01/01/0001")
                                 _with16.SubItems.Add("");
                             else
                                 _with16.SubItems.Add(c9a0d90906e7174a75d9cf8cc00dea710.ObservSalaryDetailNew2018[_Cnt].ContributionDateTo.ToString("dd/MM/yyyy"));

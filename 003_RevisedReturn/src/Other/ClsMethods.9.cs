@@ -19,8 +19,8 @@ namespace RevisedReturn.Other
 
         /// <summary>
         /// Copies every field of the deductor entry form into the header record and then adds it.
-        /// Any exception stops the copy partway and is only logged. Fields already assigned keep
-        /// their new values, and the record is not added.
+        /// Any exception stops the copy partway; it is logged and passed on to the caller, and the
+        /// record is not added.
         /// </summary>
         public void DeductorInfoToEntity(ref ucDeducteeDetail uc)
         {
@@ -141,7 +141,7 @@ namespace RevisedReturn.Other
                 ccc72c95f1bba1d8094e36646767cbd32.Deductordetails.CountofLineinfile = c9a0d90906e7174a75d9cf8cc00dea710.Getfileheader(0).F10;
                 ccc72c95f1bba1d8094e36646767cbd32.Deductordetails.ConsolidateFlage = c9a0d90906e7174a75d9cf8cc00dea710.Getfileheader(0).FlagConsolidated;
                 // This is read from the first observed deductor record. If the collection is
-                // empty, the indexer throws, the catch logs it, and the record is not added.
+                // empty, the indexer throws, the catch logs and rethrows it, and no record is added.
                 ccc72c95f1bba1d8094e36646767cbd32.Deductordetails.LastSalaryDetailsRecordNo = A.GlobalData.Data.ObservDeductordetails[0].LastSalaryDetailsRecordNo;
 
                 // This is reached only when every assignment above succeeded, so a record is added
@@ -154,7 +154,7 @@ namespace RevisedReturn.Other
                 // The log entry is tagged with this operation and form name so the failure can be
                 // traced to this copy step.
                 Class_Util.CreateLog(ref ex, "Deductor Info to Entity", "frmDeducteeDetails");
-
+                throw;
             }
 
         }

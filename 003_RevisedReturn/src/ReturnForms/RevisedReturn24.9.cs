@@ -145,10 +145,10 @@ namespace RevisedReturn.ReturnForms
                 if (d.IsUpdate == 1)
                 {
 
-                    // Updated rows add RateAmount minus LastAmountPaid. Added rows count in full
+                    // Updated rows add RateAmount minus LastTDS. Added rows count in full
                     // and deleted rows are subtracted. For example, an added row of 300, an update
                     // from 1000 to 1200 and a deleted row of 100 give 300 + 200 - 100 = 400.
-                    mTax = mTax + Convert.ToDouble(d.RateAmount - d.LastAmountPaid);
+                    mTax = mTax + Convert.ToDouble(d.RateAmount - d.LastTDS);
                 }
                 else if (d.IsAddNew == 1)
                 {

@@ -231,6 +231,7 @@ namespace RevisedReturn.ReturnForms
 				StreamReader streamReader = new StreamReader(text2);
 
                 string[] array = System.IO.File.ReadAllLines(text2);
+				streamReader.Close();
 				if (LoadShortDeductions(array))
 				{
 						this.c6777d22586c6adbc34a52ebc75134b74 = 0;

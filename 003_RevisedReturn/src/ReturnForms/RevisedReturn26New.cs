@@ -60,7 +60,7 @@ namespace RevisedReturn.ReturnForms
                 wrksht.Cells[2, 0].Data = ("PANOfDeductor");
                 wrksht.Cells[3, 0].Data = ("NameOfDeductor");
                 wrksht.Cells[4, 0].Data = ("BranchDivision");
-                wrksht.Cells[5, 0].Data = ("AssessmentYear");
+                wrksht.Cells[5, 0].Data = ("Flat/Door/Block");
                 wrksht.Cells[6, 0].Data = ("Premises/Building");
                 wrksht.Cells[7, 0].Data = ("Road/Street/Lane");
                 wrksht.Cells[8, 0].Data = ("Area/Locality");
@@ -196,21 +196,21 @@ namespace RevisedReturn.ReturnForms
                 wrksht.Cells[48, 1].Data = ucDeducteeDetail1.txtPOACode.Text;
                 wrksht.Cells[49, 1].Data = ucDeducteeDetail1.txtDDOCode.Text;
 
-                // Rows 51 to 54 are filled only when a ministry is selected. With no selection,
+                // Rows 50 to 53 are filled only when a ministry is selected. With no selection,
                 // those four value cells stay empty. Reading SelectedValue without this check
                 // would throw on null.
                 if (ucDeducteeDetail1.txtMinistryCode.SelectedValue != null)
                 {
-                    wrksht.Cells[51, 1].Data = ucDeducteeDetail1.txtMinistryCode.SelectedValue.ToString();
-                    wrksht.Cells[52, 1].Data = ucDeducteeDetail1.txtOtherMinistry.Text;
-                    wrksht.Cells[53, 1].Data = ucDeducteeDetail1.txtPOARegistration.Text;
-                    wrksht.Cells[54, 1].Data = ucDeducteeDetail1.txtDDORegistration.Text;
+                    wrksht.Cells[50, 1].Data = ucDeducteeDetail1.txtMinistryCode.SelectedValue.ToString();
+                    wrksht.Cells[51, 1].Data = ucDeducteeDetail1.txtOtherMinistry.Text;
+                    wrksht.Cells[52, 1].Data = ucDeducteeDetail1.txtPOARegistration.Text;
+                    wrksht.Cells[53, 1].Data = ucDeducteeDetail1.txtDDORegistration.Text;
                 }
-                wrksht.Cells[55, 1].Data = ucDeducteeDetail1.txtaltTanRegNo.Text;
-                wrksht.Cells[56, 1].Data = ucDeducteeDetail1.txtaltSTDCode.Text;
-                wrksht.Cells[57, 1].Data = ucDeducteeDetail1.txtaltTelephone.Text;
-                wrksht.Cells[58, 1].Data = ucDeducteeDetail1.txtaltEmail.Text;
-                wrksht.Cells[59, 1].Data = ucDeducteeDetail1.txtaltSTDCode.Text;
+                wrksht.Cells[54, 1].Data = ucDeducteeDetail1.txtaltTanRegNo.Text;
+                wrksht.Cells[55, 1].Data = ucDeducteeDetail1.txtaltSTDCode.Text;
+                wrksht.Cells[58, 1].Data = ucDeducteeDetail1.txtaltTelephone.Text;
+                wrksht.Cells[56, 1].Data = ucDeducteeDetail1.txtaltEmail.Text;
+                wrksht.Cells[57, 1].Data = ucDeducteeDetail1.txtaltSTDCode.Text;
                 wrksht.Cells[60, 1].Data = ucDeducteeDetail1.txtAINNo.Text;
 
                 // Sheet names are set after the cells are filled. They become the tab names in the
@@ -685,7 +685,11 @@ namespace RevisedReturn.ReturnForms
 
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                frmWait.Close();
+                MessageBox.Show(ex.Message);
+            }
 
 
         }

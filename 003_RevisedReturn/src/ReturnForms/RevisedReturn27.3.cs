@@ -46,7 +46,7 @@ namespace RevisedReturn.ReturnForms
                         // Column 0 is parsed here with Convert.ToInt32 but with ConvertDecimal on
                         // the line above. A non-integer value passes that check and then throws
                         // here.
-                        ExpAmt27Q = getRevisedDeducted(Convert.ToInt32(lvChallanDetail.Items[i].SubItems[0].Text));
+                        ExpAmt27Q = getRevisedDeducted(Class_Util.ConvertInt(lvChallanDetail.Items[i].SubItems[0].Text));
                         // The sum of columns 2, 3 and 4 is compared against the revised deducted
                         // amount. For example, 1000 + 20 + 30 gives 1050.
                         ExpTotalAmt = Convert.ToDouble(lvChallanDetail.Items[i].SubItems[2].Text) +
@@ -189,7 +189,7 @@ namespace RevisedReturn.ReturnForms
                 // equality on date and the three amounts. A formatting difference such as "100"
                 // against "100.00" drops the record from every total below.
                 var UtilisedDetails = from DecuteeInfo in objClassData.GetParty()
-                                      where DecuteeInfo.taxdepno == Convert.ToInt32(lvChallanDetail.Items[i].SubItems[0].Text) &&
+                                      where DecuteeInfo.taxdepno == Class_Util.ConvertInt(lvChallanDetail.Items[i].SubItems[0].Text) &&
                                       DecuteeInfo.DteOfDeduction.ToString("dd/MM/yyyy") == lvChallanDetail.Items[i].SubItems[21].Text &&
                                       DecuteeInfo.RateAmount.ToString() == lvChallanDetail.Items[i].SubItems[2].Text &&
                                       DecuteeInfo.SurchargeAmount.ToString() == lvChallanDetail.Items[i].SubItems[3].Text &&
@@ -215,8 +215,8 @@ namespace RevisedReturn.ReturnForms
                 lvChallanDetail.Items[i].SubItems[23].Text = TaxDeposited27Q.ToString("0.00");
                 lvChallanDetail.Items[i].SubItems[24].Text = TaxDeposited.ToString("0.00");
 
-                // An empty or "0" challan number is flagged here. By this point the earlier
-                // Convert calls on column 0 would already have thrown for an empty value.
+                // An empty or "0" challan number is flagged here. The earlier reads of column 0
+                // take an empty value as 0, so it reaches this check.
                 if (lvChallanDetail.Items[i].SubItems[0].Text == "" || lvChallanDetail.Items[i].SubItems[0].Text == "0")
                 {
                     lvChallanDetail.Items[i].UseItemStyleForSubItems = false;

@@ -283,8 +283,9 @@ namespace RevisedReturn.ReturnForms
             objClassData.ObservParty = new List<mstParty>();
             for (int i = 0; i < lvDeducteeDetail.Items.Count; i++)
             {
-                // The same Party object is reused for every row, so each flag is reset here. This
-                // stops one row's state from carrying into the next.
+                // The same Party object is reused for every row, so each flag and the identifier
+                // are reset here. This stops one row's state from carrying into the next.
+                objClassData.Party.Identifier = "";
                 objClassData.Party.IsPANUpdate = 0;
                 objClassData.Party.IsUpdate = 0;
                 objClassData.Party.IsAddNew = 0;
@@ -359,7 +360,7 @@ namespace RevisedReturn.ReturnForms
 
                 objClassData.Party.TypeofChange = lvDeducteeDetail.Items[i].SubItems[37].Text;
                 // "Original" and "Added New" both use identifier O and differ only in their update
-                // flags. "Modified" uses P. Any other text leaves the identifier unset here.
+                // flags. "Modified" uses P. Any other text leaves the identifier empty.
                 if (lvDeducteeDetail.Items[i].SubItems[37].Text == "Original")
                 {
                     objClassData.Party.Identifier = "O";

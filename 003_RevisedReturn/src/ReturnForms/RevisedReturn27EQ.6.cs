@@ -90,8 +90,8 @@ namespace RevisedReturn.ReturnForms
         }
 
         /// <summary>
-        /// Reloads the focused payer row from the stored party record, matched on the party id held
-        /// in column 30. Does nothing when no party matches.
+        /// Reloads the focused payer row from the stored party record, matched on the base index held
+        /// in column 36. Does nothing when no party matches.
         /// </summary>
         private void fillCollectee()
         {
@@ -297,8 +297,7 @@ namespace RevisedReturn.ReturnForms
         /// </summary>
         private void lvCollecteeDetails_ShowZeroPaymentDeductee(object sender, System.EventArgs e)
         {
-            // Column 30 is compared against status flags here, but fillCollectee reads the same
-            // column as a party id.
+            // Column 30 holds the row's status; fillCollectee matches on column 36.
             if (lvCollecteeDetails.FocusedItem.SubItems[20].Text.Trim() == A.Data.strNoValueDateCode && (lvCollecteeDetails.FocusedItem.SubItems[30].Text.Trim() == A.Data.strNoTDSDeductedRowBackColorFlag || lvCollecteeDetails.FocusedItem.SubItems[30].Text.Trim() == ""))
             {
                 DialogResult dlgTDSDeducted = MessageBox.Show(A.Data.strNoValueDlgMsg, A.Data.strDlgHelp, MessageBoxButtons.OKCancel);

@@ -142,7 +142,7 @@ namespace RevisedReturn.ReturnForms
 								var depDate = ListViewItem1.SubItems.Add(other27EQ.dateOfPayment.ToString("dd/MM/yyyy"));
 								ListViewItem1.SubItems.Add(other27EQ.BranchChallanNo.ToString());
 								ListViewItem1.SubItems.Add(other27EQ.AmountDeducted.ToString());
-								var chalbal = ListViewItem1.SubItems.Add(other27EQ.BalanceChallanAmt.ToString("'00.00'"));
+								var chalbal = ListViewItem1.SubItems.Add(other27EQ.BalanceChallanAmt.ToString("0.00"));
 							}
 							break;
                             #endregion
@@ -178,8 +178,8 @@ namespace RevisedReturn.ReturnForms
 								ListViewItem1.SubItems.Add(other27EQ.pname.ToString());
 								ListViewItem1.SubItems.Add(other27EQ.AmtOfTax.ToString());
 								ListViewItem1.SubItems.Add(other27EQ.DteAmountPaid.ToString("dd/MM/yyyy"));
-								ListViewItem1.SubItems.Add(other27EQ.RateOfTax.ToString("'00.00'"));
-								ListViewItem1.SubItems.Add(other27EQ.TotalAmountoftax.ToString("'00.00'"));
+								ListViewItem1.SubItems.Add(other27EQ.RateOfTax.ToString("0.00"));
+								ListViewItem1.SubItems.Add(other27EQ.TotalAmountoftax.ToString("0.00"));
 								ListViewItem1.SubItems.Add(other27EQ.ChallanNo.ToString());
 								ListViewItem1.SubItems.Add(other27EQ.taxdepno.ToString());
 							}

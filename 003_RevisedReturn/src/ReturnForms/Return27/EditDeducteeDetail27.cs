@@ -502,17 +502,13 @@ namespace RevisedReturn.ReturnForms.Return27
             #endregion //DateOfCredit
 
             #region Section 206CCA
-            // From year 2016 a non-empty email that passes IsValidEmail returns true at once, so
-            // the checks below this block run only when the email is empty or the year is earlier.
+            // From year 2016 a non-empty email must pass IsValidEmail; the checks below this block
+            // run after it.
             if ((Convert.ToInt32(strGetYear) >= 2016))
             {
                 if (_update_9ptAEmailID.Text != "")
                 {
-                    if (Class_Util.IsValidEmail(_update_9ptAEmailID.Text.Trim()) == true)
-                    {
-                        return true;
-                    }
-                    else
+                    if (Class_Util.IsValidEmail(_update_9ptAEmailID.Text.Trim()) == false)
                     {
                         DialogResult _msg = MessageBox.Show(ResourceString.GetString(108384));
                         _update_9ptAEmailID.Focus();

@@ -82,14 +82,13 @@ namespace RevisedReturn.ReturnForms.Return27EQ
         {
             // When ValidateSave fails, the form closes without writing anything back. When it
             // passes and the controls validate, the row is saved and IsEdited is set. If the
-            // controls fail validation, the form stays open.
+            // controls fail validation or the row cannot be written, the form stays open.
             if (!ValidateSave())
             {
                 this.Close(); return;
             }
-            else if (ValidateAllFormControls())
+            else if (ValidateAllFormControls() && UpdateDeducteDetailGrid())
             {
-                UpdateDeducteDetailGrid();
                 Class_Util.IsEdited = true;
                 this.Close();
             }
@@ -159,7 +158,7 @@ namespace RevisedReturn.ReturnForms.Return27EQ
             }
         }
 
-        private void UpdateDeducteDetailGrid()
+        private bool UpdateDeducteDetailGrid()
         {
 
             try
@@ -254,11 +253,12 @@ namespace RevisedReturn.ReturnForms.Return27EQ
                     lvCollecteeDetails.FocusedItem.SubItems[42].Text = "";
                     lvCollecteeDetails.FocusedItem.SubItems[43].Text = "";
                 }
-
+                return true;
             }
             catch (System.Exception ERR)
             {
                 Class_Util.CreateLog(ref ERR, "Error  ", "UpdateDeducteDetailGrid");
+                return false;
             }
         }
 
