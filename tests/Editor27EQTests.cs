@@ -303,5 +303,17 @@ namespace Tests
             }
             File.Delete(path);
         }
+
+        // Generate writes the bank challan number of every book-entry challan of a type B collector the same way.
+        [Fact]
+        public void GenerateWritesEachBookEntryChallanAlike()
+        {
+            var f = Open("201213", "B", d => { foreach (var c in d.ObservChalanDetails) { c.TaxSectionGrid27EQ = "172"; c.BranchCode = "0510002"; c.BookEntry = "Y"; } });
+            Focus(f.lvChallanDetail, 0);
+            Filed.Dialog<EditChallanDetail27EQ>(() => Filed.Invoke(f, "button6_Click"), ed => { Set(ed, "txtInterest", "25"); ((Button)ed.AcceptButton).PerformClick(); });
+            string[][] challans = TextFileTests.Generate(page).Select(l => l.Split('^')).Where(r => r[1] == "ChallanDetails").ToArray();
+            Assert.Equal(2, challans.Length);
+            Assert.Equal(challans[0][11], challans[1][11]);
+        }
     }
 }
