@@ -269,7 +269,8 @@ namespace Tests
             Assert.False(page.tsSave.Enabled);
         }
 
-        // Deductee list > Import short deductions of an archive of one record: the deductee of serial ddSerial and PAN pan.
+        // Deductee list > Import short deductions of an archive of one record, its last line: the deductee of serial ddSerial
+        // and PAN pan.
         void ImportShortDeductions(string ddSerial, string pan)
         {
             string zip = Path.Combine(Path.GetTempPath(), "sd" + Guid.NewGuid().ToString("N"));
@@ -283,7 +284,7 @@ namespace Tests
                 using (var z = new Ionic.Zip.ZipFile())
                 {
                     z.Password = Filed.Tan + "Q4" + "2024-25";
-                    z.AddEntry(entry, header + "\n" + record + "\nend\n");
+                    z.AddEntry(entry, header + "\n" + record + "\n");
                     z.Save(zip);
                 }
                 Filed.Answer(() => Menu(false, "Import short deductions"), DialogResult.OK, zip);

@@ -85,6 +85,8 @@ namespace Tests
             using (XLWorkbook book = Export(page.ModifiedExportToExcelMenuItem))
             {
                 Assert.Equal(new[] { Rows(form.lvChallanDetail, 11)[1] }, Rows(book.Worksheet("ChallanDetail"), 11));
+                // The columns after the deposit date sit where the full export puts them.
+                Assert.Equal(Rows(form.lvChallanDetail, 27)[1].Skip(12), Rows(book.Worksheet("ChallanDetail"), 27)[0].Skip(12));
                 Assert.Equal(2, Rows(book.Worksheet("DeducteeDetail"), 6).Length);
             }
         }

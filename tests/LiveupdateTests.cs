@@ -87,6 +87,16 @@ namespace Tests
             lock (served) Assert.Equal(4, served.FindAll(s => s.StartsWith("200 http://updates.example/LiveUpdate/TDSRevised/")).Count);
         }
 
+        // A newer version whose archive the server lacks: the update stops and the app stays as it was.
+        [Fact]
+        public void MissingArchiveLeavesTheAppAsItIs()
+        {
+            Start(1, 2, () => File.Delete(Site("RevisedReturn.zip")));
+            Assert.True(updater.WaitForExit(120000));
+            Assert.Equal("old", File.ReadAllText(App("RevisedReturn.exe")));
+            Assert.Equal(Versions(1), File.ReadAllText(App("Config/RevisedReturn.xml")));
+        }
+
         [Fact]
         public void OlderServerVersionLeavesTheAppAsItIs()
         {

@@ -1395,6 +1395,7 @@ namespace Liveupdate
 					Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
 					Exception ex37 = ex;
 					Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+					throw;
 				}
 			}
 			else
@@ -1461,6 +1462,7 @@ namespace Liveupdate
 					Exception ex39 = ex;
 					WriteLog(ex39.Message.ToString() + ":Download");
 					Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+					throw;
 				}
 			}
 		}

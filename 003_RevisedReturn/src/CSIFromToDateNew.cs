@@ -254,12 +254,14 @@ namespace RevisedReturn
            
             webBrowser1.Navigate2("https://www.incometaxindiaefiling.gov.in/post-login/download-challan");
             string currenturl = "https://www.incometaxindiaefiling.gov.in/post-login/download-challan";
-            // This loop has no timeout; it spins the message pump until the download-challan page
-            // is both current and fully loaded.
+            // This loop pumps messages until the download-challan page is both current and fully
+            // loaded, or for at most a minute.
+            DateTime giveUp = DateTime.Now.AddMinutes(1);
             do
             {
                 Application.DoEvents();
-            } while (currenturl != webBrowser1.LocationUrl || webBrowser1.ReadyState != IfacesEnumsStructsClasses.tagREADYSTATE.READYSTATE_COMPLETE);
+                Thread.Sleep(50);
+            } while ((currenturl != webBrowser1.LocationUrl || webBrowser1.ReadyState != IfacesEnumsStructsClasses.tagREADYSTATE.READYSTATE_COMPLETE) && DateTime.Now < giveUp);
 
             Class_Util.CreateLog("Log_RevisedReturn.txt", "CSI:LoadPage():3");
             currenturl = webBrowser1.LocationUrl;
@@ -286,11 +288,14 @@ namespace RevisedReturn
 
             Class_Util.CreateLog("Log_RevisedReturn.txt", "CSI:LoadPage():6");
             currenturl = "https://incometaxindiaefiling.gov.in/eportal/services/challan/depositary-challan-details.html";
-            // This waits, without a timeout, until the site has navigated to the depositary page.
+            // This waits until the site has navigated to the depositary page, or for at most a
+            // minute.
+            giveUp = DateTime.Now.AddMinutes(1);
             do
             {
                 Application.DoEvents();
-            } while (currenturl != webBrowser1.LocationUrl);
+                Thread.Sleep(50);
+            } while (currenturl != webBrowser1.LocationUrl && DateTime.Now < giveUp);
             Class_Util.CreateLog("Log_RevisedReturn.txt", "CSI:LoadPage():7");
             LoadCaptcha();
         }
@@ -452,10 +457,13 @@ namespace RevisedReturn
             Application.DoEvents();
 
             string currenturl = "https://incometaxindiaefiling.gov.in/eportal/services/challan/depositary-challan-details.html";
+            // Each wait here, as in LoadPage, gives up after a minute.
+            DateTime giveUp = DateTime.Now.AddMinutes(1);
             do
             {
                 Application.DoEvents();
-            } while (currenturl != webBrowser1.LocationUrl || webBrowser1.ReadyState != IfacesEnumsStructsClasses.tagREADYSTATE.READYSTATE_COMPLETE);
+                Thread.Sleep(50);
+            } while ((currenturl != webBrowser1.LocationUrl || webBrowser1.ReadyState != IfacesEnumsStructsClasses.tagREADYSTATE.READYSTATE_COMPLETE) && DateTime.Now < giveUp);
 
             Class_Util.CreateLog("Log_RevisedReturn.txt", "LoadPAge():22");
 
@@ -510,10 +518,12 @@ namespace RevisedReturn
             currenturl = "https://incometaxindiaefiling.gov.in/eportal/services/challan/depositary-challan-details.html";
             // This waits again so that any reload the field changes trigger has finished before
             // the user can press OK.
+            giveUp = DateTime.Now.AddMinutes(1);
             do
             {
                 Application.DoEvents();
-            } while (currenturl != webBrowser1.LocationUrl || webBrowser1.ReadyState != IfacesEnumsStructsClasses.tagREADYSTATE.READYSTATE_COMPLETE);
+                Thread.Sleep(50);
+            } while ((currenturl != webBrowser1.LocationUrl || webBrowser1.ReadyState != IfacesEnumsStructsClasses.tagREADYSTATE.READYSTATE_COMPLETE) && DateTime.Now < giveUp);
             Class_Util.CreateLog("Log_RevisedReturn.txt", "LoadPAge():27");
         }
         /// <summary>

@@ -341,8 +341,7 @@ namespace RevisedReturn
                                     // the code.
                                     if (Class_Util.ConvertDouble(AY) > 2009)
                                     {
-                                        // If the branch code is blank, fieldValue is cleared and
-                                        // Password keeps its earlier value.
+                                        // If the branch code is blank, both are cleared.
                                         if (itemgrid.BranchCode.Trim().Length > 0)
                                         {
                                             fieldValue = Right(itemgrid.BranchCode, 7);
@@ -350,7 +349,7 @@ namespace RevisedReturn
                                         }
                                         else
                                         {
-                                            fieldValue = "";
+                                            fieldValue = Password = "";
                                         }
                                     }
                                     else
@@ -359,6 +358,8 @@ namespace RevisedReturn
                                         {
                                             Password = Right(itemgrid.BranchCode, 7);
                                         }
+                                        else
+                                            Password = "";
                                         fieldValue = "";
                                     }
                                     str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
@@ -412,8 +413,9 @@ namespace RevisedReturn
                                 }
                                 // This check compares the trimmed, upper-cased form type, so a
                                 // value that differs from "27EQ" only in case or spaces reaches
-                                // here.
-                                if (c3874b8e0a785fea9c178c866d84267f3.FormType.Trim().ToUpper() == "27EQ")
+                                // here. A deposit without a branch challan number gets its two
+                                // fields here whatever the form type, as in the else branch below.
+                                if (c3874b8e0a785fea9c178c866d84267f3.FormType.Trim().ToUpper() == "27EQ" || !(itemgrid.BranchChallanNo.Trim().Length > 0))
                                 {
                                     str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
                                     if (itemgrid.BookEntry == "N")
@@ -875,7 +877,7 @@ namespace RevisedReturn
                                     }
                                     else
                                     {
-                                        fieldValue = "";
+                                        fieldValue = Password = "";
                                     }
                                 }
                                 else
@@ -884,6 +886,8 @@ namespace RevisedReturn
                                     {
                                         Password = Right(itemgrid.BranchCode, 7);
                                     }
+                                    else
+                                        Password = "";
                                     fieldValue = "";
                                 }
                                 str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
@@ -930,8 +934,7 @@ namespace RevisedReturn
                                 }
                             }
                             // This branch also appends fields for form types other than "27EQ"
-                            // that have no branch challan number, unlike the matching code in the
-                            // inner loop.
+                            // that have no branch challan number, as the inner loop does.
                             if (c3874b8e0a785fea9c178c866d84267f3.FormType.Trim().ToUpper() == "27EQ")
                             {
                                 str.Append(fieldValue + cb9f6ffe0182e5d28bebc9f407f189a9e);

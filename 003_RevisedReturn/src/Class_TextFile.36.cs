@@ -49,11 +49,11 @@ namespace RevisedReturn
                     // The third field is dblLog, also the same for every row in this call.
                     strValue = flRowBatch.ToString();
                     strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);
-                    // An added record reports its new salary record number and a deleted one its
+                    // An added record reports its new salary record number and any other its
                     // existing record number.
                     if (salaryDetailNew2018.IsAddNew == 1)
                         strValue = salaryDetailNew2018.NewEmpSalaryRecordNo.ToString();
-                    else if (salaryDetailNew2018.IsDelete == 1)
+                    else
                         strValue = salaryDetailNew2018.EmpRecordNo.ToString();
 
                     strString.Append(strValue + cb9f6ffe0182e5d28bebc9f407f189a9e);

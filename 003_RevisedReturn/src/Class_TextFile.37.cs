@@ -38,13 +38,13 @@ namespace RevisedReturn
                     sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
                     strOuputTxt = flRowBatch.ToString();
                     sb24Boj.Append(strOuputTxt + cb9f6ffe0182e5d28bebc9f407f189a9e);
-                    // An added record uses the newly assigned salary record number, while a
-                    // deleted record refers back to the existing EmpRecordNo.
+                    // An added record uses the newly assigned salary record number, while any
+                    // other refers back to the existing EmpRecordNo.
                     if (item.IsAddNew == 1)
                     {
                         strOuputTxt = item.NewEmpSalaryRecordNo.ToString();
                     }
-                    else if (item.IsDelete == 1)
+                    else
                     {
                         strOuputTxt = item.EmpRecordNo;
                     }
@@ -681,7 +681,7 @@ namespace RevisedReturn
                     {
                         strOuputTxt = item.NewEmpSalaryRecordNo.ToString();
                     }
-                    else if (item.IsDelete == 1)
+                    else
                     {
                         strOuputTxt = item.EmpRecordNo;
                     }

@@ -170,7 +170,6 @@ namespace RevisedReturn
         public void tsSave_Click(object sender, EventArgs e)
         {
             tsSave_LocalClickdata();
-            Class_Util.IsEdited = false;
         }
         void tsSave_LocalClickdata()
         {
@@ -327,7 +326,7 @@ namespace RevisedReturn
                 }
 
                 if (result)
-                { if (!autoSaving) MessageBox.Show("Revised information successfully saved"); }
+                { Class_Util.IsEdited = false; if (!autoSaving) MessageBox.Show("Revised information successfully saved"); }
                 else
                 {
                     MessageBox.Show("Cannot save revised information");

@@ -240,8 +240,8 @@ namespace A
             return cnt;
         }
         /// <summary>
-        /// Exactly one value is bound. The command text must contain a single placeholder in the
-        /// form the provider expects. OLE DB binds "?" by position, not by name.
+        /// Exactly one value is bound, to @p0 as fnExecuteNonQuery(string, object[]) binds its first
+        /// value. OLE DB binds "?" by position, not by name.
         /// </summary>
         public int fnExecuteNonQuery(string cmdtextstr, string cmdvalue)
         {
@@ -263,7 +263,7 @@ namespace A
                 mysqlcmd.Transaction = mysqltran;
                 mysqlcmd.CommandType = CommandType.Text;
                 mysqlcmd.CommandText = cmdtextstr;
-                mysqlcmd.Parameters.AddWithValue(@"{}", (object)cmdvalue);
+                mysqlcmd.Parameters.AddWithValue(@"@p0", (object)cmdvalue);
                 cnt = mysqlcmd.ExecuteNonQuery();
             }
             else if (dbtype == 2)
@@ -273,7 +273,7 @@ namespace A
                 sqlcmd.Transaction = sqltran;
                 sqlcmd.CommandType = CommandType.Text;
                 sqlcmd.CommandText = cmdtextstr;
-                SqlParameter prm2 = sqlcmd.Parameters.Add(@"?", (object)cmdvalue);
+                SqlParameter prm2 = sqlcmd.Parameters.AddWithValue(@"@p0", (object)cmdvalue);
                 cnt = sqlcmd.ExecuteNonQuery();
             }
             return cnt;

@@ -45,8 +45,8 @@ namespace RevisedReturn.ReturnForms
 			int num4 = 0;
 			num4 = 0;
             string[] array2;
-            // The loop stops before the last element of lines, so the final line is never read as
-            // the header or as a deductee record.
+            // The header loop stops before the last element of lines, so the final line is never
+            // read as the header; the record loop below reads every line.
             for (; num4 < lines.Length - 1; num4++)
 			{
 				// Every line is split on '^'; the '\n' the array was created with is replaced
@@ -75,7 +75,7 @@ namespace RevisedReturn.ReturnForms
 				// rejected file leaves the loaded data untouched.
 				A.GlobalData.Data.ObservShortDeduction.Clear();
 				num4 = 0;
-				for (; num4 < lines.Length - 1; num4++)
+				for (; num4 < lines.Length; num4++)
 				{
 					array[0] = '^';
 					array2 = lines[num4].ToString().Split(array);

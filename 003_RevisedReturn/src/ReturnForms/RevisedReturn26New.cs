@@ -136,7 +136,6 @@ namespace RevisedReturn.ReturnForms
                 }
                 // Column B holds the value for the label in column A on the same row. The row
                 // numbers here must stay in step with the labels written above.
-                wrksht.Cells[0, 1].Data = ucDeducteeDetail1.cboTypeofChange.Text;
                 wrksht.Cells[1, 1].Data = ucDeducteeDetail1.txtTANofDeductor.Text;
                 wrksht.Cells[2, 1].Data = ucDeducteeDetail1.txtPANofDeductor.Text;
                 wrksht.Cells[3, 1].Data = ucDeducteeDetail1.txtNameofDeductor.Text;
@@ -531,21 +530,18 @@ namespace RevisedReturn.ReturnForms
                             wrksht1.Cells[index1 + 1, 18].Data = lvChallanDetail.Items[k].SubItems[18].Text;
                             wrksht1.Cells[index1 + 1, 19].Data = lvChallanDetail.Items[k].SubItems[19].Text;
                             wrksht1.Cells[index1 + 1, 20].Data = lvChallanDetail.Items[k].SubItems[20].Text;
-                            // In this branch, source subitems 21 to 32 are written two columns to
-                            // the right, into sheet columns 23 to 34. Subitem 21 goes to column
-                            // 23, and subitem 32 goes to column 34.
-                            wrksht1.Cells[index1 + 1, 23].Data = lvChallanDetail.Items[k].SubItems[21].Text;
-                            wrksht1.Cells[index1 + 1, 24].Data = lvChallanDetail.Items[k].SubItems[22].Text;
-                            wrksht1.Cells[index1 + 1, 25].Data = lvChallanDetail.Items[k].SubItems[23].Text;
-                            wrksht1.Cells[index1 + 1, 26].Data = lvChallanDetail.Items[k].SubItems[24].Text;
-                            wrksht1.Cells[index1 + 1, 27].Data = lvChallanDetail.Items[k].SubItems[25].Text;
-                            wrksht1.Cells[index1 + 1, 28].Data = lvChallanDetail.Items[k].SubItems[26].Text;
-                            wrksht1.Cells[index1 + 1, 29].Data = Class_Util.ConvertDate(lvChallanDetail.Items[k].SubItems[27].Text);
-                            wrksht1.Cells[index1 + 1, 30].Data = lvChallanDetail.Items[k].SubItems[28].Text;
-                            wrksht1.Cells[index1 + 1, 31].Data = lvChallanDetail.Items[k].SubItems[29].Text;
-                            wrksht1.Cells[index1 + 1, 32].Data = lvChallanDetail.Items[k].SubItems[30].Text;
-                            wrksht1.Cells[index1 + 1, 33].Data = lvChallanDetail.Items[k].SubItems[31].Text;
-                            wrksht1.Cells[index1 + 1, 34].Data = lvChallanDetail.Items[k].SubItems[32].Text;
+                            wrksht1.Cells[index1 + 1, 21].Data = lvChallanDetail.Items[k].SubItems[21].Text;
+                            wrksht1.Cells[index1 + 1, 22].Data = lvChallanDetail.Items[k].SubItems[22].Text;
+                            wrksht1.Cells[index1 + 1, 23].Data = lvChallanDetail.Items[k].SubItems[23].Text;
+                            wrksht1.Cells[index1 + 1, 24].Data = lvChallanDetail.Items[k].SubItems[24].Text;
+                            wrksht1.Cells[index1 + 1, 25].Data = lvChallanDetail.Items[k].SubItems[25].Text;
+                            wrksht1.Cells[index1 + 1, 26].Data = lvChallanDetail.Items[k].SubItems[26].Text;
+                            wrksht1.Cells[index1 + 1, 27].Data = Class_Util.ConvertDate(lvChallanDetail.Items[k].SubItems[27].Text);
+                            wrksht1.Cells[index1 + 1, 28].Data = lvChallanDetail.Items[k].SubItems[28].Text;
+                            wrksht1.Cells[index1 + 1, 29].Data = lvChallanDetail.Items[k].SubItems[29].Text;
+                            wrksht1.Cells[index1 + 1, 30].Data = lvChallanDetail.Items[k].SubItems[30].Text;
+                            wrksht1.Cells[index1 + 1, 31].Data = lvChallanDetail.Items[k].SubItems[31].Text;
+                            wrksht1.Cells[index1 + 1, 32].Data = lvChallanDetail.Items[k].SubItems[32].Text;
                             // The green shading applies to sheet columns 25 to 28, whatever source
                             // subitems landed there.
                             wrksht1.Cells[index1 + 1, 25].Style.BackColor = (SolidColor)ColorTranslator.FromHtml("#C3D69B");

@@ -17,7 +17,12 @@ namespace RevisedReturn.ReturnForms
         private void btnRemoveChallan_Click(object sender, EventArgs e)
         {
             // Only challans added in this session (column 31 is "Added New") may be removed. Any
-            // other value is treated as a challan that is in use.
+            // other value is treated as a challan that is in use. With no focused row nothing is
+            // removed.
+            if (lvChallanDetail.FocusedItem == null)
+            {
+                return;
+            }
             if (lvChallanDetail.FocusedItem.SubItems[31].Text == "Added New")
             {
                 DialogResult a = MessageBox.Show("Are you sure you want to delete this Challan detail?", "CONFIRM26Q", MessageBoxButtons.OKCancel);

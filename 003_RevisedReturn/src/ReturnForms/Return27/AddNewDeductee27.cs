@@ -410,16 +410,14 @@ namespace RevisedReturn.ReturnForms.Return27
             {
                 if (Convert.ToString(this.txtEmailTin.Text) != "")
                 {
-                    if (Class_Util.IsValidEmail(this.txtEmailTin.Text.Trim()))
+                    // A non-empty e-mail must be valid; the Remitter BSR Code checks below run
+                    // after it.
+                    if (!Class_Util.IsValidEmail(this.txtEmailTin.Text.Trim()))
                     {
-                        // A non-empty, valid e-mail ends validation here with success. The
-                        // Remitter BSR Code checks below therefore run only when the e-mail is
-                        // blank or the financial year is before 2016.
-                        return true;
+                        DialogResult dr1 = MessageBox.Show("Please Enter a Valid Email Address");
+                        this.txtEmailTin.Focus();
+                        return false;
                     }
-                    DialogResult dr1 = MessageBox.Show("Please Enter a Valid Email Address");
-                    this.txtEmailTin.Focus();
-                    return false;
                 }
             }
 

@@ -115,9 +115,8 @@ namespace RevisedReturn.ReturnForms.Return27EQ
                 txtDeducteeType.Text = lvCollecteeDetails.FocusedItem.SubItems[5].Text;
                 txtRateOfTax.Text = lvCollecteeDetails.FocusedItem.SubItems[6].Text;
 
-                // Convert.ToDateTime throws on a blank or unparsable date. The catch only logs it,
-                // so the fields after this point keep their old values.
-                dtPaymentDate.Value = Convert.ToDateTime(lvCollecteeDetails.FocusedItem.SubItems[7].Text);
+                // ConvertDate reads the list's dd/MM/yyyy date whatever the machine's culture.
+                dtPaymentDate.Value = Class_Util.ConvertDate(lvCollecteeDetails.FocusedItem.SubItems[7].Text);
                 txtPaymentNature.Text = lvCollecteeDetails.FocusedItem.SubItems[8].Text;
                 txtBasicAmount.Text = lvCollecteeDetails.FocusedItem.SubItems[9].Text;
                 txtChequeNo.Text = lvCollecteeDetails.FocusedItem.SubItems[10].Text;
@@ -131,7 +130,7 @@ namespace RevisedReturn.ReturnForms.Return27EQ
                 txtSerialNoOfTheTransfer.Text = lvCollecteeDetails.FocusedItem.SubItems[19].Text;
                 cmbTransferAmountBetweenBSR.SelectedValue = lvCollecteeDetails.FocusedItem.SubItems[20].Text;
                 txtWhetherSurcharge.Text = lvCollecteeDetails.FocusedItem.SubItems[21].Text;
-                dtDateTaxRemitted.Value = Convert.ToDateTime(lvCollecteeDetails.FocusedItem.SubItems[15].Text); ;
+                dtDateTaxRemitted.Value = Class_Util.ConvertDate(lvCollecteeDetails.FocusedItem.SubItems[15].Text); ;
 
                 // A blank cess column shows the select prompt instead of setting SelectedValue.
                 if (lvCollecteeDetails.FocusedItem.SubItems[28].Text == "")
@@ -421,12 +420,11 @@ namespace RevisedReturn.ReturnForms.Return27EQ
         }
 
         /// <summary>
-        /// Unlike CalculateSAndE, this handler does not default blanks, so an empty amount field
-        /// throws here.
+        /// Unlike CalculateSAndE, this handler leaves blanks in place and counts them as 0.
         /// </summary>
         private void txtSAndE_TextChanged(object sender, EventArgs e)
         {
-            txtTaxDeductedAtSource.Text = (Convert.ToDouble(txtSurchargeAmt.Text) + Convert.ToDouble(txtEducessAmt.Text) + Convert.ToDouble(txtSAndEAmt.Text)).ToString("0");
+            txtTaxDeductedAtSource.Text = (Class_Util.ConvertDouble(txtSurchargeAmt.Text) + Class_Util.ConvertDouble(txtEducessAmt.Text) + Class_Util.ConvertDouble(txtSAndEAmt.Text)).ToString("0");
         }
 
         /// <summary>
