@@ -171,8 +171,12 @@ namespace Tests
             Assert.Equal("", row.SubItems[30].Text);
             Assert.NotEqual(Color.Yellow, row.SubItems[6].BackColor);
 
-            Filed.Dialog<EditDeducteeDetail27EQ>(() => Filed.Invoke(f, "lvCollecteeDetails_Edit_Click"), d => { d.txtRateOfTax.Text = "2500"; d.btnSave.PerformClick(); });
-            Assert.Equal(new[] { "2500", "Y" }, new[] { row.SubItems[6].Text, row.SubItems[30].Text });
+            // On a machine that reads dates month first, the row's date is written back as it was.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try { Filed.Dialog<EditDeducteeDetail27EQ>(() => Filed.Invoke(f, "lvCollecteeDetails_Edit_Click"), d => { d.txtRateOfTax.Text = "2500"; d.btnSave.PerformClick(); }); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal(new[] { "2500", "Y", "06/05/2024" }, new[] { row.SubItems[6].Text, row.SubItems[30].Text, row.SubItems[7].Text });
 
             Assert.Equal(1, Filed.Answer(() => f.Close(), DialogResult.No));
             Assert.False(Class_Util.IsEdited);

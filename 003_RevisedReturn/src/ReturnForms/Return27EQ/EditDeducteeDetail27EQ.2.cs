@@ -115,7 +115,8 @@ namespace RevisedReturn.ReturnForms.Return27EQ
                 txtDeducteeType.Text = lvCollecteeDetails.FocusedItem.SubItems[5].Text;
                 txtRateOfTax.Text = lvCollecteeDetails.FocusedItem.SubItems[6].Text;
 
-                // ConvertDate reads the list's dd/MM/yyyy date whatever the machine's culture.
+                // ConvertDate reads the list's dd/MM/yyyy date whatever the machine's culture. A
+                // blank one the picker refuses; the catch only logs it.
                 dtPaymentDate.Value = Class_Util.ConvertDate(lvCollecteeDetails.FocusedItem.SubItems[7].Text);
                 txtPaymentNature.Text = lvCollecteeDetails.FocusedItem.SubItems[8].Text;
                 txtBasicAmount.Text = lvCollecteeDetails.FocusedItem.SubItems[9].Text;

@@ -71,11 +71,10 @@ namespace RevisedReturn.ReturnForms.Return27EQ
                                 }
                                 else
                                 {
-                                    // Sub-item 7 must hold text that Convert.ToDateTime can parse,
-                                    // or this throws. The picker value includes its time part, so
-                                    // a picker carrying a time of day can differ from a date-only
-                                    // cell.
-                                    if (this.c4a3e61988a545006242ebb7ab7b15232.Value != Convert.ToDateTime(this.c9acab299b7781b27bb22965990297cdd.FocusedItem.SubItems[7].Text))
+                                    // Sub-item 7 is read as the list's dd/MM/yyyy date. The picker
+                                    // value includes its time part, so a picker carrying a time of
+                                    // day can differ from a date-only cell.
+                                    if (this.c4a3e61988a545006242ebb7ab7b15232.Value != Class_Util.ConvertDate(this.c9acab299b7781b27bb22965990297cdd.FocusedItem.SubItems[7].Text))
                                     {
                                         flag = true;
                                     }
@@ -123,7 +122,7 @@ namespace RevisedReturn.ReturnForms.Return27EQ
                                                                 }
                                                                 else
                                                                 {
-                                                                    if (this.c48296d2e650840a51f42391682fd9f7b.Value != Convert.ToDateTime(this.c9acab299b7781b27bb22965990297cdd.FocusedItem.SubItems[15].Text))
+                                                                    if (this.c48296d2e650840a51f42391682fd9f7b.Value != Class_Util.ConvertDate(this.c9acab299b7781b27bb22965990297cdd.FocusedItem.SubItems[15].Text))
                                                                     {
                                                                         flag = true;
                                                                     }
