@@ -43,9 +43,8 @@ namespace RevisedReturn.ReturnForms
                 {
                     if (CheckAddModifyDeductee(Class_Util.ConvertDecimal(lvChallanDetail.Items[i].SubItems[0].Text), objClassData) == true)
                     {
-                        // Column 0 is parsed here with Convert.ToInt32 but with ConvertDecimal on
-                        // the line above. A non-integer value passes that check and then throws
-                        // here.
+                        // Column 0 is read here with ConvertInt but with ConvertDecimal on the line
+                        // above. A non-integer value passes that check and reads as 0 here.
                         ExpAmt27Q = getRevisedDeducted(Class_Util.ConvertInt(lvChallanDetail.Items[i].SubItems[0].Text));
                         // The sum of columns 2, 3 and 4 is compared against the revised deducted
                         // amount. For example, 1000 + 20 + 30 gives 1050.
