@@ -291,7 +291,7 @@ namespace Tests
             Assert.NotEqual(Color.Red, c2.SubItems[10].BackColor);
         }
 
-        // File > Export to Excel writes each deductor value beside its own label on the batch sheet.
+        // File > Export to Excel writes each deductor value beside its own label on the batch sheet; a save cancelled or failed closes the wait form.
         [Fact]
         public void ExportWritesEachDeductorValueBesideItsLabel()
         {
@@ -306,6 +306,10 @@ namespace Tests
                     new[] { value("Deductor TAN"), value("Assessment Year"), value("Quarter") });
             }
             File.Delete(path);
+            // A cancelled save and a failed one (reported) leave no wait form open.
+            Filed.Answer(() => page.ExportToExcelMenuItem.PerformClick(), DialogResult.OK, null, Filed.Cancel);
+            Assert.Equal(1, Filed.Answer(() => page.ExportToExcelMenuItem.PerformClick(), DialogResult.OK, "/proc/export.xlsx"));
+            Assert.Empty(Application.OpenForms.OfType<Frm_Wait>());
         }
 
         // Generate writes the bank challan number of every book-entry challan of a type B collector the same way.

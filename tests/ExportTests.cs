@@ -66,6 +66,10 @@ namespace Tests
             // The parent item only opens its submenu.
             Filed.Answer(() => page.tsExportToExcel.PerformClick(), DialogResult.OK, path);
             Assert.False(File.Exists(path));
+            // A cancelled save writes nothing and closes the wait form.
+            Filed.Answer(() => page.ExportToExcelMenuItem.PerformClick(), DialogResult.OK, null, Filed.Cancel);
+            Assert.False(File.Exists(path));
+            Assert.Empty(Application.OpenForms.OfType<Frm_Wait>());
             using (XLWorkbook book = Export(page.ExportToExcelMenuItem))
             {
                 Assert.Equal(new[] { "Control", "ChallanDetail", "DeducteeDetail" }, book.Worksheets.Select(s => s.Name));

@@ -91,6 +91,12 @@ namespace Tests
             return seen;
         }
 
+        // For Answer's other: the save or open dialog is cancelled.
+        public static void Cancel(Form f)
+        {
+            if (f.GetType().FullName.Contains("DialogForm")) f.Controls.OfType<Button>().First(b => b.Text == "Cancel").PerformClick();
+        }
+
         public static void Invoke(object target, string handler, object sender = null, EventArgs e = null)
         {
             target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)

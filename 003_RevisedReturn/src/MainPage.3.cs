@@ -10,8 +10,8 @@ namespace RevisedReturn
         /// <summary>
         /// Parses a consolidated return text into Globals.ReturnData, one '^'-separated record per
         /// line, dispatching on the record type in field 1. Returns false when the file is not
-        /// consolidated, the form type does not match, or a deductee lacks a section; true
-        /// otherwise, even if some lines threw and were only logged.
+        /// consolidated, the form type does not match, a deductee lacks a section, or a line
+        /// cannot be read; true otherwise.
         /// </summary>
         private bool ParseReturnFile(string fileText)
             {
@@ -1259,11 +1259,16 @@ namespace RevisedReturn
                     }
                 catch (Exception ex)
                     {
-                    // Any exception on a line is logged and parsing continues with the next line.
-                    // That line's data is only partly applied and result stays unchanged.
+                    // An exception on a line is logged. On a line with text it stops the parse with a
+                    // false result; the empty piece after the last line break is passed over.
                     Class_Util.CreateLog(ref ex,
                         StringPool.Get(35928),
                         StringPool.Get(35945));
+                    if (lines[lineIndex].Trim().Length > 0)
+                        {
+                        result = false;
+                        break;
+                        }
                     }
                 }
 

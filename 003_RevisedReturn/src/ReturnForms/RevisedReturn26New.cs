@@ -36,8 +36,8 @@ namespace RevisedReturn.ReturnForms
 
             try
             {
-                // The wait form stays open during the export. It is closed either on the
-                // empty-export message or after a successful save.
+                // The wait form stays open during the export. It is closed on the empty-export
+                // message, after the save or its cancel, and in the catch.
                 frmWait = new Frm_Wait();
                 frmWait.Show();
 
@@ -675,10 +675,13 @@ namespace RevisedReturn.ReturnForms
                     // The whole control is saved, so all three sheets go into one workbook file.
                     reogridcontrol1.Save(objSaveFile.FileName , FileFormat.Excel2007);
                     DialogResult DR = MessageBox.Show("Excel Exported Successfully");
-                    // The wait form is closed only after a successful save.
                     frmWait.Close();
                     Application.DoEvents();
 
+                }
+                else
+                {
+                    frmWait.Close();
                 }
             }
             catch (Exception ex)

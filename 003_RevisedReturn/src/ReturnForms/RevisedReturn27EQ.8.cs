@@ -35,7 +35,7 @@ namespace RevisedReturn.ReturnForms
             bool isDeducteeRecord = false;
             int colCnt = 0;
 
-            // The wait form is closed in the no-record branch and after a confirmed save.
+            // The wait form is closed in the no-record branch, after the save or its failure, and on a cancel.
             frmWait = new Frm_Wait();
             frmWait.Show();
 
@@ -631,9 +631,23 @@ namespace RevisedReturn.ReturnForms
                 // The workbook is written only when the user confirms the dialog.
                 if (saveFilLocation.ShowDialog() == DialogResult.OK)
                 {
-                    // Saves all three sheets of the control in one file.
-                    gvChallan27Q_Excel_New.Save(saveFilLocation.FileName, ReoGrid.IO.FileFormat.Excel2007);
+                    // Saves all three sheets of the control in one file. A failed save closes the
+                    // wait form and is reported.
+                    try
+                    {
+                        gvChallan27Q_Excel_New.Save(saveFilLocation.FileName, ReoGrid.IO.FileFormat.Excel2007);
+                    }
+                    catch (Exception ex)
+                    {
+                        frmWait.Close();
+                        MessageBox.Show(ex.Message);
+                        return;
+                    }
                     DialogResult msgOpenExcelFile = MessageBox.Show("Click 'Yes' to Open Excel file");
+                    frmWait.Close();
+                }
+                else
+                {
                     frmWait.Close();
                 }
             }
